@@ -1,0 +1,28 @@
+using JalteTia.DominioProblema;
+using JalteTia.Enumeradores;
+using ForcaDeVendas.DominioProblema.Enumeradores;
+using System;
+
+namespace ForcaDeVendas.DominioProblema.Entidades
+{
+    [Serializable]
+    public class PrecoLista : ObjetoPersistente
+    {
+        /// <summary>
+        /// The getter dereferences this field, so reading TipoPreco before any assignment throws.
+        /// </summary>
+        private ETipoPrecoLista _tipoPreco;
+        public long CodigoListaPreco { get; set; }
+        public Produto Produto { get; set; }
+        public decimal ValorVarejo { get; set; }
+        public decimal ValorAtacado { get; set; }
+        public decimal ValorCusto { get; set; }
+        public decimal DescontoVarejo { get; set; }
+        public decimal DescontoAtacado { get; set; }
+        /// <summary>
+        /// Nullable short wrapper. The value passes through the enumeration lookup.
+        /// </summary>
+        public short? TipoPreco { get { return (short)_tipoPreco.Identificador; } set { _tipoPreco = EnumeradorAbstrato<ETipoPrecoLista>.ObtenhaItem(value); } }
+        public ETipoPrecoLista TipoPrecoEnum { get { return _tipoPreco; } set { _tipoPreco = value;} }
+    }
+}

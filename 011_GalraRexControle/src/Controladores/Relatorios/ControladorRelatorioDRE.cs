@@ -1,0 +1,74 @@
+using GalraRex.FachadaPersistencia.Interfaces.DominioProblema.Relatorios.ConsultaComum;
+using GalraRex.FachadaPersistencia.Fachadas.Relatorios.Consulta;
+using GalraRex.FachadaPersistencia.Interfaces.DominioProblema.Relatorios.Consulta;
+using GalraRex.FachadaPersistencia.Fachadas.Relatorios;
+using GalraRex.DominioProblema.Relatorios.DRE;
+using ZalroTro.Relatorios.Resultados;
+using GalraRex.FachadaPersistencia.Fachadas;
+using GalraRex.DominioProblema.Cadastros.EstruturasResultados;
+using GalraRex.DominioProblema.Cadastros;
+using GalraRex.DominioProblema.Papel;
+using JalteTia.DominioProblema.Constantes;
+using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
+using JalteTia.Seguranca.Contexto;
+
+namespace GalraRex.Controle.Controladores.Relatorios
+{
+    /// <summary>
+    /// Pass-through to the persistence facades for the income statement; every lookup creates its
+    /// own facade instance.
+    /// </summary>
+    public class ControladorRelatorioDRE
+    {
+
+        public EstruturaResultados ObterEstrutura(long codigo)
+        {
+            FachadaConsultaCadastroevtaLix fachadaconsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
+            return fachadaconsultaCadastroevtaLix.ObterEstruturaResultados(codigo);
+        }
+
+        public GalraRex.DominioProblema.Financeiro.Portador ObterPortador(long codigo)
+        {
+            FachadaConsultaCadastroevtaLix fachadaconsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
+            return fachadaconsultaCadastroevtaLix.ObterPortador(codigo);
+        }
+
+        public CentroCusto ObterCentroCusto(long codigo)
+        {
+            FachadaConsultaCadastroevtaLix fachadaconsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
+            return fachadaconsultaCadastroevtaLix.ObterCentroCusto(codigo);
+        }
+
+        /// <summary>
+        /// Salespeople are looked up as employees through ObterFuncionario, using the same code.
+        /// </summary>
+        public Funcionario ObterVendedor(long codigo)
+        {
+            FachadaConsultaCadastroevtaLix fachadaconsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
+            return fachadaconsultaCadastroevtaLix.ObterFuncionario(codigo);
+        }
+
+        public ResultadoDRE GerarDRE(GeracaoDRE geracao)
+        {
+            FachadaRelatorioDRE fachadaRelatorioDRE = new FachadaRelatorioDRE();
+            return fachadaRelatorioDRE.ObterResultados(geracao);
+        }
+
+        public void ImprimirDRE(ImpressaoRelatorioDRE impressao)
+        {
+            FachadaConsultaCadastroevtaLix fachadaCad = new FachadaConsultaCadastroevtaLix();
+            // The company comes from the code stored under EmpresaLogada in the current session,
+            // so printing needs an active session with that item set.
+            Empresa empresa = fachadaCad.ObterEmpresa(
+                ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+
+            RelatorioResultados relatorio = new RelatorioResultados();
+            // City and company name are written into the caller's RelatorioPadrao before printing;
+            // empresa.Cidade must not be null.
+            impressao.RelatorioPadrao.CidadeUF = empresa.Cidade.Nome;
+            impressao.RelatorioPadrao.Empresa = empresa.RazaoSocial;
+            relatorio.ImprimirDRE(impressao);
+        }
+    }
+
+}

@@ -1,0 +1,10 @@
+namespace GalraRex.Controle.Interfaces.Controladores.BemImobilizado
+{
+    /// <summary>
+    /// Runs the search with the current filters.
+    /// </summary>
+    public interface IControladorPesquisaMovimentacaoBemImobilizado
+    {
+        void Pesquisar();
+    }
+}

@@ -1,0 +1,10 @@
+namespace GalraRex.Controle.Interfaces.Controladores.Logistica 
+{
+    /// <summary>
+    /// Runs the product-grade search.
+    /// </summary>
+    public interface IControladorPesquisaProdutoGrade 
+    {
+        void PesquisaProdutoGrade();
+    }
+}

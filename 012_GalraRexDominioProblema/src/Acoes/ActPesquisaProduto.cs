@@ -1,0 +1,35 @@
+using System;
+using General.Dominio.Acao;
+using General.Dominio.Problema;
+using GalraRex.PrototipoCriador.Interfaces.Acoes;
+using GalraRex.PrototipoCriador.Interfaces.Metadados;
+using GalraRex.PrototipoCriador.Uteis.Enumeradores.Propriedades;
+using JalteTia.Apresentacao;
+using JalteTia.Apresentacao.Pesquisa;
+using JalteTia.Mensagens;
+using JalteTia.Fachadas.Interfaces;
+
+namespace GalraRex.DominioProblema.Acoes
+{
+    /// <summary>
+    /// Product search by code or by start of name.
+    /// </summary>
+    public class ActPesquisaProduto : AcaoPesquisaAbstrata, IActPesquisaProduto
+    {
+        public ActPesquisaProduto()
+            : base(typeof(IMetadadosProduto), "125")
+        {
+            // Quoted equality, so the code is compared as text.
+            this.AdicioneObjetoPesquisa(new ObjetoPesquisaFiltro("8", EPropriedadeProduto.Codigo, " = '?'", true));
+
+            this.AdicioneObjetoPesquisa(new ObjetoPesquisaFiltro("0", EPropriedadeProduto.Nome, "LIKE '?%'", true));
+
+        }
+
+        public override Type FachadaPesquisa
+        {
+            get { return typeof(IFachadaPesquisa); }
+        }
+
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using General.Dominio.Acao;
+using General.Dominio.Problema;
+using GalraRex.PrototipoCriador.Interfaces.Acoes;
+using GalraRex.PrototipoCriador.Interfaces.Metadados;
+using GalraRex.PrototipoCriador.Uteis.Enumeradores.Propriedades;
+using JalteTia.Apresentacao;
+using JalteTia.Apresentacao.Pesquisa;
+using JalteTia.Mensagens;
+using JalteTia.Fachadas.Interfaces;
+
+namespace GalraRex.DominioProblema.Acoes
+{
+    /// <summary>
+    /// Brand search by code or by start of name.
+    /// </summary>
+    public class actPesquisaMarca : AcaoPesquisaAbstrata, IActPesquisaMarca
+    {
+        public actPesquisaMarca()
+            : base(typeof(IMetadadosMarca), "43")
+        {
+
+            // Unquoted equality, so the code is compared as a number.
+            this.AdicioneObjetoPesquisa(new ObjetoPesquisaFiltro("8", EPropriedadeMarca.Codigo, " = ?", true));
+            this.AdicioneObjetoPesquisa(new ObjetoPesquisaFiltro("0", EPropriedadeMarca.Nome, "LIKE '?%'", true));
+
+
+        }
+
+        public override Type FachadaPesquisa
+        {
+            get { return typeof(IFachadaPesquisa); }
+        }
+
+    }
+}

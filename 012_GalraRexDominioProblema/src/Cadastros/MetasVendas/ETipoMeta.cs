@@ -1,0 +1,14 @@
+using GalraRex.Participantes;
+
+namespace GalraRex.DominioProblema.Cadastros.MetasVendas
+{
+    /// <summary>
+    /// Kind of sales target: by value, by product or by supplier.
+    /// </summary>
+    public enum ETipoMeta
+    {
+        Valor = 0,
+        Produto = 1,
+        Fornecedor = 2
+    }
+}

@@ -1,0 +1,16 @@
+namespace GalraRex.DominioProblema.Consultas
+{
+    /// <summary>
+    /// Text or value comparison chosen for a lookup.
+    /// </summary>
+    public enum ECriterioConsulta
+    {
+        Contem = 0,
+        Inicia = 1,
+        Termina = 2,
+        Maior = 3,
+        Menor = 4,
+        Igual = 5,
+        Diferente = 6
+    }
+}

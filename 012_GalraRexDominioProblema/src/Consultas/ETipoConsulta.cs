@@ -1,0 +1,52 @@
+namespace GalraRex.DominioProblema.Consultas
+{
+    /// <summary>
+    /// Register types for lookups. Values run from 1 to 32 with no gaps; new entries go at the end.
+    /// </summary>
+    public enum ETipoCadastro
+    {
+        Banco = 1,
+        Beneficiario = 2,
+        ConfiguracaoBoleto = 3,
+        ContaCorrente = 4,
+        Cliente = 5,
+        TipoDocumento = 6,
+        PontoLocacao = 7,
+        Cidade = 8,
+        MensagemBoleto = 9,
+        ContaContabil = 10,
+        Portador = 11,
+        ConfiguracaoSMTP = 12,
+        MetaVendas = 13,
+        SazonalidadeMetas = 14,
+        Funcionario = 15,
+        Produto = 16,
+        Fornecedor = 17,
+        Veiculo = 18,
+        Motorista = 19,
+        FormaFaturamento = 20,
+        UtilizacaoBem = 21,
+        BemImobilizado = 22,
+        CentroCusto = 23,
+        EnderecoEstoque = 24,
+        GrupoProduto = 25,
+        EstruturaResultados = 26,
+        ContasPadrao = 27,
+        Rastreabilidade = 28,
+        ConfiguracaoImpressao = 29,
+        NotificacaoCobranca = 30,
+        ConfiguracaoPagamentoAutomatico = 31,
+        Usuario = 32
+    }
+
+    /// <summary>
+    /// Lookup result; the code is text, not a number.
+    /// </summary>
+    public interface IRetornoConsultaCadastroInterop
+    {
+        string Codigo { get; set; }
+        string Descricao { get; set; }
+    }
+
+  
+}

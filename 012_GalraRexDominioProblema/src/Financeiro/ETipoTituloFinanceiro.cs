@@ -1,0 +1,11 @@
+namespace GalraRex.DominioProblema.Financeiro
+{
+    /// <summary>
+    /// Receivable is zero, payable is one.
+    /// </summary>
+    public enum ETipoTituloFinanceiro
+    {
+        Receber = 0,
+        Pagar = 1
+    }
+}

@@ -1,0 +1,11 @@
+namespace GalraRex.DominioProblema.Views
+{
+    /// <summary>
+    /// The explicit int values matter if the mode is stored or compared as a number.
+    /// </summary>
+    public enum ETipoChamadaCadastro : int
+    {
+       Padrao = 0,
+       Confirmacao = 1
+    }
+}

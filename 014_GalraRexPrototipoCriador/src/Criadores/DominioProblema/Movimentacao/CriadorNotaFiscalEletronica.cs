@@ -1,0 +1,22 @@
+using GalraRex.PrototipoCriador.Acesso;
+using GalraRex.PrototipoCriador.Dto.Movimentacao;
+using GalraRex.PrototipoCriador.Implementacoes.DominioProblema;
+using GalraRex.PrototipoCriador.Implementacoes.DominioProblema.Movimentacao;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
+using JalteTia.Geral;
+using JalteTia.Utilitarios.Criadores;
+
+namespace GalraRex.PrototipoCriador.Criadores.DominioProblema.Movimentacao
+{
+    public class CriadorNotaFiscalEletronica : CriadorAbstrato
+    {
+        public static INotaFiscalEletronica Crie()
+        {
+            // The instance comes from the inherited Crie and is returned as is, with no fields
+            // filled in here.
+            var notaFiscalEletronica = Crie<INotaFiscalEletronica>();
+            return notaFiscalEletronica;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace GalraRex.PrototipoCriador.Uteis.Enumeradores
+{
+    /// <summary>
+    /// Filters for order searches; the VENDA and COMPRA members split each status into sales and
+    /// purchase orders.
+    /// </summary>
+    public enum EFiltroPedidos
+    {
+        TODOS,
+        FATURAVEIS_TODOS,
+        FATURAVEIS_VENDA,
+        FATURAVEIS_COMPRA,
+        FATURADOS_TODOS,
+        FATURADOS_VENDA,
+        FATURADOS_COMPRA,
+        ABERTOS_TODOS,
+        ABERTOS_VENDA,
+        ABERTOS_COMPRA,
+        TRANSFERIVEIS,
+        NAO_FATURADOS,
+        SEM_PEDIDO_TRANSFERENCIA
+    }
+}

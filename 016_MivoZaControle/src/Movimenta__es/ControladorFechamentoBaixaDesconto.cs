@@ -1,0 +1,56 @@
+#region
+
+using GalraRex.DominioProblema.Financeiro;
+using GalraRex.FachadaPersistencia.Fachadas;
+using GalraRex.FachadaPersistencia.Fachadas.Financeiro;
+using MivoZa.Controle.Processos;
+using MivoZa.DominioProblema.Entidades;
+using MivoZa.DominioProblema.Relatorios;
+using JalteTia.DominioProblema;
+using MivoZa.FachadaPersistencia.Fachadas;
+using GalraRex.DominioProblema.Cadastros;
+
+
+#endregion
+
+namespace MivoZa.Controle.Movimentações
+{
+    /// <summary>
+    /// Lookups and cash-register checks used while closing a settlement or discount; each call
+    /// builds a new facade.
+    /// </summary>
+    public class ControladorFechamentoBaixaDesconto
+    {
+        public Portador ObterPortador(long codigo)
+        {
+            return new FachadaConsultaCadastroevtaLix().ObterPortador(codigo);
+        }
+
+        /// <summary>
+        /// Two overloads: the string one looks up a ledger account by its account text, the long
+        /// one by its reduced code.
+        /// </summary>
+        public ContaContabil ObterContaContabil(string conta)
+        {
+            return new FachadaConsultaCadastroevtaLix().ObterContaContabil(conta);
+        }
+
+        public ContaContabil ObterContaContabil(long reduzida)
+        {
+            return new FachadaConsultaCadastroevtaLix().ObterContaContabil(reduzida);
+        }
+
+        public bool VerificarPermissaoCaixaDiario()
+        {
+            return new FachadaMovimentoCaixa(ETipoCaixa.Caixa).VerificarPermissaoCaixaDiario();
+        }
+
+        /// <summary>
+        /// The date is passed as a string, unparsed, to the process layer.
+        /// </summary>
+        public bool VerificarAberturaCaixa(string data)
+        {
+            return ProcessosFinanceiros.VerificarAberturaCaixa(data);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace MivoZa.DominioProblema.Enumeradores
+{
+    /// <summary>
+    /// Explicit values, since stored codes rely on them.
+    /// </summary>
+    public enum EConceitoCodigoProtesto
+    {
+        NaoDefinido = 0,
+        NaoProtestar = 1,
+        ProtestarDiasUteis = 2,
+        ProtestarDiasCorridos = 3,
+        NegativarSemProtestar = 4,
+    }
+}

@@ -1,0 +1,12 @@
+namespace MivoZa.DominioProblema.Enumeradores
+{
+    /// <summary>
+    /// Explicit values, since stored settings rely on them.
+    /// </summary>
+    public enum ECondicaoNotificacao
+    {
+        Antes = 0,
+        Apos = 1,
+        Igual = 2
+    }
+}

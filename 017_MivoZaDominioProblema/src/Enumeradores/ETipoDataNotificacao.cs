@@ -1,0 +1,12 @@
+namespace MivoZa.DominioProblema.Enumeradores
+{
+    /// <summary>
+    /// Picks which title date the day offset counts from.
+    /// </summary>
+    public enum ETipoDataNotificacao
+    {
+        Emissao = 0,
+        Vencimento = 1,
+        Pagamento = 2
+    }
+}

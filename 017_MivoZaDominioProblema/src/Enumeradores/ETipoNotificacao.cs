@@ -1,0 +1,12 @@
+namespace MivoZa.DominioProblema.Enumeradores
+{
+    /// <summary>
+    /// Explicit values, since stored items rely on them.
+    /// </summary>
+    public enum ETipoNotificacao
+    {
+        Lembrete = 0,
+        Cobranca = 1,
+        ConfirmacaoPagamento = 2
+    }
+}

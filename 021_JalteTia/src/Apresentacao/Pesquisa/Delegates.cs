@@ -1,0 +1,7 @@
+namespace JalteTia.Apresentacao.Pesquisa
+{
+    /// <summary>
+    /// Callback with no arguments and no result.
+    /// </summary>
+    public delegate void VoltarControlador();
+}

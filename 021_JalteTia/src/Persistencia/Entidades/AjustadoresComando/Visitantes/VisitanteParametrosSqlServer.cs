@@ -1,0 +1,17 @@
+using JalteTia.Persistencia.ParserSQL;
+using JalteTia.Persistencia.ParserSQL.Implementacao;
+
+namespace JalteTia.Persistencia.Entidades.AjustadoresComando.Visitantes
+{
+	public class VisitanteParametrosSqlServer : VisitanteExpressaoSQLAbstrato
+	{
+		#region IVisitorExpressaoSQL Members
+
+		public override void Visite(IExpressaoSQLParametro Expressao)
+		{
+			Expressao.ExpressaoPrefixo = new ExpressaoSQLTerminal("@");
+		}
+
+		#endregion
+	}
+}

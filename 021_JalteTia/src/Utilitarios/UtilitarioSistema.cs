@@ -1,0 +1,74 @@
+using System;
+using System.Diagnostics;
+
+namespace JalteTia.Utilitarios
+{
+    public class UtilitarioSistema
+    {
+        /// <summary>
+        /// Read from the machine-level environment on every get, throwing ApplicationException when
+        /// unset. Setting writes the machine scope, which needs administrator rights, and an empty
+        /// value removes the variable.
+        /// </summary>
+        public static string PastaConfiguracao
+        {
+            get
+            {
+                var value = Environment.GetEnvironmentVariable("SABRE_PATH", EnvironmentVariableTarget.Machine);
+                if (value == null)
+                    throw new ApplicationException("O caminho dos arquivos de configuração não foi configurado.");
+                return value;
+            }
+            set { Environment.SetEnvironmentVariable("SABRE_PATH", value, EnvironmentVariableTarget.Machine); }
+        }
+
+        public static string EnderecoPathServidor
+        {
+            get
+            {
+                var value = Environment.GetEnvironmentVariable("EnderecoPathServidor", EnvironmentVariableTarget.Machine);
+                if (value == null)
+                    throw new ApplicationException("O caminho dos arquivos de configuração, ou algum arquio de configuração não foi configurado.");
+                return value;
+            }
+            set { Environment.SetEnvironmentVariable("EnderecoPathServidor", value, EnvironmentVariableTarget.Machine); }
+        }
+
+
+
+
+        /// <summary>
+        /// These paths are computed once, when the type initializes. If SABRE_PATH is unset then,
+        /// any static field access, EhProcessoCliente included, throws TypeInitializationException
+        /// for the rest of the process. A later set of PastaConfiguracao does not change them.
+        /// </summary>
+        public static readonly string PathArquivoIdentificacaoPAFECF =
+            PastaConfiguracao + "\\IdentificacaoPAFECF.xml";
+
+        public static readonly string PathCatalogoECFAutorizado = PastaConfiguracao + "\\CatalogoECFAutorizado.xml";
+
+        public static readonly string PathCatalogoBancoDados = PastaConfiguracao + "\\CatalogoBancoDados.xml";
+
+        public static readonly string PathCatalogoAtualizacao = PastaConfiguracao + "\\CatalogoAtualizacao.xml";
+
+        /// <summary>
+        /// True when the current process is devenv, as when a form is opened in the designer.
+        /// </summary>
+        public static bool SbDesignMode
+        {
+            get
+            {
+                var processName = Process.GetCurrentProcess().ProcessName;
+                return processName == "devenv";
+            }
+        }
+
+        private static bool _ehProcessoCliente;
+
+        public static bool EhProcessoCliente
+        {
+            set { _ehProcessoCliente = value; }
+            get { return _ehProcessoCliente; }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using DradaRix.PrototipoCriador.Uteis.Enumeradores;
+using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
+using JalteTia.Apresentacao.Interfaces;
+using JalteTia.Apresentacao.Win.Eventos;
+using System.Windows.Forms;
+
+namespace JalreDex.Controle.Interfaces.CIH
+{
+    /// <summary>
+    /// Technical manager search, with the same filter and result pattern as the other search
+    /// screens.
+    /// </summary>
+    public interface IPesquisaResponsavelTecnico : IPesquisa, ITela
+    {
+        IResponsavelTecnico ObtemResultado();
+		string ValorFiltro();
+		EFiltrosPesquisa TipoFiltro();
+		BindingSource ObtenhaGrade();
+    }
+}

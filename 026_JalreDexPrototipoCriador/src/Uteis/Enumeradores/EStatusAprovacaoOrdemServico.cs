@@ -1,0 +1,28 @@
+using System;
+using JalteTia.Enumeradores;
+
+namespace JalreDex.PrototipoCriador.Uteis.Enumeradores
+{
+    [Serializable]
+    public class EStatusAprovacaoOrdemServico : EnumeradorAbstrato<EStatusAprovacaoOrdemServico>
+    {
+        protected EStatusAprovacaoOrdemServico(object id, string descricao) : base(Id: id, Descricao: descricao) { }
+        protected EStatusAprovacaoOrdemServico(object id) : base(Id: id) { }
+
+        public static EStatusAprovacaoOrdemServico Pendente
+        {
+            get { return new EStatusAprovacaoOrdemServico(id: 1, descricao: "Pendente"); }
+        }
+
+        public static EStatusAprovacaoOrdemServico Reprovada
+        {
+            get { return new EStatusAprovacaoOrdemServico(id: 2, descricao: "Reprovada"); }
+        }
+
+        public static EStatusAprovacaoOrdemServico Aprovada
+        {
+            get { return new EStatusAprovacaoOrdemServico(id: 3, descricao: "Aprovada"); }
+        }
+
+    }
+}

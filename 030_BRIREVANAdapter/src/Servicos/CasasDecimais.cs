@@ -1,0 +1,13 @@
+using System;
+
+namespace BRIREVAN.Adapter.Servicos
+{
+    public static class CasasDecimais
+    {
+        public static string MonteCasasDecimais(this object numero, int qtdeCasasDecimais)
+        {
+            // "N2" turns 1234.5 into "1,234.50" under en-US culture.
+            return (Convert.ToDouble(numero)).ToString("N" + qtdeCasasDecimais.ToString());
+        }
+    }
+}

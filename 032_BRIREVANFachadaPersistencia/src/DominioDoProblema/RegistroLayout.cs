@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using BRIREVAN.FachadaPersistencia.DominioDoProblema.Interfaces;
+
+namespace BRIREVAN.FachadaPersistencia.DominioDoProblema
+{
+	/// <summary>
+	/// One field of a fixed-width layout; it has the same members as the scale-exchange record plus
+	/// Lista.
+	/// </summary>
+	public class RegistroLayout : IRegistroLayout
+	{
+
+		#region Membros
+
+		private int _codigo = 000;
+		private string _colname = null;
+		private string _tipo = null;
+		private string _formato = null;
+		private int _tamanho = 000;
+		private int _decimal = 000;
+		private int _inicio = 000;
+		private int _final = 000;
+
+		private string _descricao = null;
+		private string _default = null;
+		/// <summary>
+		/// Lista starts null, not empty, so readers must check it before iterating.
+		/// </summary>
+		private IList<string> _lista = null;
+
+		#endregion
+
+		#region Propriedades
+
+		/// <summary>
+		/// Coluna is backed by _codigo; the column number and the code are one value.
+		/// </summary>
+		public int Coluna
+		{
+			get { return this._codigo; }
+			set { this._codigo = value; }
+		}
+
+		public string Colname
+		{
+			get { return this._colname; }
+			set { this._colname = value; }
+		}
+
+		public string Tipo
+		{
+			get { return this._tipo; }
+			set { this._tipo = value; }
+		}
+
+		public string Formato
+		{
+			get { return this._formato; }
+			set { this._formato = value; }
+		}
+
+		public int Tamanho
+		{
+			get { return this._tamanho; }
+			set { this._tamanho = value; }
+		}
+
+		public int Decimal
+		{
+			get { return this._decimal; }
+			set { this._decimal = value; }
+		}
+
+		public int Inicio
+		{
+			get { return this._inicio; }
+			set { this._inicio = value; }
+		}
+
+		public int Final
+		{
+			get { return this._final; }
+			set { this._final = value; }
+		}
+
+		public string Descricao
+		{
+			get { return this._descricao; }
+			set { this._descricao = value; }
+		}
+
+		public string Default
+		{
+			get { return this._default; }
+			set { this._default = value; }
+		}
+
+		public IList<string> Lista
+		{
+			get { return this._lista; }
+			set { this._lista = value; }
+		}
+
+		#endregion
+	}
+}
