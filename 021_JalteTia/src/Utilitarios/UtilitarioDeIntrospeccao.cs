@@ -11,7 +11,7 @@ namespace JalteTia.Utilitarios
     {
         private static object objLock = new object();
 
-        private static readonly Logger.ILog log = Logger.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         private static readonly Dictionary<String, UtilitarioDeIntrospeccao> _AssembliesCarregados = CrieDicionarioAssemblies();
 

@@ -1,5 +1,5 @@
 using System.Reflection;
-using JalteTia.Utilitarios.Logger;
+using log4net;
 
 namespace JalteTia.Utilitarios
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using JalteTia.Anotadores.DominioProblema;
-using JalteTia.DominioProblema.Base;
 using JalteTia.DominioProblema.Interfaces;
 using JalteTia.Excecoes;
 

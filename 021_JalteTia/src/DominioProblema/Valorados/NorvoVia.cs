@@ -1,5 +1,5 @@
 using System;
-using JalteTia.Globalizacao.Cultura;
+using static JalteTia.Globalizacao.Cultura;
 
 namespace JalteTia.DominioProblema.Valorados
 {

@@ -51,7 +51,7 @@ namespace JalteTia.Persistencia.ConexaoBancoDados
                 }
                 // The first call in a session creates and caches its connection; FirstOrDefault
                 // gives null when the catalogue has no matching identifier.
-                _dicionarioConexoesWeb.Add(Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID, new Conexao(ConexaoBancoDados.CatalogoBancoDados.ObtenhaCatalogoBancoDados().FirstOrDefault(e => e.Identificador == identificadorDadosConexao.Identificador)));
+                _dicionarioConexoesWeb.Add(Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID, new Conexao(CatalogoBancoDados.ObtenhaCatalogoBancoDados().FirstOrDefault(e => e.Identificador == identificadorDadosConexao.Identificador)));
                 IConexao conexao = _dicionarioConexoesWeb[Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID];
                 conexao.Conectar();
                 return conexao;

@@ -5,11 +5,9 @@ using JalteTia.Apresentacao.Pesquisa.Interfaces;
 using JalteTia.DominioProblema;
 using JalteTia.Enumeradores.Persistencia;
 using JalteTia.Persistencia.Interfaces;
-using JalteTia.Persistencia.ObjetoValor;
 using JalteTia.Seguranca.Contexto;
 using JalteTia.Seguranca.Interfaces;
 using JalteTia.Utilitarios;
-using JalteTia.Apresentacao.Pesquisa.Controladores;
 
 namespace JalteTia.Persistencia.ConexaoBancoDados
 {

@@ -3,8 +3,6 @@ using System;
 using System.Linq;
 using JalteTia.Serializacao;
 using JalteTia.Persistencia.Interfaces;
-using JalteTia.Persistencia.ParserSQL.Expressao;
-using JalteTia.Metadados.Interface;
 
 namespace JalteTia.Persistencia.Entidades
 {

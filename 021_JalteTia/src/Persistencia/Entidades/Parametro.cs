@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using JalteTia.Persistencia.Interfaces;
-using JalteTia.Log;
 using System.Data;
 
 namespace JalteTia.Persistencia.Entidades

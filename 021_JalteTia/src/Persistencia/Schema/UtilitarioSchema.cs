@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using JalteTia.Persistencia.ConexaoBancoDados.BasesDadosImplementadas;
 using JalteTia.Persistencia.ConexaoBancoDados.Estrategias;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.Persistencia.Schema.Interfaces;

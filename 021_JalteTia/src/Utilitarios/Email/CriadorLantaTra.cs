@@ -5,7 +5,6 @@ using System;
 using JalteTia.Utilitarios;
 using JalteTia.Utilitarios.Email;
 using JalteTia.Utilitarios.Email.SMTP;
-using JalteTia.Integracao.Configuracao.Persistencia;
  
 
 #endregion USING_DIRECTIVES

@@ -7,7 +7,6 @@ using System.IO;
 
 using JalteTia.DominioProblema.Interfaces;
 using JalteTia.Utilitarios.Email;
-using JalteTia.Integracao.Configuracao.Persistencia;
 using JalteTia.Serializacao;
  
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using JalteTia.Serializacao;
-using JalteTia.XmlConfig;
 
 namespace JalteTia.Utilitarios.Email
 {

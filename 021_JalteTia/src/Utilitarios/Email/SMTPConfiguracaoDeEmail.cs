@@ -7,7 +7,6 @@ using JalteTia.Utilitarios;
 using JalteTia.Anotadores.Email;
 using JalteTia.DominioProblema.Valorados;
 using JalteTia.Serializacao;
-using JalteTia.Integracao.Configuracao;
  
 
 #endregion USING_DIRECTIVES

@@ -1,4 +1,4 @@
-using JalteTia.Utilitarios.Logger.Util;
+using log4net.Util;
 
 namespace JalteTia.Utilitarios.Logger
 {
@@ -44,7 +44,7 @@ namespace JalteTia.Utilitarios.Logger
         /// <summary>
         /// The log global context properties instance
         /// </summary>
-        private static readonly GlobalContextProperties s_properties = new GlobalContextProperties();
+        private static readonly GlobalContextProperties s_properties = log4net.GlobalContext.Properties;
 
         /// <summary>
         /// Initialize default properties

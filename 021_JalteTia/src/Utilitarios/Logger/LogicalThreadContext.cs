@@ -1,4 +1,4 @@
-using JalteTia.Utilitarios.Logger.Util;
+using log4net.Util;
 
 namespace JalteTia.Utilitarios.Logger
 {
@@ -47,7 +47,7 @@ namespace JalteTia.Utilitarios.Logger
         /// The repository for context stacks.
         /// </para>
         /// </remarks>
-        public static ThreadContextStacks Stacks
+        public static LogicalThreadContextStacks Stacks
         {
             // Static initializers run in textual order. s_properties must stay declared before
             // s_stacks, which is built from it. Swapping them would pass null to
@@ -62,12 +62,12 @@ namespace JalteTia.Utilitarios.Logger
         /// <summary>
         /// The thread context properties instance
         /// </summary>
-        private static readonly LogicalThreadContextProperties s_properties = new LogicalThreadContextProperties();
+        private static readonly LogicalThreadContextProperties s_properties = log4net.LogicalThreadContext.Properties;
 
         /// <summary>
         /// The thread context stacks singleton instance
         /// </summary>
-        private static readonly ThreadContextStacks s_stacks = new ThreadContextStacks(s_properties);
+        private static readonly LogicalThreadContextStacks s_stacks = log4net.LogicalThreadContext.Stacks;
 
         #endregion Private Static Fields
     }

@@ -1,6 +1,5 @@
 using System.IO;
 using System;
-using JalteTia.Utilitarios.Logger.Util;
 
 
 namespace JalteTia.Utilitarios.Logger

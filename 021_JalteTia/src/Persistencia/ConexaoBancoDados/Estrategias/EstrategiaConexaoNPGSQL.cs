@@ -146,14 +146,12 @@ namespace JalteTia.Persistencia.ConexaoBancoDados.Estrategias
                     .Append(connectionStringBuilder.Host)
                     .Append(";Port=").Append(connectionStringBuilder.Port)
                     .Append(";Database=").Append(connectionStringBuilder.Database)
-                    .Append(";UserId=").Append(connectionStringBuilder.UserName)
+                    .Append(";UserId=").Append(connectionStringBuilder.Username)
                     .Append(";Password=").Append(UtilitarioCriptografia.decryptText(Banco.Senha))
                     .Append(";POOLING=").Append(connectionStringBuilder.Pooling)
                     .Append(";MINPOOLSIZE=").Append(connectionStringBuilder.MinPoolSize)
                      .Append(";MAXPOOLSIZE=").Append(connectionStringBuilder.MaxPoolSize)
-                     .Append(";Preload Reader=").Append(connectionStringBuilder.PreloadReader)
                      .Append(";Timeout=").Append(connectionStringBuilder.Timeout)
-                     .Append(";ConnectionLifeTime=").Append(connectionStringBuilder.ConnectionLifeTime)
                      .Append(";");
 
 
@@ -186,7 +184,7 @@ namespace JalteTia.Persistencia.ConexaoBancoDados.Estrategias
             int.TryParse(UtilitarioCriptografia.decryptText(this.Banco.Porta), out porta);
             connectionStringBuilder.Port = porta;
             connectionStringBuilder.Database = UtilitarioCriptografia.decryptText(this.Banco.NomeBaseDados);
-            connectionStringBuilder.UserName = UtilitarioCriptografia.decryptText(this.Banco.Usuario);
+            connectionStringBuilder.Username = UtilitarioCriptografia.decryptText(this.Banco.Usuario);
             connectionStringBuilder.Password = UtilitarioCriptografia.decryptText(Banco.Senha);
             // Web requests disable pooling; desktop runs pool between 1 and 20 connections.
             if (System.Web.HttpContext.Current != null)
@@ -201,14 +199,11 @@ namespace JalteTia.Persistencia.ConexaoBancoDados.Estrategias
                 connectionStringBuilder.MinPoolSize = 1;
                 connectionStringBuilder.MaxPoolSize = 20;
             }
-            // Preloading makes the reader fetch all rows before returning.
-            connectionStringBuilder.PreloadReader =true;
 
 
-            // Timeout is in seconds and ConnectionLifeTime is 300 seconds, as units of Npgsql
-            // settings.
+            // Timeout is in seconds. Npgsql 4.1 refuses the Preload Reader and ConnectionLifeTime
+            // settings, so they are not set.
             connectionStringBuilder.Timeout = 15;
-            connectionStringBuilder.ConnectionLifeTime = 300;
 
             return connectionStringBuilder;
         }

@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Mail;
 using System.Text;
 using JalteTia.Serializacao;
-using JalteTia.XmlConfig;
 
 namespace JalteTia.Utilitarios.Email.SMTP
 {

@@ -1,4 +1,4 @@
-using JalteTia.Utilitarios.Logger.Core;
+using log4net.Core;
 
 namespace JalteTia.Utilitarios.Logger.Appender
 {
