@@ -6,15 +6,16 @@ namespace JalteTia.Utilitarios
     public class UtilitarioSistema
     {
         /// <summary>
-        /// Read from the machine-level environment on every get, throwing ApplicationException when
-        /// unset. Setting writes the machine scope, which needs administrator rights, and an empty
-        /// value removes the variable.
+        /// Read from the machine-level environment on every get (or, where there is none, as under
+        /// Mono, the process environment), throwing ApplicationException when unset. Setting
+        /// writes the machine scope, which needs administrator rights, and an empty value removes
+        /// the variable.
         /// </summary>
         public static string PastaConfiguracao
         {
             get
             {
-                var value = Environment.GetEnvironmentVariable("SABRE_PATH", EnvironmentVariableTarget.Machine);
+                var value = Environment.GetEnvironmentVariable("SABRE_PATH", EnvironmentVariableTarget.Machine) ?? Environment.GetEnvironmentVariable("SABRE_PATH");
                 if (value == null)
                     throw new ApplicationException("O caminho dos arquivos de configuração não foi configurado.");
                 return value;
