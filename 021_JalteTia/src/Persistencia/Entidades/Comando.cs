@@ -216,17 +216,19 @@ namespace JalteTia.Persistencia.Entidades
         {
             DbCommand comando = ObtenhaComando();
             comando.CommandTimeout = timeout > 0 ? timeout : comando.CommandTimeout;
-            IDataReader reader;
+            DataTable tabela = new DataTable("T");
             try
             {
-                reader = comando.ExecuteReader();
+                // Npgsql 4.1 refuses "Preload Reader", so the rows are preloaded here as it did:
+                // the connection is free for the next command while the cursor is read.
+                using (IDataReader reader = comando.ExecuteReader())
+                    tabela.Load(reader);
             }
             catch (Exception ex)
             {
                 throw new ComandoException(comando.CommandText, ex);
             }
-            // The reader stays open on the connection until the cursor is closed.
-            return new Cursor(reader, _estrategiaConexao);
+            return new Cursor(tabela.CreateDataReader(), _estrategiaConexao);
         }
 
         private DataSet ObtenhaDataSetPrivado()

@@ -261,10 +261,11 @@ namespace JalteTia.Persistencia.ConexaoBancoDados.Estrategias
         /// <returns></returns>
         public bool ExisteProximo(IDataReader reader)
         {
-            if (reader is NPGDataReader)
+            // Cursors hold their preloaded rows in a DataTableReader (see Comando).
+            if (reader is DbDataReader)
             {
 
-                DbDataReader dbReader = (reader as NPGDataReader);
+                DbDataReader dbReader = (reader as DbDataReader);
                 // HasRows reports whether the result has any rows at all, not whether rows remain
                 // after the current one.
                 return dbReader.HasRows;

@@ -1,0 +1,42 @@
+using System;
+using JalteTia.Enumeradores;
+using JalteTia.Enumeradores.DominioProblema;
+using JalteTia.Enumeradores.Persistencia;
+using JalteTia.Persistencia.CriterioConsulta;
+using Xunit;
+
+namespace EnterpriseApplications.Tests.JalteTia
+{
+    public class RegrasJalteTiaTests
+    {
+        [Fact]
+        public void Enumeradores_sao_achados_pelo_id_do_mesmo_tipo_e_comparados_pelo_id()
+        {
+            Assert.True(EnumeradorMes.ObtenhaItem(3) == EnumeradorMes.Marco);
+            Assert.Equal(typeof(DateTime), EnumeradorTipoValorParametro.ObtenhaItem("4").ObtenhaTipo());
+            // The ids of EnumeradorTipoValorParametro are text: the number 4 finds nothing.
+            Assert.Null(EnumeradorAbstrato<EnumeradorTipoValorParametro>.ObtenhaItem(4));
+            // Each read builds a new item; items with the same id are still equal.
+            Assert.True((EnumeradorAbstrato<EnumeradorTipoCriterio>)EnumeradorTipoCriterio.Igual == EnumeradorTipoCriterio.Igual);
+            Assert.False((EnumeradorAbstrato<EnumeradorTipoCriterio>)EnumeradorTipoCriterio.Igual == EnumeradorTipoCriterio.Maior);
+        }
+
+        [Fact]
+        public void CriterioConsulta_monta_a_condicao_pelo_criterio_e_pelo_tipo_da_coluna()
+        {
+            var criterio = new CriterioConsulta { CriterioPesquisa = EnumeradorTipoCriterio.Contido, ValordaPesquisa = "d'ávila" };
+            criterio.MapaPropriedade.Coluna = "nome";
+            criterio.MapaPropriedade.TipoInformacao = EnumeradorTipoInformacao.Alfanumerico;
+            Assert.Equal("nome LIKE '%D''ÁVILA%'", criterio.ValidaCriterioPesquisa());
+
+            criterio.CriterioPesquisa = EnumeradorTipoCriterio.MaiorIgual;
+            criterio.MapaPropriedade.TipoInformacao = EnumeradorTipoInformacao.Long;
+            criterio.ValordaPesquisa = "0";
+            Assert.Equal("nome >= null", criterio.ValidaCriterioPesquisa());
+
+            criterio.MapaPropriedade.TipoInformacao = EnumeradorTipoInformacao.Data;
+            criterio.ValordaPesquisa = "2024-02-29";
+            Assert.Equal("nome >= '2024-02-29'", criterio.ValidaCriterioPesquisa());
+        }
+    }
+}
