@@ -22,6 +22,7 @@ namespace JalteTia.Persistencia.ParserSQL.Implementacao
             _ExpParEsquerdo = ExpParEsquerdo;
             _ExpSelectStm = ExpSelectStm;
             _ExpParDireito = ExpParDireito;
+            _ExpAsClause = ExpAsClause;
         }
 
         public void Aceite(IVisitorExpressaoSQL Visitante)

@@ -1,0 +1,9 @@
+namespace JalteTia.Persistencia.ParserSQL
+{
+    /// <summary>
+    /// Aggregate call such as COUNT(*) or SUM(expression).
+    /// </summary>
+    public interface IExpressaoSQLAggregate : IExpressaoSQL
+    {
+    }
+}

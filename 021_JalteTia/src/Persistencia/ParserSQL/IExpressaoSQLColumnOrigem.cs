@@ -1,0 +1,9 @@
+namespace JalteTia.Persistencia.ParserSQL
+{
+    /// <summary>
+    /// One column of a SELECT: identifier, aggregate, function or subselect, with an optional alias.
+    /// </summary>
+    public interface IExpressaoSQLColumnOrigem : IExpressaoSQL
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JalteTia.Persistencia.ParserSQL
+{
+    /// <summary>
+    /// Comma-separated list of expressions.
+    /// </summary>
+    public interface IExpressaoSQLExprList : IExpressaoSQL
+    {
+    }
+}

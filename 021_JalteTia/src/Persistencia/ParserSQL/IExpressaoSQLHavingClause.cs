@@ -1,0 +1,9 @@
+namespace JalteTia.Persistencia.ParserSQL
+{
+    /// <summary>
+    /// HAVING clause; empty when absent.
+    /// </summary>
+    public interface IExpressaoSQLHavingClause : IExpressaoSQL
+    {
+    }
+}

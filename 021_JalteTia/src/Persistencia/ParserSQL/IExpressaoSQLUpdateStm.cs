@@ -1,0 +1,9 @@
+namespace JalteTia.Persistencia.ParserSQL
+{
+    /// <summary>
+    /// UPDATE statement: table, SET assignments and WHERE clause.
+    /// </summary>
+    public interface IExpressaoSQLUpdateStm : IExpressaoSQL
+    {
+    }
+}
