@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using JalteTia.Apresentacao.Pesquisa.Interfaces;
 using JalteTia.Persistencia.Mapeamento;
-using JalteTia.Persistencia.Mapeamento.Fachada;
 using JalteTia.Utilitarios.Criadores;
-using JalteTia.Utilitarios.Conversores;
 using JalteTia.Apresentacao.Pesquisa;
 using JalteTia.Globalizacao;
 

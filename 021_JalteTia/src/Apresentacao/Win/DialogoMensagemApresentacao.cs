@@ -1,7 +1,6 @@
 using JalteTia.Apresentacao.ControleDeMensagens.TipoMensagem;
 using JalteTia.Apresentacao.Interfaces;
 using JalteTia.Enumeradores.Apresentacao;
-using JalteTia.Util.Formularios;
 using System;
 using System.Media;
 using System.Windows.Forms;

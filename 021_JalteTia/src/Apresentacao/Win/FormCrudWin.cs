@@ -8,7 +8,6 @@ using JalteTia.Apresentacao.Interfaces;
 using JalteTia.Enumeradores.Apresentacao;
 using JalteTia.Apresentacao.Pesquisa;
 using JalteTia.Apresentacao.Pesquisa.Interfaces;
-using JalteTia.Apresentacao.Helper.Win;
 using System.Windows.Forms.Design;
 using JalteTia.Apresentacao.Win.Controles.Agrupadores;
 

@@ -3,7 +3,7 @@ using JalteTia.Apresentacao.Interfaces;
 using JalteTia.Apresentacao.Win.Controles;
 
 using System.Collections.Specialized;
-using JalteTia.Globalizacao.Cultura;
+using static JalteTia.Globalizacao.Cultura;
 
 namespace JalteTia.Apresentacao.Pesquisa.EstrategiasValores
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.ComponentModel;
-using JalteTia.Reflexao;
 using JalteTia.Utilitarios;
 using JalteTia.Apresentacao.Interfaces;
 using JalteTia.Globalizacao.Interfaces;

@@ -5,9 +5,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.ComponentModel;
-using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList.Columns;
-using DevExpress.Utils;
 using System.Web.UI.WebControls;
 
 namespace JalteTia.Apresentacao.Web.Controles

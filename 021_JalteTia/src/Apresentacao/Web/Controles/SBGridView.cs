@@ -8,7 +8,6 @@ using System.Net.Mail;
 using JalteTia.Apresentacao.Interfaces;
 using JalteTia.Globalizacao;
 using JalteTia.Apresentacao.Web;
-using DevExpress.XtraGrid.Columns;
 
 namespace JalteTia.Apresentacao.Web.Controles
 {

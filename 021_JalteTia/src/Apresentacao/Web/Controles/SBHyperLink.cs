@@ -2,15 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using JalteTia.Apresentacao.Impl;
 using JalteTia.Apresentacao.Interfaces;
-using JalteTia.VO;
 using System.Web.UI.HtmlControls;
 using System.Web;
 using JalteTia.Apresentacao;
-using JalteTia.DAO;
-using JalteTia.Excecao;
-using JalteTia.Log;
 
 namespace JalteTia.Apresentacao.Web.Controles
 {

@@ -8,8 +8,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using JalteTia.Apresentacao.Interfaces;
-using JalteTia.Apresentacao.Impl;
-using JalteTia.Log;
 using JalteTia.Globalizacao;
 
 namespace JalteTia.Apresentacao.Web.Controles

@@ -1,6 +1,7 @@
 using System;
 using JalteTia.Apresentacao.Interfaces;
 using System.ComponentModel;
+using System.Web.UI;
 
 namespace JalteTia.Apresentacao.Web.Controles
 {

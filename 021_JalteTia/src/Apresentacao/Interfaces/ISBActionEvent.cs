@@ -1,0 +1,9 @@
+namespace JalteTia.Apresentacao.Interfaces
+{
+    /// <summary>
+    /// Action that a web hyperlink control raises when selected.
+    /// </summary>
+    public interface ISBActionEvent
+    {
+    }
+}

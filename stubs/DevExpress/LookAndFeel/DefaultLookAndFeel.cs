@@ -1,0 +1,22 @@
+// Stand-in for DevExpress.LookAndFeel.DefaultLookAndFeel and UserLookAndFeel: the skin settings
+// are kept; controls draw in the plain Windows Forms style.
+using System.ComponentModel;
+
+namespace DevExpress.LookAndFeel
+{
+    public class UserLookAndFeel
+    {
+        public string SkinName { get; set; }
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public bool UseWindowsXPTheme { get; set; }
+    }
+
+    public class DefaultLookAndFeel : Component
+    {
+        public DefaultLookAndFeel() { }
+
+        public DefaultLookAndFeel(IContainer container) { container.Add(this); }
+
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+}

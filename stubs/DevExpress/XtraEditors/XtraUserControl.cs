@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.XtraEditors.XtraUserControl: a Windows Forms UserControl.
+namespace DevExpress.XtraEditors
+{
+    public class XtraUserControl : System.Windows.Forms.UserControl
+    {
+    }
+}

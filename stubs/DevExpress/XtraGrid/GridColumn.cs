@@ -1,0 +1,72 @@
+// Stand-in for DevExpress.XtraGrid.Columns.GridColumn and GridColumnCollection: a column of a
+// GridView bound to one field of the rows; every change re-applies the view to its grid.
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool ReadOnly { get; set; }
+    }
+
+    public class GridColumn : Component
+    {
+        private string _caption, _fieldName;
+        private bool _visible;
+        private int _visibleIndex = -1;
+
+        public GridView View { get; internal set; }
+        public string Name { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+
+        public string Caption { get { return _caption; } set { _caption = value; Atualize(); } }
+        public string FieldName { get { return _fieldName; } set { _fieldName = value; Atualize(); } }
+        public bool Visible { get { return _visible; } set { _visible = value; Atualize(); } }
+        public int VisibleIndex { get { return _visibleIndex; } set { _visibleIndex = value; Atualize(); } }
+
+        public string GetCaption()
+        {
+            return string.IsNullOrEmpty(Caption) ? FieldName : Caption;
+        }
+
+        private void Atualize()
+        {
+            View?.AtualizeGrid();
+        }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        private readonly GridView _view;
+
+        internal GridColumnCollection(GridView view) { _view = view; }
+
+        public void AddRange(GridColumn[] colunas)
+        {
+            foreach (var coluna in colunas) Add(coluna);
+        }
+
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            item.View = _view;
+            base.InsertItem(index, item);
+            _view.AtualizeGrid();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            this[index].View = null;
+            base.RemoveItem(index);
+            _view.AtualizeGrid();
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (var coluna in this) coluna.View = null;
+            base.ClearItems();
+            _view.AtualizeGrid();
+        }
+    }
+}

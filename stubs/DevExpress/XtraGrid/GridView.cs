@@ -1,0 +1,128 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.BaseView and Views.Grid.GridView: the column
+// layout of a GridControl, applied to its DataGridView columns; the layout is saved to and
+// restored from XML (column visibility and order).
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        private GridControl _gridControl;
+        private bool _iniciando;
+
+        public string Name { get; set; }
+
+        public GridControl GridControl
+        {
+            get { return _gridControl; }
+            set { _gridControl = value; AtualizeGrid(); }
+        }
+
+        public void BeginInit() { _iniciando = true; }
+
+        public void EndInit() { _iniciando = false; AtualizeGrid(); }
+
+        internal void AtualizeGrid()
+        {
+            if (!_iniciando && _gridControl != null) Aplique(_gridControl);
+        }
+
+        protected abstract void Aplique(GridControl grid);
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    using DevExpress.XtraGrid.Views.Base;
+
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+
+    public class GridOptionsBehavior
+    {
+        private readonly GridView _view;
+        private bool _editable = true;
+        internal GridOptionsBehavior(GridView view) { _view = view; }
+
+        public bool Editable
+        {
+            get { return _editable; }
+            set { _editable = value; _view.AtualizeGrid(); }
+        }
+    }
+
+    public class GridView : BaseView
+    {
+        public GridView()
+        {
+            Columns = new GridColumnCollection(this);
+            OptionsBehavior = new GridOptionsBehavior(this);
+        }
+
+        public GridColumnCollection Columns { get; }
+        public GridOptionsBehavior OptionsBehavior { get; }
+        public string GroupPanelText { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
+
+        /// <summary>Index of the focused data row, or GridControl.InvalidRowHandle.</summary>
+        public int FocusedRowHandle
+        {
+            get
+            {
+                var celula = GridControl?.CurrentCell;
+                return celula != null ? celula.RowIndex : GridControl.InvalidRowHandle;
+            }
+        }
+
+        protected override void Aplique(GridControl grid)
+        {
+            grid.ReadOnly = !OptionsBehavior.Editable;
+            grid.AutoGenerateColumns = Columns.Count == 0;
+            if (grid.AutoGenerateColumns) return;
+            grid.Columns.Clear();
+            foreach (var coluna in Columns.OrderBy(c => c.VisibleIndex))
+            {
+                grid.Columns.Add(new DataGridViewTextBoxColumn
+                {
+                    Name = coluna.Name ?? coluna.FieldName,
+                    DataPropertyName = coluna.FieldName,
+                    HeaderText = coluna.GetCaption(),
+                    Visible = coluna.Visible,
+                    ReadOnly = coluna.OptionsColumn.ReadOnly
+                });
+            }
+        }
+
+        public void SaveLayoutToStream(Stream stream) { Layout().Save(stream); }
+
+        public void SaveLayoutToXml(string arquivo) { Layout().Save(arquivo); }
+
+        public void RestoreLayoutFromStream(Stream stream) { Restaure(XDocument.Load(stream)); }
+
+        public void RestoreLayoutFromXml(string arquivo) { Restaure(XDocument.Load(arquivo)); }
+
+        private XDocument Layout()
+        {
+            return new XDocument(new XElement("Layout", Columns.Select(c => new XElement("Column",
+                new XAttribute("FieldName", c.FieldName ?? ""),
+                new XAttribute("Visible", c.Visible),
+                new XAttribute("VisibleIndex", c.VisibleIndex)))));
+        }
+
+        private void Restaure(XDocument layout)
+        {
+            foreach (var elemento in layout.Root.Elements("Column"))
+            {
+                var coluna = Columns.FirstOrDefault(c => (c.FieldName ?? "") == (string)elemento.Attribute("FieldName"));
+                if (coluna == null) continue;
+                coluna.Visible = (bool)elemento.Attribute("Visible");
+                coluna.VisibleIndex = (int)elemento.Attribute("VisibleIndex");
+            }
+        }
+    }
+}

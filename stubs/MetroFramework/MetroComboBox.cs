@@ -1,0 +1,7 @@
+// Stand-in for MetroFramework.Controls.MetroComboBox: a Windows Forms ComboBox.
+namespace MetroFramework.Controls
+{
+    public class MetroComboBox : System.Windows.Forms.ComboBox
+    {
+    }
+}
