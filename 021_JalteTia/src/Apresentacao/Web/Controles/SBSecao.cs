@@ -121,12 +121,12 @@ namespace JalteTia.Apresentacao.Web.Controles
                 Label e = new Label(); 
                 e.Text = "&nbsp;";
 
-                SBImageButton ib = new SBImageButton();
-                ib.ImageName = "menos.png";
+                SBImageButton ibSecao = new SBImageButton();
+                ibSecao.ImageName = "menos.png";
 
                 TableCell tc2 = new TableCell();
                 tc2.CssClass = "aba";
-                tc2.Controls.Add(ib);
+                tc2.Controls.Add(ibSecao);
                 tc2.Controls.Add(e);
                 tc2.Controls.Add(l);
 
