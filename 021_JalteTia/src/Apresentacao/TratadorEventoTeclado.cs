@@ -67,7 +67,7 @@ namespace JalteTia.Apresentacao
 
             public Window()
             {
-                CreateHandle(new CreateParams());
+                CreateHandle(new CreateParams { Caption = string.Empty });
             }
 
             protected override void WndProc(ref System.Windows.Forms.Message m)
