@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BRIREVAN.Enumeradores;
-using BRIREVAN.Modelos;
 
 namespace BRIREVAN.InterfacesNegocio
 {

@@ -1,4 +1,4 @@
-using BRIREVAN.Formatacao.DelagateFromatacao;
+using static BRIREVAN.Formatacao.DelagateFromatacao;
 using JalteTia.Enumeradores.Apresentacao;
 using JalteTia.Enumeradores.DominioProblema;
 

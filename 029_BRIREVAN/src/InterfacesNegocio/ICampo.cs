@@ -4,7 +4,7 @@ namespace BRIREVAN.InterfacesNegocio
 {
     using JalteTia.Enumeradores.Apresentacao;
     using JalteTia.Enumeradores.DominioProblema;
-    using BRIREVAN.Formatacao.DelagateFromatacao;
+    using static BRIREVAN.Formatacao.DelagateFromatacao;
     //
     // Atributos de um campo:
     // Entrada - é um valor de entrada no registro atual

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace BRIREVAN.InterfacesNegocio
 {
     using BRIREVAN.Enumeradores;
-    using BRIREVAN.Formatacao.DelagateFromatacao;
+    using static BRIREVAN.Formatacao.DelagateFromatacao;
 
     public interface IDocumento : IInformacaoDigital
     {

@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using BRIREVAN.Ajudantes.PreparadorDeDocumento;
 using BRIREVAN.Enumeradores;
-using BRIREVAN.Formatacao.DelagateFromatacao;
+using static BRIREVAN.Formatacao.DelagateFromatacao;
 using BRIREVAN.InterfacesNegocio;
-using BRIREVAN.Valores.Excecao;
 using BRIREVAN.Utilidades;
-using JalteTia.Normalizador;
 
 namespace BRIREVAN.Negocio
 {

@@ -1,9 +1,8 @@
 using System;
 using BRIREVAN.Enumeradores;
-using BRIREVAN.Formatacao.DelagateFromatacao;
+using static BRIREVAN.Formatacao.DelagateFromatacao;
 using BRIREVAN.InterfacesNegocio;
 using BRIREVAN.Utilidades;
-using BRIREVAN.Valores.Excecao;
 using JalteTia.Enumeradores.Apresentacao;
 using JalteTia.Enumeradores.DominioProblema;
 

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using BRIREVAN.Ajudantes.PreparadorDeDocumento;
 using BRIREVAN.Enumeradores;
-using BRIREVAN.Formatacao.DelagateFromatacao;
+using static BRIREVAN.Formatacao.DelagateFromatacao;
 using BRIREVAN.InterfacesNegocio;
-using BRIREVAN.Validadores;
 using System.Text;
 using BRIREVAN.Utilidades;
 

@@ -2,7 +2,7 @@ using BRIREVAN.InterfacesNegocio;
 using JalteTia.Enumeradores.Apresentacao;
 using JalteTia.Enumeradores.DominioProblema;
 using BRIREVAN.Negocio.CabecalhoInformacao;
-using BRIREVAN.Formatacao.DelagateFromatacao;
+using static BRIREVAN.Formatacao.DelagateFromatacao;
 using BRIREVAN.Enumeradores;
 
 namespace BRIREVAN.Utilidades

@@ -1,5 +1,5 @@
 using BRIREVAN.Enumeradores;
-using BRIREVAN.Formatacao.DelagateFromatacao;
+using static BRIREVAN.Formatacao.DelagateFromatacao;
 using BRIREVAN.InterfacesNegocio;
 using JalteTia.Enumeradores.Apresentacao;
 using JalteTia.Enumeradores.DominioProblema;

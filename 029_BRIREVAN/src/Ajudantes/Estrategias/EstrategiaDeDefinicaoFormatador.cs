@@ -1,4 +1,4 @@
-using BRIREVAN.Formatacao.DelagateFromatacao;
+using static BRIREVAN.Formatacao.DelagateFromatacao;
 
 namespace BRIREVAN.Ajudantes.Estrategias
 {

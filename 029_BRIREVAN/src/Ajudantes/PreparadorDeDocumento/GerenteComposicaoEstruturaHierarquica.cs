@@ -5,7 +5,6 @@ using System.Linq;
 using BRIREVAN.Ajudantes.Estrategias;
 using BRIREVAN.Interfaces;
 using BRIREVAN.InterfacesNegocio;
-using BRIREVAN.Modelos;
 using BRIREVAN.Constantes;
 using BRIREVAN.Enumeradores;
 using BRIREVAN.Fabricas;

@@ -6,7 +6,6 @@ using BRIREVAN.Formatacao;
 using BRIREVAN.Interfaces;
 using BRIREVAN.InterfacesNegocio;
 using BRIREVAN.Negocio;
-using JalteTia.Entidades;
  
 namespace BRIREVAN.Negocio.CabecalhoInformacao
 {
