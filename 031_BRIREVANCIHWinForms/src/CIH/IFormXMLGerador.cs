@@ -1,5 +1,4 @@
 using BRIREVAN.FachadaPersistencia.DominioDoProblema.Interfaces;
-using BRIREVAN.CIH_WinForms.Persistencia.Tranferencia;
 
 namespace BRIREVAN.CIH_WinForms.CIH
 {

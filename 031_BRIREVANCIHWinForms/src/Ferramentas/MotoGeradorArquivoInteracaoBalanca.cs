@@ -7,8 +7,6 @@ using BRIREVAN.FachadaPersistencia.Fachada.Interfaces;
 using BRIREVAN.FachadaPersistencia.DominioDoProblema.Interfaces;
 using JalteTia.Utilitarios;
 using BRIREVAN.FachadaPersistencia.Utilitarios;
-using JalteTia.PrototipoEntidade.DominioProblema.Constantes;
-using BRIREVAN.CIH_WinForms.Persistencia.Dados.Tranferencia;
 
 namespace BRIREVAN.CIH_WinForms.Ferramentas
 {
