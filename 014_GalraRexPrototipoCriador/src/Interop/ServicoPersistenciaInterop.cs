@@ -1,11 +1,8 @@
 using System;
 using GalraRex.PrototipoCriador.Criadores.Fachada;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Fiscal;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Papel;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Tributacao;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Papel;
-using GalraRex.PrototipoCriador.Interfaces.Fachada.Papel.Outros;
-using GalraRex.PrototipoCriador.Interfaces.Fachada.Transporte;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Enumeradores;
 using JalteTia.Utilitarios;

@@ -1,8 +1,6 @@
 using System;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores.Propriedades;
-using JalteTia.Enumeradores.Comparacoes;
 using System.Linq.Expressions;
-using JalteTia.Sql;
 using JalteTia.Enumeradores;
 using JalteTia.DominioProblema.LigacaoObjetos;
 

@@ -1,7 +1,5 @@
 using GalraRex.PrototipoCriador.Uteis.Enumeradores.Propriedades;
-using JalteTia.Enumeradores.Comparacoes;
 using System.Linq.Expressions;
-using JalteTia.Sql;
 using JalteTia.Enumeradores;
 using JalteTia.DominioProblema.LigacaoObjetos;
 

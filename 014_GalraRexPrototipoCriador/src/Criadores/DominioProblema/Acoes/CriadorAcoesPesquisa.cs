@@ -1,7 +1,4 @@
-using GalraRex.PrototipoCriador.Apresentacao.Pesquisa.Produto;
-using GalraRex.PrototipoCriador.Implementacoes.Acoes;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
-using JalteTia.Geral;
 using JalteTia.Utilitarios.Criadores;
 using JalteTia.Apresentacao.Pesquisa;
 using GalraRex.PrototipoCriador.Interfaces.Acoes;

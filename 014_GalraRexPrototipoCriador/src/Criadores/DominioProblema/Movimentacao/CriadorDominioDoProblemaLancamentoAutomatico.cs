@@ -1,7 +1,4 @@
-using GalraRex.PrototipoCriador.Acesso;
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
-using JalteTia.Geral;
 using JalteTia.Utilitarios.Criadores;
 
 namespace GalraRex.PrototipoCriador.Criadores.DominioProblema.Movimentacao

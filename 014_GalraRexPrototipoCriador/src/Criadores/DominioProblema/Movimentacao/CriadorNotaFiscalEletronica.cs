@@ -1,10 +1,5 @@
-using GalraRex.PrototipoCriador.Acesso;
-using GalraRex.PrototipoCriador.Dto.Movimentacao;
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema;
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
-using JalteTia.Geral;
 using JalteTia.Utilitarios.Criadores;
 
 namespace GalraRex.PrototipoCriador.Criadores.DominioProblema.Movimentacao

@@ -1,4 +1,3 @@
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema.Controles;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Controles;
 using JalteTia.Utilitarios.Criadores;
 

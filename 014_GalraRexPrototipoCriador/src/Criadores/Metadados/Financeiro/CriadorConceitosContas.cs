@@ -1,9 +1,5 @@
-using GalraRex.PrototipoCriador.Acesso;
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema;
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema.Financeiro;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro;
-using JalteTia.Geral;
 using JalteTia.Utilitarios.Criadores;
 
 namespace GalraRex.PrototipoCriador.Criadores.Metadados.Financeiro {

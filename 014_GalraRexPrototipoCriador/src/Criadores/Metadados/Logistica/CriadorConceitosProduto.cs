@@ -1,10 +1,6 @@
-using GalraRex.PrototipoCriador.Acesso;
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema;
-using GalraRex.PrototipoCriador.Implementacoes.Acoes;
 using GalraRex.PrototipoCriador.Interfaces.Acoes;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
-using JalteTia.Geral;
 using JalteTia.Utilitarios.Criadores;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Tributacao;

@@ -1,7 +1,4 @@
-using GalraRex.PrototipoCriador.Acesso;
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
-using JalteTia.Geral;
 using JalteTia.Utilitarios.Criadores;
 
 namespace GalraRex.PrototipoCriador.Criadores.Metadados.Papel {

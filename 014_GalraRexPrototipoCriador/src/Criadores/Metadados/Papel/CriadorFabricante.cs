@@ -1,7 +1,4 @@
-using GalraRex.PrototipoCriador.Acesso;
-using GalraRex.PrototipoCriador.Implementacoes.DominioProblema.Papel;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Papel;
-using JalteTia.Geral;
 using JalteTia.Utilitarios.Criadores;
 
 namespace GalraRex.PrototipoCriador.Criadores.Metadados.Papel

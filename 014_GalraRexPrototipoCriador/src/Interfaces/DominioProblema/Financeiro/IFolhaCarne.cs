@@ -1,4 +1,3 @@
-using JalteTia.Geral;
 
 
 namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro {

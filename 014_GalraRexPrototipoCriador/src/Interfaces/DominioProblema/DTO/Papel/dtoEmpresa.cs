@@ -1,7 +1,5 @@
 using System;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Outros;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-using DradaRix.PrototipoCriador.Interfaces.Seguranca;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using SabreNFSe.Adapter.Enumeradores;

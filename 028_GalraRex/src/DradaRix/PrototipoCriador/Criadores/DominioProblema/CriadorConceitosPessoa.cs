@@ -3,6 +3,7 @@ using JalteTia.Seguranca.Interfaces;
 using JalteTia.Utilitarios.Criadores;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Papel;
+using IEmail = GalraRex.PrototipoCriador.Interfaces.DominioProblema.Papel.IEmail;
 
 namespace DradaRix.PrototipoCriador.Criadores.DominioProblema
 {

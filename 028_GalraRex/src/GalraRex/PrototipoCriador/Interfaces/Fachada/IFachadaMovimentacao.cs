@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Relatorio;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Venda;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Anotadores.Distribuicao;

@@ -4,8 +4,6 @@ using GalraRex.PrototipoCriador.Uteis.Enumeradores;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Representacao;
-using GalraRex.PrototipoCriador.Uteis.Atributos;
-using JalteTia.SistExcecao;
 
 namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao.Representacao
 {

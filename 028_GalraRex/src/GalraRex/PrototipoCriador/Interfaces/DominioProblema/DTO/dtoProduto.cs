@@ -41,9 +41,9 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO
         public string CodigoBarras { get; set; }
 
      
-        public Logistica.IGrupoProduto  GrupoProduto { get; set; }
-        public Estoque.IEstoque Estoque { get; set; }
-        public Logistica.ICnaeServico CnaeServico { get; set; }
+        public DominioProblema.Logistica.IGrupoProduto  GrupoProduto { get; set; }
+        public DominioProblema.Estoque.IEstoque Estoque { get; set; }
+        public DominioProblema.Logistica.ICnaeServico CnaeServico { get; set; }
 
         /// <summary>
         /// Descricao is the display text, so a null description shows as null in lists.

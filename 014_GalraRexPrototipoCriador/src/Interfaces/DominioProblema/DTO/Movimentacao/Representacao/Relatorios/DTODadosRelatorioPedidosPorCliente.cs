@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JalteTia.SistExcecao;
 using JalteTia.Seguranca.Contexto;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;

@@ -1,0 +1,11 @@
+using JalteTia.Persistencia.Mapeamento.Interfaces;
+
+namespace GalraRex.PrototipoCriador.Interfaces.Metadados
+{
+    /// <summary>
+    /// Mapping metadata of fixed assets; the persistence layer implements it.
+    /// </summary>
+    public interface IMetadadoBemImobilizado : IMetadado
+    {
+    }
+}
