@@ -10,7 +10,7 @@ using GalraRex.PrototipoCriador.Criadores.Metadados.Movimentacao;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 
-namespace GalraRex.DominioProblema
+namespace GalraRex.DominioProblema.Movimentacao
 {
     /// <summary>
     /// Base for all movements. Identity is the pair of Empresa and Sequencia, but the hash uses

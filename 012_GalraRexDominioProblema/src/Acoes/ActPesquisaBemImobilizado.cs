@@ -1,6 +1,4 @@
 using System;
-using General.Dominio.Acao;
-using General.Dominio.Problema;
 using GalraRex.PrototipoCriador.Criadores.DominioProblema.Acoes;
 using GalraRex.PrototipoCriador.Interfaces.Acoes;
 using GalraRex.PrototipoCriador.Interfaces.Metadados;

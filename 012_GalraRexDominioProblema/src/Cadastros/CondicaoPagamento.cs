@@ -1,4 +1,3 @@
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Cadastros;
 namespace GalraRex.DominioProblema.Cadastros
 {
     /// <summary>

@@ -1,4 +1,5 @@
 using GalraRex.DominioProblema.Logistica;
+using GalraRex.DominioProblema.Movimentacao;
 
 namespace GalraRex.DominioProblema.DTO
 {

@@ -5,7 +5,7 @@ namespace GalraRex.DominioProblema.DTO
     /// <summary>
     /// Esta classe é responsável por trafegar as informalções do titulo que são utilizadas para impressão do pedido
     /// </summary>
-    public class DTOParcelamentoPedido : IDTOParcelamentoPedido
+    public partial class DTOParcelamentoPedido : IDTOParcelamentoPedido
     {
         /// <summary>
         /// Identificador da parcela atualmente lançada

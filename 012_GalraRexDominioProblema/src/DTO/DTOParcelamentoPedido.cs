@@ -4,7 +4,7 @@ namespace GalraRex.DominioProblema.DTO {
     /// <summary>
     /// Representa um título de um parcelamento de pedido.
     /// </summary>
-    public class DTOParcelamentoPedido : IDTOParcelamentoPedido {
+    public partial class DTOParcelamentoPedido : IDTOParcelamentoPedido {
         public string Titulo { get; set; }
         public string Vencimento { get; set; }
         /// <summary>

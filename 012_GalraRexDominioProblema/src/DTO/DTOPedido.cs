@@ -1,7 +1,7 @@
 using GalraRex.DominioProblema.Cadastros;
 using System;
 using System.Collections.Generic;
-using GalraRex.PrototipoCriador.Criadores.Metadados.DominioProblema;
+using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.DominioProblema.Papel;
 using GalraRex.PrototipoCriador.Criadores.DominioProblema;
 using GalraRex.DominioProblema.DTO;

@@ -1,4 +1,3 @@
-using GalraRex.Participantes;
 using System.ComponentModel;
 
 namespace GalraRex.DominioProblema.Enumeradores

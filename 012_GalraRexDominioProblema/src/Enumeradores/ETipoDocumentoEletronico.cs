@@ -1,5 +1,3 @@
-using GalraRex.Participantes;
-using JalteTia.Aplicacao;
 
 namespace GalraRex.DominioProblema.Enumeradores
 {

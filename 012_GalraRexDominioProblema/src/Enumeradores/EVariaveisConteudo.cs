@@ -1,4 +1,3 @@
-using GalraRex.Participantes;
 
 
 namespace GalraRex.DominioProblema.Enumeradores

@@ -1,4 +1,3 @@
-using GalraRex.DominioProblema.Movimentacao.CAPI;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using System;
 using System.IO;

@@ -1,8 +1,6 @@
 using GalraRex.DominioProblema.Cadastros;
 using GalraRex.DominioProblema.DTO;
 using GalraRex.DominioProblema.Papel;
-using GalraRex.DominioProblema.Venda;
-using GalraRex.DominioProblema.Venda.Empresa;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using System;
 

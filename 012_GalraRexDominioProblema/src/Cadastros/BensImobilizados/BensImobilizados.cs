@@ -1,4 +1,3 @@
-using General.Dominio.Problema;
 using GalraRex.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.Metadados;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores.Propriedades;

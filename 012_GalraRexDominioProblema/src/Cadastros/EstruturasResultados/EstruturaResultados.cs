@@ -1,4 +1,3 @@
-using General.Dominio.Problema;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
