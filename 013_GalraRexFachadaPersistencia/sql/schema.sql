@@ -1,0 +1,308 @@
+-- GalraRex persistence (013): the tables and columns that the mappers behind the program's start
+-- (FachadaParametroLegado, company, user) and its Cadastros screens read and write, named as in
+-- the mappers' SQL, with the plainest seed data those jobs need. Idempotent: loaded again by
+-- .ci/db without dropping. Tables that MivoZa/ForcaDeVendas mappers share are defined here once.
+SET client_min_messages = warning;
+
+-- Company, user and legacy parameters (the start) ------------------------------------------------
+CREATE TABLE IF NOT EXISTS cadastro_cidades (
+  codigo bigint PRIMARY KEY,
+  cidade varchar(60),
+  estado varchar(2),
+  cod_ibge varchar(7)
+);
+
+CREATE TABLE IF NOT EXISTS empresas (
+  codigo bigint PRIMARY KEY,
+  nome varchar(80),
+  fantasia varchar(80),
+  cgc varchar(20),
+  telefone varchar(20),
+  fax varchar(20),
+  figura varchar(200),
+  logradouro varchar(80),
+  numero varchar(10),
+  complemento varchar(60),
+  bairro varchar(60),
+  cep varchar(10),
+  cod_cidade bigint,
+  contato varchar(60),
+  email varchar(80),
+  inscricao_estadual varchar(20),
+  inscricao_municipal varchar(20),
+  nota_servico bigint DEFAULT 0,
+  serie_nf_servico varchar(5),
+  regime_especial_tributacao integer DEFAULT 0,
+  versao varchar(20),
+  central integer DEFAULT 0,
+  sequencia_central integer DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS usuario (
+  codigo bigint PRIMARY KEY,
+  nome varchar(40),
+  senha varchar(40),
+  empresa bigint,
+  tipo_de_acesso varchar(2) DEFAULT '0',
+  inativo integer DEFAULT 0
+);
+
+-- One row per company: decimal places, code separation, replication and the default ledger
+-- accounts (Contas Padrão).
+CREATE TABLE IF NOT EXISTS dados_impressora (
+  fk_empresa bigint PRIMARY KEY,
+  decimal_estoque integer DEFAULT 2,
+  decimal_custo integer DEFAULT 2,
+  decimal_venda integer DEFAULT 2,
+  tipo_separacao integer DEFAULT 0,
+  sub_codigos integer DEFAULT 0,
+  replica_informacoes_cadastro smallint DEFAULT 0,
+  estoque_negativo integer DEFAULT 0,
+  utiliza_estoque_deposito integer DEFAULT 0,
+  formato_plano varchar(30) DEFAULT '9.9.99.999',
+  controlar_conta_cliente boolean DEFAULT false,
+  controlar_conta_funcionario boolean DEFAULT false,
+  conta_contabil_fornecedor varchar(20) DEFAULT '',
+  conta_contabil_transporte varchar(20) DEFAULT '',
+  conta_contabil_cliente varchar(20) DEFAULT '',
+  conta_contabil_funcionario varchar(20) DEFAULT '',
+  conta_cancelamento bigint DEFAULT 0,
+  conta_fechamento_caixa bigint DEFAULT 0,
+  conta_caixa_diario bigint DEFAULT 0,
+  conta_vista_dre bigint DEFAULT 0,
+  conta_prazo_dre bigint DEFAULT 0,
+  conta_cmv_dre bigint DEFAULT 0,
+  conta_devolucao_dre bigint DEFAULT 0,
+  conta_devolucao_compras bigint DEFAULT 0,
+  conta_consignacao bigint DEFAULT 0,
+  conta_funrural bigint DEFAULT 0,
+  conta_estoque bigint DEFAULT 0,
+  conta_outras_saidas bigint DEFAULT 0,
+  conta_outras_entradas bigint DEFAULT 0,
+  conta_compras bigint DEFAULT 0,
+  conta_servico_avista bigint DEFAULT 0,
+  conta_servico_aprazo bigint DEFAULT 0,
+  conta_cliente bigint DEFAULT 0,
+  conta_funcionario bigint DEFAULT 0,
+  conta_juros_recebidos bigint DEFAULT 0,
+  conta_juros_pagos bigint DEFAULT 0,
+  conta_desconto_concedido bigint DEFAULT 0,
+  conta_desconto_obtido bigint DEFAULT 0,
+  conta_fornecedor bigint DEFAULT 0,
+  conta_estoque_inicial bigint DEFAULT 0,
+  conta_estoque_final bigint DEFAULT 0,
+  conta_titulo_receber bigint DEFAULT 0,
+  conta_titulo_pagar bigint DEFAULT 0,
+  conta_conhecimento_frete bigint DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS log_senhas (
+  codigo bigserial PRIMARY KEY,
+  data date,
+  hora varchar(8),
+  codigo_usuario bigint,
+  nome_usuario varchar(40),
+  historico varchar(500),
+  tela varchar(100),
+  observacoes varchar(500),
+  outros varchar(100)
+);
+
+-- Products (what the fixed-asset, stock count and kit screens join to) --------------------------
+CREATE TABLE IF NOT EXISTS cadastro_unidades (
+  codigo bigint PRIMARY KEY,
+  unidade varchar(6),
+  descricao varchar(40)
+);
+
+CREATE TABLE IF NOT EXISTS produto (
+  codigo varchar(20) PRIMARY KEY,
+  descricao varchar(120),
+  tipo varchar(1),
+  industria_revenda varchar(1),
+  marca varchar(40),
+  modelo varchar(40),
+  cor varchar(40),
+  unidade varchar(6),
+  codigo_unidade bigint,
+  codificacao_fiscal varchar(10),
+  preco_varejo numeric(15,4) DEFAULT 0,
+  preco_atacado numeric(15,4) DEFAULT 0,
+  custo numeric(15,4) DEFAULT 0,
+  custo_medio numeric(15,4) DEFAULT 0,
+  codigo_lista_servico integer DEFAULT 0,
+  fk_cadastrotributacao bigint DEFAULT 0,
+  controlar_rastreabilidade boolean DEFAULT false,
+  fracionado integer DEFAULT 0,
+  embalagem double precision DEFAULT 0,
+  bloqueio_embalagem integer DEFAULT 0,
+  locacao_1 varchar(20),
+  locacao_2 varchar(20),
+  locacao_3 varchar(20),
+  inativo integer DEFAULT 0
+);
+
+-- Ledger accounts, cost centres and their split ------------------------------------------------
+CREATE TABLE IF NOT EXISTS plano_conta (
+  conta varchar(20) PRIMARY KEY,
+  digito varchar(2),
+  nome varchar(80),
+  natureza varchar(1),
+  conta_reduzida bigint,
+  conta_contabilidade varchar(30),
+  digito_contabilidade integer DEFAULT 0,
+  nome_contabilidade varchar(80),
+  natureza_contabilidade varchar(1),
+  conta_reduzida_contabilidade integer DEFAULT 0,
+  digito_conta_reduzida_contabilidade integer DEFAULT 0,
+  tipo_conta varchar(1),
+  balancete smallint DEFAULT 0,
+  conta_mestre smallint DEFAULT 0,
+  inativo smallint DEFAULT 0,
+  empresa integer DEFAULT 0,
+  natureza_conta_contabilidade varchar(2),
+  tipo_contabilidade varchar(1),
+  data_contabilidade date,
+  nivel_contabilidade integer DEFAULT 0,
+  conta_referenciada_rfb varchar(30),
+  exige_dados_pessoa boolean DEFAULT false
+);
+
+CREATE TABLE IF NOT EXISTS cadastro_centro_custo (
+  codigo bigint PRIMARY KEY,
+  descricao varchar(60),
+  padrao smallint DEFAULT 0,
+  empresa integer DEFAULT 0,
+  data_cadastro date,
+  data_alteracao date
+);
+
+CREATE TABLE IF NOT EXISTS tb_esquema_centro_custo (
+  pk_esquema_centro_custo bigserial PRIMARY KEY,
+  fk_conta_contabil varchar(20),
+  fk_centro_custo bigint,
+  fk_empresa bigint,
+  proporcao double precision DEFAULT 0
+);
+
+-- What a ledger account may not be deleted from (MapeadorContaContabil looks the account up in
+-- each).
+CREATE TABLE IF NOT EXISTS contas_apagar (numero_da_conta varchar(20));
+CREATE TABLE IF NOT EXISTS contas_pagas (numero_da_conta varchar(20));
+CREATE TABLE IF NOT EXISTS movimento_caixa (numero_da_conta varchar(20));
+CREATE TABLE IF NOT EXISTS movimento_caixa_geral (numero_da_conta varchar(20));
+CREATE TABLE IF NOT EXISTS fornecedor (codigo bigint PRIMARY KEY, nome varchar(80), conta_contabil varchar(20));
+CREATE TABLE IF NOT EXISTS transportadora (codigo bigint PRIMARY KEY, nome varchar(80), conta_contabil bigint);
+CREATE TABLE IF NOT EXISTS tipo_documento (codigo bigint PRIMARY KEY, descricao varchar(60), conta varchar(20));
+
+-- Fixed assets --------------------------------------------------------------------------------
+CREATE TABLE IF NOT EXISTS tb_utilizacao_bem (
+  pk_utilizacao_bem bigserial PRIMARY KEY,
+  descricao varchar(100),
+  vida_util integer DEFAULT 0,
+  fk_centro_custo bigint
+);
+
+CREATE TABLE IF NOT EXISTS tb_bem_imobilizado (
+  pk_bem_imobilizado bigserial PRIMARY KEY,
+  tipo_mercadoria smallint DEFAULT 0,
+  fk_produto varchar(20),
+  fk_conta_contabil bigint,
+  fk_bem_principal bigint DEFAULT 0,
+  fk_utilizacao_bem bigint DEFAULT 0
+);
+
+-- Result structures (DRE) ----------------------------------------------------------------------
+CREATE TABLE IF NOT EXISTS tb_estrutura_resultados (
+  pk_estrutura_resultados bigserial PRIMARY KEY,
+  descricao varchar(100)
+);
+
+CREATE TABLE IF NOT EXISTS tb_grupo_resultados (
+  pk_grupo_resultados bigserial PRIMARY KEY,
+  descricao varchar(100),
+  descricao_totalizador varchar(100),
+  fk_grupo_pai bigint DEFAULT 0,
+  fk_estrutura_resultados bigint,
+  nivel integer DEFAULT 0,
+  analitico boolean DEFAULT false
+);
+
+CREATE TABLE IF NOT EXISTS tb_grupo_resultado_conta_contabil (
+  pk_grupo_resultado_conta_contabil bigserial PRIMARY KEY,
+  fk_grupo_resultados bigint,
+  conta_contabil varchar(20),
+  digito_conta varchar(2),
+  padrao_grupo boolean DEFAULT false
+);
+
+-- Sales targets and their seasonality ----------------------------------------------------------
+CREATE TABLE IF NOT EXISTS tb_sazonalidade_metas (
+  pk_sazonalidade_metas bigserial PRIMARY KEY,
+  tipo smallint DEFAULT 0,
+  descricao varchar(100)
+);
+
+CREATE TABLE IF NOT EXISTS tb_meta_vendas (
+  pk_meta_vendas bigserial PRIMARY KEY,
+  fk_sazonalidade_metas bigint,
+  tipo smallint DEFAULT 0,
+  descricao varchar(100),
+  razao smallint DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_meta_vendas_item (
+  pk_meta_vendas_item bigserial PRIMARY KEY,
+  fk_meta_vendas bigint,
+  fk_funcionario bigint,
+  valor double precision DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_meta_vendas_produto (
+  pk_meta_vendas_produto bigserial PRIMARY KEY,
+  fk_meta_vendas_item bigint,
+  fk_produto varchar(20),
+  valor double precision DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_meta_vendas_fornecedor (
+  pk_meta_vendas_fornecedor bigserial PRIMARY KEY,
+  fk_meta_vendas_item bigint,
+  fk_fornecedor bigint,
+  valor double precision DEFAULT 0
+);
+
+-- Print settings -------------------------------------------------------------------------------
+CREATE TABLE IF NOT EXISTS tb_configuracao_impressao (
+  pk_configuracao_impressao bigserial PRIMARY KEY,
+  impressora varchar(100),
+  margem_esquerda double precision DEFAULT 0,
+  margem_direita double precision DEFAULT 0,
+  largura_papel double precision DEFAULT 0,
+  tamanho_fonte_itens double precision DEFAULT 0,
+  formatar_fracionados boolean DEFAULT false,
+  utilizar_formato_fracionado_padrao boolean DEFAULT false
+);
+
+-- Seed: the company the start logs into, its city, the developer user and its parameters row.
+-- The start sets only the company's CodigoVb6 ("33", which names the connection), so the company
+-- in the session keeps Codigo 0: the rows below are keyed 0 for the mappers to find them.
+INSERT INTO cadastro_cidades (codigo, cidade, estado, cod_ibge) VALUES (1, 'GOIANIA', 'GO', '5208707')
+  ON CONFLICT DO NOTHING;
+INSERT INTO empresas (codigo, nome, fantasia, cgc, cod_cidade, central, sequencia_central)
+  VALUES (0, 'EMPRESA TESTE', 'EMPRESA TESTE', '00000000000191', 1, 0, 0) ON CONFLICT DO NOTHING;
+INSERT INTO usuario (codigo, nome, senha, empresa, tipo_de_acesso, inativo)
+  VALUES (1, 'DESENVOLVEDOR', '1', 0, '0', 0) ON CONFLICT DO NOTHING;
+INSERT INTO dados_impressora (fk_empresa) VALUES (0) ON CONFLICT DO NOTHING;
+INSERT INTO cadastro_unidades (codigo, unidade, descricao) VALUES (1, 'UN', 'UNIDADE')
+  ON CONFLICT DO NOTHING;
+INSERT INTO produto (codigo, descricao, unidade, codigo_unidade) VALUES ('7507', 'produto teste', 'UN', 1)
+  ON CONFLICT DO NOTHING;
+INSERT INTO cadastro_centro_custo (codigo, descricao, padrao, empresa) VALUES (1, 'GERAL', 1, 0)
+  ON CONFLICT DO NOTHING;
+INSERT INTO tb_sazonalidade_metas (pk_sazonalidade_metas, tipo, descricao) VALUES (1, 0, 'MENSAL')
+  ON CONFLICT DO NOTHING;
+DO $$ BEGIN
+  PERFORM setval('tb_sazonalidade_metas_pk_sazonalidade_metas_seq',
+    (SELECT max(pk_sazonalidade_metas) FROM tb_sazonalidade_metas));
+END $$;
