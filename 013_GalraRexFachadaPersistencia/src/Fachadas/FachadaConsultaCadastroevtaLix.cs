@@ -18,6 +18,8 @@ using GalraRex.DominioProblema.Cadastros.EstruturasResultados;
 using GalraRex.FachadaPersistencia.Mapeadores.Cadastros.BensImobilizados;
 using GalraRex.DominioProblema.Email;
 using GalraRex.FachadaPersistencia.Mapeadores;
+using CentroCusto = GalraRex.DominioProblema.Cadastros.CentroCusto;
+using MapeadorCentroCusto = GalraRex.FachadaPersistencia.Mapeadores.Cadastros.MapeadorCentroCusto;
 
 namespace GalraRex.FachadaPersistencia.Fachadas
 {

@@ -35,20 +35,24 @@ namespace GalraRex.FachadaPersistencia.Mapeadores
             return ObterTexto(valor);
         }
 
-        protected abstract T PreencherDominioProblema(ICursor cursor);
+        /// <summary>
+        /// Virtual, like Criar and Editar: mappers that only write, or only read, leave out what they
+        /// don't do, and that is not supported on them.
+        /// </summary>
+        protected virtual T PreencherDominioProblema(ICursor cursor) { throw new NotSupportedException(); }
         /// <summary>
         /// Incluir um registro na base de dados
         /// </summary>
         /// <param name="objeto"> Objeto que será transformado em um registro</param>
         /// <returns>Resultado da operação</returns>
-        public abstract Retorno Criar(T objeto);
+        public virtual Retorno Criar(T objeto) { throw new NotSupportedException(); }
 
         /// <summary>
         /// Alterar um registro na base de dados
         /// </summary>
         /// <param name="objeto">Objeto que será transformado em um registro</param>
         /// <returns>Resultado da operação</returns>
-        public abstract Retorno Editar(T objeto);
+        public virtual Retorno Editar(T objeto) { throw new NotSupportedException(); }
 
         protected string Tabela { get; set; } // Tabela que será utilizada pelo mapeador
 

@@ -25,6 +25,19 @@ namespace DradaRix.Controle.Controladores
     }
 
     /// <summary>
+    /// Fills the grid with the addresses of the screen's neighbourhood that match its filter; an
+    /// empty filter skips the search, as in ControladorPesquisaBairro.
+    /// </summary>
+    public void PesquisaEndereco()
+    {
+      if (!string.IsNullOrEmpty(_tela.ValorFiltro()))
+      {
+        IFachadaEndereco fachada = CriadorFachadaEndereco.CrieFachadaEndereco();
+        _tela.ObtenhaGrade().DataSource = fachada.ObtenhaEnderecos(_tela.ValorFiltro(), _tela.TipoFiltro(), _tela.ObtenhaBairro());
+      }
+    }
+
+    /// <summary>
     /// Lists cascade: countries, then states of a country, then cities of a state, then
     /// neighbourhoods of a city.
     /// </summary>

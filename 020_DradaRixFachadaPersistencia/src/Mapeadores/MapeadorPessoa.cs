@@ -494,6 +494,18 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
             return false;
         }
 
+        /// <summary>
+        /// Removes the person with its phone and address links and its natural or legal person row.
+        /// </summary>
+        public void Excluir(IPessoa Pessoa)
+        {
+            ObtenhaComando("DELETE FROM telefonepessoa WHERE codigopessoa = " + Pessoa.Codigo.ToString()).Execute();
+            ObtenhaComando("DELETE FROM enderecopessoa WHERE codigopessoa = " + Pessoa.Codigo.ToString()).Execute();
+            ExcluirPessoaFisica(Pessoa);
+            ExcluirPessoaJuridica(Pessoa);
+            ObtenhaComando("DELETE FROM pessoa WHERE codigo = " + Pessoa.Codigo.ToString()).Execute();
+        }
+
         private void ExcluirPessoaFisica(IPessoa Pessoa)
         {
             string sql = "DELETE FROM pessoafisica WHERE codigo = " + Pessoa.Codigo.ToString();

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using JalteTia.Persistencia.ConexaoBancoDados;
 using GalraRex.FachadaPersistencia.Mapeadores.Estoque;
-using GalraRex.FachadaPersistencia.Mapeadores.Impressao.Estoque;
-using GalraRex.FachadaPersistencia.Mapeadores.Impressao;
 using JalteTia.DominioProblema;
 using JalteTia.Utilidades;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Estoque;

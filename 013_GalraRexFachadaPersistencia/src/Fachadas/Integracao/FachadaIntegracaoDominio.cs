@@ -1,6 +1,5 @@
 using GalraRex.PrototipoCriador.Interfaces.Fachada.IntegracaoFiscal;
 using JalteTia.DominioProblema;
-using GalraRex.DominioProblema.Fiscal;
 using JalteTia.Anotadores.DominioProblema;
 using GalraRex.DominioProblema.Integracao;
 using GalraRex.FachadaPersistencia.Mapeadores.Integracao;

@@ -13,7 +13,6 @@ using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using JalteTia.Distribuicao;
 using System.Data.SqlClient;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Logistica;
-using GalraRex.FachadaPersistencia.Validacao.Logistica;
 using GalraRex.FachadaPersistencia.Mapeadores.Criadores.Logisitica;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 

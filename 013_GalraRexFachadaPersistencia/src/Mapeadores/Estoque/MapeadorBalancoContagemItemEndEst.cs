@@ -1,4 +1,3 @@
-using GalraRex.FachadaPersistencia.Basicos;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Estoque;
 using GalraRex.DominioProblema.Logistica;
 using JalteTia.DominioProblema;

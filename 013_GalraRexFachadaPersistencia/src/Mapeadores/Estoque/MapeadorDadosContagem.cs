@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;using System.Text;using GalraRex.BancoDeDados.Factory;using GalraRex.DominioProblema.Estoque;
-using GalraRex.FachadaPersistencia.Banco.MapeadorEstoque;
-using GalraRex.FachadaPersistencia.Mapeadores.MapeadorEstoque;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Estoque;
 using JalteTia.DominioProblema;

@@ -16,7 +16,6 @@ using JalteTia.Persistencia;
 using JalteTia.Persistencia.ConexaoBancoDados;
 using JalteTia.Persistencia.Interfaces;
 using GalraRex.PrototipoCriador.Criadores.Metadados.Logistica;
-using GalraRex.FachadaPersistencia.Uteis.MapeadorBanco;
 using GalraRex.PrototipoCriador.Uteis;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque

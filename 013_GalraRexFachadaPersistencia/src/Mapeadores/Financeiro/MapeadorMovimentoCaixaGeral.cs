@@ -3,8 +3,6 @@ using System.Linq;
 using System.Text;
 using JalteTia.Persistencia.Interfaces;
 using GalraRex.DominioProblema.Financeiro;
-using GalraRex.DominioProblema.Comercial;
-using GalraRex.DominioProblema.Fiscal;
 using JalteTia.DominioProblema;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Integracao;
 using GalraRex.DominioProblema.Integracao;
 using GalraRex.FachadaPersistencia.Mapeadores;
 using JalteTia.Persistencia.Mapeadores;

@@ -31,6 +31,14 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
         public abstract IMovimentacao Consultar(IMovimentacao movimentacao);
 
         /// <summary>
+        /// Only the sales mapper looks a movement up by its code alone.
+        /// </summary>
+        public virtual IMovimentacao Consultar(long codigoUnico)
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
         /// Unions quote headers and outgoing invoice headers into one list, so a search by name
         /// returns both quotes and invoiced sales, ordered by sequence.
         /// </summary>

@@ -1,4 +1,3 @@
-using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Configuracao;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Movimentacao;
 using GalraRex.PrototipoCriador.Criadores.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;

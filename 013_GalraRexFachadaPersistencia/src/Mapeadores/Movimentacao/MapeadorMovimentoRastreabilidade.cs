@@ -6,6 +6,7 @@ using JalteTia.Persistencia.Interfaces;
 using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
 using System.Collections.Generic;
 using System.Text;
+using GalraRex.DominioProblema;
 using GalraRex.DominioProblema.Logistica;
 using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Movimentacao;

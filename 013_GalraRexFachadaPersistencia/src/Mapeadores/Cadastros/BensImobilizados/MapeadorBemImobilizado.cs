@@ -3,13 +3,11 @@ using JalteTia.Persistencia.Mapeamento;
 using System;
 using JalteTia.DominioProblema;
 using System.Windows.Forms;
-using GalraRex.DominioProblema.Persistencia;
 using JalteTia.Persistencia.Interfaces;
 using System.Text;
 using GalraRex.FachadaPersistencia.Mapeadores.Logistica;
 using GalraRex.DominioProblema.Logistica;
 using GalraRex.DominioProblema.Cadastros.BensImobilizados;
-using GalraRex.FachadaPersistencia.Mapeadores.Cadastros.ContasContabeis;
 using GalraRex.FachadaPersistencia.Uteis;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.BensImobilizados

@@ -2,13 +2,10 @@ using System;
 
 using System.Text;
 using GalraRex.DominioProblema.Cadastros.BensImobilizados;
-using GalraRex.DominioProblema.Persistencia;
-using GalraRex.DominioProblema.Tributos;
 using JalteTia.DominioProblema;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.Persistencia.Mapeamento;
 using JalteTia.Persistencia.Sql.Descritores;
-using GalraRex.FachadaPersistencia.Mapeadores.Tributos;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.BensImobilizados
 {

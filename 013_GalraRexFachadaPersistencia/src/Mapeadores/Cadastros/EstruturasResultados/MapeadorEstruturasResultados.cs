@@ -9,7 +9,6 @@ using JalteTia.DominioProblema;
 using System.Windows.Forms;
 using GalraRex.DominioProblema;
 using GalraRex.DominioProblema.Cadastros;
-using GalraRex.FachadaPersistencia.Mapeadores.Cadastros.ContasContabeis;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.EstruturasResultados
 {

@@ -1,5 +1,4 @@
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Tesouraria;
-using GalraRex.FachadaPersistencia.Mapeadores.Caixa;
 using JalteTia.Utilitarios.Criadores;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Criadores.Financeiro

@@ -6,7 +6,6 @@ using JalteTia.Persistencia.Interfaces;
 using JalteTia.Persistencia.ConexaoBancoDados;
 using JalteTia.Utilitarios;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-using GalraRex.FachadaPersistencia.ChavesContextos;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Movimentacao.Representacao;
 using GalraRex.FachadaPersistencia.Mapeadores.Criadores.Movimentacao;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Relatorios;
