@@ -9,23 +9,8 @@ namespace JalreDex.FachadaPersistencia.Mapeadores.Interfaces
     /// Storage contract for clinics, which can be looked up by code, by an existing object or by
     /// prescriber.
     /// </summary>
-    public interface IMapeadorClinica
+    public partial interface IMapeadorClinica
     {
-        IClinica Salvar(IClinica clinica);
-
-        IClinica Consultar(IClinica clinica);
-
-        IClinica Consultar(long codigoClinica);
-
-        IClinica Alterar(IClinica clinica);
-
         bool Excluir(IClinica clinica);
-
-        IList<IClinica> ObtenhaClinicas(params object[] args);
-
-        /// <summary>
-        /// Lists the clinics linked to the given prescriber.
-        /// </summary>
-        IList<IClinica> ObtenhaClinicas(IPrescritor medico);
     }
 }

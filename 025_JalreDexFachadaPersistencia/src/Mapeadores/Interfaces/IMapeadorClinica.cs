@@ -7,7 +7,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores.Interfaces
     /// Persists partner clinics and looks them up by code, by name prefix, or by a linked
     /// prescriber.
     /// </summary>
-    public interface IMapeadorClinica
+    public partial interface IMapeadorClinica
     {
         IClinica Salvar(IClinica clinica);
         IClinica Consultar(long codigoClinica);
