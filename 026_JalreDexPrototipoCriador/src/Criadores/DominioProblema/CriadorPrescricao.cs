@@ -1,4 +1,3 @@
-using JalteTia.Adaptacoes.Reflexao;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 using JalteTia.Utilitarios.Criadores;
 

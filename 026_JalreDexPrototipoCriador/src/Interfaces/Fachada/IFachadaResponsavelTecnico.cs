@@ -1,7 +1,5 @@
 using JalteTia.Anotadores.Distribuicao;
-using JalteTia.Anotadores.Recursos;
 using JalteTia.Distribuicao.Interfaces;
-using JalteTia.Erros;
 using System.Collections.Generic;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 
