@@ -91,7 +91,9 @@ namespace JalteTia.Utilitarios
                             else
                                 {
                                 // Configurado a partir de convenções
-                                Type[] implementedInterfaces = tipo.GetInterfaces ();
+                                // Mono lists inherited interfaces first (IObjetoRemoto before the
+                                // facade's own), so those another one extends are put last.
+                                Type[] implementedInterfaces = tipo.GetInterfaces ().OrderBy ( i => tipo.GetInterfaces ().Count ( outra => outra != i && i.IsAssignableFrom ( outra ) ) ).ToArray ();
 
                                 if ( !tipo.IsAbstract && implementedInterfaces.Length > 0 )
                                     {

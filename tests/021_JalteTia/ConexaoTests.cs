@@ -1,0 +1,82 @@
+using System.Linq;
+using JalteTia.Integracao.Contexto;
+using JalteTia.Persistencia.ConexaoBancoDados;
+using JalteTia.Persistencia.Interfaces;
+using Xunit;
+
+namespace EnterpriseApplications.Tests.JalteTia
+{
+    public class ConexaoTests
+    {
+        /// <summary>
+        /// Reaches the framework's connection as the parts' mappers do.
+        /// </summary>
+        private class MapeadorTeste : MapeadorAbstrato
+        {
+            protected override void iniciar() { }
+
+            public IComando Comando(string sql) { return ObtenhaComando(sql); }
+
+            public void Inicie() { InicieTransacao(); }
+
+            public void Rejeite() { RejeiteTransacao(); }
+        }
+
+        [Fact]
+        public void DefinaConexaoAtiva_marca_ativa_so_a_conexao_escolhida_em_todos_os_modulos()
+        {
+            ContextoPrincipalTeste.Prepare("33");
+            var lista = ContextoAplicacao.Instancia.ListaIdentificadores;
+            Assert.Equal(new[] { "33" }, lista.Where(i => i.Ativa).Select(i => i.Identificador));
+            Assert.DoesNotContain(lista, i => i.Identificador != "33" && (i.Ativa || i.EhPadrao));
+            Assert.Equal("33", ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal.Identificador);
+            ContextoModulo modulo = ContextoPrincipalTeste.PrepareConexao(typeof(MapeadorTeste));
+            Assert.Equal("33", GerenteContexto.Instancia.ObtenhaIdentificadorConexaoModulo(modulo).Identificador);
+
+            // Choosing another connection later switches the modules already contextualized.
+            ContextoPrincipalTeste.Prepare("2");
+            Assert.Equal("2", GerenteContexto.Instancia.ObtenhaIdentificadorConexaoModulo(modulo).Identificador);
+            Assert.Single(GerenteContexto.Instancia.ObtenhaIdentificadoresConexoesModulo(modulo), i => i.Ativa);
+        }
+
+        [Fact]
+        public void Mapeador_consulta_o_banco_pela_conexao_ativa()
+        {
+            ContextoPrincipalTeste.Prepare("1");
+            ContextoPrincipalTeste.PrepareConexao(typeof(MapeadorTeste));
+            using (ICursor cursor = new MapeadorTeste().Comando("SELECT current_database() AS banco, 7 AS codigo").ObtenhaCursor())
+            {
+                Assert.True(cursor.Proximo());
+                Assert.Equal("enterprise", cursor.ObtenhaString("banco"));
+                Assert.Equal(7, cursor.ObtenhaInteiro("codigo"));
+            }
+        }
+
+        [Fact]
+        public void Cursor_aberto_deixa_a_conexao_livre_para_outros_comandos()
+        {
+            ContextoPrincipalTeste.Prepare("1");
+            ContextoPrincipalTeste.PrepareConexao(typeof(MapeadorTeste));
+            var mapeador = new MapeadorTeste();
+            ICursor cursor = mapeador.Comando("SELECT generate_series(1, 3) AS n").ObtenhaCursor();
+            Assert.True(cursor.ExisteProximo());
+            long soma = 0;
+            while (cursor.Proximo())
+                soma += (long)mapeador.Comando("SELECT " + cursor.ObtenhaInteiro("n") + "::bigint").ObtenhaValorUnico();
+            Assert.Equal(6L, soma);
+        }
+
+        [Fact]
+        public void RejeiteTransacao_desfaz_o_que_a_transacao_gravou()
+        {
+            ContextoPrincipalTeste.Prepare("1");
+            ContextoPrincipalTeste.PrepareConexao(typeof(MapeadorTeste));
+            var mapeador = new MapeadorTeste();
+            mapeador.Comando("CREATE TEMP TABLE IF NOT EXISTS teste_jaltetia_transacao (codigo int)").Execute();
+            mapeador.Inicie();
+            mapeador.Comando("INSERT INTO teste_jaltetia_transacao VALUES (1)").Execute();
+            mapeador.Rejeite();
+            Assert.Equal(0L, mapeador.Comando("SELECT count(*) FROM teste_jaltetia_transacao").ObtenhaValorUnico());
+        }
+    }
+}
