@@ -284,6 +284,188 @@ CREATE TABLE IF NOT EXISTS tb_configuracao_impressao (
   utilizar_formato_fracionado_padrao boolean DEFAULT false
 );
 
+-- Stock, stock locations and traceability (Balanço, Manutenção de Kit, Movimento Grade) --------
+ALTER TABLE produto ADD COLUMN IF NOT EXISTS bloqueia_movimentacao integer DEFAULT 0;
+ALTER TABLE produto ADD COLUMN IF NOT EXISTS utiliza_grade integer DEFAULT 0;
+
+CREATE TABLE IF NOT EXISTS estoque (
+  codigo_do_produto varchar(20) PRIMARY KEY,
+  quantidade double precision DEFAULT 0,
+  producao double precision DEFAULT 0,
+  qtde_transito double precision DEFAULT 0,
+  qtde_excesso_falta double precision DEFAULT 0,
+  qtde_reservada double precision DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS conserta_estoque (
+  pk_conserta_estoque bigserial PRIMARY KEY,
+  codigo varchar(20),
+  descricao varchar(120),
+  marca varchar(40),
+  quantidade_anterior double precision,
+  quantidade_atual double precision,
+  quantidade double precision,
+  motivo varchar(100),
+  motivo_relatorio varchar(100),
+  data_emissao date,
+  horario varchar(8),
+  responsavel varchar(40),
+  custo double precision DEFAULT 0,
+  data timestamp
+);
+
+CREATE TABLE IF NOT EXISTS codigo_barras (
+  codigo varchar(20),
+  codigo_barras varchar(30)
+);
+
+CREATE TABLE IF NOT EXISTS kit (
+  codigo_referente varchar(20),
+  codigo_produto varchar(20),
+  quantidade_produto double precision DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_endereco_estoque (
+  pk_endereco_estoque bigserial PRIMARY KEY,
+  descricao varchar(60),
+  permitir_entrada boolean DEFAULT true,
+  permitir_saida boolean DEFAULT true,
+  permitir_outras boolean DEFAULT true
+);
+
+CREATE TABLE IF NOT EXISTS tb_endereco_estoque_saldo (
+  fk_endereco_estoque bigint,
+  fk_produto varchar(20),
+  quantidade double precision DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_rastreabilidade (
+  pk_rastreabilidade bigint PRIMARY KEY,
+  identificador varchar(30),
+  fk_produto varchar(20),
+  descricao varchar(100),
+  quantidade_inicial double precision DEFAULT 0,
+  quantidade_atual double precision DEFAULT 0,
+  data_entrada date
+);
+
+CREATE TABLE IF NOT EXISTS tb_endereco_estoque_rastreabilidade (
+  fk_endereco_estoque bigint,
+  fk_rastreabilidade varchar(30)
+);
+
+-- Stock counts: a count (balanço) has countings, each counting has items, and an item may be
+-- split by location and by traceability lot.
+CREATE TABLE IF NOT EXISTS tb_balanco (
+  pk_id bigserial PRIMARY KEY,
+  descricao varchar(100),
+  fk_responsavel bigint,
+  data_inicio date,
+  status integer DEFAULT 0,
+  data_conclusao date,
+  zerar_produtos_nao_contados boolean DEFAULT false,
+  tipo_saldo integer DEFAULT 0,
+  forma_balanco integer DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_balanco_contagem (
+  pk_id bigserial PRIMARY KEY,
+  fk_balanco bigint,
+  descricao varchar(100),
+  fk_responsavel bigint,
+  influencia_saldo integer DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_balanco_contagem_item (
+  pk_id bigserial PRIMARY KEY,
+  fk_contagem bigint,
+  fk_produto varchar(20),
+  estoque_anterior double precision DEFAULT 0,
+  quantidade_balanco double precision DEFAULT 0,
+  status integer DEFAULT 0,
+  contagem bigint
+);
+
+CREATE TABLE IF NOT EXISTS tb_balanco_contagem_item_end_estoque (
+  pk_id bigserial PRIMARY KEY,
+  fk_item_contagem bigint,
+  fk_endereco_estoque bigint,
+  quantidade double precision DEFAULT 0,
+  quantidade_anterior double precision DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_balanco_contagem_item_rastreabilidade (
+  pk_id bigserial PRIMARY KEY,
+  fk_item_contagem bigint,
+  fk_rastreabilidade varchar(30),
+  quantidade_atual double precision DEFAULT 0,
+  quantidade_balanco double precision DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_balanco_contagem_item_endest_rast (
+  fk_contagem_endestoque bigint,
+  fk_contagem_rastreabilidade bigint
+);
+
+CREATE TABLE IF NOT EXISTS tb_balanco_log (
+  pk_id bigserial PRIMARY KEY,
+  fk_balanco bigint,
+  identificador varchar(30),
+  codigo_erro integer DEFAULT 0,
+  descricao varchar(200),
+  status varchar(5),
+  produto varchar(20)
+);
+
+CREATE TABLE IF NOT EXISTS tb_balanco_itens_nao_contados (
+  pk_id bigserial PRIMARY KEY,
+  fk_balanco bigint,
+  fk_produto varchar(20),
+  quantidade_anterior double precision DEFAULT 0
+);
+
+-- Size/colour grid of a product (Movimento Grade).
+CREATE TABLE IF NOT EXISTS cadastro_cores (codigo bigint PRIMARY KEY, descricao varchar(40));
+CREATE TABLE IF NOT EXISTS cadastro_caixas (codigo bigint PRIMARY KEY, descricao varchar(40));
+CREATE TABLE IF NOT EXISTS cadastro_fabricante (codigo bigint PRIMARY KEY, nome_fabricante varchar(80));
+ALTER TABLE fornecedor ADD COLUMN IF NOT EXISTS razao_social varchar(80);
+CREATE TABLE IF NOT EXISTS cad_grade (grade_id bigint PRIMARY KEY, grade_descricao varchar(40));
+CREATE TABLE IF NOT EXISTS movimento_grade (
+  codigo bigint PRIMARY KEY,
+  movg_cadg_id bigint,
+  movg_tamanho varchar(10)
+);
+CREATE TABLE IF NOT EXISTS cadastro_caracteristica (
+  codigo bigint PRIMARY KEY,
+  codigo_produto varchar(20),
+  codigo_caixa bigint,
+  codigo_fornecedor bigint,
+  codigo_fabricante bigint
+);
+CREATE TABLE IF NOT EXISTS cadastro_tamanhocaracteristica (
+  id_cadtamanhocaracteristica bigint PRIMARY KEY,
+  codigo_caract bigint,
+  codigo_cores bigint,
+  codigo_tamanho bigint
+);
+CREATE TABLE IF NOT EXISTS estoque_tamanho (
+  id_cadtamanhocaracteristica bigint PRIMARY KEY,
+  quantidade double precision DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS movimento_entrada_saida_grade (
+  id_moventsaidagrade bigint PRIMARY KEY,
+  id_cadtamanhocaracteristica bigint,
+  quantidade double precision DEFAULT 0,
+  status varchar(1),
+  seq_saida bigint,
+  seq_devolucao bigint,
+  seq_entrada bigint,
+  empresa bigint,
+  seq_orcamento bigint,
+  id_consertaestoque bigint,
+  fk_apontamento_produto bigint
+);
+
 -- Seed: the company the start logs into, its city, the developer user and its parameters row.
 -- The start sets only the company's CodigoVb6 ("33", which names the connection), so the company
 -- in the session keeps Codigo 0: the rows below are keyed 0 for the mappers to find them.
@@ -298,6 +480,7 @@ INSERT INTO cadastro_unidades (codigo, unidade, descricao) VALUES (1, 'UN', 'UNI
   ON CONFLICT DO NOTHING;
 INSERT INTO produto (codigo, descricao, unidade, codigo_unidade) VALUES ('7507', 'produto teste', 'UN', 1)
   ON CONFLICT DO NOTHING;
+INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7507', 0) ON CONFLICT DO NOTHING;
 INSERT INTO cadastro_centro_custo (codigo, descricao, padrao, empresa) VALUES (1, 'GERAL', 1, 0)
   ON CONFLICT DO NOTHING;
 INSERT INTO tb_sazonalidade_metas (pk_sazonalidade_metas, tipo, descricao) VALUES (1, 0, 'MENSAL')
