@@ -17,6 +17,8 @@ namespace EnterpriseApplications.Tests.JalteTia
 
             public IComando Comando(string sql) { return ObtenhaComando(sql); }
 
+            public IComando ComandoPreparado(string sql) { return ObtenhaComandoPreparado(sql); }
+
             public void Inicie() { InicieTransacao(); }
 
             public void Rejeite() { RejeiteTransacao(); }
@@ -76,7 +78,8 @@ namespace EnterpriseApplications.Tests.JalteTia
             mapeador.Inicie();
             mapeador.Comando("INSERT INTO teste_jaltetia_transacao VALUES (1)").Execute();
             mapeador.Rejeite();
-            Assert.Equal(0L, mapeador.Comando("SELECT count(*) FROM teste_jaltetia_transacao").ObtenhaValorUnico());
+            // Read through the parsed (adjusted) path that the parts' mappers use.
+            Assert.Equal(0L, mapeador.ComandoPreparado("SELECT count(*) FROM teste_jaltetia_transacao").ObtenhaValorUnico());
         }
     }
 }
