@@ -1,7 +1,12 @@
 using System.Linq;
+using JalteTia.Excecoes.Contexto;
 using JalteTia.Integracao.Contexto;
+using JalteTia.Persistencia.Entidades;
+using JalteTia.Persistencia;
 using JalteTia.Persistencia.ConexaoBancoDados;
+using JalteTia.Persistencia.ConexaoBancoDados.Estrategias;
 using JalteTia.Persistencia.Interfaces;
+using JalteTia.Utilitarios.Criadores;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.JalteTia
@@ -39,6 +44,25 @@ namespace EnterpriseApplications.Tests.JalteTia
             ContextoPrincipalTeste.Prepare("2");
             Assert.Equal("2", GerenteContexto.Instancia.ObtenhaIdentificadorConexaoModulo(modulo).Identificador);
             Assert.Single(GerenteContexto.Instancia.ObtenhaIdentificadoresConexoesModulo(modulo), i => i.Ativa);
+        }
+
+        [Fact]
+        public void CriadorAbstrato_cria_a_implementacao_pela_interface_que_ela_declara()
+        {
+            ContextoPrincipalTeste.Prepare("33");
+            IBancoDados banco = CatalogoBancoDados.ObtenhaConexaoBancoDados(new IdentificadorDadosConexao { Identificador = "33" });
+            // IEstrategiaConexaoNPGSQL extends IEstrategiaConexao; the strategy is found by the former.
+            var estrategia = CriadorAbstrato.Instancia.Instancie(typeof(IEstrategiaConexaoNPGSQL), banco);
+            Assert.IsType<EstrategiaConexaoNPGSQL>(estrategia);
+            Assert.StartsWith("Server=localhost;Port=5432;Database=enterprise;UserId=enterprise;", ((IEstrategiaConexao)estrategia).ConnectionString());
+        }
+
+        [Fact]
+        public void Conexao_de_modulo_nao_contextualizado_e_recusada_com_a_mensagem_padrao()
+        {
+            var excecao = Assert.Throws<GerenteContextoException>(() => GerenteContexto.Instancia.DefinaConexaoAtiva(
+                new ContextoModulo("ModuloSemContexto"), new IdentificadorDadosConexao { Identificador = "1" }));
+            Assert.Equal("Erro ao obter o contexto do módulo ModuloSemContexto: Módulo não contextualizado!", excecao.Message);
         }
 
         [Fact]
