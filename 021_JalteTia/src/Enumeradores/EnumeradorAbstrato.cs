@@ -15,15 +15,15 @@ namespace JalteTia.Enumeradores
         private object _id;
         private string _descricao;
 
-        protected EnumeradorAbstrato(object id)
+        protected EnumeradorAbstrato(object Id)
         {
-            _id = id;
+            _id = Id;
         }
 
-        protected EnumeradorAbstrato(object id, string descricao)
-            : this(id)
+        protected EnumeradorAbstrato(object Id, string Descricao)
+            : this(Id)
         {
-            _descricao = descricao;
+            _descricao = Descricao;
         }
 
         public object Id
