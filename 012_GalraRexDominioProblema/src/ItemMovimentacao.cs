@@ -3,8 +3,6 @@ using GalraRex.PrototipoCriador.Criadores.Metadados.Logistica;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
-using JalteTia.Anotadores.Autonumeravel;
-using JalteTia.Anotadores.Persistencia;
 using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
 using System;
 using System.Collections.Generic;

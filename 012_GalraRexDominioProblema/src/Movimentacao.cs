@@ -1,12 +1,9 @@
 using JalteTia.Anotadores.Criacao;
-using JalteTia.Anotadores.Autonumeravel;
-using JalteTia.Anotadores.Persistencia;
 using GalraRex.PrototipoCriador.Criadores.Metadados;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
 using System;
 using System.Collections.Generic;
-using GalraRex.PrototipoCriador.Criadores.Metadados.Movimentacao;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 

@@ -12,6 +12,15 @@ namespace GalraRex.DominioProblema
     {
         public int CasasDecimaisEstoque { get; set; }
 
+        /// <summary>
+        /// The stock decimal places under the name UtilitarioInterno reads.
+        /// </summary>
+        public int casasdecimais
+        {
+            get { return CasasDecimaisEstoque; }
+            set { CasasDecimaisEstoque = value; }
+        }
+
         public int CasasDecimaisCusto { get; set; }
 
         public int CasasDecimaisVenda { get; set; }

@@ -4,7 +4,6 @@ using GalraRex.PrototipoCriador.Interfaces.Metadados;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores.Propriedades;
 using JalteTia.Apresentacao;
 using JalteTia.Apresentacao.Pesquisa;
-using JalteTia.Mensagens;
 using JalteTia.Fachadas.Interfaces;
 
 namespace GalraRex.DominioProblema.Acoes

@@ -11,6 +11,16 @@ namespace GalraRex.DominioProblema.Consultas
         Maior = 3,
         Menor = 4,
         Igual = 5,
-        Diferente = 6
+        Diferente = 6,
+        // The same criteria under the names the controllers and mappers use.
+        Contendo = Contem,
+        ContendoFiltro = Contem,
+        ComecaCom = Inicia,
+        Inicio = Inicia,
+        Iniciando = Inicia,
+        TerminaCom = Termina,
+        Fim = Termina,
+        Finalizando = Termina,
+        CorrespondendoAoFiltro = Igual
     }
 }

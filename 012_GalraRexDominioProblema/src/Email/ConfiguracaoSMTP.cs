@@ -1,6 +1,5 @@
 using System;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Email;
 
 namespace GalraRex.DominioProblema.Email
 {

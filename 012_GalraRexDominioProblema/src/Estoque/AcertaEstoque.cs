@@ -1,5 +1,4 @@
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Estoque;
-using GalraRex.PrototipoCriador.Interfaces.Fabricas.FabricaDAO;
 using GalraRex.PrototipoCriador.Uteis;
 
 namespace GalraRex.DominioProblema.Estoque

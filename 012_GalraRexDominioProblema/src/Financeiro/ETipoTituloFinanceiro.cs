@@ -6,6 +6,8 @@ namespace GalraRex.DominioProblema.Financeiro
     public enum ETipoTituloFinanceiro
     {
         Receber = 0,
-        Pagar = 1
+        Pagar = 1,
+        // Given to every received title the received-titles mapper reads.
+        Debito = 2
     }
 }

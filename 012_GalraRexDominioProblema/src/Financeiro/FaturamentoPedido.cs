@@ -9,7 +9,6 @@ using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Representacao;
 using GalraRex.PrototipoCriador.Criadores.Metadados;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
-using GalraRex.PrototipoCriador.Interfaces.Fabricas.FabricaDAO;
 
 namespace GalraRex.DominioProblema.Financeiro
 {

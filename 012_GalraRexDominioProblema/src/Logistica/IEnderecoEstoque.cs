@@ -1,7 +1,8 @@
-namespace GalraRex.DominioProblema.Logistica
+namespace SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica
 {
     /// <summary>
-    /// Contract for a stock location; each direction of movement is allowed separately.
+    /// Contract for a stock location; each direction of movement is allowed separately. It stands in
+    /// the namespace its callers name (the screens, controllers and facades).
     /// </summary>
     public interface IEnderecoEstoque
     {

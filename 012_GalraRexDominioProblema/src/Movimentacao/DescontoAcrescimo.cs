@@ -1,6 +1,5 @@
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-using JalteTia.Anotadores.Persistencia;
 using System;
 
 namespace GalraRex.DominioProblema.Movimentacao

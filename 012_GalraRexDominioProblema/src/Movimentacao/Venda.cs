@@ -1,6 +1,5 @@
 using System;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
-using DradaRix.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 

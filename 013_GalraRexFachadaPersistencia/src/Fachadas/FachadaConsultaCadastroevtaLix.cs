@@ -3,7 +3,6 @@ using JalteTia.DominioProblema;
 using GalraRex.DominioProblema.Cadastros;
 using GalraRex.FachadaPersistencia.Mapeadores.Cadastros;
 using GalraRex.DominioProblema.Consultas;
-using JalteTia.DominioProblema.Criterios;
 using GalraRex.DominioProblema.Papel;
 using GalraRex.DominioProblema.Financeiro;
 using GalraRex.DominioProblema.Tributacao;

@@ -1,4 +1,3 @@
-using SylaLix.DradaRix.PrototipoCriador.Uteis.Helpers;
 using System;
 using System.Collections.Generic;
 using JalteTia.Apresentacao;

@@ -1,7 +1,5 @@
 using System;
 using JalteTia.Persistencia.ConexaoBancoDados;
-using JalteTia.Fachadas.Interacao;
-using JalteTia.Conversores;
 using DradaRix.FachadaPersistencia.Mapeadores.Interfaces;
 using JalteTia.Persistencia.Interfaces;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;

@@ -10,7 +10,6 @@ using JalteTia.Persistencia.Interfaces;
 using DradaRix.FachadaPersistencia.Mapeadores.Interfaces;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
-using DradaRix.PrototipoCriador.Uteis.Excecoes.ProblemaDominio;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 
 namespace DradaRix.FachadaPersistencia.Mapeadores

@@ -8,6 +8,8 @@ namespace GalraRex.DominioProblema.Cadastros.MetasVendas
     {
         Valor = 0,
         Produto = 1,
-        Fornecedor = 2
+        Fornecedor = 2,
+        // A target by value is set per salesperson, which is how the mapper names it.
+        Vendedor = Valor
     }
 }

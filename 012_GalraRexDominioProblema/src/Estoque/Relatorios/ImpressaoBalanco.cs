@@ -1,6 +1,5 @@
 using JalteTia.DominioProblema.Relatorio;
 using System.Collections.Generic;
-using GalraRex.PrototipoCriador.Criadores.DominioProblema.RelatorioBalanco;
 using GalraRex.DominioProblema.DTO;
 namespace GalraRex.DominioProblema.Estoque.Relatorios
 {

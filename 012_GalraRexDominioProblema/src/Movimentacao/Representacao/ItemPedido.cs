@@ -1,4 +1,3 @@
-using GalraRex.PrototipoCriador.Criadores.Metadados.Comercializacao;
 using GalraRex.PrototipoCriador.Criadores.Metadados.Financeiro;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro;
@@ -8,8 +7,6 @@ using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Represen
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Tributacao;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Movimentacao;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-using GalraRex.PrototipoCriador.Uteis.Interfaces;
-using JalteTia.Uteis.Validadores;
 using System;
 using System.Collections.Generic;
 using GalraRex.PrototipoCriador.Criadores.Fachada;

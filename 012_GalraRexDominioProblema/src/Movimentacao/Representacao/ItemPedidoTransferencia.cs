@@ -1,8 +1,6 @@
-using GalraRex.PrototipoCriador.Criadores.Metadados.Comercializacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Representacao;
-using JalteTia.Uteis.Validadores;
 using System;
 
 namespace GalraRex.DominioProblema.Movimentacao.Representacao

@@ -1,8 +1,6 @@
 using GalraRex.DominioProblema.Contabil;
 using GalraRex.FachadaPersistencia.Mapeadores.Contabil;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Contabil;
 using JalteTia.DominioProblema;
-using JalteTia.Estruturas;
 
 namespace GalraRex.FachadaPersistencia.Fachadas.Contabil
 {

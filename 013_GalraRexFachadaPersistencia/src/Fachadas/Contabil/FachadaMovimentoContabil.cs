@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using GalraRex.DominioProblema.Contabil;
 using GalraRex.FachadaPersistencia.Mapeadores.Contabil;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Contabil;
 using JalteTia.DominioProblema;
-using JalteTia.Estruturas;
 
 namespace GalraRex.FachadaPersistencia.Fachadas.Contabil
 {

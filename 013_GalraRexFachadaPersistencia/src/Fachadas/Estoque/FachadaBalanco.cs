@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using JalteTia.Persistencia.ConexaoBancoDados;
 using GalraRex.FachadaPersistencia.Mapeadores.Estoque;
 using JalteTia.DominioProblema;
-using JalteTia.Utilidades;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Estoque;
 using GalraRex.DominioProblema.Estoque;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;

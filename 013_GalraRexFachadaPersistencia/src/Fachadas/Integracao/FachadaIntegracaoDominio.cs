@@ -1,4 +1,3 @@
-using GalraRex.PrototipoCriador.Interfaces.Fachada.IntegracaoFiscal;
 using JalteTia.DominioProblema;
 using JalteTia.Anotadores.DominioProblema;
 using GalraRex.DominioProblema.Integracao;

@@ -1,9 +1,6 @@
-using JalteTia.Fachada.Especificacoes;
 using JalteTia.DominioProblema;
-using JalteTia.DominioProblema.Excecoes;
 using JalteTia.Anotadores.DominioProblema;
 using JalteTia.Utilitarios.Criadores;
-using JalteTia.Fachada;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Logistica;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using GalraRex.PrototipoCriador.Interfaces.Fachada;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Anotadores.Criacao;
 using JalteTia.Distribuicao;
-using JalteTia.Fachada.Especificacoes;
 using JalteTia.Utilitarios.Criadores;
 using System.Collections.Generic;
 using System.Data.SqlClient;

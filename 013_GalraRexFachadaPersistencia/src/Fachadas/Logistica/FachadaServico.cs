@@ -6,7 +6,6 @@ using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Anotadores.Criacao;
 using JalteTia.Anotadores.DominioProblema;
 using JalteTia.Distribuicao;
-using JalteTia.Fachada.Especificacoes;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 

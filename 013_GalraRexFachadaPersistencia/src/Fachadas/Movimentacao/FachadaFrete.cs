@@ -3,7 +3,6 @@ using JalteTia.Distribuicao;
 using JalteTia.Anotadores.Criacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Movimentacao;
-using JalteTia.Comunicacao.WCF;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.FachadaPersistencia.Mapeadores.Criadores.Movimentacao;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Movimentacao;

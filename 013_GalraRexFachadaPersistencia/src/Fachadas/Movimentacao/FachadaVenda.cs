@@ -5,10 +5,8 @@ using JalteTia.Distribuicao;
 using JalteTia.Anotadores.Criacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Mapeadores.Movimentacao;
-using JalteTia.Dados;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Movimentacao;
 using GalraRex.FachadaPersistencia.Mapeadores.Criadores.Movimentacao;
-using JalteTia.Comunicacao.WCF;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Venda;
 using JalteTia.Persistencia;
 

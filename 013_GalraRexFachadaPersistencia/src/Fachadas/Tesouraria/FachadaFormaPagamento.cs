@@ -5,7 +5,6 @@ using JalteTia.Distribuicao.Interfaces;
 using GalraRex.DominioProblema.Cadastros;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.WorkFlow;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Tesouraria;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Tesouraria;
 using GalraRex.FachadaPersistencia.Mapeadores.Criadores.Tesouraria;

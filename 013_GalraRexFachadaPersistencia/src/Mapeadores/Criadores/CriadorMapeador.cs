@@ -1,6 +1,4 @@
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Cobranca;
-using GalraRex.PrototipoCriador.Criadores.Metadados.Cobranca;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Cobranca;
 using JalteTia.Utilitarios.Criadores;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Criadores

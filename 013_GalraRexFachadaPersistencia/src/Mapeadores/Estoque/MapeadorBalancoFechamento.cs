@@ -1,5 +1,4 @@
 using GalraRex.DominioProblema.Movimentacao;
-using JalteTia.Persistencia.Interfaces.Comandos;
 using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using System;
 using System.Collections.Generic;

@@ -8,14 +8,10 @@ using GalraRex.PrototipoCriador.Criadores;
 using GalraRex.PrototipoCriador.Criadores.Metadados.Logistica;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Estoque;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-using JalteTia.Basico.UI.Forms;
 using JalteTia.Enumeradores.Apresentacao;
 using JalteTia.Persistencia;
 using JalteTia.Persistencia.ConexaoBancoDados;
 using JalteTia.Persistencia.Interfaces;
-using JalteTia.Singleton;
-using JalteTia.Utilidades;
-using JalteTia.Utilidades.Attributes;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque

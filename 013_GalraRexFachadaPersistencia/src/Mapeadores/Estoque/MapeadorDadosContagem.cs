@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;using System.Text;using GalraRex.BancoDeDados.Factory;using GalraRex.DominioProblema.Estoque;
+using System.Collections.Generic;using System.Text;using GalraRex.DominioProblema.Estoque;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Estoque;
 using JalteTia.DominioProblema;

@@ -113,7 +113,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     count ++;
                     cont++;
 
-                    montaUpDate.AdicioneItem("estoque", "codigo_do_produto", item.Quantidade.ToString(), "quantidade = ", item.Produto.Codigo, Enumeradores.ETipoDado.Double, Enumeradores.ETipoDado.String);
+                    montaUpDate.AdicioneItem("estoque", "codigo_do_produto", item.Quantidade.ToString(), "quantidade = ", item.Produto.Codigo, DradaRix.PrototipoCriador.Uteis.Enumeradores.ETipoDado.Double, DradaRix.PrototipoCriador.Uteis.Enumeradores.ETipoDado.String);
 
                     if ((cont % 100 == 0))
                     {
@@ -151,7 +151,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     count++;
                     cont++;
 
-                    montaUpDate.AdicioneItem("estoque", "codigo_do_produto", item.Quantidade.ToString(), "quantidade = ", item.Produto.Codigo, Enumeradores.ETipoDado.Double, Enumeradores.ETipoDado.String);
+                    montaUpDate.AdicioneItem("estoque", "codigo_do_produto", item.Quantidade.ToString(), "quantidade = ", item.Produto.Codigo, DradaRix.PrototipoCriador.Uteis.Enumeradores.ETipoDado.Double, DradaRix.PrototipoCriador.Uteis.Enumeradores.ETipoDado.String);
 
                     if (count > 2000 || cont >= _listaProduto.Count)
                     {
@@ -198,7 +198,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                 .Append("     FROM tb_inventario TI ")
                 .Append("     WHERE TI.fk_empresa = '" + dtoProcEstoque.Empresa.Codigo.ToString() + "' ")
                 .Append("     and TI.data_inventario < " + UtilitarioConstrucaoConsulta.FormatarComoData(dtoProcEstoque.DataInicial))
-                .Append("     and TI.situacao <> '" + Enumeradores.EFechamentoInventario.FechamentoAntigo + "' ")
+                .Append("     and TI.situacao <> '" + GalraRex.PrototipoCriador.Uteis.Enumeradores.EFechamentoInventario.FechamentoAntigo + "' ")
                 .Append("     ORDER BY data_inventario desc LIMIT 1) ")
                 .Append("LEFT JOIN tb_item_inventario TII ON TII.fk_inventario = TFI.pk_inventario and ")
                 .Append("           TII.fk_empresa = TFI.fk_empresa and TII.fk_produto = PD.codigo ")
@@ -233,7 +233,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                 .Append("     FROM tb_inventario TI ")
                 .Append("     WHERE TI.fk_empresa = '" + dtoProcEstoque.Empresa.Codigo.ToString() + "' ")
                 .Append("     and TI.data_inventario < " + UtilitarioConstrucaoConsulta.FormatarComoData(dtoProcEstoque.DataInicial))
-                .Append("     and TI.situacao <> '" + Enumeradores.EFechamentoInventario.FechamentoAntigo + "' ")
+                .Append("     and TI.situacao <> '" + GalraRex.PrototipoCriador.Uteis.Enumeradores.EFechamentoInventario.FechamentoAntigo + "' ")
                 .Append("     ORDER BY data_inventario desc LIMIT 1) ")
                 .Append("LEFT JOIN tb_item_inventario TII ON TII.fk_inventario = TFI.pk_inventario and ")
                 .Append("           TII.fk_empresa = TFI.fk_empresa and TII.fk_produto = PD.codigo ")
@@ -542,7 +542,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     dtoAux.BuscaInativo = true;
                     dtoAux.DataInicial = DateTime.Now;
                     dtoAux.DataFinal = DateTime.Now;
-                    dtoAux.TipoSelecao = Enumeradores.EFiltrosPesquisa.PorSelecao;
+                    dtoAux.TipoSelecao = DradaRix.PrototipoCriador.Uteis.Enumeradores.EFiltrosPesquisa.PorSelecao;
                     dtoAux.Empresa = dtoProcEstoque.Empresa;
                     dtoAux.PesquisaPorProduto = true;
 
@@ -743,7 +743,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     dtoAux.BuscaInativo = true;
                     dtoAux.DataInicial = DateTime.Now;
                     dtoAux.DataFinal = DateTime.Now;
-                    dtoAux.TipoSelecao = Enumeradores.EFiltrosPesquisa.PorSelecao;
+                    dtoAux.TipoSelecao = DradaRix.PrototipoCriador.Uteis.Enumeradores.EFiltrosPesquisa.PorSelecao;
                     dtoAux.Empresa = dtoProcEstoque.Empresa;
                     dtoAux.PesquisaPorProduto = true;
 

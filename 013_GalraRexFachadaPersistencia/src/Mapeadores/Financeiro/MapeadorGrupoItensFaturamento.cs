@@ -129,7 +129,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
         {
             string sqlConsulta = string.Format("SELECT NEXTVAL('{0}') as proximo_codigo", nomeSequencia);
 
-            using (ICursor cursor = ObtenhaComando(sqlConsulta).ObtenhaCursor(autoFechar: 500))
+            using (ICursor cursor = ObtenhaComando(sqlConsulta).ObtenhaCursor(500))
             {
                 if (cursor.Proximo())
                 {

@@ -126,7 +126,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
         {
             string sqlConsulta = "SELECT NEXTVAL('itens_de_faturamento_codigo_seq') as proximo_codigo";
 
-            using (ICursor cursor = ObtenhaComando(sqlConsulta).ObtenhaCursor(autoFechar: 500))
+            using (ICursor cursor = ObtenhaComando(sqlConsulta).ObtenhaCursor(500))
             {
                 if (cursor.Proximo())
                 {

@@ -4,7 +4,6 @@ using System.Text;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Financeiro;
 using GalraRex.DominioProblema.Financeiro;
 using GalraRex.FachadaPersistencia.Mapeadores;
-using JalteTia.Persistencia.Mapeadores;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.DominioProblema;
 

@@ -23,7 +23,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             // account becomes an empty literal, giving WHERE conta = ''.
             sqlConsulta.Append(string.Format(" WHERE conta = '{0}' ", conta == null ? null : conta.Replace("'", "''")));
             
-            using (ICursor cursor = ObtenhaComando(sqlConsulta.ToString()).ObtenhaCursor(autoFechar: 500))
+            using (ICursor cursor = ObtenhaComando(sqlConsulta.ToString()).ObtenhaCursor(500))
             {
                 IPlanoConta planoConta = null;
                 if (cursor.Proximo())

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using GalraRex.DominioProblema.Integracao;
 using GalraRex.FachadaPersistencia.Mapeadores;
-using JalteTia.Persistencia.Mapeadores;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.DominioProblema;
 

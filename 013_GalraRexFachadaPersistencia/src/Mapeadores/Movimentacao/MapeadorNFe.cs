@@ -2,7 +2,6 @@ using GalraRex.DominioProblema.Consultas;
 using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.DominioProblema.Papel;
 using JalteTia.DominioProblema;
-using JalteTia.Persistencia.Dados;
 using JalteTia.Persistencia.Interfaces;
 using System;
 using System.Collections.Generic;

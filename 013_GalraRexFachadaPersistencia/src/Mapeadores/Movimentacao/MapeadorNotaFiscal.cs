@@ -13,7 +13,6 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
     using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Tesouraria;
     using GalraRex.FachadaPersistencia.Mapeadores.Criadores.Tesouraria;
     using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-    using DradaRix.PrototipoCriador.Uteis.Documentacao;
     using DradaRix.PrototipoCriador.Uteis.Enumeradores;
     using GalraRex.FachadaPersistencia.Mapeadores.Criadores;
     using GalraRex.FachadaPersistencia.Mapeadores.Interfaces;

@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using JalteTia.Persistencia.ConexaoBancoDados;
 using JalteTia.Persistencia.Interfaces;
-using GalraRex.PrototipoCriador.Criadores.DominioProblema.Papel;
 using GalraRex.PrototipoCriador.Criadores.Metadados.Papel;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Papel;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro;
 using System.Text;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Papel;
-using GalraRex.PrototipoCriador.Criadores.Fachada.Papel;
 using GalraRex.PrototipoCriador.Criadores.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Papel;
 using JalteTia.Seguranca.Contexto;

@@ -18,6 +18,12 @@ namespace GalraRex.PrototipoCriador.Uteis.Enumeradores
         ABERTOS_COMPRA,
         TRANSFERIVEIS,
         NAO_FATURADOS,
-        SEM_PEDIDO_TRANSFERENCIA
+        SEM_PEDIDO_TRANSFERENCIA,
+        // The screens' purposes MapeadorPedido filters by.
+        AdicaoProdutoPedido,
+        GeracaoNotaFiscalVenda,
+        GeracaoOrdemColeta,
+        GeracaoTransferenciaItensLote,
+        TransferenciaItensPedido
     }
 }

@@ -39,7 +39,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores.Replicacao
 			cmd.CommandText = sqlBuilder.ToString();        
 			cmd.CommandType = CommandType.Text;
 
-            cmd.Parameters.Add("comando",sql);
+            cmd.Parameters.AddWithValue("comando",sql);
             
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -64,7 +64,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores.Replicacao
             Npgsql.NpgsqlCommand cmd = ((NpgsqlConnection)conn).CreateCommand();
             cmd.CommandText = sqlBuilder.ToString();
             cmd.CommandType = CommandType.Text;
-            cmd.Parameters.Add("comando", sql);
+            cmd.Parameters.AddWithValue("comando", sql);
 
             cmd.ExecuteNonQuery();
             cmd.Dispose();

@@ -5,7 +5,6 @@ using GalraRex.DominioProblema.Cadastros.BensImobilizados;
 using JalteTia.DominioProblema;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.Persistencia.Mapeamento;
-using JalteTia.Persistencia.Sql.Descritores;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.BensImobilizados
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using JalteTia.DominioProblema;
 using JalteTia.Persistencia;
 using JalteTia.Persistencia.Interfaces;
-using JalteTia.Persistencia.Mapeadores;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
 using GalraRex.FachadaPersistencia.Mapeadores.Logistica;
 using GalraRex.FachadaPersistencia.Mapeadores.Papel;

@@ -3,7 +3,6 @@ using System.Text;
 using JalteTia.DominioProblema;
 using JalteTia.Persistencia;
 using JalteTia.Persistencia.Interfaces;
-using JalteTia.Persistencia.Mapeadores;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.MetasVendas

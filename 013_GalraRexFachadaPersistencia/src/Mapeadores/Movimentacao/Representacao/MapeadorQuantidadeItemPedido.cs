@@ -169,7 +169,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
             consultaBase.Append(" DELETE FROM tamanhos_itens_de_pedido ");
             consultaBase.Append(" WHERE codigo_item_de_pedido IN ( SELECT codigo ");
             consultaBase.Append("                                  FROM itens_de_pedido ");
-            consultaBase.Append(string.Format("                    WHERE codigo IN ({0}) ", codigos.ObtenhaValoresSeparadosPorVirgula()));
+            consultaBase.Append(string.Format("                    WHERE codigo IN ({0}) ", UtilitarioGeral.ObtenhaValoresSeparadosPorVirgula(codigos)));
             consultaBase.Append(string.Format("                    AND id_pedido = {0} ); ", pedido.Identificador));
             ObtenhaComando(consultaBase.ToString()).Execute();
 

@@ -9,6 +9,12 @@ namespace GalraRex.PrototipoCriador.Interfaces.Fachada.Estoque
 		Producao = 1,
 		Transito = 2,
 		ExcessoFalta = 3,
-		Reservada = 4
+		Reservada = 4,
+		// The same fields under the names MapeadorEstoque reads; Geral is the general stock
+		// quantity.
+		QuantidadeEmTransito = Transito,
+		QuantidadeExcessoFalta = ExcessoFalta,
+		QuantidadeReservada = Reservada,
+		Geral = Quantidade
 	}
 }

@@ -39,5 +39,9 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Estoque
 
         public EFiltrosPesquisa TipoSelecao { get; set; }
         public bool PesquisaPorProduto { get; set; }
+        /// <summary>
+        /// Code of the one product a stock count reprocesses.
+        /// </summary>
+        public string Produto { get; set; }
     }
 }

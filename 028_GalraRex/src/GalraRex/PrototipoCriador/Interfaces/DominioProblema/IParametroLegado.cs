@@ -10,5 +10,10 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema
         byte TrabalhacomSubCodigo { get; set; } 
         byte SeparadorCodigoProduto { get; set; }
         bool UtilizaReplicacaoCadastros { get; set; }
+        int CasasDecimaisEstoque { get; set; }
+        int CasasDecimaisCusto { get; set; }
+        int CasasDecimaisVenda { get; set; }
+        bool BaixaEstoqueNegativo { get; set; }
+        bool UtilizaEnderecoEstoque { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.Estoque
     public interface IEstoque
     {
         decimal Quantidade { get; set; }
+        decimal QuantidadeRastreabilidade { get; set; }
     }
 }
