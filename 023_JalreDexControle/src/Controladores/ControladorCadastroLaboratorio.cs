@@ -4,7 +4,6 @@ using DradaRix.PrototipoCriador.Criadores.Fachada;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using DradaRix.PrototipoCriador.Interfaces.Fachada;
 using JalteTia.Apresentacao.Interfaces;
-using JalteTia.Apresentacao.Winform;
 using JalreDex.Controle.Interfaces;
 using JalreDex.Controle.Interfaces.CIH;
 using JalreDex.Controle.Interfaces.Controladores;

@@ -1,7 +1,5 @@
 using DradaRix.PrototipoCriador.Criadores.Fachada;
 using JalteTia.Apresentacao.Interfaces;
-using JalteTia.Apresentacao.Winform;
-using JalteTia.Funcoes.Texto;
 using JalreDex.Controle.Interfaces.CIH;
 using JalreDex.Controle.Interfaces.Controladores;
 using JalreDex.PrototipoCriador.Criadores.DominioProblema;

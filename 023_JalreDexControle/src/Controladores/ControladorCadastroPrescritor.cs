@@ -1,5 +1,4 @@
 using JalteTia.Apresentacao.Interfaces;
-using JalteTia.Apresentacao.Winform;
 using JalreDex.Controle.Interfaces.CIH;
 using JalreDex.Controle.Interfaces.Controladores;
 using JalreDex.PrototipoCriador.Criadores.DominioProblema;

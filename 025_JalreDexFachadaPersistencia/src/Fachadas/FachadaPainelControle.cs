@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using JalteTia.Distribuicao;
 using JalreDex.FachadaPersistencia.Mapeadores.Criadores;
 using JalreDex.FachadaPersistencia.Mapeadores.Interfaces;
-using JalreDex.FachadaPersistencia.Memorias.Criadores;
-using JalreDex.FachadaPersistencia.Memorias.Interfaces;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 using JalreDex.PrototipoCriador.Interfaces.Fachada;
 using JalreDex.PrototipoCriador.Uteis.Enumeradores;

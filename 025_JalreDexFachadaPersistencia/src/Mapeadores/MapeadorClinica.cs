@@ -67,6 +67,24 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
         }
 
         /// <summary>
+        /// Refused (false) while a prescriber is linked to the clinic through clinicamedico.
+        /// </summary>
+        public bool Excluir(IClinica clinica)
+        {
+            IComando comando = ObtenhaComando("SELECT COUNT(codigoclinica) AS count FROM clinicamedico WHERE codigoclinica = :codigo");
+            comando.Parametros.Adicione("codigo", clinica.Codigo);
+            using (ICursor cursor = comando.ObtenhaCursor())
+            {
+                if (cursor.Proximo() && cursor.ObtenhaLongo("count") > 0)
+                    return false;
+            }
+            comando = ObtenhaComando("DELETE FROM clinica WHERE codigo = :codigo");
+            comando.Parametros.Adicione("codigo", clinica.Codigo);
+            comando.Execute();
+            return true;
+        }
+
+        /// <summary>
         /// Lists the clinics joined to this prescriber through clinicamedico and sets that same
         /// prescriber on each one.
         /// </summary>

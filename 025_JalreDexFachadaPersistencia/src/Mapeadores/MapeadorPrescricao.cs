@@ -194,6 +194,19 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
                     SalvarAcuidadeVisual(receita);
         }
 
+        /// <summary>
+        /// Removes the prescription with its eye details and visual acuity.
+        /// </summary>
+        public void ExcluirPrescricao(IPrescricao receita)
+        {
+            foreach (string tabela in new[] { "detalhereceita WHERE codigoreceita", "acuidadevisual WHERE codigoreceita", "receita WHERE codigo" })
+            {
+                IComando comando = this.ObtenhaComando("DELETE FROM " + tabela + " = :codigo");
+                comando.Parametros.Adicione("codigo", receita.Codigo);
+                comando.Execute();
+            }
+        }
+
         public IList<IPrescricao> ObtenhaTodos(params object[] args)
         {
             IList<IPrescricao> lista = new List<IPrescricao>();

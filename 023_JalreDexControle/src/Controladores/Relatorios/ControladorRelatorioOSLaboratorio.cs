@@ -17,7 +17,6 @@ using JalreDex.PrototipoCriador.TransferenciaDados;
 using JalteTia.Apresentacao.Gerenciadores;
 
 
-using JalreDex.PrototipoCriador.Uteis.Constantes;
 
 namespace JalreDex.Controle.Controladores.Relatorios
 {

@@ -13,9 +13,7 @@ using DradaRix.Controle.Controladores;
 using DradaRix.Controle.Interfaces.CIH;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
-using DradaRix.PrototipoCriador.Uteis.Constantes;
 using DradaRix.PrototipoCriador.Criadores.Fachada;
-using JalreDex.PrototipoCriador.Uteis.Constantes;
 
 namespace JalreDex.Controle.Controladores.WizardReceituario
 {

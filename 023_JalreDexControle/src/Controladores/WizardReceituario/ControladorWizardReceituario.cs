@@ -9,7 +9,6 @@ using JalreDex.PrototipoCriador.Uteis;
 using JalreDex.PrototipoCriador.Criadores.Fachada;
 using JalreDex.PrototipoCriador.Criadores.DominioProblema;
 using JalreDex.PrototipoCriador.Interfaces.Fachada;
-using JalreDex.PrototipoCriador.Uteis.Constantes;
 using JalreDex.Controle.Interfaces.Controladores;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;

@@ -1,7 +1,6 @@
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 using JalreDex.PrototipoCriador.Uteis.Enumeradores;
 using System.Collections.Generic;
-using JalteTia.Apresentacao.Win.Menu;
 using JalteTia.Apresentacao.Interfaces;
 
 namespace JalreDex.Controle.Interfaces.CIH

@@ -1,9 +1,7 @@
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
-using JalteTia.Apresentacao.Win.Menu;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using JalteTia.Apresentacao.Win.DataCenters.ItemButton;
 using DradaRix.Controle.Interfaces.CIH;
 using JalteTia.Apresentacao.Interfaces;
 

@@ -1,6 +1,5 @@
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
-using JalteTia.Apresentacao.Win.Eventos;
 using System.Windows.Forms;
 using JalteTia.Apresentacao.Interfaces;
 

@@ -1,7 +1,6 @@
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 using JalteTia.Apresentacao.Interfaces;
-using JalteTia.Apresentacao.Win.Eventos;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using JalteTia.Apresentacao.Win.Eventos;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 using JalteTia.Apresentacao.Interfaces;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using DradaRix.PrototipoCriador.Uteis;
-using JalteTia.Apresentacao.Win.Menu;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using JalteTia.Apresentacao.Interfaces;
 

@@ -1,9 +1,7 @@
-using JalreDex.PrototipoCriador.DTO;
 using JalteTia.Apresentacao.Win.Controles.Agrupadores;
 using DradaRix.PrototipoCriador.Uteis;
 using JalreDex.Controle.Interfaces.CIH;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
-using DradaRix.PrototipoCriador.TransferenciaDados;
 
 namespace JalreDex.Controle.Interfaces.Controladores
 {

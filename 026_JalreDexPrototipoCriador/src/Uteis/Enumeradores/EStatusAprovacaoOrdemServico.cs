@@ -6,8 +6,8 @@ namespace JalreDex.PrototipoCriador.Uteis.Enumeradores
     [Serializable]
     public class EStatusAprovacaoOrdemServico : EnumeradorAbstrato<EStatusAprovacaoOrdemServico>
     {
-        protected EStatusAprovacaoOrdemServico(object id, string descricao) : base(Id: id, Descricao: descricao) { }
-        protected EStatusAprovacaoOrdemServico(object id) : base(Id: id) { }
+        protected EStatusAprovacaoOrdemServico(object id, string descricao) : base(id, descricao) { }
+        protected EStatusAprovacaoOrdemServico(object id) : base(id) { }
 
         public static EStatusAprovacaoOrdemServico Pendente
         {

@@ -6,8 +6,8 @@ namespace JalreDex.PrototipoCriador.Uteis.Enumeradores
     [Serializable]
     public class EStatusPeriodoRegistroAviamento : EnumeradorAbstrato<EStatusPeriodoRegistroAviamento>
     {
-        protected EStatusPeriodoRegistroAviamento(object id, string descricao) : base(Id: id, Descricao: descricao) { }
-        protected EStatusPeriodoRegistroAviamento(object id) : base(Id: id) { }
+        protected EStatusPeriodoRegistroAviamento(object id, string descricao) : base(id, descricao) { }
+        protected EStatusPeriodoRegistroAviamento(object id) : base(id) { }
 
         public static EStatusPeriodoRegistroAviamento Pendente
         {
