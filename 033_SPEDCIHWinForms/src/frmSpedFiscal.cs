@@ -15,7 +15,7 @@ using SPED.PrototipoCriador.Uteis.Enumeradores;
 using IdentificadorDadosConexao = JalteTia.Persistencia.Entidades.IdentificadorDadosConexao;
 namespace SPED.CIH_WinForms
 {
-    public partial class frmSpedFiscal : FormBaseWin, ITelaSPEDFiscal
+    public partial class frmSpedFiscal : FormBaseWin, ITelaSped
     {
         private IControladorSPEDICMS _ctrlSPED;
         public IList<IdentificadorDadosConexao> _identificadorFilial { get; set; }
@@ -98,7 +98,7 @@ namespace SPED.CIH_WinForms
             // on the UI thread and blocks painting.
             Refresh();
 
-            _ctrlSPED.PreenchaDominioSped(ETipoDocumento.SPEDFiscal);
+            _ctrlSPED.PreenchaDominioSped(ETipoDocumento.ICMS);
             var _thread = new System.Threading.Thread(ProcessaArquivo);
             progressBar1.Style = ProgressBarStyle.Continuous;
             _thread.Start();

@@ -17,7 +17,7 @@ using JalteTia.Persistencia.Entidades;
 
 namespace SPED.CIH_WinForms
 {
-    public partial class frmSpedPisCofins : FormBaseWin, ITelaSPEDFiscal
+    public partial class frmSpedPisCofins : FormBaseWin, ITelaSped
     {
         #region Atributos
 
@@ -94,7 +94,7 @@ namespace SPED.CIH_WinForms
                 // Repaints the popup and progress bar before PreenchaDominioSped runs on the UI
                 // thread, which would otherwise delay the first paint.
                 this.Refresh();
-                this._ctrlSPED.PreenchaDominioSped(ETipoDocumento.PIS_COFINS);
+                this._ctrlSPED.PreenchaDominioSped(ETipoDocumento.PISCOFINS);
                 Thread ProcessaArquivo = new Thread(new ThreadStart(this.ProcessaArquivo));
                 this.progressBar1.Style = ProgressBarStyle.Continuous;
                 ProcessaArquivo.Start();

@@ -465,7 +465,7 @@ namespace BRIREVAN.Adapter.Servicos
         
         public long ObtenhaRegistro0205Todos(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai)
         {
-            if (_tipoDocumento.Equals(ETipoDocumento.PIS_COFINS))
+            if (_tipoDocumento.Equals(ETipoDocumento.PISCOFINS))
             {
                 strSQL = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["alteracaoprodutotodospis"], _dataInicial, _dataFinal, dadoPai.Valor.ObtenhaValor(2),_empresa);
             }
@@ -528,7 +528,7 @@ namespace BRIREVAN.Adapter.Servicos
 
                 _lng0205 = registros.Count == 0 ? 1 : registros.Count;
 
-                if (_tipoDocumento.Equals(ETipoDocumento.PIS_COFINS) && dadoPai.Ancestral.Valor.ObtenhaValor(2) == _empresamatriz)
+                if (_tipoDocumento.Equals(ETipoDocumento.PISCOFINS) && dadoPai.Ancestral.Valor.ObtenhaValor(2) == _empresamatriz)
                     _listaTotal205 = _lng0205;
                 else
                     _listaTotal205 = 0;
@@ -1382,12 +1382,12 @@ namespace BRIREVAN.Adapter.Servicos
 
             List<string> listaModelos = new List<string>() { "07", "08", "8B", "09", "10", "11", "26", "27", "57" };
 
-            if (_tipoDocumento.Equals(ETipoDocumento.FISCAL))
+            if (_tipoDocumento.Equals(ETipoDocumento.ICMS))
                 dadoPai.Valor.AtribuaValor(2, rdr.ExisteProximo() ? "0" : "1"); // existencia de dados
 
             List<ArrayList> registros = new List<ArrayList>();
 
-            if (_tipoDocumento.Equals(ETipoDocumento.FISCAL))
+            if (_tipoDocumento.Equals(ETipoDocumento.ICMS))
             {
                 while (rdr.Proximo())
                 {
@@ -1623,7 +1623,7 @@ namespace BRIREVAN.Adapter.Servicos
             _tipoDocumento = (ETipoDocumento)Contexto.Get(EIdentificadoresContexto.TIPO_SPED);
             LayoutEFD.TipoDocumento = _tipoDocumento;
             
-            if (_tipoDocumento.Equals(ETipoDocumento.PIS_COFINS))
+            if (_tipoDocumento.Equals(ETipoDocumento.PISCOFINS))
             {
                 _empresa = (Contexto.Get(EIdentificadoresContexto.EMPRESA) as DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa).Codigo.ToString();
                 _empresamatriz = _empresa;
@@ -1646,7 +1646,7 @@ namespace BRIREVAN.Adapter.Servicos
             _intInventario = (int)Contexto.Get(EIdentificadoresContexto.GERAR_INVENTARIO);
             _intContabil = (int)Contexto.Get(EIdentificadoresContexto.GERAR_CONTABILIDADE);
 
-            if (_tipoDocumento.Equals(ETipoDocumento.FISCAL))
+            if (_tipoDocumento.Equals(ETipoDocumento.ICMS))
             {
                 GerenteContexto.Instancia.DefinaConexaoPrincipalModulo(GerenteContexto.Instancia.ObtenhaContextoModuloSessao(), Contexto.Get(EIdentificadoresContexto.CNX_MATRIZ) as IdentificadorDadosConexao);
             }

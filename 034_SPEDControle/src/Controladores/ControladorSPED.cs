@@ -53,7 +53,7 @@ namespace SPED.Controle.Controladores
         public void PreenchaDominioSped(ETipoDocumento tipoSped)
         {
             // SF marks the ICMS file; every other document type is stored as SP.
-            this._sped.SpedFinal = tipoSped == ETipoDocumento.SPED_FISCAL_ICMS ? "SF" : "SP";
+            this._sped.SpedFinal = tipoSped == ETipoDocumento.ICMS ? "SF" : "SP";
             this._sped.Descricao = this.ObtenhaComponente("cbxEmpresas").Valor;
             this._sped.DataInicial = this.ObtenhaComponente("txtDataInicial").Valor;
             // SetEmpresa must have run first, otherwise _empresa is null here.
@@ -67,12 +67,12 @@ namespace SPED.Controle.Controladores
                  ERegimeIncidencia;
             // Inventory and accounting flags are read only for ICMS; for PIS/COFINS they keep
             // whatever value they had.
-            if (tipoSped == ETipoDocumento.SPED_FISCAL_ICMS)
+            if (tipoSped == ETipoDocumento.ICMS)
             {
                 this._sped.GeraInventario = this.ObtenhaComponente("chkGerarInventario").Marcado;
                 this._sped.GeraContabil = this.ObtenhaComponente("chkGerarArquivoContabilidade").Marcado;
             }
-            if (tipoSped == ETipoDocumento.SPED_FISCAL_PISCOFINS)
+            if (tipoSped == ETipoDocumento.PISCOFINS)
             {
                 // The receipt number is read only for PIS/COFINS; the ICMS screen has no such
                 // field.
@@ -133,14 +133,14 @@ namespace SPED.Controle.Controladores
             Contexto.Add(EIdentificadoresContexto.GERAR_CONTABILIDADE, this._sped.GeraContabil ? 1 : 0);
             Contexto.Add(EIdentificadoresContexto.OBJETO_SPED, this._sped);
             // Branch connections go into the context only for PIS/COFINS.
-            if (tipoSped == ETipoDocumento.SPED_FISCAL_PISCOFINS)
+            if (tipoSped == ETipoDocumento.PISCOFINS)
                 Contexto.Add(EIdentificadoresContexto.CNX_FILIAIS, this._telaSped._identificadorFilial);
             // The context has to be complete before Preencher runs, because filling the document
             // depends on it.
             documentoSPED.Limpar();
             documentoSPED.Preencher();
             string caminhoArquivo;
-            if (tipoSped == ETipoDocumento.SPED_FISCAL_ICMS)
+            if (tipoSped == ETipoDocumento.ICMS)
             {
                 // The folder is joined without a separator, so the configured path must end with
                 // one; e.g. a March period gives

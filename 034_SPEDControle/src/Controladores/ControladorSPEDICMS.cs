@@ -60,7 +60,7 @@ namespace SPED.Controle.Controladores
             this._sped.NaturezaPis = false;
             this._sped.NaturezaCooperativa = false;
 
-            base.GerarArquivoSPEDFiscal(ETipoDocumento.SPED_FISCAL_ICMS);
+            base.GerarArquivoSPEDFiscal(ETipoDocumento.ICMS);
         }
         /// <summary>
         /// Metodo responsavel por criar o documento do sped e selecionar o service que ira obter a informação de acordo com o tipo

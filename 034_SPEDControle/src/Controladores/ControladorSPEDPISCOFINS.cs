@@ -54,7 +54,7 @@ namespace SPED.Controle.Controladores
             this._sped.NaturezaPis = this.ObtenhaComponente("optPisPasep").Marcado;
             this._sped.NaturezaCooperativa = this.ObtenhaComponente("optCooperativa").Marcado;
 
-            base.GerarArquivoSPEDFiscal(ETipoDocumento.SPED_FISCAL_PISCOFINS);
+            base.GerarArquivoSPEDFiscal(ETipoDocumento.PISCOFINS);
         }
 
         /// <summary>
