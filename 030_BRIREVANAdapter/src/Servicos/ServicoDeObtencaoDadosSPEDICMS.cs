@@ -80,10 +80,10 @@ namespace BRIREVAN.Adapter.Servicos
         /// </summary>
         private void IniciarDicionarioTotalizadoresBlocoE()
         {
-            this.totalizadoresBlocoE.Add(TotalizadoresBlocoE.VL_BC_ICMS, 0);
-            this.totalizadoresBlocoE.Add(TotalizadoresBlocoE.VL_ICMS, 0);
-            this.totalizadoresBlocoE.Add(TotalizadoresBlocoE.VL_BC_ICMS_ST, 0);
-            this.totalizadoresBlocoE.Add(TotalizadoresBlocoE.VL_ICMS_ST, 0);
+            this.totalizadoresBlocoE.Add(TotalizadoresBlocoE.VlrTotalDebitos, 0);
+            this.totalizadoresBlocoE.Add(TotalizadoresBlocoE.VlrTotalCreditos, 0);
+            this.totalizadoresBlocoE.Add(TotalizadoresBlocoE.VlrTotalDebitosIPI, 0);
+            this.totalizadoresBlocoE.Add(TotalizadoresBlocoE.VlrTotalCreditosIPI, 0);
         }
 
         /// <summary>

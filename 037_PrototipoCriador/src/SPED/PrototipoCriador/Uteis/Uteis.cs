@@ -40,7 +40,14 @@ namespace SPED.PrototipoCriador.Uteis
         VlrTotalDebitos = 0,
         VlrTotalCreditos = 1,
         VlrTotalDebitosIPI = 2,
-        VlrTotalCreditosIPI = 3
+        VlrTotalCreditosIPI = 3,
+        // Nomes com que os registros analíticos (C190, C490, C590...) acumulam os mesmos totais.
+        DebitoIcms = VlrTotalDebitos,
+        SaidaTributadosPorAliquota = VlrTotalDebitos,
+        CreditoIcms = VlrTotalCreditos,
+        EntradaTributadosPorAliquota = VlrTotalCreditos,
+        DebitoIpi = VlrTotalDebitosIPI,
+        CreditoIpi = VlrTotalCreditosIPI
     }
 
     public enum TipoMovimentacao

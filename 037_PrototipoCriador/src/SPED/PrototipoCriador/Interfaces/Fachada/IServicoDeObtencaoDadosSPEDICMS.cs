@@ -39,6 +39,18 @@ namespace SPED.PrototipoCriador.Interfaces.Fachada
         /// </summary>
         IList<System.Collections.ArrayList> ObtenhaRegistroB001(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
 
+        /// <summary>
+        /// Registros que a estratégia do SPED ICMS/IPI também pede ao serviço.
+        /// </summary>
+        IList<System.Collections.ArrayList> ObtenhaRegistro0221(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
+        IList<System.Collections.ArrayList> ObtenhaRegistroB020(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
+        IList<System.Collections.ArrayList> ObtenhaRegistroB025(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
+        IList<System.Collections.ArrayList> ObtenhaRegistroB420(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
+        IList<System.Collections.ArrayList> ObtenhaRegistroB440(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
+        IList<System.Collections.ArrayList> ObtenhaRegistroB460(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
+        IList<System.Collections.ArrayList> ObtenhaRegistroB470(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
+        IList<System.Collections.ArrayList> ObtenhaRegistroK010(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
+
         IList<System.Collections.ArrayList> ObtenhaRegistroB990(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai);
 
         /// <summary>
