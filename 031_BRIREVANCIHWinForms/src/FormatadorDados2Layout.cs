@@ -81,8 +81,10 @@ namespace BRIREVAN.CIH_WinForms
 
             if (infoDado.Tipo.Equals("Decimal"))
             {
+                // The digits after the comma are taken before the integer part is cut off, so
+                // "39,8" with 2 decimals gives "3980".
+                string parteDecimal = valorCampo.Substring(valorCampo.IndexOf(',') == -1 ? valorCampo.Length : valorCampo.IndexOf(',') + 1);
                 valorCampo = valorCampo.Substring(0, valorCampo.IndexOf(',') == -1 ? valorCampo.Length : valorCampo.IndexOf(','));
-                string parteDecimal = valorCampo.Substring(valorCampo.IndexOf(',') == -1 ? valorCampo.Length : valorCampo.IndexOf(','), valorCampo.Length - (valorCampo.IndexOf(',') == -1 ? valorCampo.Length : valorCampo.IndexOf(',')));
 
                 parteDecimal = parteDecimal.PadRight(infoDado.Decimal, '0');//preenche parte decimal com trailing '0'
                 valorCampo += parteDecimal;

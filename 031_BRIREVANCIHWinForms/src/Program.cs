@@ -1,14 +1,12 @@
 using JalteTia.Apresentacao.Gerenciadores;
 using JalteTia.Excecoes.GerenciadorExcecoes;
 using JalteTia.Excecoes.Interfaces;
-using JalteTia.Apresentacao.Gerenciadores.GerenciadorDados;
 using BRIREVAN.FachadaPersistencia.Fachada;
 using BRIREVAN.FachadaPersistencia.Utilitarios;
 using JalteTia.DominioProblema.Constantes;
 using JalteTia.Integracao;
 using JalteTia.Seguranca.Autenticacao;
 using JalteTia.Seguranca.Contexto;
-using JalteTia.Seguranca.Permissoes;
 using System;
 using System.Windows.Forms;
 using BRIREVAN.CIH_WinForms;

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
  
-using JalteTia.Apresentacao.Controles;
 using JalteTia.Apresentacao.Gerenciadores;
 using JalteTia.Apresentacao;
 using BRIREVAN.FachadaPersistencia.Criadores;
 using BRIREVAN.FachadaPersistencia.Fachada;
-using JalteTia.Protecao.Validacao;
-using JalteTia.Excecoes.GerenciadorDadosExceptions;
 using BRIREVAN.FachadaPersistencia.DominioDoProblema.Interfaces;
 using BRIREVAN.FachadaPersistencia.DominioDoProblema;
 using BRIREVAN.CIH_WinForms.Controles.interfaces;

@@ -61,9 +61,9 @@ namespace JalteTia.Persistencia.ConexaoBancoDados.Estrategias
                         conexao = (DbConnection)EstrategiaConexao._repositorioConeccoes[_banco.Identificador];
                         try
                         {
-                            // Only a Broken connection is reopened; a Closed one is returned as it
-                            // is.
-                            if (conexao.State.Equals(ConnectionState.Broken)) conexao.Open();
+                            // A connection that is not open is reopened; one already closed and
+                            // disposed fails here and is replaced below.
+                            if (!conexao.State.Equals(ConnectionState.Open)) conexao.Open();
 
                         }
                         catch (Exception e)
