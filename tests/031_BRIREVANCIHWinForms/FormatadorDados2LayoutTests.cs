@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using BRIREVAN.CIH_WinForms;
+using BRIREVAN.FachadaPersistencia.DominioDoProblema;
+using Xunit;
+
+namespace EnterpriseApplications.Tests.BRIREVANCIHWinForms
+{
+    public class FormatadorDados2LayoutTests
+    {
+        [Fact]
+        public void MonteLinha_formata_cada_tipo_pelo_layout()
+        {
+            string arquivo = Path.Combine(Path.GetTempPath(), "LayoutTeste.config.xml");
+            File.WriteAllText(arquivo, "<LayoutArquivo>" +
+                "<Registro col='0' colname='N' type='Numerico' format='' size='8' decimal='' init='1' final='8' description='' default='AB?'/>" +
+                "<Registro col='1' colname='D' type='Decimal' format='' size='8' decimal='2' init='9' final='16' description='' default=''/>" +
+                "<Registro col='2' colname='S' type='String' format='' size='4' decimal='' init='17' final='20' description='' default=''/>" +
+                "<Registro col='3' colname='T' type='DateTime' format='yyyyMMdd' size='8' decimal='' init='21' final='28' description='' default='00000000'/>" +
+                "</LayoutArquivo>");
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                var formatador = new FormatadorDados2Layout(new LayoutArquivo(arquivo), ";");
+                var registro = new Dictionary<int, object> { { 0, 123 }, { 1, 39.8m }, { 2, "CXAXY" }, { 3, new DateTime(2016, 12, 2) } };
+                Assert.Equal("AB000123;00003980;CTAX;20161202", formatador.MonteLinha(registro));
+
+                // A date column holding something else takes its default.
+                registro[3] = "";
+                Assert.EndsWith(";00000000", formatador.MonteLinha(registro));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+                File.Delete(arquivo);
+            }
+        }
+    }
+}
