@@ -9,7 +9,24 @@ CREATE TABLE IF NOT EXISTS cadastro_cidades (
   codigo bigint PRIMARY KEY,
   cidade varchar(60),
   estado varchar(2),
-  cod_ibge varchar(7)
+  descricao_uf varchar(40),
+  cep varchar(10),
+  ddd varchar(4),
+  distancia double precision DEFAULT 0,
+  codigo_municipio varchar(7),
+  codigo_municipio_setec varchar(10),
+  codigo_pais varchar(5),
+  empresa bigint,
+  inativo integer DEFAULT 0,
+  data_cadastro date,
+  data_alteracao date
+);
+
+-- Company data the DradaRix company mapper joins to each company.
+CREATE TABLE IF NOT EXISTS empresa_adicional (
+  id_empresa bigint PRIMARY KEY,
+  cod_incidencia_tributaria varchar(2),
+  codigo_cnae varchar(10)
 );
 
 CREATE TABLE IF NOT EXISTS empresas (
@@ -469,10 +486,11 @@ CREATE TABLE IF NOT EXISTS movimento_entrada_saida_grade (
 -- Seed: the company the start logs into, its city, the developer user and its parameters row.
 -- The start sets only the company's CodigoVb6 ("33", which names the connection), so the company
 -- in the session keeps Codigo 0: the rows below are keyed 0 for the mappers to find them.
-INSERT INTO cadastro_cidades (codigo, cidade, estado, cod_ibge) VALUES (1, 'GOIANIA', 'GO', '5208707')
+INSERT INTO cadastro_cidades (codigo, cidade, estado, codigo_municipio) VALUES (1, 'GOIANIA', 'GO', '5208707')
   ON CONFLICT DO NOTHING;
 INSERT INTO empresas (codigo, nome, fantasia, cgc, cod_cidade, central, sequencia_central)
   VALUES (0, 'EMPRESA TESTE', 'EMPRESA TESTE', '00000000000191', 1, 0, 0) ON CONFLICT DO NOTHING;
+INSERT INTO empresa_adicional (id_empresa) VALUES (0) ON CONFLICT DO NOTHING;
 INSERT INTO usuario (codigo, nome, senha, empresa, tipo_de_acesso, inativo)
   VALUES (1, 'DESENVOLVEDOR', '1', 0, '0', 0) ON CONFLICT DO NOTHING;
 INSERT INTO dados_impressora (fk_empresa) VALUES (0) ON CONFLICT DO NOTHING;
