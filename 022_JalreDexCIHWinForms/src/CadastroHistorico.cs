@@ -23,7 +23,7 @@ namespace JalreDex.CIH_WinForms
         /// <summary>
         ///   Atributo _status da classe CadastroHistorico, que define o estado atual da tela
         /// </summary>
-        private EnumeradorEstadosTela _status = EnumeradorEstadosTela.INICIAL;
+        private EnumeradorEstadosTela _status = EnumeradorEstadosTela.Neutro;
 
         /// <summary>
         ///   Metodo Construtor da classe CadastroHistorico.
@@ -42,7 +42,7 @@ namespace JalreDex.CIH_WinForms
         /// </summary>
         private void btnNovoHistorico_Click(object sender, EventArgs e)
         {
-            _status = EnumeradorEstadosTela.INSERCAO;
+            _status = EnumeradorEstadosTela.Insercao;
             AlterarStatusTela();
             // Clearing the selection here makes the following Salvar add a new entry instead of
             // overwriting the row that was selected.
@@ -60,7 +60,7 @@ namespace JalreDex.CIH_WinForms
                 return;
             // The state becomes EDICAO before the write; once the selection is cleared below, the
             // second refresh leaves only Novo enabled.
-            _status = EnumeradorEstadosTela.EDICAO;
+            _status = EnumeradorEstadosTela.Observacao;
             AlterarStatusTela();
             
             // With no row selected the entry is added, otherwise the selected one is updated;
@@ -87,13 +87,13 @@ namespace JalreDex.CIH_WinForms
                 return;
             // EXCLUSAO disables the whole group while the controller removes the entry, so no
             // field or button can be used mid-removal.
-            _status = EnumeradorEstadosTela.EXCLUSAO;
+            _status = EnumeradorEstadosTela.Exclusao;
             AlterarStatusTela();
             _ctrl.RemoverHistorico();
             dgvHistorico.ClearSelection();
             LimparControlesHistorico();
             // After removal nothing is selected, so EDICAO enables only Novo.
-            _status = EnumeradorEstadosTela.EDICAO;
+            _status = EnumeradorEstadosTela.Observacao;
             AlterarStatusTela();
         }
 
@@ -109,13 +109,13 @@ namespace JalreDex.CIH_WinForms
         }
 
         /// <summary>
-        /// Seta _status com EnumeradorEstadosTela.EDICAO
+        /// Seta _status com EnumeradorEstadosTela.Observacao (edição)
         /// </summary>
         public void ExibaTelaEdicao()
         {
             // Used by the controller to put the screen in edit mode; the buttons follow the
             // current grid selection.
-            _status = EnumeradorEstadosTela.EDICAO;
+            _status = EnumeradorEstadosTela.Observacao;
             AlterarStatusTela();
         }
 
@@ -137,7 +137,7 @@ namespace JalreDex.CIH_WinForms
             // all controls are enabled.
             bsHistoricoServico.Clear();
             LimparControlesHistorico();
-            _status = EnumeradorEstadosTela.INICIAL;
+            _status = EnumeradorEstadosTela.Neutro;
             AlterarStatusTela();
         }
         #endregion
@@ -233,19 +233,19 @@ namespace JalreDex.CIH_WinForms
             switch (_status)
             {
                 //Inicial
-                case EnumeradorEstadosTela.INICIAL:
+                case EnumeradorEstadosTela.Neutro:
                     HabilitarControlesCRUDHistorico(true);
                     gpbHistoricoServico.Enabled = true;
                     break;
                     //Inserção
-                case EnumeradorEstadosTela.INSERCAO:
+                case EnumeradorEstadosTela.Insercao:
                     HabilitarControlesCRUDHistorico(true);
                     btnNovoHistorico.Enabled = false;
                     btnRemoverHistorico.Enabled = false;
                     gpbHistoricoServico.Enabled = true;
                     break;
                     //TELA EDICAO
-                case EnumeradorEstadosTela.EDICAO:
+                case EnumeradorEstadosTela.Observacao:
                     // Everything is enabled first and then switched off when the grid is empty or
                     // has no selected row; in that case only Novo stays enabled, because Salvar
                     // and Remover need a chosen row or a new entry.
@@ -259,7 +259,7 @@ namespace JalreDex.CIH_WinForms
                     gpbHistoricoServico.Enabled = true;
                     break;
                     //Exclusão
-                case EnumeradorEstadosTela.EXCLUSAO:
+                case EnumeradorEstadosTela.Exclusao:
                     HabilitarControlesCRUDHistorico(false);
                     gpbHistoricoServico.Enabled = false;
                     break;

@@ -675,7 +675,7 @@ namespace JalreDex.Controle.Controladores
             this._listaOrdensServico = Fachada.ConsultarTodas(this._movimentacao);
             // In insertion mode, a blank order is appended to the loaded list, so totals and lists
             // already count it as part of the sale's orders.
-            if (this._tela.StatusTela.Equals(EnumeradorEstadosTela.INCLUSAO))
+            if (this._tela.StatusTela.Equals(EnumeradorEstadosTela.Insercao))
             {
                 this.CriarOrdemServico();
             }
