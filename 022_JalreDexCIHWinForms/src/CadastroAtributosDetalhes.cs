@@ -3,7 +3,6 @@ using JalteTia.Apresentacao.Win;
 using JalreDex.Controle.Criadores;
 using JalreDex.Controle.Interfaces.CIH;
 using JalreDex.Controle.Interfaces.Controladores;
-using JalreDex.PrototipoCriador.Excessoes;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 using JalreDex.PrototipoCriador.Uteis.Enumeradores;
 using System;

@@ -10,7 +10,6 @@ using JalreDex.Controle.Interfaces.CIH;
 using JalreDex.Controle.Interfaces.Controladores;
 using System.Collections;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
-using JalreDex.Controle.Interfaces.BPO;
 using DradaRix.Controle.Interfaces.CIH;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 

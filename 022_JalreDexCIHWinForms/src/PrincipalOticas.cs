@@ -4,7 +4,6 @@ namespace JalreDex.CIH_WinForms
     using JalteTia.Apresentacao.Gerenciadores;
     using JalteTia.Enumeradores.Apresentacao;
     using JalreDex.CIH_WinForms.Relatorios;
-    using JalreDex.Controle.Classes;
     using System;
     using System.ComponentModel;
     using System.Drawing;

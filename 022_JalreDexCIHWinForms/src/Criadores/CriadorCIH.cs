@@ -5,7 +5,6 @@ using JalteTia.Apresentacao.Gerenciadores;
 using JalteTia.Enumeradores.Apresentacao;
 using JalreDex.CIH_WinForms.Relatorios;
 using JalreDex.Controle.Uteis;
-using JalreDex.CIH_WinForms.Cadastros;
 using JalreDex.CIH_WinForms.Paineis;
 
 namespace JalreDex.CIH_WinForms.Criadores

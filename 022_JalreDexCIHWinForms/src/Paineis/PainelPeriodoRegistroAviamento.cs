@@ -1,4 +1,3 @@
-using JalteTia.Apresentacao.Win.Controles.Domain;
 using JalreDex.Controle.Criadores;
 
 namespace JalreDex.CIH_WinForms.Paineis

@@ -33,17 +33,5 @@ namespace JalreDex.CIH_WinForms.Relatorios
             else
                 Salve(local, nome, Titulo, linhas);
         }
-
-        private static string Olhos(IPosicaoOcular posicao)
-        {
-            if (posicao == null) return string.Empty;
-            return "OD " + Olho(posicao.OlhoDireito) + "  OE " + Olho(posicao.OlhoEsquerdo);
-        }
-
-        private static string Olho(IDefinicaoOcular olho)
-        {
-            if (olho == null) return "-";
-            return string.Format("ESF {0} CIL {1} EIXO {2} DNP {3} ADIÇÃO {4}", olho.ESF, olho.CIL, olho.Eixo, olho.DNP, olho.Adicao);
-        }
     }
 }

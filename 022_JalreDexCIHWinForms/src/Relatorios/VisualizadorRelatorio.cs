@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
+using JalteTia.Apresentacao.Win;
+using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 
 namespace JalreDex.CIH_WinForms.Relatorios
 {
@@ -11,7 +13,7 @@ namespace JalreDex.CIH_WinForms.Relatorios
     /// Window in which the optical shop's reports and terms are laid out as text pages; it prints
     /// them or saves them to a file.
     /// </summary>
-    public class VisualizadorRelatorio : Form
+    public class VisualizadorRelatorio : FormBaseWin
     {
         private readonly TextBox txtConteudo;
         private readonly ToolStrip tsRelatorio;
@@ -63,6 +65,32 @@ namespace JalreDex.CIH_WinForms.Relatorios
         protected static string Data(DateTime? data)
         {
             return data.HasValue ? data.Value.ToShortDateString() : string.Empty;
+        }
+
+        /// <summary>
+        /// Patient, prescriber and the values of a prescription.
+        /// </summary>
+        protected static IEnumerable<string> LinhasPrescricao(IPrescricao prescricao)
+        {
+            if (prescricao == null) yield break;
+            yield return "Paciente: " + prescricao.NomePaciente;
+            yield return "Prescritor: " + prescricao.NomePrescritor;
+            yield return string.Format("Prescrição de {0}: {1}  Lente: {2}  Armação: {3}", Data(prescricao.DataPrescricao),
+                prescricao.DescricaoTipoPrescricao, prescricao.DescricaoTipoLenteOculos, prescricao.DescricaoFonteArmacao);
+            yield return "  Longe " + Olhos(prescricao.Longe);
+            yield return "  Perto " + Olhos(prescricao.Perto);
+        }
+
+        protected static string Olhos(IPosicaoOcular posicao)
+        {
+            if (posicao == null) return string.Empty;
+            return "OD " + Olho(posicao.OlhoDireito) + "  OE " + Olho(posicao.OlhoEsquerdo);
+        }
+
+        protected static string Olho(IDefinicaoOcular olho)
+        {
+            if (olho == null) return "-";
+            return string.Format("ESF {0} CIL {1} EIXO {2} DNP {3} ADIÇÃO {4}", olho.ESF, olho.CIL, olho.Eixo, olho.DNP, olho.Adicao);
         }
 
         private void Imprima()

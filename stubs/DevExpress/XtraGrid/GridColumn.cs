@@ -11,7 +11,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
     }
 
-    public class GridColumn : Component
+    public partial class GridColumn : Component
     {
         private string _caption, _fieldName;
         private bool _visible;

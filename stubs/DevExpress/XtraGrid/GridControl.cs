@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : DataGridView
+    public partial class GridControl : DataGridView
     {
         public const int InvalidRowHandle = int.MinValue;
         private BaseView _mainView;

@@ -30,7 +30,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void AtualizeGrid()
         {
-            if (!_iniciando && _gridControl != null) Aplique(_gridControl);
+            if (!_iniciando && _gridControl != null && _gridControl.MainView == this) Aplique(_gridControl);
         }
 
         protected abstract void Aplique(GridControl grid);
@@ -56,7 +56,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 
-    public class GridView : BaseView
+    public partial class GridView : BaseView
     {
         public GridView()
         {

@@ -1,8 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 using JalteTia.Apresentacao.Win;
+using JalreDex.CIH_WinForms.Paineis;
 
-namespace JalreDex.CIH_WinForms.Paineis
+namespace JalreDex.CIH_WinForms
 {
     /// <summary>
     /// The optical shop's control panel: the dispensing registration periods and the settings of
