@@ -86,8 +86,8 @@ namespace BoletoConector.Adapters
         }
 
         /// <summary>
-        /// Runs barcode, typeable line and slip number formatting on one slip but keeps only
-        /// NossoNumero; LinhaDigitavel and CodigoBarra stay unchanged.
+        /// Runs barcode, typeable line and slip number formatting on one slip and keeps all three,
+        /// as the callers store the nosso número and the typeable line it gives.
         /// </summary>
         public void ConsolidarBoleto()
         {
@@ -98,6 +98,8 @@ namespace BoletoConector.Adapters
             banco.FormataNossoNumero(boleto);
 
             NossoNumero = boleto.NossoNumero;
+            LinhaDigitavel = boleto.CodigoBarra.LinhaDigitavel;
+            CodigoBarra = boleto.CodigoBarra.Codigo;
         }
     }
 }

@@ -11,6 +11,8 @@ namespace BoletoConector.Enumeradores
         Basa = 481,
         Bradesco = 237,
         BancoDoBrasil = 1,
+        // The name MivoZa's ProcessosBoleto gives Banco do Brasil (its online registration).
+        BrasilExpress = BancoDoBrasil,
         BRB = 70,
         CaixaEconomica = 104,
         Cecred = 105,

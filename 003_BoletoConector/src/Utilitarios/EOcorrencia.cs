@@ -10,6 +10,10 @@ namespace BoletoConector.Utilitarios
         Liquidacao = 2,
         LiquidacaoEmCartorio = 3,
         Baixa = 4,
-        Outros = 5
+        Outros = 5,
+        // The names MivoZa's FormBaixaRetorno compares with: the settlement kinds.
+        Liquidação = Liquidacao,
+        LiquidaçaoEmCartorio = LiquidacaoEmCartorio,
+        LiquidaçaoAposBaixaEnvioCartorio = LiquidacaoEmCartorio
     }
 }

@@ -7,6 +7,13 @@ namespace BoletoConector.Utilitarios
     {
         Padrao = 0,
         Venda = 1,
-        Carne = 2
+        Carne = 2,
+        // The names MivoZa's callers (ProcessosBoleto, ControladorRegistroOnline) use for the
+        // same three modes: batch and direct print, sale, booklet and saved file.
+        Lote = Padrao,
+        ImprimeDireto = Padrao,
+        Agrupado = Venda,
+        Individual = Carne,
+        SalvarPC = Carne
     }
 }

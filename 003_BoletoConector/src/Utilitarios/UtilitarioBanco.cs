@@ -6,7 +6,6 @@ using System.Linq;
 using BoletoConector.Adapters;
 using BoletoConector.Enumeradores;
 using BoletoNet;
-using JalteTia.Atributos;
 
 #endregion
 
