@@ -1,5 +1,4 @@
 using ForcaDeVendas.CIH_WinForms.Cadastros;
-using ForcaDeVendas.CIH_WinForms.Funcoes;
 using GalraRex.DominioProblema.Views;
 using JalteTia;
 

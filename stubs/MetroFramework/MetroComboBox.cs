@@ -3,5 +3,6 @@ namespace MetroFramework.Controls
 {
     public class MetroComboBox : System.Windows.Forms.ComboBox
     {
+        public bool UseSelectable { get; set; }
     }
 }

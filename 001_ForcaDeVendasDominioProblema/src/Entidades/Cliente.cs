@@ -10,6 +10,9 @@ namespace ForcaDeVendas.DominioProblema.Entidades
         public string RazaoSocial { get; set; }
         public string NomeFantasia { get; set; }
         public string CpfCnpj { get; set; }
+        public long CodigoGrupo { get; set; }
+        public string NomeGrupo { get; set; }
+        public string Cidade { get; set; }
 
         /// <summary>
         /// Formats as "Codigo - RazaoSocial".

@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using JalteTia.Apresentacao.WebMvc;
+using ForcaDeVendas.DominioProblema.Apresentacao;
 using JalteTia.DominioProblema;
 using JalteTia.Utilitarios;
 using System;

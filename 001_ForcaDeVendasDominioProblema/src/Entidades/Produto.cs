@@ -37,5 +37,6 @@ namespace ForcaDeVendas.DominioProblema.Entidades
         public string Foto { get; set; }
         public Estoque Estoque { get; set; }
         public Marca Marca { get; set; }
+        public bool LiberaEstoqueVenda { get; set; }
     }
 }

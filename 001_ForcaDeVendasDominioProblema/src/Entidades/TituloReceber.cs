@@ -1,6 +1,6 @@
 using System;
 using Newtonsoft.Json;
-using JalteTia.Apresentacao.WebMvc;
+using ForcaDeVendas.DominioProblema.Apresentacao;
 using JalteTia.DominioProblema;
 
 namespace ForcaDeVendas.DominioProblema.Entidades

@@ -1,7 +1,6 @@
 using System;
 
 using JalteTia.Enumeradores;
-using JalteTia.Apresentacao.WebMvc.Filtros;
 
 namespace ForcaDeVendas.DominioProblema.Entidades
 {

@@ -19,6 +19,7 @@ namespace ForcaDeVendas.DominioProblema.Mobilidade
         public ESituacaoIntegracao SituacaoIntegracao { get; set; }
         public Int64 CondicaoPagamento { get; set; }
         public Int64 CodigoTransportadora { get; set; }
+        public int TipoFrete { get; set; }
         public Boolean Inativo { get; set; }
         public Boolean Bloqueado { get; set; }
         public decimal LimiteCredito { get; set; }

@@ -7,17 +7,11 @@ using ForcaDeVendas.CIH_WinForms.Views;
 using ForcaDeVendas.Controle.Cadastros;
 using ForcaDeVendas.DominioProblema.Entidades;
 using ForcaDeVendas.DominioProblema.Enumeradores;
-using ForcaDeVendas.DominioProblema.Facades.Seguranca.Comum;
-using ForcaDeVendas.DominioProblema.Hierarquias;
 using ForcaDeVendas.DominioProblema.Mobilidade;
 using GalraRex.DominioProblema.Views;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
-using JalteTia.Componentes;
-using JalteTia.Persistencia.Facades;
 using JalteTia.Seguranca.Contexto;
-using JalteTia.TrocaInformacoes;
 using JalteTia.Utilitarios;
-using FormCadGenericoAutoInclusaoCodigo = JalteTia.Formularios.FormCadGenericoAutoInclusaoCodigo;
 
 namespace ForcaDeVendas.CIH_WinForms.Cadastros
 {
@@ -66,7 +60,7 @@ namespace ForcaDeVendas.CIH_WinForms.Cadastros
             // Controls must exist before ObterView copies their references into the view. Called
             // earlier, every field handed over would be null.
             InitializeComponent();
-            TipoCadastro = ETipoCadastro.FormularioSimples;
+            TipoCadastro = ETipoCadastro.Cadastro_Aparelho;
             View = ObterView(tipoChamada);
             Controlador = new ControladorCadAparelho();
         }
@@ -313,7 +307,7 @@ namespace ForcaDeVendas.CIH_WinForms.Cadastros
             // 
             // txtModelo
             // 
-            this.txtModelo.BorderStyle = BorderStyle.FixedSingle;
+            this.txtModelo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtModelo.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.txtModelo.Location = new Point(7, 137);
             this.txtModelo.Margin = new Padding(15, 3, 15, 15);
@@ -610,7 +604,7 @@ namespace ForcaDeVendas.CIH_WinForms.Cadastros
             // 
             // txtDescricao
             // 
-            this.txtDescricao.BorderStyle = BorderStyle.FixedSingle;
+            this.txtDescricao.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtDescricao.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.txtDescricao.Location = new Point(136, 82);
             this.txtDescricao.Margin = new Padding(15, 3, 15, 15);
@@ -621,7 +615,7 @@ namespace ForcaDeVendas.CIH_WinForms.Cadastros
             // 
             // txtCodigo
             // 
-            this.txtCodigo.BorderStyle = BorderStyle.FixedSingle;
+            this.txtCodigo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtCodigo.CharacterCasing = CharacterCasing.Upper;
             this.txtCodigo.Enabled = false;
             this.txtCodigo.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -636,7 +630,7 @@ namespace ForcaDeVendas.CIH_WinForms.Cadastros
             // 
             // txtChaveAutenticacao
             // 
-            this.txtChaveAutenticacao.BorderStyle = BorderStyle.FixedSingle;
+            this.txtChaveAutenticacao.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtChaveAutenticacao.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.txtChaveAutenticacao.Location = new Point(354, 137);
             this.txtChaveAutenticacao.Margin = new Padding(15, 3, 15, 15);

@@ -7,8 +7,6 @@ using ForcaDeVendas.Controle.Interfaces;
 using GalraRex.DominioProblema.Views;
 using ForcaDeVendas.DominioProblema.Enumeradores;
 using JalteTia.Utilitarios;
-using JalteTia.Atributos;
-using ForcaDeVendas.CIH_WinForms.Validacoes;
 using ForcaDeVendas.CIH_WinForms.Consultas;
 
 namespace ForcaDeVendas.CIH_WinForms.Cadastros

@@ -649,7 +649,7 @@ namespace ForcaDeVendas.CIH_WinForms.Consultas
             this.gridCadastros.AllowUserToResizeRows = false;
             this.gridCadastros.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.gridCadastros.BackgroundColor = Color.FromArgb(255, 255, 255);
-            this.gridCadastros.BorderStyle = BorderStyle.None;
+            this.gridCadastros.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.gridCadastros.CellBorderStyle = DataGridViewCellBorderStyle.None;
             this.gridCadastros.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             estiloCabecalhoColunas.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -692,7 +692,7 @@ namespace ForcaDeVendas.CIH_WinForms.Consultas
             // 
             // txtCondicao
             // 
-            this.txtCondicao.BorderStyle = BorderStyle.FixedSingle;
+            this.txtCondicao.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtCondicao.CharacterCasing = CharacterCasing.Upper;
             this.txtCondicao.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.txtCondicao.Location = new Point(296, 82);

@@ -186,6 +186,10 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
                         else where.Append(parametros.CampoDb + " = " + literal);
                         break;
 
+                    case DominioProblema.Enumeradores.ECriterioConsulta.Diferente:
+                        where.Append(parametros.CampoDb + " <> " + literal);
+                        break;
+
 
                 }
 

@@ -6,6 +6,11 @@ namespace GalraRex.DominioProblema.Views
     public enum ETipoChamadaCadastro : int
     {
        Padrao = 0,
-       Confirmacao = 1
+       Confirmacao = 1,
+
+       /// <summary>
+       /// The names other screens use for the ordinary call, in which the form saves its record.
+       /// </summary>
+       Normal = Padrao, Cadastro = Padrao, CADASTRO = Padrao, Salvar = Padrao
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ForcaDeVendas.DominioProblema.Mobilidade;
 using ForcaDeVendas.DominioProblema.Interfaces;
-using ForcaDeVendas.DominioProblema.Fabricas;
 using ForcaDeVendas.DominioProblema.Enumeradores;
 using ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade;
 

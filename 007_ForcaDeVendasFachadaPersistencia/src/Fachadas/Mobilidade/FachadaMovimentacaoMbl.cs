@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using ForcaDeVendas.DominioProblema.Mobilidade;
 using ForcaDeVendas.DominioProblema.Interfaces;
-using ForcaDeVendas.DominioProblema.Excecoes;
 using ForcaDeVendas.DominioProblema.Enumeradores;
 using JalteTia.DominioProblema;
-using ForcaDeVendas.DominioProblema.Fabricas;
 using ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade;
 using ForcaDeVendas.DominioProblema.Entidades;
 

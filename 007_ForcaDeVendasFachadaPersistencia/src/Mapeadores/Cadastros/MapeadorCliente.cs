@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using JalteTia.DominioProblema;
-using JalteTia.Persistencia.Elementos;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.Utilitarios;
 using ForcaDeVendas.DominioProblema.Consultas;
