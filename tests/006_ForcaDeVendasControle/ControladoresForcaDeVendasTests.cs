@@ -15,6 +15,10 @@ using JalteTia.DominioProblema;
 using EnterpriseApplications.Tests.JalteTia;
 using Xunit;
 
+// The framework keeps its contexts and connections in process-wide state, so tests that reach the
+// database must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EnterpriseApplications.Tests.ForcaDeVendas
 {
     /// <summary>
