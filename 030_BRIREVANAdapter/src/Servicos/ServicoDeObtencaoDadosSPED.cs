@@ -14,8 +14,6 @@ using BRIREVAN.InterfacesNegocio;
 using SPED.PrototipoCriador.Interfaces.DominioProblema;
 using AjudanteTabelasEfd = BRIREVAN.Utilidades.AjudanteTabelaEFD;
 using EnumeradorTabelas = BRIREVAN.Utilidades.EnumeradorTabelas;
-using JalteTia.Persistencia.Conexoes;
-using BRIREVAN.Data;
 using SPED.PrototipoCriador.Criadores.DominioProblema;
 using JalteTia.Integracao.Contexto;
 using JalteTia.Persistencia.Entidades;

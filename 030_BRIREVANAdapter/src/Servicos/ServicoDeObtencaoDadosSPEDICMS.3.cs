@@ -5,7 +5,6 @@ using JalteTia.Anotadores.Criacao;
 using SPED.PrototipoCriador.Interfaces.Fachada;
 using SPED.PrototipoCriador.Uteis;
 using BRIREVAN.InterfacesNegocio;
-using BRIREVAN.Adapter.InterfacesNegocio;
 using BRIREVAN.Adapter.Utilitario;
 using System.Collections;
 using System.Linq;

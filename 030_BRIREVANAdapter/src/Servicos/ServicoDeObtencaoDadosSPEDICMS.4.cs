@@ -8,7 +8,6 @@ using BRIREVAN.InterfacesNegocio;
 using SPED.PrototipoCriador.Interfaces.Fachada;
 using SPED.PrototipoCriador.Uteis;
 using BRIREVAN.Utilidades;
-using SPED.PrototipoCriador.Uteis.Criadores;
 
 namespace BRIREVAN.Adapter.Servicos
 {

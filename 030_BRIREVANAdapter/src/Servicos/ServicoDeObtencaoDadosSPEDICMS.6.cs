@@ -2,12 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using JalteTia.Persistencia.Facade;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.Distribuicao.Interfaces;
 using JalteTia.Anotadores.Criacao;
 
-using BRIREVAN.Utilitarios;
 using BRIREVAN.InterfacesNegocio;
 
 using SPED.PrototipoCriador.Interfaces.Fachada;

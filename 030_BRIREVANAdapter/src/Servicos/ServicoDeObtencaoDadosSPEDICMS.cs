@@ -8,12 +8,9 @@ using SPED.PrototipoCriador.Interfaces.Fachada;
 using BRIREVAN.InterfacesNegocio;
 using BRIREVAN.Uteis;
 using BRIREVAN.Utilidades;
-using JalteTia.Persistencia.Generica;
 using SPED.PrototipoCriador.Uteis;
-using JalteTia.Persistencia.Generica.Comando;
 using SPED.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Anotadores.Criacao;
-using BRIREVAN.Adapter.Biblioteca;
 
 namespace BRIREVAN.Adapter.Servicos
 {

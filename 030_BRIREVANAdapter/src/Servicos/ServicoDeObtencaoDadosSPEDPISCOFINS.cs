@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SPED.PrototipoCriador.Servicos.ObtencaoOPDadosSPED;
 using JalteTia.Persistencia.Entidades;
 using BRIREVAN.Adapter.Utilitario;
 using System.Collections;
@@ -13,13 +12,10 @@ using SPED.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Persistencia.ConexaoBancoDados;
 using JalteTia.Integracao.Contexto;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-using SPED.PrototipoCriador.Entidades;
-using BRIREVAN.Utilidades.Fachada;
-using SPED.PrototipoCriador.Fachada;
 using JalteTia.Anotadores.Criacao;
 using SPED.PrototipoCriador.Interfaces.Fachada;
 using BRIREVAN.Uteis;
-using BRIREVAN.Ajudantes;
+using PreparadorDeDocumento = BRIREVAN.Ajudantes.PreparadorDeDocumento;
 
 namespace BRIREVAN.Adapter.Servicos
 {

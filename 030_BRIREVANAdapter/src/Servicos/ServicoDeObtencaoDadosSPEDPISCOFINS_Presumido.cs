@@ -1,16 +1,12 @@
 using JalteTia.Anotadores.Criacao;
-using JalteTia.Entidades;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using BRIREVAN.InterfacesNegocio;
-using BRIREVAN.PrimitivasNegocio;
 using SPED.PrototipoCriador.Interfaces.Fachada;
 using BRIREVAN.Utilidades;
 using SPED.PrototipoCriador.Uteis.Enumeradores;
-using SPED.PrototipoCriador.Utilitarios;
 using JalteTia.Persistencia.Interfaces;
-using SPED.PrototipoCriador.Uteis.Atributos;
 
 namespace BRIREVAN.Adapter.Servicos
 {

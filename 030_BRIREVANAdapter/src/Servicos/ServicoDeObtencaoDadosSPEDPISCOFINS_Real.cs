@@ -6,11 +6,9 @@ using JalteTia.Persistencia.Interfaces;
 using BRIREVAN;
 using BRIREVAN.InterfacesNegocio;
 using BRIREVAN.Utilidades;
-using SPED.PrototipoCriador.Dados;
 using SPED.PrototipoCriador.Interfaces.Fachada;
 using SPED.PrototipoCriador.Uteis;
 using SPED.PrototipoCriador.Uteis.Enumeradores;
-using SPED.PrototipoCriador.Uteis.OperacoesSpedPibCofins;
 
 namespace BRIREVAN.Adapter.Servicos
 {

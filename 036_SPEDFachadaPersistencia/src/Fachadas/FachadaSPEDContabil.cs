@@ -11,7 +11,6 @@ using SPED.PrototipoCriador.Interfaces.Formatadores;
 using JalteTia.Persistencia.Entidades;
 using BRIREVAN.Fabricas;
 using JalteTia.Distribuicao;
-using JalteTia.Dados;
 using BRIREVAN.Enumeradores;
 using SPED.FachadaPersistencia.Fachadas.Estrategias;
 using BRIREVAN.Ajudantes.Estrategias;
@@ -28,7 +27,7 @@ namespace SPED.FachadaPersistencia.Fachadas
         {
             string localFisicoDir = Propriedades.ObtenhaCaminhoArquivos();
             // The document passed in is filled in place; the returned value is not used.
-            IDocumento ret = MotorCargaDeDocumento.ObtenhaDocumento(localFisicoDir + layout, documento, MotorGeracaoSPEDFiscal.MontaSPEDFiscal);
+            MotorCargaDeDocumento.ObtenhaDocumento(localFisicoDir + layout, documento, MotorGeracaoSPEDFiscal.MontaSPEDFiscal);
         }
 
 

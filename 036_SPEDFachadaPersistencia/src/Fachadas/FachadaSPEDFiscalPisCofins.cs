@@ -11,7 +11,6 @@ using SPED.PrototipoCriador.Interfaces.Formatadores;
 using JalteTia.Persistencia.Entidades;
 using BRIREVAN.Fabricas;
 using JalteTia.Distribuicao;
-using JalteTia.Dados;
 using BRIREVAN.Enumeradores;
 using SPED.FachadaPersistencia.Fachadas.Estrategias;
 using BRIREVAN.Ajudantes.Estrategias;
@@ -35,7 +34,7 @@ namespace SPED.FachadaPersistencia.Fachadas
             string locLayouts = contexto.ObtenhaValorParametro<string>("LocalizacaoLayouts",
                  "layouts");
             locLayouts += layout;
-            IDocumento ret = MotorCargaDeDocumento.ObtenhaDocumento(locLayouts, documento, MotorGeracaoSPEDFiscal.MontaSPEDFiscal);
+            MotorCargaDeDocumento.ObtenhaDocumento(locLayouts, documento, MotorGeracaoSPEDFiscal.MontaSPEDFiscal);
         }
 
         public void PopularDados(IDocumento documento)

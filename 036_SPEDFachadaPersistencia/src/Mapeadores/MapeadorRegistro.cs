@@ -1,5 +1,4 @@
 using System;
-using JalteTia.Comparadores;
 using SPED.FachadaPersistencia.Mapeadores.Interfaces;
 using JalteTia.Apresentacao.Dinamica.Intefaces;
 using JalteTia.Apresentacao.Dinamica;

@@ -2,7 +2,6 @@ namespace SPED.DominioProblema.Acoes
 {
     using System;
     using JalteTia.Apresentacao.Pesquisa;
-    using JalteTia.Enumeradores.Propriedades;
     using JalteTia.Fachadas.Interfaces;
     using global::SPED.PrototipoCriador.Interfaces.Acoes;
     using DradaRix.PrototipoCriador.Interfaces.Metadados;

@@ -1,7 +1,7 @@
 namespace SPED.DominioProblema.Documentos
 {
     using BRIREVAN.Enumeradores;
-    using BRIREVAN.Formatacao.DelagateFromatacao;
+    using static BRIREVAN.Formatacao.DelagateFromatacao;
     using BRIREVAN.InterfacesNegocio;
     using BRIREVAN.Negocio;
     using JalteTia.Anotadores.Criacao;

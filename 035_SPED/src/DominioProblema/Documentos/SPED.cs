@@ -11,8 +11,6 @@ namespace SPED.DominioProblema.Documentos
     using global::SPED.PrototipoCriador.Interfaces.Formatadores;
     using global::SPED.PrototipoCriador.Uteis.Enumeradores;
     using global::SPED.PrototipoCriador.Criadores.Fachada;
-    using global::SPED.PrototipoCriador.Criadores.Tecnico;
-    using global::SPED.PrototipoCriador.Interfaces.Tecnico;
     using global::SPED.PrototipoCriador.Interfaces.DominioProblema;
  
 

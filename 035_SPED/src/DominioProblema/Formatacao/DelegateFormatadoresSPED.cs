@@ -1,7 +1,6 @@
 namespace SPED.DominioProblema.Formatacao
 {
-    using BRIREVAN.Ajudantes.Utilidades;
-    using BRIREVAN.Formatacao.DelagateFromatacao;
+    using static BRIREVAN.Formatacao.DelagateFromatacao;
     using BRIREVAN.InterfacesNegocio; 
     using System;
     using System.Text.RegularExpressions;

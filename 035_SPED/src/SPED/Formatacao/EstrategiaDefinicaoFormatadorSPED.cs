@@ -1,7 +1,7 @@
 namespace SPED.SPED.Formatacao
 {
     using BRIREVAN.Ajudantes.Estrategias;
-    using BRIREVAN.Formatacao.DelagateFromatacao;
+    using static BRIREVAN.Formatacao.DelagateFromatacao;
     using global::SPED.DominioProblema.Formatacao;
     using global::SPED.PrototipoCriador.Interfaces.Formatadores;
     using JalteTia.Anotadores.Criacao;

@@ -1,17 +1,14 @@
 using System;
 using BRIREVAN.InterfacesNegocio;
-using BRIREVAN.Ajudantes;
+using PreparadorDeDocumento = BRIREVAN.Ajudantes.PreparadorDeDocumento;
 using SPED.PrototipoCriador.Criadores.DominioProblema;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using SPED.PrototipoCriador.Uteis.Estruturas;
 using SPED.PrototipoCriador.Uteis.Enumeradores;
 using SPED.PrototipoCriador.Interfaces.Fachada;
-using SPED.PrototipoCriador.Uteis.Classes.Servicos.Opcoes;
 using BRIREVAN.Uteis;
 using BRIREVAN.Ajudantes.Estrategias;
-using SPED.FachadaPersistencia.Atalhos.Internas;
 
 namespace SPED.FachadaPersistencia.Fachadas.Estrategias
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SPED.PrototipoCriador.Provedores;
 using BRIREVAN.InterfacesNegocio;
 
 namespace SPED.PrototipoCriador.Interfaces.Fachada
