@@ -219,6 +219,9 @@ namespace JalteTia.Apresentacao.Win
             if (!this.Visible)
             {
                 ShowDialog();
+                // Mono raises FormClosed inside Close(), before the chosen row is published: it
+                // is handed back again once the dialog has returned (a second call finds nothing left).
+                ExecutaResultadoPesquisa();
             }
         }
 
@@ -542,7 +545,8 @@ namespace JalteTia.Apresentacao.Win
                 var acao = parametros[ACAO] as AcaoPesquisaAbstrata;
                 var fachadaPesquisa = CriadorServicoPesquisa.ObtenhaInstancia().ObtenhaServicoPesquisa(acao.FachadaPesquisa);
                 var valores = parametros[VALORES_DOS_PARAMETROS] as IDictionary<string, object>;
-                var ret = (fachadaPesquisa as FachadaAbstrataPesquisa).ObtenhaObjetos(
+                // A cast: under Mono 'as' gives null for the facade's remoting proxy.
+                var ret = ((FachadaAbstrataPesquisa)fachadaPesquisa).ObtenhaObjetos(
                     acao.ObtenhaMetadado(),
                     acao.ObtenhaOrdenador(),
                     acao.ObtenhaFiltrosBase(),
