@@ -7,11 +7,6 @@ using JalteTia.Persistencia.ConexaoBancoDados;
 using JalteTia.Seguranca.Autenticacao;
 using JalteTia.Seguranca.Interfaces;
 
-// The framework keeps one set of open connections (GerenteConexao) and of search state per
-// process, as the single-user programs do: a facade call closes the connections it used. So the
-// tests run one at a time.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace System.Runtime.CompilerServices
 {
     /// <summary>
