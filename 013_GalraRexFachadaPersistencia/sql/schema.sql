@@ -507,3 +507,11 @@ DO $$ BEGIN
   PERFORM setval('tb_sazonalidade_metas_pk_sazonalidade_metas_seq',
     (SELECT max(pk_sazonalidade_metas) FROM tb_sazonalidade_metas));
 END $$;
+
+-- Columns that the NeoGrid export of 004 (MapeadorIntegracaoNeoGrid) reads from the tables above;
+-- 004's own schema loads before this file, so they are added here.
+ALTER TABLE produto ADD COLUMN IF NOT EXISTS codigo_barras varchar(20);
+ALTER TABLE produto ADD COLUMN IF NOT EXISTS subcodigo varchar(20);
+ALTER TABLE fornecedor ADD COLUMN IF NOT EXISTS cgc varchar(20);
+ALTER TABLE empresas ADD COLUMN IF NOT EXISTS serie varchar(5);
+ALTER TABLE empresas ADD COLUMN IF NOT EXISTS estado varchar(2);
