@@ -122,6 +122,31 @@ namespace EnterpriseApplications.Tests.BoletoConector
             Assert.Equal("000009", linhas[8].Substring(23, 6));
         }
 
+        [Fact]
+        public void Remessa_CNAB400_do_Bradesco_sai_em_400_colunas_e_leiaute_sem_gerador_volta_como_falha()
+        {
+            var pasta = PastaTemporaria();
+            var boleto = Boleto(237, 9, 45, new DateTime(2024, 12, 20), 150.00);
+            var configuracao = new ConfiguracaoAdapter
+            {
+                CodigoBanco = 237, Beneficiario = boleto.Beneficiario, Carteira = 9, LeiauteRemessa = "CNAB400",
+                DiretorioArquivoRemessa = pasta, SequenciaArquivoRemessa = 3
+            };
+
+            Assert.True(UtilitarioBoleto.GerarRemessa(new List<BoletoAdapter> { boleto }, configuracao, "CB2012").Status);
+            var linhas = File.ReadAllLines(Path.Combine(pasta, "CB2012.rem"));
+            Assert.All(linhas, l => Assert.Equal(400, l.Length));
+            Assert.Equal("01REMESSA01COBRANCA", linhas[0].Substring(0, 19));
+            // Wallet 09 and number 45: module 11 (weights 2 to 7) gives the digit 3.
+            Assert.Equal("000000000453", linhas[1].Substring(70, 12));
+            Assert.Equal("201224" + "0000000015000", linhas[1].Substring(120, 19));
+            Assert.Equal('9', linhas[2][0]);
+            Assert.Equal("000003", linhas[2].Substring(394, 6));
+
+            configuracao.LeiauteRemessa = "CBR643";
+            Assert.False(UtilitarioBoleto.GerarRemessa(new List<BoletoAdapter> { boleto }, configuracao, "CB2013").Status);
+        }
+
         private static string Registro240(params object[] posicaoValor)
         {
             var linha = new StringBuilder(new string(' ', 240));
