@@ -4,6 +4,7 @@ using JalteTia.Apresentacao.Gerenciadores;
 using JalteTia.Apresentacao;
 using BRIREVAN.FachadaPersistencia.Criadores;
 using BRIREVAN.FachadaPersistencia.Fachada;
+using BRIREVAN.FachadaPersistencia.Fachada.Interfaces;
 using BRIREVAN.FachadaPersistencia.DominioDoProblema.Interfaces;
 using BRIREVAN.FachadaPersistencia.DominioDoProblema;
 using BRIREVAN.CIH_WinForms.Controles.interfaces;
