@@ -4,7 +4,6 @@ using DradaRix.FachadaPersistencia.Mapeadores.Interfaces;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema.Configuracoes;
 using JalteTia.Enumeradores;
-using SabreNFE.Adapter.Enumeradores;
 
 namespace DradaRix.FachadaPersistencia.Mapeadores
 {

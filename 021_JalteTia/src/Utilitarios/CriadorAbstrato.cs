@@ -85,7 +85,9 @@ namespace JalteTia.Utilitarios
                                     if ( EhSingleton ( tipo ) )
                                         GerenteDeInstancias.AdicioneItem ( i.TipoDaInterface, tipo );
                                     else
-                                        _implementacoes.Add ( i.TipoDaInterface, tipo );
+                                        // The class the attribute names wins over one registered
+                                        // for the interface by convention.
+                                        _implementacoes [i.TipoDaInterface] = tipo;
                                     }
                                 }
                             else
