@@ -1,5 +1,6 @@
 using System;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Enumeradores;
+using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe;
 
 namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
 {
@@ -71,5 +72,14 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         string ChaveAcesso { get; set; }
         DateTime DataEmissaoInicial { get; set; }
         DateTime DataEmissaoFinal { get; set; }
+    }
+
+    /// <summary>
+    /// Issue of a service invoice (NFS-e) by the company whose document settings are used.
+    /// </summary>
+    public interface IDadosEmissaoDFe
+    {
+        INFSe NFSe { get; set; }
+        string CodigoEmpresa { get; set; }
     }
 }
