@@ -48,7 +48,7 @@ namespace JalreDex.Controle.Criadores
         /// </summary>
         public static IControladorWizardReceituario CrieProximo(ITela tela, ref EPassoWizardReceituario ProximoPasso)
         {
-            if (ProximoPasso.Identificador == EPassoWizardReceituario.PassoPrescritor.Identificador)
+            if (ProximoPasso.Identificador == EPassoWizardReceituario.PassoPrescritorPaciente.Identificador)
             {
                 ProximoPasso = EPassoWizardReceituario.PassoReceituario;
                 return new ControladorPrescritorPaciente(tela);

@@ -94,7 +94,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
             cmd.Append(", " + ObtenhaDataToBD(responsavelTecnico.DataFinalVigencia) + ", '" + 
                             EscapeTexto(responsavelTecnico.ImagemAssinatura) + "')");
 
-            ICommand command = ObtenhaComando(cmd.ToString());
+            IComando command = ObtenhaComando(cmd.ToString());
             command.Execute();
 
             // The new code is read back as the highest codigo in the table, so a concurrent insert
@@ -123,7 +123,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
 
             cmd.Append(" WHERE codigo = " + responsavelTecnico.Codigo.ToString());
 
-            ICommand command = ObtenhaComando(cmd.ToString());
+            IComando command = ObtenhaComando(cmd.ToString());
             command.Execute();
 
             return responsavelTecnico;
@@ -139,7 +139,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
                 return false;
 
             string cmd = "DELETE FROM responsaveltecnico WHERE codigo = " + responsavelTecnico.Codigo.ToString();
-            ICommand command = ObtenhaComando(cmd);
+            IComando command = ObtenhaComando(cmd);
             command.Execute();
             return true;
         }
