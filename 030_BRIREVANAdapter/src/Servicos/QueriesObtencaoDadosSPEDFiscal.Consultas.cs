@@ -19,18 +19,18 @@ namespace BRIREVAN.Adapter.Servicos
             "WHEN P.industria_revenda = 'C' THEN '07' WHEN P.industria_revenda = 'I' THEN '04' ELSE '99' END";
 
         private const string Empresa =
-            "SELECT E.codigo, E.nome, E.fantasia, E.cgc, CC.estado, E.inscricao_estadual, E.inscricao_municipal, CC.cod_ibge AS codmun, " +
+            "SELECT E.codigo, E.nome, E.fantasia, E.cgc, CC.estado, E.inscricao_estadual, E.inscricao_municipal, CC.codigo_municipio AS codmun, " +
             "E.cep, E.logradouro, E.numero, E.complemento, E.bairro, E.telefone, E.fax " +
             "FROM empresas E LEFT JOIN cadastro_cidades CC ON CC.codigo = E.cod_cidade WHERE E.codigo = {0}";
 
         // Participantes das notas do período: {0} data inicial, {1} data final, {2} empresa.
         private const string Participantes =
             "SELECT 'C' || CL.codigo AS codigo, CL.razao_social AS nome, '01058' AS cod_pais, CL.cgc, CL.inscricao_estadual AS ie, " +
-            "CC.cod_ibge AS codmunicipio, '' AS suframa, CL.endereco, CL.bairro " +
+            "CC.codigo_municipio AS codmunicipio, '' AS suframa, CL.endereco, CL.bairro " +
             "FROM cliente CL LEFT JOIN cadastro_cidades CC ON CC.codigo = CL.codigo_cidade " +
             "WHERE CL.empresa = {2} AND CL.codigo IN (SELECT M.codigo_do_cliente FROM movimento_cabecalho_nota_fiscal_saida M " +
             "WHERE M.empresa = {2} AND M.data_de_emissao BETWEEN '{0}' AND '{1}') " +
-            "UNION ALL SELECT 'F' || F.codigo, F.nome, '01058', F.cgc, F.inscricao_estadual, CC.cod_ibge, '', F.endereco, F.bairro " +
+            "UNION ALL SELECT 'F' || F.codigo, F.nome, '01058', F.cgc, F.inscricao_estadual, CC.codigo_municipio, '', F.endereco, F.bairro " +
             "FROM fornecedor F LEFT JOIN cadastro_cidades CC ON CC.codigo = F.codigo_cidade " +
             "WHERE F.codigo IN (SELECT M.codigo_fornecedor FROM movimento_cabecalho_nota_fiscal_entrada M " +
             "WHERE M.empresa = {2} AND M.data_de_entrada BETWEEN '{0}' AND '{1}') ORDER BY 1";
@@ -52,10 +52,10 @@ namespace BRIREVAN.Adapter.Servicos
         // Documentos C100 do período, saídas antes das entradas: {0} data inicial, {1} data final, {2} empresa.
         private const string CabecalhoNota =
             "#EMIT# AS indemitente, #PART# AS codigoparticipante, M.modelo_nf AS modelo, M.codigo_situacao_sped AS codsituacao, " +
-            "0 AS statusempresatare, M.serie_da_nota AS serie, M.numero_da_nota AS numerodocfiscal, M.chave_acesso_nfe AS chavenfe, " +
+            "0 AS statusempresatare, M.serie_nf AS serie, M.numero_nf AS numerodocfiscal, M.chave_acesso_nfe AS chavenfe, " +
             "to_char(M.data_de_emissao, 'DD/MM/YYYY') AS dataemissao, to_char(M.#DATA#, 'DD/MM/YYYY') AS datasaidaentrada, " +
-            "M.total_da_nota AS vlrtotalnota, M.forma_pagamento AS tipopagamento, M.valor_desconto AS vlrdesconto, 0 AS vlrabatzfm, " +
-            "M.total_produtos AS vlrprodserv, M.tipo_frete AS tipofrete, M.valor_frete AS vlrfrete, M.valor_seguro AS vlrseguro, " +
+            "M.total_da_nota AS vlrtotalnota, CAST(M.forma_pagamento AS varchar) AS tipopagamento, M.valor_desconto AS vlrdesconto, 0 AS vlrabatzfm, " +
+            "M.valor_total_produtos AS vlrprodserv, M.tipo_frete AS tipofrete, M.frete AS vlrfrete, M.valor_seguro AS vlrseguro, " +
             "M.valor_outras AS vlroutras, M.base_calculo_icms AS basecalcicms, M.valor_icms AS vlricms, M.base_calculo_st AS basecalcsubst, " +
             "M.valor_icms_st AS vlricmssubst, M.valor_ipi AS vlripi, M.valor_pis AS vlrpis, M.valor_cofins AS vlrcofins, " +
             "0 AS vlrpissubst, 0 AS vlrcofinssubst, M.sequencia " +
@@ -73,7 +73,7 @@ namespace BRIREVAN.Adapter.Servicos
         // Itens dos documentos (C170) de uma tabela de itens: {0} empresa e, conforme o filtro, {1}
         // sequência do documento ou {2}/{3} período.
         private const string ItensDocumento =
-            "SELECT P.codigo, P.descricao, I.quantidade, I.unidade, I.valor_total AS vlrprodservico, I.valor_desconto AS vlrdesconto, " +
+            "SELECT P.codigo, P.descricao, I.quantidade, I.unidade, I.valor_total AS vlrprodservico, I.desconto_produto AS vlrdesconto, " +
             "'0' AS movfisico, I.cst, I.codificacao_fiscal AS cfop, '' AS codigonatureza, I.base_calculo_icms AS basecalcicms, " +
             "I.aliquota_icms AS aliqicms, I.valor_icms AS vlricms, I.base_calculo_st AS basecalcsubst, I.aliquota_st AS aliqsubst, " +
             "I.valor_icms_st AS vlricmssubst, '' AS indapuradoripi, I.cst_ipi AS cstipi, '' AS codenquadramentoipi, " +
@@ -92,7 +92,7 @@ namespace BRIREVAN.Adapter.Servicos
         // Registro analítico (C190) de todos os documentos do período: {0} empresa, {2} data inicial, {3} data final.
         private const string RegistroAnalitico =
             "SELECT I.sequencia, I.cst, I.codificacao_fiscal AS cfop, I.codigo_da_aliquota, I.aliquota_icms AS aliqicms, " +
-            "SUM(I.valor_total - I.valor_desconto + I.valor_icms_st + I.valor_ipi) AS valorope, SUM(I.base_calculo_icms) AS valorbcicms, " +
+            "SUM(I.valor_total - COALESCE(I.desconto_produto, 0) + COALESCE(I.valor_icms_st, 0) + COALESCE(I.valor_ipi, 0)) AS valorope, SUM(I.base_calculo_icms) AS valorbcicms, " +
             "SUM(I.valor_icms) AS valoricms, SUM(I.base_calculo_st) AS valorbcicmssub, SUM(I.valor_icms_st) AS valoricmssubstituicao, " +
             "SUM(I.valor_reducao_base) AS valorredbc, SUM(I.valor_ipi) AS valoripi " +
             "FROM #ITENS# I INNER JOIN #CABECALHO# M ON M.empresa = I.empresa AND M.sequencia = I.sequencia " +
@@ -135,7 +135,7 @@ namespace BRIREVAN.Adapter.Servicos
                 { "empresapis", Empresa },
                 { "regimeapuracao", "SELECT EA.cod_incidencia_tributaria FROM empresa_adicional EA WHERE EA.id_empresa = {0}" },
                 { "cadastroestabelecimento",
-                  "SELECT E.codigo AS codest, E.nome, E.cgc AS cnpj, CC.estado AS uf, E.inscricao_estadual AS ie, CC.cod_ibge AS codmun, " +
+                  "SELECT E.codigo AS codest, E.nome, E.cgc AS cnpj, CC.estado AS uf, E.inscricao_estadual AS ie, CC.codigo_municipio AS codmun, " +
                   "E.inscricao_municipal AS im FROM empresas E LEFT JOIN cadastro_cidades CC ON CC.codigo = E.cod_cidade WHERE E.codigo = {0}" },
                 { "identestabelecimento", "SELECT E.cgc AS cnpj, E.codigo AS codest FROM empresas E WHERE E.codigo = {0}" },
                 { "clientepispresu", Participantes },
