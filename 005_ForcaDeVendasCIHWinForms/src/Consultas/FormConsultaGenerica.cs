@@ -308,9 +308,9 @@ namespace ForcaDeVendas.CIH_WinForms.Consultas
             gridCadastros.Columns[2].HeaderText = "Vendedor";
             gridCadastros.Columns[3].HeaderText = "Cliente";
             gridCadastros.Columns[4].HeaderText = "Data Agendamento";
-            // Column 0 is narrowed out of view but still holds the code that gridCadastros_KeyDown
-            // reads on Enter.
-            gridCadastros.Columns[0].Width = 0;
+            // Column 0 is kept out of view but still holds the code that gridCadastros_KeyDown
+            // reads on Enter (a width of 0 is below the column's minimum and throws).
+            gridCadastros.Columns[0].Visible = false;
             gridCadastros.Columns[1].Width = 150;
             gridCadastros.Columns[2].Width = 200;
             gridCadastros.Columns[3].Width = 200;
@@ -344,7 +344,7 @@ namespace ForcaDeVendas.CIH_WinForms.Consultas
             gridCadastros.Columns[2].HeaderText = "Nome";
             // Column 0 holds the definition's own code, which is returned on Enter. Column 1 shows
             // the seller's code beside it.
-            gridCadastros.Columns[0].Width = 0;
+            gridCadastros.Columns[0].Visible = false;
             gridCadastros.Columns[1].Width = 50;
             gridCadastros.Columns[2].Width = 670;
 
@@ -451,9 +451,10 @@ namespace ForcaDeVendas.CIH_WinForms.Consultas
                     CodigoSelecionado = long.Parse(gridCadastros.Rows[gridCadastros.CurrentRow.Index].Cells[0].Value.ToString());
                 }
 
-                // The dialog is hidden, not closed, so the instance and the selected code remain
-                // readable by the caller.
-                this.Hide();
+                // Setting the result ends the dialog without disposing it, so the instance and the
+                // selected code remain readable by the caller; ending it by Hide() leaves the owner
+                // disabled under Mono.
+                this.DialogResult = DialogResult.OK;
             }
         }
 
