@@ -10,6 +10,7 @@ using ForcaDeVendas.DominioProblema.Entidades;
 using ForcaDeVendas.DominioProblema.Enumeradores;
 using ForcaDeVendas.DominioProblema.Mobilidade;
 using ForcaDeVendas.FachadaPersistencia.Fachadas;
+using ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Papel;
 using JalteTia.DominioProblema;
 using EnterpriseApplications.Tests.JalteTia;
@@ -136,6 +137,66 @@ namespace EnterpriseApplications.Tests.ForcaDeVendas
             Assert.Equal(("vend7101", "segredo", true, true), (lida.Login, lida.Senha, lida.UtilizaEstoque, lida.VisualizaPrecoCusto));
             Assert.Equal(7001L, lida.CondicoesPagamento.Single().Codigo);
             Assert.Single(lida.ListaPrecos);
+        }
+        [Fact]
+        public void Aparelho_nao_e_ativado_sem_licencas_liberadas()
+        {
+            Retorno licencas = new ControladorCadAparelho().VerificaQuantidadeLicencas();
+            Assert.False(licencas.Status);
+            Assert.StartsWith("Licenças não liberadas", licencas.Mensagem);
+        }
+
+        [Fact]
+        public void Definicao_exige_listas_de_preco_so_quando_a_empresa_as_utiliza()
+        {
+            ContextoPrincipalTeste.Prepare("1", new dtoEmpresa { Codigo = 7102 });
+            ContextoPrincipalTeste.PrepareConexao(typeof(FachadaCadastros));
+            var configuracoes = new ControladorConfiguracao();
+            Retorno criada = configuracoes.Salvar(new Configuracao { CodigoEmpresa = 7102, PeriodoMovimentacoes = 1 });
+            try
+            {
+                var controlador = new ControladorDefinicaoVendedor();
+                var definicao = new DefinicaoVendedor { Login = "v", Senha = "s", ObtenhaTodasCondicoes = true, ObtenhaTodosProdutos = true };
+                definicao.Vendedor.Codigo = 7001;
+                Assert.True(controlador.VerificarCampos(definicao).Status);
+
+                var configuracao = (Configuracao)configuracoes.Pesquisar(7102);
+                configuracao.UtilizaListaPreco = true;
+                configuracoes.Salvar(configuracao);
+                Assert.Equal("Selecione uma(s) lista(s) de preço!", controlador.VerificarCampos(definicao).Mensagem);
+                definicao.ObtenhaTodasListasPrecos = true;
+                Assert.True(controlador.VerificarCampos(definicao).Status);
+
+                definicao.Vendedor = null;
+                Assert.Equal("Vendedor não selecionado ou não associado com aparelho!", controlador.VerificarCampos(definicao).Mensagem);
+            }
+            finally
+            {
+                new FachadaCadastros().DestruirConfiguracao(criada.CodigoRegistro);
+            }
+        }
+
+        [Theory]
+        [InlineData(ECriterioConsulta.Contem, ETipoDado.Texto, "d'a", " WHERE descricao ilike '%d''a%'")]
+        [InlineData(ECriterioConsulta.Inicia, ETipoDado.Texto, "ab", " WHERE descricao ilike 'ab%'")]
+        [InlineData(ECriterioConsulta.Termina, ETipoDado.Texto, "ab", " WHERE descricao ilike '%ab'")]
+        [InlineData(ECriterioConsulta.Igual, ETipoDado.Texto, "ab", " WHERE descricao ilike 'ab'")]
+        [InlineData(ECriterioConsulta.Igual, ETipoDado.Numero, "7", " WHERE descricao = '7'")]
+        [InlineData(ECriterioConsulta.Diferente, ETipoDado.Numero, "0", " WHERE descricao <> '0'")]
+        [InlineData(ECriterioConsulta.Maior, ETipoDado.Data, "15/03/2024", " WHERE descricao > '2024-03-15'")]
+        public void Filtro_da_consulta_segue_o_criterio_e_o_tipo_do_campo(ECriterioConsulta criterio, ETipoDado tipo, string valor, string esperado)
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+            try
+            {
+                var consulta = new ConsultaGenerica { CampoDb = "descricao", Criterio = criterio, TipoDado = tipo, Valor = valor };
+                Assert.Equal(esperado, new MapeadorMotivoNaoVenda().ObterFiltragem(consulta));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
     }
 }
