@@ -1,5 +1,4 @@
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-using BRIREVAN.Utilidades.ExtensaoTipos;
 
 namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Tributacao
 {
