@@ -3,8 +3,8 @@ using System;
 namespace JalteTia.Persistencia.Entidades
 {
     /// <summary>
-    /// Hashes by identifier but keeps reference equality, so two instances with the same identifier
-    /// are still not equal.
+    /// Equal, and hashed, by identifier: the item of the settings list and the one a program
+    /// passes to DefinaConexaoAtiva name the same connection.
     /// </summary>
     public class IdentificadorDadosConexao
     {
@@ -24,7 +24,7 @@ namespace JalteTia.Persistencia.Entidades
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return obj is IdentificadorDadosConexao && ((IdentificadorDadosConexao)obj)._identificador == _identificador;
         }
 
         public override string ToString()
