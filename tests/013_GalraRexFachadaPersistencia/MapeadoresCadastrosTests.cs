@@ -1,7 +1,9 @@
 using System;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using EnterpriseApplications.Tests.JalteTia;
+using System.Linq;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
+using GalraRex.DominioProblema.Consultas;
 using GalraRex.FachadaPersistencia.Fachadas;
 using GalraRex.FachadaPersistencia.Fachadas.Cadastros;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
@@ -47,6 +49,32 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
                 Assert.True(excluida.Status, excluida.Mensagem);
             }
             Assert.Null(fachada.ObterSazonalidadeMetas(retorno.CodigoRegistro));
+        }
+
+        /// <summary>
+        /// The lookup screen's controller sets the criteria as Inicio, Fim and Contem; the mapper
+        /// reads them as ComecaCom, TerminaCom and Contendo to build its filter.
+        /// </summary>
+        [Fact]
+        public void Consulta_de_centros_de_custo_filtra_pelo_criterio_da_tela()
+        {
+            IEmpresa empresa = new dtoEmpresa();
+            empresa.CodigoVb6 = "33";
+            ContextoPrincipalTeste.Prepare(empresa.CodigoVb6, empresa);
+            ContextoPrincipalTeste.PrepareConexao(typeof(FachadaConsultaCadastroevtaLix));
+            var fachada = new FachadaConsultaCadastroevtaLix();
+            Func<ECriterioConsulta, string, string[]> consulte = (criterio, filtro) =>
+            {
+                var retorno = fachada.ObterCentrosCusto(new ConsultaCadastros { Criterio = criterio, Filtro = filtro, Campo = new CampoConsulta("descricao", true) });
+                Assert.True(retorno.Retorno.Status, retorno.Retorno.Mensagem);
+                return retorno.Registros.Select(c => c.Nome).ToArray();
+            };
+
+            Assert.Contains("GERAL", consulte(ECriterioConsulta.Inicio, "ger"));
+            Assert.Contains("GERAL", consulte(ECriterioConsulta.Fim, "RAL"));
+            Assert.Contains("GERAL", consulte(ECriterioConsulta.Contem, "era"));
+            Assert.DoesNotContain("GERAL", consulte(ECriterioConsulta.Fim, "GER"));
+            Assert.Empty(consulte(ECriterioConsulta.Igual, "G'ERAL"));
         }
     }
 }
