@@ -295,7 +295,7 @@ namespace ForcaDeVendas.CIH_WinForms.Consultas {
             cboCampo.SelectedIndexChanged += new EventHandler(CboCampo_SelectedIndexChanged);
             // txtCondicao
             txtCondicao.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            txtCondicao.BorderStyle = BorderStyle.FixedSingle;
+            txtCondicao.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtCondicao.CharacterCasing = CharacterCasing.Upper;
             txtCondicao.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
             txtCondicao.Location = new Point(294, 82);
@@ -310,7 +310,7 @@ namespace ForcaDeVendas.CIH_WinForms.Consultas {
             gridCadastros.AllowUserToResizeRows = false;
             gridCadastros.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             gridCadastros.BackgroundColor = Color.FromArgb(255, 255, 255);
-            gridCadastros.BorderStyle = BorderStyle.None;
+            gridCadastros.BorderStyle = System.Windows.Forms.BorderStyle.None;
             gridCadastros.CellBorderStyle = DataGridViewCellBorderStyle.None;
             gridCadastros.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             estiloCabecalhoColunas.Alignment = DataGridViewContentAlignment.MiddleLeft;

@@ -21,6 +21,8 @@ namespace GalraRex.DominioProblema.Consultas
         TerminaCom = Termina,
         Fim = Termina,
         Finalizando = Termina,
-        CorrespondendoAoFiltro = Igual
+        CorrespondendoAoFiltro = Igual,
+        MaiorQue = Maior,
+        MenorQue = Menor
     }
 }
