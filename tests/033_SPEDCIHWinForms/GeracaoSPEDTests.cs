@@ -88,7 +88,9 @@ namespace EnterpriseApplications.Tests.SPED
             Assert.Contains("|0150|C3501|CLIENTE SPED COMERCIO LTDA|01058|44555666000181|", sped);
             Assert.Contains("|C100|1|0|C3501|55|00|001|1001|", sped);
             Assert.Contains("|C190|000|5102|17,00|1000,00|1000,00|170,00|", sped);
+            // Items are listed for the supplier's invoice only, not for the company's own NF-e.
             Assert.Contains("|C170|1|3501|CAFE TORRADO 500G|25,00000|CX|500,00|", sped);
+            Assert.DoesNotContain("|C170|1|3501|CAFE TORRADO 500G|10,00000|", sped);
             // Debits 170 (sale) less credits 35 (purchase) leave 135 to pay.
             Assert.Contains("|E110|170,00|0,00|0,00|0,00|35,00|0,00|0,00|0,00|0,00|135,00|0,00|135,00|0,00|0,00|", sped);
             Assert.Equal("|9999|" + linhas.Length + "|", linhas.Last());
