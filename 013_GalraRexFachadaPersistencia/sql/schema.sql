@@ -14,6 +14,7 @@ CREATE TABLE IF NOT EXISTS cadastro_cidades (
   ddd varchar(4),
   distancia double precision DEFAULT 0,
   codigo_municipio varchar(7),
+  cod_ibge varchar(7),
   codigo_municipio_setec varchar(10),
   codigo_pais varchar(5),
   empresa bigint,
@@ -126,6 +127,17 @@ CREATE TABLE IF NOT EXISTS log_senhas (
 );
 
 -- Products (what the fixed-asset, stock count and kit screens join to) --------------------------
+CREATE TABLE IF NOT EXISTS grupo (
+  codigo bigint PRIMARY KEY,
+  nome varchar(60),
+  status integer DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_marca (
+  pk_marca bigserial PRIMARY KEY,
+  descricao varchar(60)
+);
+
 CREATE TABLE IF NOT EXISTS cadastro_unidades (
   codigo bigint PRIMARY KEY,
   unidade varchar(6),
@@ -156,6 +168,8 @@ CREATE TABLE IF NOT EXISTS produto (
   locacao_1 varchar(20),
   locacao_2 varchar(20),
   locacao_3 varchar(20),
+  fk_marca bigint,
+  codigo_grupo bigint,
   inativo integer DEFAULT 0
 );
 
@@ -208,7 +222,22 @@ CREATE TABLE IF NOT EXISTS contas_apagar (numero_da_conta varchar(20));
 CREATE TABLE IF NOT EXISTS contas_pagas (numero_da_conta varchar(20));
 CREATE TABLE IF NOT EXISTS movimento_caixa (numero_da_conta varchar(20));
 CREATE TABLE IF NOT EXISTS movimento_caixa_geral (numero_da_conta varchar(20));
-CREATE TABLE IF NOT EXISTS fornecedor (codigo bigint PRIMARY KEY, nome varchar(80), conta_contabil varchar(20));
+CREATE TABLE IF NOT EXISTS fornecedor (
+  codigo bigint PRIMARY KEY,
+  nome varchar(80),
+  razao_social varchar(80),
+  nome_fantasia varchar(80),
+  cgc varchar(20),
+  endereco varchar(80),
+  bairro varchar(60),
+  cidade varchar(60),
+  uf varchar(2),
+  cep varchar(10),
+  telefone varchar(20),
+  email varchar(80),
+  conta_contabil varchar(20),
+  fk_condicaopagamento bigint
+);
 CREATE TABLE IF NOT EXISTS transportadora (codigo bigint PRIMARY KEY, nome varchar(80), conta_contabil bigint);
 CREATE TABLE IF NOT EXISTS tipo_documento (codigo bigint PRIMARY KEY, descricao varchar(60), conta varchar(20));
 
@@ -445,7 +474,6 @@ CREATE TABLE IF NOT EXISTS tb_balanco_itens_nao_contados (
 CREATE TABLE IF NOT EXISTS cadastro_cores (codigo bigint PRIMARY KEY, descricao varchar(40));
 CREATE TABLE IF NOT EXISTS cadastro_caixas (codigo bigint PRIMARY KEY, descricao varchar(40));
 CREATE TABLE IF NOT EXISTS cadastro_fabricante (codigo bigint PRIMARY KEY, nome_fabricante varchar(80));
-ALTER TABLE fornecedor ADD COLUMN IF NOT EXISTS razao_social varchar(80);
 CREATE TABLE IF NOT EXISTS cad_grade (grade_id bigint PRIMARY KEY, grade_descricao varchar(40));
 CREATE TABLE IF NOT EXISTS movimento_grade (
   codigo bigint PRIMARY KEY,

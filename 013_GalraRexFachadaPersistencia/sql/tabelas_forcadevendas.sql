@@ -18,6 +18,7 @@ ALTER TABLE cliente ADD COLUMN IF NOT EXISTS cgc varchar(18);
 ALTER TABLE cliente ADD COLUMN IF NOT EXISTS codigo_grupo_cliente bigint;
 ALTER TABLE cliente ADD COLUMN IF NOT EXISTS nome_grupo_cliente varchar(60);
 ALTER TABLE cliente ADD COLUMN IF NOT EXISTS cidade varchar(60);
+ALTER TABLE cliente ADD COLUMN IF NOT EXISTS empresa bigint; -- GalraRex's MapeadorClienteLegado filters by company
 
 CREATE TABLE IF NOT EXISTS condicao_pagamento (codigo integer PRIMARY KEY);
 ALTER TABLE condicao_pagamento ADD COLUMN IF NOT EXISTS descricao varchar(60);
