@@ -1,6 +1,5 @@
 using System;
 using GalraRex.DominioProblema.Financeiro;
-using JalteTia.DominioProblema.Utils;
 
 namespace MivoZa.DominioProblema.Movimentações
 {

@@ -1,5 +1,4 @@
 using System;
-using JalteTia.DominioProblema.Utils;
 
 namespace MivoZa.DominioProblema.Movimentações
 {

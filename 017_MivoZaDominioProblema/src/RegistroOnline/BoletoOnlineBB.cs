@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using JalteTia.DominioProblema.Utils;
 
 namespace MivoZa.DominioProblema.RegistroOnline
 {

@@ -1,5 +1,4 @@
 using GalraRex.DominioProblema.Relatorios;
-using GalraRex.DominioProblema.Servico;
 
 namespace ZalroTro.Relatorios.Cadastros
 {

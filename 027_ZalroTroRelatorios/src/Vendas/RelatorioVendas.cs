@@ -1,4 +1,5 @@
 using GalraRex.DominioProblema.Movimentacao;
+using GalraRex.DominioProblema.DTO;
 using GalraRex.DominioProblema.Relatorios.EnderecoEstoque;
 
 namespace ZalroTro.Relatorios.Vendas
