@@ -185,6 +185,7 @@ ALTER TABLE tb_inventario
   ADD COLUMN IF NOT EXISTS situacao varchar(1);
 CREATE TABLE IF NOT EXISTS tb_item_inventario (fk_inventario bigint, fk_produto varchar(20));
 CREATE TABLE IF NOT EXISTS conserta_estoque (codigo varchar(20), data_emissao date);
+CREATE TABLE IF NOT EXISTS tb_bem_imobilizado (pk_bem_imobilizado bigserial PRIMARY KEY, fk_produto varchar(20));
 
 -- PIS/COFINS adjustments of the period (registers M220 and M620) -------------------------------
 CREATE TABLE IF NOT EXISTS tb_ajuste_contribuicao (

@@ -14,6 +14,8 @@ namespace BRIREVAN.Adapter.Servicos
             "SELECT I.codigo_do_produto FROM movimento_nota_fiscal_saida I WHERE I.empresa = {2} AND I.data_de_emissao BETWEEN '{0}' AND '{1}' " +
             "UNION SELECT I.codigo_do_produto FROM movimento_nota_fiscal_entrada I WHERE I.empresa = {2} AND I.data_de_entrada BETWEEN '{0}' AND '{1}' ";
 
+        private const string ProdutosAtivoFixo = "UNION SELECT B.fk_produto FROM tb_bem_imobilizado B ";
+
         private const string TipoItem =
             "CASE WHEN P.servico_produto = 'Serviço' THEN '09' WHEN P.industria_revenda = 'R' THEN '00' WHEN P.industria_revenda = 'P' THEN '08' " +
             "WHEN P.industria_revenda = 'C' THEN '07' WHEN P.industria_revenda = 'I' THEN '04' ELSE '99' END";
@@ -125,6 +127,11 @@ namespace BRIREVAN.Adapter.Servicos
                   "WHERE I.empresa = {2} AND I.data_de_emissao BETWEEN '{0}' AND '{1}' AND I.icms_valor_origem > 0" },
                 { "produto", Produtos.Replace("{3}{4}", "") },
                 { "produtoinventario", Produtos.Replace("{3}{4}", "") },
+                // With the accounting file the items also take the fixed assets' products; their
+                // suppliers are participants through the invoices already.
+                { "produtoativofixo", Produtos.Replace("{3}{4}", ProdutosAtivoFixo) },
+                { "produtoinventarioativofixo", Produtos.Replace("{3}{4}", ProdutosAtivoFixo) },
+                { "clienteAtivoFixo", Participantes },
                 { "notafiscal", NotaFiscal },
                 { "itensdocumentosaida", Itens("movimento_nota_fiscal_saida", "I.sequencia = {1}") },
                 { "itensdocumentoentrada", Itens("movimento_nota_fiscal_entrada", "I.sequencia = {1}") },
@@ -149,6 +156,12 @@ namespace BRIREVAN.Adapter.Servicos
                 { "notafiscalprod", NotaFiscal },
                 { "itensdocumentosaidatodospresu", Itens("movimento_nota_fiscal_saida", "I.data_de_emissao BETWEEN '{2}' AND '{3}'") },
                 { "itensdocumentoentradatodospresu", Itens("movimento_nota_fiscal_entrada", "I.data_de_entrada BETWEEN '{2}' AND '{3}'") },
+                { "clientepis", Participantes },
+                { "unidademedidapis", Unidades },
+                { "produtopis", Produtos },
+                { "notafiscalprodreal", NotaFiscal },
+                { "itensdocumentosaidatodos", Itens("movimento_nota_fiscal_saida", "I.data_de_emissao BETWEEN '{2}' AND '{3}'") },
+                { "itensdocumentoentradatodos", Itens("movimento_nota_fiscal_entrada", "I.data_de_entrada BETWEEN '{2}' AND '{3}'") },
                 { "majustespis220", AjusteContribuicao.Replace("#REGISTRO#", "M220") },
                 { "majustescofins620", AjusteContribuicao.Replace("#REGISTRO#", "M620") },
             };
