@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.Comum;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Uteis.Valorados;
