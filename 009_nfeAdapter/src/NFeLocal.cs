@@ -2,7 +2,6 @@ using nfe.Adapter.Interfaces;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.DominioProblema;
 using ZeusConector;
-using BRIREVAN.Utilidades.Nfe.WS.DePara;
 using nfe.Adapter.Servicos;
 using System.Windows.Forms;
 

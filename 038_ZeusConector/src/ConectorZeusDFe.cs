@@ -17,7 +17,8 @@ using NFe.Classes.Informacoes.Identificacao.Tipos;
 using NFe.Classes;
 using NFe.Servicos;
 using NFe.Servicos.Retorno;
-using System.Windows;
+using MessageBoxButton = System.Windows.Forms.MessageBoxButtons;
+using MessageBoxImage = System.Windows.Forms.MessageBoxIcon;
 using NFe.Classes.Protocolo;
 using System.Reflection;
 using NFe.Classes.Servicos.Evento;
@@ -800,10 +801,87 @@ namespace ZeusConector
         }
 
         /// <summary>
+        /// Sends the recipient's manifestation named by EveTp (confirmation, awareness, unknown or
+        /// not carried out operation) and returns the first event's reason.
+        /// </summary>
+        public string GeraManifestacao(IDadosEnvioEventoNFe dadosManifestacao)
+        {
+            return EnviarEvento(dadosManifestacao, (NFeTipoEvento)(int)dadosManifestacao.EveTp, "Falha ao enviar a manifestação do destinatário!");
+        }
+
+        /// <summary>
+        /// Sends the delivery event whose code is tipoEvento (proof of delivery or its
+        /// cancellation) and returns the first event's reason.
+        /// </summary>
+        public string GeraEventoEntrega(IDadosEnvioEventoNFe dadosEvento, int tipoEvento)
+        {
+            return EnviarEvento(dadosEvento, (NFeTipoEvento)tipoEvento, "Falha ao enviar o evento de entrega!");
+        }
+
+        private string EnviarEvento(IDadosEnvioEventoNFe dadosEvento, NFeTipoEvento tipoEvento, string mensagemFalha)
+        {
+            try
+            {
+                CarregarConfiguracao(dadosEvento);
+
+                ServicosNFe servicoNFe = new ServicosNFe(_configuracoes.CfgServico);
+
+                RetornoRecepcaoEvento retornoEvento = servicoNFe.RecepcaoEvento(Convert.ToInt32(dadosEvento.IdLote), dadosEvento.EvenSeq,
+                    dadosEvento.ChaAcesso, tipoEvento, dadosEvento.NtfCnpjEmissor, dadosEvento.EvexJust);
+
+                return retornoEvento.Retorno.retEvento.FirstOrDefault().infEvento.xMotivo;
+            }
+            catch (ComunicacaoException ex)
+            {
+                Funcoes.Mensagem(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.None);
+            }
+            catch (ValidacaoSchemaException ex)
+            {
+                Funcoes.Mensagem(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.None);
+            }
+            catch (Exception ex)
+            {
+                if (!String.IsNullOrEmpty(ex.Message))
+                    Funcoes.Mensagem(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.None);
+            }
+
+            return mensagemFalha;
+        }
+
+        /// <summary>
+        /// Access keys of the invoices that other issuers addressed to the company's CNPJ, from the
+        /// national distribution service; empty once an error has been shown.
+        /// </summary>
+        public string[] ObterNFeEmitidasContraCNPJ(IDadosConsultaNFe dadosConsultaNFe)
+        {
+            try
+            {
+                CarregarConfiguracao(dadosConsultaNFe);
+
+                ServicosNFe servicoNFe = new ServicosNFe(_configuracoes.CfgServico);
+
+                RetornoNfeDistDFeInt retornoDistribuicao = servicoNFe.NfeDistDFeInteresse(((int)_configuracoes.CfgServico.cUF).ToString(), dadosConsultaNFe.CnpjEmpresa);
+
+                return retornoDistribuicao.Retorno.loteDistDFeInt.Select(resumo => resumo.chNFe).ToArray();
+            }
+            catch (ComunicacaoException ex)
+            {
+                Funcoes.Mensagem(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.None);
+            }
+            catch (Exception ex)
+            {
+                if (!String.IsNullOrEmpty(ex.Message))
+                    Funcoes.Mensagem(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.None);
+            }
+
+            return new string[0];
+        }
+
+        /// <summary>
         /// Loads a distribution XML (invoice plus protocol), exports the PDF and shows a preview.
         /// Consumer invoices can instead be printed directly when a printer is named.
         /// </summary>
-        public void GeraDanfe(IDadosDanfe dadosDanfe)
+        public void GeraDanfe(IDadosDanfe dadosDanfe, bool documentoCancelado = false)
         {
             try
             {
@@ -818,7 +896,7 @@ namespace ZeusConector
                 {
                     // The goods-invoice layout reuses the logo loaded into the consumer-invoice
                     // settings.
-                    var danfe = new NFe.Danfe.Fast.NFe.DanfeFrNfe(nfeProc, new ConfiguracaoDanfeNfe(_cfgApp.ConfiguracaoDanfeNfce.Logomarca, false, false, false, dadosDanfe.ConfiguracaoDFe.ImprimirNomeFantasiaEmitente, dadosDanfe.ConfiguracaoDFe.ConfiguracaoNFe.ImprimirValorTotalProdutoLiquido), "Orion Software - www.orionsoftware.example", "");
+                    var danfe = new NFe.Danfe.Fast.NFe.DanfeFrNfe(nfeProc, new ConfiguracaoDanfeNfe(_cfgApp.ConfiguracaoDanfeNfce.Logomarca, false, documentoCancelado, false, dadosDanfe.ConfiguracaoDFe.ImprimirNomeFantasiaEmitente, dadosDanfe.ConfiguracaoDFe.ConfiguracaoNFe.ImprimirValorTotalProdutoLiquido), "Orion Software - www.orionsoftware.example", "");
 
                     danfe.ExportarPdf(dadosDanfe.arquivoPDF);
 
@@ -836,6 +914,7 @@ namespace ZeusConector
                         _cfgApp.ConfiguracaoDanfeNfce.NfceLayoutQrCode = NfceLayoutQrCode.Lateral;
                     }
 
+                    _cfgApp.ConfiguracaoDanfeNfce.DocumentoCancelado = documentoCancelado;
                     var danfeNFCE = new NFe.Danfe.Fast.NFCe.DanfeFrNfce(nfeProc, _cfgApp.ConfiguracaoDanfeNfce, _cfgApp.ConfiguracaoCsc.CIdToken, _cfgApp.ConfiguracaoCsc.Csc, "");
                     danfeNFCE.ExportarPdf(dadosDanfe.arquivoPDF);
                     // Direct printing needs both the flag and a printer name. Otherwise a preview
@@ -958,8 +1037,8 @@ namespace ZeusConector
                 ConfiguracaoApp _cfgApp = ObtenhaConfiguracaoPadrao();
 
                 _cfgApp.CfgServico.ModeloDocumento = (ModeloDocumento)_objNFe.ide.mod;
-                _cfgApp.CfgServico.tpAmb = _objNFe.ide.tpAmb;
-                _cfgApp.CfgServico.tpEmis = _objNFe.ide.tpEmis;
+                _cfgApp.CfgServico.tpAmb = (NFe.Classes.Informacoes.Identificacao.Tipos.TipoAmbiente)_objNFe.ide.tpAmb;
+                _cfgApp.CfgServico.tpEmis = (TipoEmissao)_objNFe.ide.tpEmis;
                 _cfgApp.CfgServico.cUF = (Estado)_objNFe.ide.cUF;
 
 
@@ -969,7 +1048,7 @@ namespace ZeusConector
                 _cfgApp.Emitente.xNome = Funcoes.CortaTexto( _objNFe.emit.xNome, 60);
                 _cfgApp.Emitente.xFant =  Funcoes.CortaTexto (_objNFe.emit.xFant, 60);
                 _cfgApp.Emitente.CNAE = _objNFe.emit.CNAE;
-                _cfgApp.Emitente.CRT = _objNFe.emit.CRT;
+                _cfgApp.Emitente.CRT = (CRT)_objNFe.emit.CRT;
                 _cfgApp.Emitente.IE = _objNFe.emit.IE;
                 // An empty IEST becomes null so that the element is left out instead of being sent
                 // empty.
@@ -1276,7 +1355,7 @@ namespace ZeusConector
             ide.idDest = (NFe.Classes.Informacoes.Identificacao.Tipos.DestinoOperacao)_objNFe.ide.idDest;
             ide.indFinal = (NFe.Classes.Informacoes.Identificacao.Tipos.ConsumidorFinal)_objNFe.ide.indFinal;
             ide.indPres = (NFe.Classes.Informacoes.Identificacao.Tipos.PresencaComprador)_objNFe.ide.indPres;
-            ide.dhEmi = _objNFe.ide.dEmi;
+            ide.dhEmi = DateTimeOffset.Parse(_objNFe.ide.dhEmi);
 
             if (ide.mod == ModeloDocumento.NFe)
             {
@@ -1648,9 +1727,9 @@ namespace ZeusConector
                     docImport.xLocDesemb = di.xLocDesemb;
                     docImport.UFDesemb = di.UFDesemb;
                     docImport.dDesemb = di.dDesemb;
-                    docImport.tpViaTransp = di.tpViaTransp;
+                    docImport.tpViaTransp = (NFe.Classes.Informacoes.Detalhe.DeclaracaoImportacao.TipoTransporteInternacional)di.tpViaTransp;
                     docImport.vAFRMM = (decimal)di.vAFRMM;
-                    docImport.tpIntermedio = di.tpIntermedio;
+                    docImport.tpIntermedio = (NFe.Classes.Informacoes.Detalhe.DeclaracaoImportacao.TipoIntermediacao)di.tpIntermedio;
 
 
 
@@ -2590,10 +2669,10 @@ namespace ZeusConector
 
             // Transport details are sent only for goods invoices that have a freight mode.
             // Otherwise "no freight" is used.
-            if (_objNFe.ide.mod == (int)ModeloDocumento.NFe && _objNFe.Transp.ModFrete != BRIREVAN.Utilidades.LeitorNFe.Enumeradores.TpcnModalidadeFrete.mfSemFrete)
+            if (_objNFe.ide.mod == (int)ModeloDocumento.NFe && (BRIREVAN.Utilidades.LeitorNFe.Enumeradores.TpcnModalidadeFrete)_objNFe.Transp.ModFrete != BRIREVAN.Utilidades.LeitorNFe.Enumeradores.TpcnModalidadeFrete.mfSemFrete)
             {
 
-                transp.modFrete = _objNFe.Transp.ModFrete;
+                transp.modFrete = (NFe.Classes.Informacoes.Transporte.ModalidadeFrete)_objNFe.Transp.ModFrete;
 
                 if (!String.IsNullOrEmpty(_objNFe.Transp.transporta.xNome))
                 {
@@ -2720,7 +2799,7 @@ namespace ZeusConector
             {
                 NFe.Classes.Informacoes.Pagamento.detPag detPag = new NFe.Classes.Informacoes.Pagamento.detPag();
 
-                switch (pagItem.TPag)
+                switch ((BRIREVAN.Utilidades.LeitorNFe.Enumeradores.TpcnFormaPagamento)pagItem.TPag)
                 {
                     case BRIREVAN.Utilidades.LeitorNFe.Enumeradores.TpcnFormaPagamento.fpDinheiro:
                         detPag.tPag = NFe.Classes.Informacoes.Pagamento.FormaPagamento.fpDinheiro;
@@ -2813,7 +2892,7 @@ namespace ZeusConector
                 cartao.CNPJ = pagItem.Card.Cnpj;
                 cartao.cAut = pagItem.Card.CAut;
 
-                switch (pagItem.Card.TBand)
+                switch ((BRIREVAN.Utilidades.LeitorNFe.Enumeradores.TpcnBandeiraCartao)pagItem.Card.TBand)
                 {
                     case BRIREVAN.Utilidades.LeitorNFe.Enumeradores.TpcnBandeiraCartao.bcVisa:
                         cartao.tBand = NFe.Classes.Informacoes.Pagamento.BandeiraCartao.Visa;
@@ -2861,10 +2940,10 @@ namespace ZeusConector
             NFe.Classes.Informacoes.exporta exporta = new NFe.Classes.Informacoes.exporta();
 
             // Export data is sent when the exit state or the shipping place is set.
-            if (!String.IsNullOrEmpty(_objNFe.Exporta_Interop.UFSaidaPais) || !String.IsNullOrEmpty(_objNFe.Exporta_Interop.xLocEmbarq))
+            if (!String.IsNullOrEmpty(_objNFe.Exporta_Interop.UFSaidaPais) || !String.IsNullOrEmpty(_objNFe.Exporta_Interop.xLocExporta))
             {
                 exporta.UFSaidaPais = _objNFe.Exporta_Interop.UFSaidaPais;
-                exporta.xLocExporta = _objNFe.Exporta_Interop.xLocEmbarq;
+                exporta.xLocExporta = _objNFe.Exporta_Interop.xLocExporta;
                 exporta.xLocDespacho = _objNFe.Exporta_Interop.xLocDespacho;
 
                 return exporta;

@@ -28,7 +28,7 @@ namespace ZeusConector
             // The assignment above stores the object Instancia returned, so these lines change
             // that shared object: test environment, normal emission.
             CfgServico.tpAmb = NFe.Classes.Informacoes.Identificacao.Tipos.TipoAmbiente.Homologacao;
-            CfgServico.tpEmis = NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.Normal;
+            CfgServico.tpEmis = NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teNormal;
             // Takes the process-wide protocol set as it stands now; later changes to
             // ServicePointManager are not picked up here.
             CfgServico.ProtocoloDeSeguranca = System.Net.ServicePointManager.SecurityProtocol;

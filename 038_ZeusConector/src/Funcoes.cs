@@ -1,13 +1,14 @@
 using System;
 using System.IO;
-using System.Windows;
+using MessageBoxButton = System.Windows.Forms.MessageBoxButtons;
+using MessageBoxImage = System.Windows.Forms.MessageBoxIcon;
 using NFe.Utils;
 using Microsoft.Win32;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 using DFe.Classes.Flags;
-using MessageBox = System.Windows.MessageBox;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace ZeusConector
 {

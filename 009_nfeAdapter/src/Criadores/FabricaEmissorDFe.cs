@@ -12,7 +12,7 @@ namespace nfe.Adapter.Criadores
         public static IMiddlewareFiscal CriarEmissor(TipoDocumentoFiscalEletronico tipoDocumento)
         {
             // Every other document type returns null, so callers must check the result.
-            return tipoDocumento == TipoDocumentoFiscalEletronico.NotaFiscalConsumidorEletronica ? new NFSe() :null;
+            return tipoDocumento == TipoDocumentoFiscalEletronico.NFSe ? new NFSe() :null;
         }
     }
 }

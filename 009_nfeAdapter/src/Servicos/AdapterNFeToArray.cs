@@ -132,9 +132,9 @@ namespace nfe.Adapter.Servicos
                 _nfe.dest.IE,                                                                                           // Inscrição Estadual
                 _nfe.dest.ISUF,                                                                                         // Inscrição Suframa
                 UtilitarioNFe.ObtenhaValorDeCampoNaoObrigatorio
-                    (UtilitarioNFe.ObtenhaValorEmString(_nfe.Exporta_Interop.UFEmbarq)),                                // UF Embarque
+                    (UtilitarioNFe.ObtenhaValorEmString(_nfe.Exporta_Interop.UFSaidaPais)),                                // UF Embarque
                 UtilitarioNFe.ObtenhaValorDeCampoNaoObrigatorio
-                    (UtilitarioNFe.ObtenhaValorEmString(_nfe.Exporta_Interop.xLocEmbarq)),                              // Local de Embarque
+                    (UtilitarioNFe.ObtenhaValorEmString(_nfe.Exporta_Interop.xLocExporta)),                              // Local de Embarque
                 UtilitarioNFe.ObtenhaValorDeCampoNaoObrigatorio(_nfe.Compra_Interop.xNEmp),                             // Nota de Empenho
                 UtilitarioNFe.ObtenhaValorDeCampoNaoObrigatorio(_nfe.Compra_Interop.xPed),                              // Pedido de Compra
                 UtilitarioNFe.ObtenhaValorDeCampoNaoObrigatorio(_nfe.Compra_Interop.xCont),                             // Contrato de Compra

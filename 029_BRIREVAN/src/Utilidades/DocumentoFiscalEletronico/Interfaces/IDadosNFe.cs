@@ -20,6 +20,7 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         DateTime DataEmissaoInicial { get; set; }
         DateTime DataEmissaoFinal { get; set; }
         string dhUF { get; set; }
+        IConfiguracaoDFe ConfiguracaoDFe { get; set; }
     }
 
     /// <summary>
@@ -42,6 +43,7 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         string EveCondUso { get; set; }
         string EvexJust { get; set; }
         string EvenProt { get; set; }
+        IConfiguracaoDFe ConfiguracaoDFe { get; set; }
     }
 
     /// <summary>
@@ -56,6 +58,8 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         int NumeroFinal { get; set; }
         string NtfSerie { get; set; }
         string Justificativa { get; set; }
+        int Ano { get; set; }
+        IConfiguracaoDFe ConfiguracaoDFe { get; set; }
     }
 
     /// <summary>

@@ -9,6 +9,11 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
     {
         public Fat Fat_Interop { get; } = new Fat();
         public List<IDup> Dup { get; } = new List<IDup>();
+
+        public List<IDup> ObtenhaCelecaoDup()
+        {
+            return Dup;
+        }
     }
 
     public class Fat
@@ -30,6 +35,11 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
     public class Pag : IPag
     {
         public List<IPagItem> PagItem { get; } = new List<IPagItem>();
+
+        public List<IPagItem> ObtenhaCelecaoPagItem()
+        {
+            return PagItem;
+        }
     }
 
     /// <summary>

@@ -17,19 +17,31 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         {
             get { return Prod; }
         }
+
+        public Imposto Imposto_Interop
+        {
+            get { return Imposto; }
+        }
+
+        public impostoDevol impostoDevol_Interop
+        {
+            get { return impostoDevol; }
+        }
     }
 
     /// <summary>
     /// Product [I]. The unit prices are written with the decimals their _Tipo names (ten by
     /// default).
     /// </summary>
-    public class Prod
+    public class Prod : IProd
     {
+        public int nItem { get; set; }
         public string cProd { get; set; }
         public string cEAN { get; set; }
         public string xProd { get; set; }
         public string NCM { get; set; }
         public string NVE { get; set; }
+        public string CEST { get; set; }
         public string EXTIPI { get; set; }
         public string CFOP { get; set; }
         public string uCom { get; set; }
@@ -58,6 +70,21 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public List<Arma> arma { get; } = new List<Arma>();
         public Comb comb { get; } = new Comb();
         public string nRECOPI { get; set; }
+
+        public Comb comb_Interop
+        {
+            get { return comb; }
+        }
+
+        public List<IMed> ObtenhaColecaoMed()
+        {
+            return med;
+        }
+
+        public List<IDI> ObtenhaColecaoDI()
+        {
+            return DI;
+        }
     }
 
     /// <summary>Import declaration [I18].</summary>
@@ -70,11 +97,16 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public DateTime dDesemb { get; set; }
         public TpcnTipoViaTransp tpViaTransp { get; set; }
         public double vAFRMM { get; set; }
-        public int tpIntermedio { get; set; }
+        public TpcnTipoIntermedio tpIntermedio { get; set; }
         public string CNPJ { get; set; }
         public string UFTerceiro { get; set; }
         public string cExportador { get; set; }
         public List<IAdi> adi { get; } = new List<IAdi>();
+
+        public List<IAdi> ObtenhaColecaoAdi()
+        {
+            return adi;
+        }
     }
 
     public class Adi : IAdi
@@ -135,6 +167,7 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public double qLote { get; set; }
         public DateTime dFab { get; set; }
         public DateTime dVal { get; set; }
+        public string cProdANVISA { get; set; }
         public double vPMC { get; set; }
     }
 
@@ -150,6 +183,7 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
     public class Comb
     {
         public int cProdANP { get; set; }
+        public string descANP { get; set; }
         public double pMixGN { get; set; }
         public string CODIF { get; set; }
         public double qTemp { get; set; }

@@ -1,3 +1,5 @@
+using BRIREVAN.Utilidades.LeitorNFe.Enumeradores;
+
 namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
 {
     /// <summary>Taxes of one item [M]; each group is written only when its CST or values are set.</summary>
@@ -13,6 +15,14 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public COFINS COFINS { get; } = new COFINS();
         public COFINSST COFINSST { get; } = new COFINSST();
         public ICMSUFDest ICMSufDest { get; } = new ICMSUFDest();
+
+        public ICMS ICMS_Interop { get { return ICMS; } }
+        public IPI IPI_Interop { get { return IPI; } }
+        public II II_Interop { get { return II; } }
+        public ISSQN ISSQN_Interop { get { return ISSQN; } }
+        public PIS PIS_Interop { get { return PIS; } }
+        public COFINS COFINS_Interop { get { return COFINS; } }
+        public ICMSUFDest ICMSufDest_Interop { get { return ICMSufDest; } }
     }
 
     /// <summary>ICMS [N]; CST holds the CST or, under Simples Nacional, the CSOSN.</summary>
@@ -52,6 +62,7 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public double pIPI { get; set; }
         public double vIPI { get; set; }
         public double qUnid { get; set; }
+        public double vUnid { get; set; }
     }
 
     /// <summary>Import tax [P].</summary>
@@ -76,7 +87,7 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public double vDescIncond { get; set; }
         public double vDescCond { get; set; }
         public double vISSRet { get; set; }
-        public int indISS { get; set; }
+        public TpcnindISS indISS { get; set; }
         public string cServico { get; set; }
         public int cMun { get; set; }
         public int cPais { get; set; }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BRIREVAN.Utilidades.LeitorNFe.Enumeradores;
 using BRIREVAN.Utilidades.LeitorNFe.Intefaces;
 
@@ -45,6 +46,7 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public int nNF { get; set; }
         public string dhEmi { get; set; }
         public string dhSaiEnt { get; set; }
+        public string hSaiEnt { get; set; } = "";
         public int tpNF { get; set; }
         public int idDest { get; set; }
         public int cMunFG { get; set; }
@@ -57,13 +59,18 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public string xJust { get; set; }
         public TpcnTipoAmbiente tpAmb { get; set; }
         public List<NFref> NFref { get; } = new List<NFref>();
+
+        public List<INFref> ObtenhaColecaoNFref()
+        {
+            return NFref.Cast<INFref>().ToList();
+        }
     }
 
     /// <summary>
     /// Referenced document [BA]: access keys (comma separated in refNFe), a fiscal coupon or a
     /// model 1/1A invoice.
     /// </summary>
-    public class NFref
+    public class NFref : INFref
     {
         public string refNFe { get; set; }
         public RefECF refECF_Interop { get; } = new RefECF();

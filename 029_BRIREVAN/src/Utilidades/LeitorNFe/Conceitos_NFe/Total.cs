@@ -23,6 +23,7 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public double vDesc { get; set; }
         public double vII { get; set; }
         public double vIPI { get; set; }
+        public double vIPIDevol { get; set; }
         public double vPIS { get; set; }
         public double vCOFINS { get; set; }
         public double vOutro { get; set; }

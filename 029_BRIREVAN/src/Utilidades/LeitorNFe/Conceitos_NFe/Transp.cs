@@ -13,6 +13,11 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe
         public string vagao { get; set; }
         public string balsa { get; set; }
         public List<IVol> Vol { get; } = new List<IVol>();
+
+        public List<IVol> ObtenhaColecaoVol()
+        {
+            return Vol;
+        }
     }
 
     public class Transporta

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using BRIREVAN.Utilidades.LeitorNFe.Conceitos_NFe;
 
@@ -10,10 +11,16 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Intefaces
     {
         Fat Fat_Interop { get; }
         List<IDup> Dup { get; }
+        List<IDup> ObtenhaCelecaoDup();
     }
 
     /// <summary>Instalment [Y07].</summary>
-    public interface IDup { }
+    public interface IDup
+    {
+        string nDup { get; }
+        DateTime dVenc { get; }
+        double vDup { get; }
+    }
 
     /// <summary>
     /// Payment group [YA], written for NFC-e (model 65).
@@ -21,8 +28,14 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Intefaces
     public interface IPag
     {
         List<IPagItem> PagItem { get; }
+        List<IPagItem> ObtenhaCelecaoPagItem();
     }
 
     /// <summary>One form of payment [YA01].</summary>
-    public interface IPagItem { }
+    public interface IPagItem
+    {
+        int TPag { get; }
+        double VPag { get; }
+        Card Card { get; }
+    }
 }

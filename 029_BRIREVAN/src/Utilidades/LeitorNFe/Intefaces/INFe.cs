@@ -25,4 +25,12 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Intefaces
         List<autXML> autXML { get; }
         List<IDet> ObtenhaColecaoDetalhe();
     }
+
+    /// <summary>A referenced document [BA]: access keys, a fiscal coupon or a model 1/1A invoice.</summary>
+    public interface INFref
+    {
+        string refNFe { get; }
+        RefECF refECF_Interop { get; }
+        RefNF refNF_Interop { get; }
+    }
 }

@@ -15,8 +15,17 @@ namespace BRIREVAN.Utilidades.LeitorNFe.Intefaces
         string vagao { get; set; }
         string balsa { get; set; }
         List<IVol> Vol { get; }
+        List<IVol> ObtenhaColecaoVol();
     }
 
     /// <summary>Volume carried [X26].</summary>
-    public interface IVol { }
+    public interface IVol
+    {
+        int qVol { get; }
+        string esp { get; }
+        string marca { get; }
+        string nVol { get; }
+        double pesoL { get; }
+        double pesoB { get; }
+    }
 }
