@@ -1,74 +1,76 @@
 using JalteTia.DominioProblema;
-using GalraRex.DominioProblema.CadastroAutomacao;
 using GalraRex.Controle.Controladores.Cadastros;
 using GalraRex.FachadaPersistencia.Fachadas;
 using GalraRex.DominioProblema.Papel;
 
-/// <summary>
-/// Only Obter(long) reads data. The other overrides return null, so callers must handle a null
-/// Retorno or object.
-/// </summary>
-public class ControladorMotorista : ControladorCadastro
+namespace GalraRex.Controle.Controladores.Cadastros
 {
-    public override Retorno Excluir(long codigo)
-    {
-        return null;
-    }
-    public override Retorno Excluir(string codigo)
-    {
-        return null;
-    }
-    public override Retorno Salvar(object entidade)
-    {
-        return null;
-    }
-    public override Retorno Salvar(object entidade, bool alterar)
-    {
-        return null;
-    }
-    public override object Obter(string codigo)
-    {
-        return null;
-    }
     /// <summary>
-    /// A new query facade is created on every call, so no state is kept between lookups.
+    /// Only Obter(long) reads data. The other overrides return null, so callers must handle a null
+    /// Retorno or object.
     /// </summary>
-    public override object Obter(long codigo)
+    public class ControladorMotorista : ControladorCadastro
     {
-        return new FachadaConsultaCadastroevtaLix().ObterMotorista(codigo);
+        public override Retorno Excluir(long codigo)
+        {
+            return null;
+        }
+        public override Retorno Excluir(string codigo)
+        {
+            return null;
+        }
+        public override Retorno Salvar(object entidade)
+        {
+            return null;
+        }
+        public override Retorno Salvar(object entidade, bool alterar)
+        {
+            return null;
+        }
+        public override object Obter(string codigo)
+        {
+            return null;
+        }
+        /// <summary>
+        /// A new query facade is created on every call, so no state is kept between lookups.
+        /// </summary>
+        public override object Obter(long codigo)
+        {
+            return new FachadaConsultaCadastroevtaLix().ObterMotorista(codigo);
+        }
     }
-}
 
-/// <summary>
-/// Same shape as ControladorMotorista. Only Obter(long) reads data; the rest return null.
-/// </summary>
-public class ControladorVeiculo : ControladorCadastro
-{
-    public override Retorno Excluir(long codigo)
-    {
-        return null;
-    }
-    public override Retorno Excluir(string codigo)
-    {
-        return null;
-    }
-    public override Retorno Salvar(object entidade)
-    {
-        return null;
-    }
-    public override Retorno Salvar(object entidade, bool alterar)
-    {
-        return null;
-    }
-    public override object Obter(string codigo)
-    {
-        return null;
-    }
     /// <summary>
-    /// A new facade is created per call, as in ControladorMotorista.
+    /// Same shape as ControladorMotorista. Only Obter(long) reads data; the rest return null.
     /// </summary>
-    public override object Obter(long codigo)
+    public class ControladorVeiculo : ControladorCadastro
     {
-        return new FachadaConsultaCadastroevtaLix().ObterVeiculo(codigo);
+        public override Retorno Excluir(long codigo)
+        {
+            return null;
+        }
+        public override Retorno Excluir(string codigo)
+        {
+            return null;
+        }
+        public override Retorno Salvar(object entidade)
+        {
+            return null;
+        }
+        public override Retorno Salvar(object entidade, bool alterar)
+        {
+            return null;
+        }
+        public override object Obter(string codigo)
+        {
+            return null;
+        }
+        /// <summary>
+        /// A new facade is created per call, as in ControladorMotorista.
+        /// </summary>
+        public override object Obter(long codigo)
+        {
+            return new FachadaConsultaCadastroevtaLix().ObterVeiculo(codigo);
+        }
     }
 }

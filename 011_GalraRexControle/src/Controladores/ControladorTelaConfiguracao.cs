@@ -3,7 +3,6 @@ using GalraRex.Controle.Interfaces.Controladores;
 using GalraRex.PrototipoCriador.Criadores.Fachada;
 using GalraRex.PrototipoCriador.Interfaces.Fachada;
 using JalteTia.Apresentacao.Interfaces;
-using JalteTia.Entidade;
 
 namespace GalraRex.Controle.Controladores
 {

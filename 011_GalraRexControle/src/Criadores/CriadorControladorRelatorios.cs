@@ -1,9 +1,6 @@
-using GalraRex.Controle.Controladores.Ecommerce.Relatorios;
 using GalraRex.Controle.Controladores.Estoque;
 using GalraRex.Controle.Controladores.Movimentacao.Representacao.Relatorios;
-using GalraRex.Controle.Interfaces.CIH.Ecommerce.Relatorios;
 using GalraRex.Controle.Interfaces.CIH.Movimentacao.Representacao.Relatorios;
-using GalraRex.Controle.Interfaces.Controladores.Ecommerce.Relatorios;
 using GalraRex.Controle.Interfaces.Controladores.Estoque.Relatorios;
 using GalraRex.Controle.Interfaces.Controladores.Movimentacao.Representacao.Relatorios;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;

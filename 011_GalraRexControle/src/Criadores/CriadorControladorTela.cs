@@ -12,7 +12,6 @@ using GalraRex.Controle.Interfaces.CIH.Estoque;
 using GalraRex.Controle.Interfaces.CIH.Financeiro;
 using GalraRex.Controle.Interfaces.CIH.Movimentacao.Representacao;
 using GalraRex.Controle.Interfaces.CIH.Movimentacao.Venda;
-using GalraRex.Controle.Interfaces.CIH.ProdutoMicrodata;
 using GalraRex.Controle.Interfaces.CIH.Relatorios;
 using GalraRex.Controle.Interfaces.Controladores;
 using GalraRex.Controle.Interfaces.Controladores.Estoque;

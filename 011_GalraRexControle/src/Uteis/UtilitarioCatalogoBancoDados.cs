@@ -1,5 +1,4 @@
 using GalraRex.Controle.Interfaces.dto;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Afastamentos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using GalraRex.DominioProblema.Email;
 using JalteTia.DominioProblema;
 using JalteTia.Utilitarios.Email;
 using JalteTia.Utilitarios.Email.SMTP;
-using SylaLix.Uteis;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,7 +1,7 @@
 namespace GalraRex.DominioProblema.Consultas
 {
     /// <summary>
-    /// Register types for lookups. Values run from 1 to 32 with no gaps; new entries go at the end.
+    /// Register types for lookups. Values run from 1 to 38 with no gaps; new entries go at the end.
     /// </summary>
     public enum ETipoCadastro
     {
@@ -36,7 +36,13 @@ namespace GalraRex.DominioProblema.Consultas
         ConfiguracaoImpressao = 29,
         NotificacaoCobranca = 30,
         ConfiguracaoPagamentoAutomatico = 31,
-        Usuario = 32
+        Usuario = 32,
+        PerfilFuncionario = 33,
+        Fabricante = 34,
+        OperadorLoja = 35,
+        Operador = 36,
+        DocumentoFinanceiro = 37,
+        FechamentoCaixa = 38
     }
 
     /// <summary>

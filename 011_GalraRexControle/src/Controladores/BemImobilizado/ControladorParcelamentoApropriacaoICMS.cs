@@ -53,7 +53,7 @@ namespace GalraRex.Controle.Controladores.BemImobilizado
                 // tag.
                 if (parcela.Parcela == 1)
                 {
-                    if (parcelamento.Item.BemImobilizado.Tipo == ETipoBem.ImobilizadoEmUso)
+                    if (parcelamento.Item.BemImobilizado.Tipo == ETipoBem.Bem)
                         parcela.Status = "IM";
                     else
                         parcela.Status = "IA";

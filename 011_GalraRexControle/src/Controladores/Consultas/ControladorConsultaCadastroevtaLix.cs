@@ -15,6 +15,7 @@ using GalraRex.DominioProblema.Relatorios;
 using GalraRex.DominioProblema.Cadastros.EstruturasResultados;
 using GalraRex.DominioProblema;
 using GalraRex.FachadaPersistencia.Fachadas.Cadastros;
+using CentroCusto = GalraRex.DominioProblema.Cadastros.CentroCusto;
 
 namespace GalraRex.Controle.Controladores.Consultas
 {
@@ -53,90 +54,90 @@ namespace GalraRex.Controle.Controladores.Consultas
             List<string> lista = new List<string>();
             switch (TipoCadastro)
             {
-                case ETipoCadastro.FORNECEDOR:
+                case ETipoCadastro.Fornecedor:
                     lista.Add("Código");
                     lista.Add("Nome");
                     lista.Add("Razão Social");
                     lista.Add("CPF/CNPJ");
                     break;
-                case ETipoCadastro.PERFILFUNCIONARIO:
+                case ETipoCadastro.PerfilFuncionario:
                     lista.Add("Código");
                     lista.Add("Nome");
                     break;
-                case ETipoCadastro.CIDADE:
+                case ETipoCadastro.Cidade:
                     lista.Add("Nome");
                     lista.Add("Código");
                     lista.Add("Código IBGE");
                     break;
-                case ETipoCadastro.CONTACONTABIL:
+                case ETipoCadastro.ContaContabil:
                     lista.Add("Conta Reduzida");
                     lista.Add("Conta");
                     lista.Add("Nome");
                     break;
-                case ETipoCadastro.PORTADOR:
+                case ETipoCadastro.Portador:
                     lista.Add("Código");
                     lista.Add("Nome");
                     break;
-                case ETipoCadastro.FABRICANTE:
+                case ETipoCadastro.Fabricante:
                     lista.Add("Código");
                     lista.Add("Nome");
                     break;
-                case ETipoCadastro.OPERADORLOJA:
+                case ETipoCadastro.OperadorLoja:
                     lista.Add("Código");
                     lista.Add("Nome");
                     break;
-                case ETipoCadastro.FUNCIONARIO:
+                case ETipoCadastro.Funcionario:
                     lista.Add("Código");
                     lista.Add("Nome");
                     break;
-                case ETipoCadastro.VEICULO:
+                case ETipoCadastro.Veiculo:
                     lista.Add("Código");
                     lista.Add("Descrição");
                     lista.Add("Placa");
                     lista.Add("RENAVAM");
                     break;
-                case ETipoCadastro.MOTORISTA:
+                case ETipoCadastro.Motorista:
                     lista.Add("Código");
                     lista.Add("Nome");
                     lista.Add("CPF");
                     lista.Add("CNH");
                     break;
-                case ETipoCadastro.UTILIZACAOBEM:
+                case ETipoCadastro.UtilizacaoBem:
                     lista.Add("Código");
                     lista.Add("Descrição");
                     lista.Add("Código do CC");
                     lista.Add("Vida Útil");
                     break;
-                case ETipoCadastro.GRUPOPRODUTO:
+                case ETipoCadastro.GrupoProduto:
                     lista.Add("Código");
                     lista.Add("Nome");
                     break;
-                case ETipoCadastro.ETIQUETARASTREABILIDADE:
+                case ETipoCadastro.Rastreabilidade:
                     lista.Add("Código");
                     lista.Add("Identificador");
                     lista.Add("Descrição");
                     lista.Add("Código do Produto");
                     break;
-                case ETipoCadastro.CONFIGURACAOIMPRESSAO:
+                case ETipoCadastro.ConfiguracaoImpressao:
                     lista.Add("Código");
                     lista.Add("Impressora");
                     break;
-                case ETipoCadastro.PRODUTO:
+                case ETipoCadastro.Produto:
                     lista.Add("Código");
                     lista.Add("Descrição");
                     lista.Add("Código de Barras");
                     break;
-                case ETipoCadastro.BEMIMOBILIZADO:
+                case ETipoCadastro.BemImobilizado:
                     lista.Add("Código");
                     lista.Add("Descrição");
                     lista.Add("Código Produto");
                     break;
-                case ETipoCadastro.OPERADOR:
+                case ETipoCadastro.Operador:
                     lista.Add("Código");
                     lista.Add("Nome");
                     break;
 
-                // Types with no case of their own, such as PONTOLOCACAOPGEF or ENDERECOESTOQUE,
+                // Types with no case of their own, such as PontoLocacao or EnderecoEstoque,
                 // offer "Código" and "Descrição".
                 default:
                     lista.Add("Código");
@@ -157,27 +158,27 @@ namespace GalraRex.Controle.Controladores.Consultas
 
             switch (TipoCadastro)
             {
-                case ETipoCadastro.CIDADE:
+                case ETipoCadastro.Cidade:
                     // For cities only the name is text; "Código" and "Código IBGE" are compared as
                     // numbers.
                     CampoString = campo == "Nome";
                     break;
 
-                case ETipoCadastro.CONTACONTABIL:
+                case ETipoCadastro.ContaContabil:
                     // The reduced account is numeric, while "Conta" and "Nome" are text.
                     CampoString = campo != "Conta Reduzida";
                     break;
 
-                case ETipoCadastro.UTILIZACAOBEM:
+                case ETipoCadastro.UtilizacaoBem:
                     CampoString = campo == "Descrição";
                     break;
 
-                case ETipoCadastro.GRUPOPRODUTO:
+                case ETipoCadastro.GrupoProduto:
                     // Every product group field is treated as text, "Código" included.
                     CampoString = true;
                     break;
 
-                case ETipoCadastro.PRODUTO:
+                case ETipoCadastro.Produto:
                     // Every product field is treated as text, so "Código" and "Código de Barras"
                     // offer Contem, Igual, Inicia and Termina.
                     CampoString = true;
@@ -215,7 +216,7 @@ namespace GalraRex.Controle.Controladores.Consultas
             string nome = "";
             switch (TipoCadastro)
             {
-                case ETipoCadastro.FORNECEDOR:
+                case ETipoCadastro.Fornecedor:
                     // Any supplier label other than code, name and company name maps to "cgc", the
                     // column for "CPF/CNPJ".
                     nome = campo == "Código" ? "codigo" :
@@ -223,17 +224,17 @@ namespace GalraRex.Controle.Controladores.Consultas
                            campo == "Razão Social" ? "razao_social" : "cgc";
                     break;
 
-                case ETipoCadastro.PERFILFUNCIONARIO:
+                case ETipoCadastro.PerfilFuncionario:
                     nome = campo == "Código" ? "codigo" :
                            campo == "Nome" ? "descricao" : "";
                     break;
 
-                case ETipoCadastro.PONTOLOCACAOPGEF:
+                case ETipoCadastro.PontoLocacao:
                     nome = campo == "Código" ? "pk_pontolocacao" :
                             "descricao";
                     break;
 
-                case ETipoCadastro.CIDADE:
+                case ETipoCadastro.Cidade:
                     // Any city label other than the two codes maps to the "cidade" column, which
                     // covers "Nome".
                     nome = campo == "Código" ? "codigo" :
@@ -241,42 +242,42 @@ namespace GalraRex.Controle.Controladores.Consultas
                            "cidade";
                     break;
 
-                case ETipoCadastro.CONTACONTABIL:
+                case ETipoCadastro.ContaContabil:
                     nome = campo == "Conta Reduzida" ? "conta_reduzida" :
                            campo == "Conta" ? "conta" : "nome";
                     break;
 
-                case ETipoCadastro.PORTADOR:
+                case ETipoCadastro.Portador:
                     nome = campo == "Código" ? "codigo" :
                            "descricao";
                     break;
 
-                case ETipoCadastro.FABRICANTE:
+                case ETipoCadastro.Fabricante:
                     nome = campo == "Código" ? "codigo" :
                            campo == "Nome" ? "nome" : "";
                     break;
 
-                case ETipoCadastro.FECHAMENTOCAIXA:
+                case ETipoCadastro.FechamentoCaixa:
                     nome = campo == "Código" ? "codigo" :
                            campo == "Descrição" ? "descricao" : "";
                     break;
-                case ETipoCadastro.SAZONALIDADE:
+                case ETipoCadastro.SazonalidadeMetas:
                     nome = campo == "Código" ? "pk_sazonalidade_metas" :
                            campo == "Descrição" ? "descricao" : "";
                     break;
 
 
-                case ETipoCadastro.OPERADORLOJA:
+                case ETipoCadastro.OperadorLoja:
                     nome = campo == "Código" ? "codigo" :
                            campo == "Nome" ? "nome" : "";
                     break;
 
-                case ETipoCadastro.FUNCIONARIO:
+                case ETipoCadastro.Funcionario:
                     nome = campo == "Código" ? "codigo" :
                            campo == "Nome" ? "razao_social" : "";
                     break;
 
-                case ETipoCadastro.PRODUTO:
+                case ETipoCadastro.Produto:
                     // Product columns carry the "PD." prefix, so the query must alias the product
                     // table as PD.
                     nome = campo == "Código" ? "PD.codigo" :
@@ -286,20 +287,20 @@ namespace GalraRex.Controle.Controladores.Consultas
 
                     break;
 
-                case ETipoCadastro.METASVENDAS:
+                case ETipoCadastro.MetaVendas:
                     // Any label other than "Código" maps to the column name exactly as written
                     // here.
                     nome = campo == "Código" ? "pk_meta_vendas" : "descriao";
                     break;
 
-                case ETipoCadastro.VEICULO:
+                case ETipoCadastro.Veiculo:
                     nome = campo == "Código" ? "codigo" :
                            campo == "Descrição" ? "descricao" :
                            campo == "Placa" ? "placa" :
                            campo == "RENAVAM" ? "renavam" : "";
                     break;
 
-                case ETipoCadastro.MOTORISTA:
+                case ETipoCadastro.Motorista:
                     nome = campo == "Código" ? "codigo" :
                            campo == "Nome" ? "razao_social" :
                            campo == "CPF" ? "cpf" :
@@ -308,12 +309,12 @@ namespace GalraRex.Controle.Controladores.Consultas
 
                     break;
 
-                case ETipoCadastro.DOCUMENTOFINACEIRO:
+                case ETipoCadastro.DocumentoFinanceiro:
                     nome = campo == "Código" ? "codigo" :
                            "descricao";
                     break;
                 
-                case ETipoCadastro.UTILIZACAOBEM:
+                case ETipoCadastro.UtilizacaoBem:
                     // The last fallback maps "Vida Útil", or any other label, to "vida_util".
                     nome = campo == "Código" ? "pk_utilizacao_bem" :
                            campo == "Descrição" ? "descricao_bem" :
@@ -322,27 +323,27 @@ namespace GalraRex.Controle.Controladores.Consultas
                     break;
 
 
-                case ETipoCadastro.ENDERECOESTOQUE:
+                case ETipoCadastro.EnderecoEstoque:
                     nome = campo == "Código" ? "pk_endereco_estoque" : "descricao";
                     break;
 
-                case ETipoCadastro.GRUPOPRODUTO:
+                case ETipoCadastro.GrupoProduto:
                     nome = campo == "Código" ? "codigo" :
                            "nome";
                     break;
 
-                case ETipoCadastro.BEMIMOBILIZADO:
+                case ETipoCadastro.BemImobilizado:
                     nome = campo == "Código" ? "pk_bem_imobilizado" :
                            campo == "Código Produto" ? "fk_produto" :
                            "descricao";
                     break;
 
-                case ETipoCadastro.ESTRUTURARESULTADOS:
+                case ETipoCadastro.EstruturaResultados:
                     nome = campo == "Código" ? "pk_estrutura_resultados" :
                            "descricao";
                     break;
 
-                case ETipoCadastro.ETIQUETARASTREABILIDADE:
+                case ETipoCadastro.Rastreabilidade:
                     // Both "Descrição" and any unknown label map to "descricao".
                     nome = campo == "Código" ? "pk_rastreabilidade" :
                            campo == "Identificador" ? "identificador" :
@@ -351,12 +352,12 @@ namespace GalraRex.Controle.Controladores.Consultas
                            "descricao";
                     break;
 
-                case ETipoCadastro.CONFIGURACAOIMPRESSAO:
+                case ETipoCadastro.ConfiguracaoImpressao:
                     nome = campo == "Código" ? "pk_configuracao_impressao" :
                            "impressora";
                     break;
 
-                case ETipoCadastro.OPERADOR:
+                case ETipoCadastro.Operador:
                     nome = campo == "Código" ? "codigo" :
                            "nome";
                     break;

@@ -11,6 +11,7 @@ using GalraRex.FachadaPersistencia.Fachadas.Logistica;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
 using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
+using ECampoEstoque = GalraRex.PrototipoCriador.Interfaces.Fachada.Estoque.ECampoEstoque;
 
 namespace GalraRex.Controle.Controladores.Estoque
 {
@@ -20,8 +21,8 @@ namespace GalraRex.Controle.Controladores.Estoque
     /// </summary>
     public class ControladorManutencaoKit
     {
-        private IFachadaProduto FachadaProduto;
-        private IFachadaEstoque FachadaEstoque;
+        private FachadaProduto FachadaProduto;
+        private FachadaEstoque FachadaEstoque;
 
         private IParametroLegado Parametros
         {

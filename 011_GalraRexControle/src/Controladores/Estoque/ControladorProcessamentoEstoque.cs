@@ -9,7 +9,6 @@ using GalraRex.PrototipoCriador.Criadores.Metadados.Logistica;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Estoque;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
-using GalraRex.PrototipoCriador.Interfaces.Fachada.Comercial;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Estoque;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Logistica;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;

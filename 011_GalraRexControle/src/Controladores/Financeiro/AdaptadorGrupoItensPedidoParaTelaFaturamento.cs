@@ -3,7 +3,6 @@ using GalraRex.Controle.Interfaces.CIH.Movimentacao.Representacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Uteis;
-using JalteTia.Apresentacao.PostIts;
 using System;
 using System.Collections.Generic;
 

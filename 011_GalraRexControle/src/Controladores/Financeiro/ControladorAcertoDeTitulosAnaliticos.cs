@@ -2,7 +2,6 @@ using System;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Financeiro.Relatorios;
 using System.Data;
 using GalraRex.Controle.Interfaces.Controladores.Financeiro.Relatorios;
-using GalraRex.Controle.Interfaces.CIH.Relatorios.Financeiro;
 using GalraRex.PrototipoCriador.Criadores.Fachada;
 
 namespace GalraRex.Controle.Controladores.Financeiro

@@ -1,9 +1,7 @@
 using GalraRex.DominioProblema.Contabil;
-using GalraRex.DominioProblema.Faturamento.Nfe_Nfse.Nfse.interfaces;
 using GalraRex.DominioProblema.Integracao;
 using GalraRex.DominioProblema.Integracao.DTO;
 
-using GalraRex.DominioProblema.Logistica.Pedidos.ModeloArquivo3;
 using JalteTia.DominioProblema;
 using JalteTia.Enumeradores.DominioProblema;
 using JalteTia.Utilitarios;
@@ -15,10 +13,7 @@ using GalraRex.FachadaPersistencia.Fachadas.Contabil;
 using GalraRex.FachadaPersistencia.Fachadas.Financeiro;
 using GalraRex.FachadaPersistencia.Fachadas.Integracao;
 using GalraRex.DominioProblema.Financeiro;
-using GalraRex.FachadaPersistencia.Fachadas.Financeiro.Lancamentos;
 using GalraRex.DominioProblema.Uteis;
-using GalraRex.FachadaPersistencia.Fachadas.Logistica.Cadastros;
-using GalraRex.DominioProblema.Faturamento;
 
 namespace GalraRex.Controle.Controladores.Integracao
 {
@@ -156,12 +151,12 @@ namespace GalraRex.Controle.Controladores.Integracao
                     }
 
                     _texto = "";
-                    _texto += ManipuladorDeDados.FormataDado("02", EnumeradorPreenchimento.Zero, 2, _separador);
-                    _texto += ManipuladorDeDados.FormataDado(contaContabil.Codigo.ToString(), EnumeradorPreenchimento.Zero, 7, _separador);
-                    _texto += ManipuladorDeDados.FormataDado("V", EnumeradorPreenchimento.Zero, 1, _separador);
-                    _texto += ManipuladorDeDados.FormataDado(contaContabil.Data.ToString("dd'/'MM'/'yyyy"), EnumeradorPreenchimento.Zero, 10, _separador);
-                    _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.IntegracaoDominio.Usuario, EnumeradorPreenchimento.Zero, 30, _separador);
-                    _texto += ManipuladorDeDados.FormataDado("", EnumeradorPreenchimento.Zero, 100, _separador);
+                    _texto += ManipuladorDeDados.FormataDado("02", EnumeradorPreenchimento.Obrigatorio, 2, _separador);
+                    _texto += ManipuladorDeDados.FormataDado(contaContabil.Codigo.ToString(), EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+                    _texto += ManipuladorDeDados.FormataDado("V", EnumeradorPreenchimento.Obrigatorio, 1, _separador);
+                    _texto += ManipuladorDeDados.FormataDado(contaContabil.Data.ToString("dd'/'MM'/'yyyy"), EnumeradorPreenchimento.Obrigatorio, 10, _separador);
+                    _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.IntegracaoDominio.Usuario, EnumeradorPreenchimento.Obrigatorio, 30, _separador);
+                    _texto += ManipuladorDeDados.FormataDado("", EnumeradorPreenchimento.Obrigatorio, 100, _separador);
                     arquivo.WriteLine(_texto);
 
                     foreach (MovimentoContabilItem c in contaContabil.Itens)
@@ -177,17 +172,17 @@ namespace GalraRex.Controle.Controladores.Integracao
                             ContaCredito = dtoGeracaoArquivo.IntegracaoDominio.UtilizarPlanoContascontabilidade ? c.Conta.ContaReduzidaContabilidade.ToString() : c.Conta.ContaReduzida.ToString();
 
                         _texto = "";
-                        _texto += ManipuladorDeDados.FormataDado("03", EnumeradorPreenchimento.Zero, 2, _separador);
-                        _texto += ManipuladorDeDados.FormataDado(c.Codigo.ToString(), EnumeradorPreenchimento.Zero, 7, _separador);
-                        _texto += ManipuladorDeDados.FormataDado(ContaDebito, EnumeradorPreenchimento.Zero, 7, _separador);
-                        _texto += ManipuladorDeDados.FormataDado(ContaCredito, EnumeradorPreenchimento.Zero, 7, _separador);
+                        _texto += ManipuladorDeDados.FormataDado("03", EnumeradorPreenchimento.Obrigatorio, 2, _separador);
+                        _texto += ManipuladorDeDados.FormataDado(c.Codigo.ToString(), EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+                        _texto += ManipuladorDeDados.FormataDado(ContaDebito, EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+                        _texto += ManipuladorDeDados.FormataDado(ContaCredito, EnumeradorPreenchimento.Obrigatorio, 7, _separador);
                         // The amount is written without a decimal separator, padded to 15
                         // positions.
-                        _texto += ManipuladorDeDados.FormataDadoValorSemSeparadorDecimal(c.Valor, EnumeradorTipoCampo.Decimal, EnumeradorPreenchimento.Zero, 15, _separador);
-                        _texto += ManipuladorDeDados.FormataDado("", EnumeradorPreenchimento.Zero, 7, _separador);
-                        _texto += ManipuladorDeDados.FormataDado(contaContabil.Historico, EnumeradorPreenchimento.Zero, 512, _separador);
-                        _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.IntegracaoDominio.CodigoFilialMatriz.ToString(), EnumeradorPreenchimento.Zero, 7, _separador);
-                        _texto += ManipuladorDeDados.FormataDado("", EnumeradorPreenchimento.Zero, 100, _separador);
+                        _texto += ManipuladorDeDados.FormataDadoValorSemSeparadorDecimal(c.Valor, EnumeradorTipoCampo.tcDec2, EnumeradorPreenchimento.Obrigatorio, 15, _separador);
+                        _texto += ManipuladorDeDados.FormataDado("", EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+                        _texto += ManipuladorDeDados.FormataDado(contaContabil.Historico, EnumeradorPreenchimento.Obrigatorio, 512, _separador);
+                        _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.IntegracaoDominio.CodigoFilialMatriz.ToString(), EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+                        _texto += ManipuladorDeDados.FormataDado("", EnumeradorPreenchimento.Obrigatorio, 100, _separador);
                         arquivo.WriteLine(_texto);
 
                         // Cost-centre records follow the debit or credit side of their parent
@@ -204,12 +199,12 @@ namespace GalraRex.Controle.Controladores.Integracao
                                 ContaCreditoCentroCusto = contaCentroCusto.CentroCusto.Codigo.ToString();
 
                             _texto = "";
-                            _texto += ManipuladorDeDados.FormataDado("05", EnumeradorPreenchimento.Zero, 2, _separador);
-                            _texto += ManipuladorDeDados.FormataDado(contaCentroCusto.Codigo.ToString(), EnumeradorPreenchimento.Zero, 7, _separador);
-                            _texto += ManipuladorDeDados.FormataDado(ContaDebitoCentroCusto, EnumeradorPreenchimento.Zero, 7, _separador);
-                            _texto += ManipuladorDeDados.FormataDado(ContaCreditoCentroCusto, EnumeradorPreenchimento.Zero, 7, _separador);
-                            _texto += ManipuladorDeDados.FormataDadoValorSemSeparadorDecimal(contaCentroCusto.Valor, EnumeradorTipoCampo.Decimal, EnumeradorPreenchimento.Zero, 15, _separador);
-                            _texto += ManipuladorDeDados.FormataDado("", EnumeradorPreenchimento.Zero, 100, _separador);
+                            _texto += ManipuladorDeDados.FormataDado("05", EnumeradorPreenchimento.Obrigatorio, 2, _separador);
+                            _texto += ManipuladorDeDados.FormataDado(contaCentroCusto.Codigo.ToString(), EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+                            _texto += ManipuladorDeDados.FormataDado(ContaDebitoCentroCusto, EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+                            _texto += ManipuladorDeDados.FormataDado(ContaCreditoCentroCusto, EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+                            _texto += ManipuladorDeDados.FormataDadoValorSemSeparadorDecimal(contaCentroCusto.Valor, EnumeradorTipoCampo.tcDec2, EnumeradorPreenchimento.Obrigatorio, 15, _separador);
+                            _texto += ManipuladorDeDados.FormataDado("", EnumeradorPreenchimento.Obrigatorio, 100, _separador);
                             arquivo.WriteLine(_texto);
 
                         }
@@ -240,16 +235,16 @@ namespace GalraRex.Controle.Controladores.Integracao
                 leiaute = "18";
 
             _texto = "";
-            _texto += ManipuladorDeDados.FormataDado("01", EnumeradorPreenchimento.Zero, 2, _separador);
-            _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.IntegracaoDominio.CodigoDominio.ToString(), EnumeradorPreenchimento.Zero, 7, _separador);
-            _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.CNPJ, EnumeradorPreenchimento.Zero, 14, _separador);
-            _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.DataInicial.ToString("dd'/'MM'/'yyyy"), EnumeradorPreenchimento.Zero, 10, _separador);
-            _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.DataFinal.ToString("dd'/'MM'/'yyyy"), EnumeradorPreenchimento.Zero, 10, _separador);
-            _texto += ManipuladorDeDados.FormataDado("N", EnumeradorPreenchimento.Zero, 1, _separador);
-            _texto += ManipuladorDeDados.FormataDado("01", EnumeradorPreenchimento.Zero, 2, _separador);
-            _texto += ManipuladorDeDados.FormataDado("00000", EnumeradorPreenchimento.Zero, 5, _separador);
-            _texto += ManipuladorDeDados.FormataDado("1", EnumeradorPreenchimento.Zero, 1, _separador);
-            _texto += ManipuladorDeDados.FormataDado(leiaute, EnumeradorPreenchimento.Zero, 2, _separador);
+            _texto += ManipuladorDeDados.FormataDado("01", EnumeradorPreenchimento.Obrigatorio, 2, _separador);
+            _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.IntegracaoDominio.CodigoDominio.ToString(), EnumeradorPreenchimento.Obrigatorio, 7, _separador);
+            _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.CNPJ, EnumeradorPreenchimento.Obrigatorio, 14, _separador);
+            _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.DataInicial.ToString("dd'/'MM'/'yyyy"), EnumeradorPreenchimento.Obrigatorio, 10, _separador);
+            _texto += ManipuladorDeDados.FormataDado(dtoGeracaoArquivo.DataFinal.ToString("dd'/'MM'/'yyyy"), EnumeradorPreenchimento.Obrigatorio, 10, _separador);
+            _texto += ManipuladorDeDados.FormataDado("N", EnumeradorPreenchimento.Obrigatorio, 1, _separador);
+            _texto += ManipuladorDeDados.FormataDado("01", EnumeradorPreenchimento.Obrigatorio, 2, _separador);
+            _texto += ManipuladorDeDados.FormataDado("00000", EnumeradorPreenchimento.Obrigatorio, 5, _separador);
+            _texto += ManipuladorDeDados.FormataDado("1", EnumeradorPreenchimento.Obrigatorio, 1, _separador);
+            _texto += ManipuladorDeDados.FormataDado(leiaute, EnumeradorPreenchimento.Obrigatorio, 2, _separador);
             return _texto;
         }
     }

@@ -9,7 +9,7 @@ namespace GalraRex.Controle.Controladores.Logistica
     /// </summary>
     public class ControladorSelecaoEnderecoEstoque
     {
-        private IFachadaEstoque FachadaEstoque;
+        private FachadaEstoque FachadaEstoque;
         
         public ControladorSelecaoEnderecoEstoque()
         {

@@ -9,7 +9,6 @@ using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Tesouraria;
 using JalteTia.Apresentacao.Interfaces;
-using GalraRex.PrototipoCriador.Criadores.DominioProblema.Metadados.CIH;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Papel;
 using GalraRex.PrototipoCriador.Interfaces.Fachada;
 using System.Windows.Forms;

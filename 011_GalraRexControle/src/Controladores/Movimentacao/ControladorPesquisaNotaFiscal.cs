@@ -7,7 +7,6 @@ using JalteTia.Apresentacao.Gerenciadores;
 using System.Text.RegularExpressions;
 using JalteTia.Enumeradores.Apresentacao;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
-using GalraRex.PrototipoCriador.Criadores.DominioProblema.Metadados.CIH;
 
 namespace GalraRex.Controle.Controladores.Movimentacao
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GalraRex.Controle.Interfaces.Controladores.Movimentacao.Relatorios;
 using GalraRex.PrototipoCriador.Criadores.Metadados;
-using GalraRex.PrototipoCriador.Criadores.Metadados.CIH;
 using GalraRex.PrototipoCriador.Criadores.Fachada;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;

@@ -1,6 +1,3 @@
-using GalraRex.FachadaPersistencia.Interfaces.DominioProblema.Relatorios.ConsultaComum;
-using GalraRex.FachadaPersistencia.Fachadas.Relatorios.Consulta;
-using GalraRex.FachadaPersistencia.Interfaces.DominioProblema.Relatorios.Consulta;
 using GalraRex.FachadaPersistencia.Fachadas.Relatorios;
 using GalraRex.DominioProblema.Relatorios.DRE;
 using ZalroTro.Relatorios.Resultados;

@@ -29,7 +29,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
                 pedido.CasasDecimaisEstoque = "{0:" + pedido.CasasDecimaisEstoque + "}";
                 // The cast needs the concrete DTOPedido; any other IDTOPedido implementation
                 // throws InvalidCastException, which the catch absorbs.
-                rel.ImpressaoPedidoTermica((GalraRex.DominioProblema.Movimentacao.DTOPedido)pedido, impressora, imprimirDireto);
+                rel.ImpressaoPedidoTermica((GalraRex.DominioProblema.DTO.DTOPedido)pedido, impressora, imprimirDireto);
             }
             catch (Exception ex)
             {
@@ -49,7 +49,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
                 pedido.ConfiguracaoImpressao = fachConfIMP.ObterConfiguracaoImpressora(impressora);
                 pedido.CasasDecimaisVenda = "{0:" + pedido.CasasDecimaisVenda + "}";
                 pedido.CasasDecimaisEstoque = "{0:" + pedido.CasasDecimaisEstoque + "}";
-                rel.ImpressaoSeparacaoTermica((GalraRex.DominioProblema.Movimentacao.DTOPedido)pedido, impressora, imprimirDireto);
+                rel.ImpressaoSeparacaoTermica((GalraRex.DominioProblema.DTO.DTOPedido)pedido, impressora, imprimirDireto);
             }
             catch (Exception ex)
             {

@@ -1,5 +1,4 @@
 using GalraRex.Controle.Controladores.Controles;
-using GalraRex.Controle.Interfaces.CIH.Controles;
 using GalraRex.Controle.Interfaces.Controladores.Controles;
 
 namespace GalraRex.Controle.Criadores.Controles

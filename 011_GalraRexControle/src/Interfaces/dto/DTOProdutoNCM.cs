@@ -1,4 +1,3 @@
-using GalraRex.Controle.Uteis.Validacoes;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using BRIREVAN.Utilidades;
 using BRIREVAN.Utilidades.Interfaces;

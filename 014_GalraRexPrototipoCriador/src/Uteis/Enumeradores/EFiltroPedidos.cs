@@ -24,6 +24,14 @@ namespace GalraRex.PrototipoCriador.Uteis.Enumeradores
         GeracaoNotaFiscalVenda,
         GeracaoOrdemColeta,
         GeracaoTransferenciaItensLote,
-        TransferenciaItensPedido
+        TransferenciaItensPedido,
+        // The filters 011's order screens hand to the order search (MostrarSomente).
+        Origem,
+        Finalizados,
+        FinalizadosTermoConduta,
+        PedidosEntradaSaida,
+        PedidosCompraVenda,
+        SemFiltro,
+        Todos = TODOS
     }
 }

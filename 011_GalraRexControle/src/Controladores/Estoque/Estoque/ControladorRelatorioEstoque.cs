@@ -3,7 +3,6 @@ using GalraRex.Controle.Interfaces.CIH.Estoque.Relatorios;
 using JalteTia.Apresentacao.Interfaces;
 using JalteTia.Apresentacao.Gerenciadores;
 using JalteTia.Enumeradores.Apresentacao;
-using GalraRex.PrototipoCriador.Interfaces.Fachada.Estoque.Relatorios;
 using JalteTia.Apresentacao.Pesquisa;
 using JalteTia.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GalraRex.Controle.Interfaces.CIH.Cadastro.Representacao;
 using JalteTia.Apresentacao.Interfaces;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Representacao.Relatorios;
 using JalteTia.Apresentacao;

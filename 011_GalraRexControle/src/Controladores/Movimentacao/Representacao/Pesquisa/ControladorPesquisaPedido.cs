@@ -12,8 +12,6 @@ using GalraRex.Controle.Interfaces.CIH.Movimentacao.Representacao;
 using GalraRex.Controle.Interfaces.CIH.Movimentacao.Representacao.Pesquisa;
 using GalraRex.Controle.Interfaces.CIH.Papel;
 using GalraRex.Controle.Interfaces.Controladores.Movimentacao.Representacao;
-using GalraRex.FachadaRelatorios;
-using GalraRex.FachadaRelatorios.LinhaColeta;
 using GalraRex.PrototipoCriador.Interfaces.Fachada;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.Fachada.Papel;
@@ -21,29 +19,20 @@ using GalraRex.PrototipoCriador.Criadores.Fachada;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
-using GalraRex.PrototipoCriador.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Relatorios;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica.Relatorios;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
-using GalraRex.PrototipoCriador.Uteis.Relatorios;
 using GalraRex.PrototipoCriador.Uteis.Utilitários;
 using GalraRex.PrototipoCriador.Uteis.Valorados;
 
 using DradaRix.Controle;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
-using DradaRix.PrototipoCriador.Uteis.Relatorios;
 
 using JalteTia.Apresentacao;
 using JalteTia.Apresentacao.Gerenciadores;
 using JalteTia.Apresentacao.Interfaces;
-using JalteTia.Apresentacao.Interfaces.Painel;
-using JalteTia.Apresentacao.Relatorio;
-using JalteTia.Componentes.UI.MascaraImportador;
-using JalteTia.Componentes.UI.TemplateForm;
-using JalteTia.DominioProblema.Interfaces.Relatorio;
 using JalteTia.DominioProblema.Valorados;
 using JalteTia.Enumeradores.Apresentacao;
-using JalteTia.Enumeradores.Controle.Utilidades;
 using JalteTia.Enumeradores.DominioProblema;
 using JalteTia.Utilitarios.UnitOfWork;
 

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using GalraRex.PrototipoCriador.Criadores.Configuracoes;
-using GalraRex.PrototipoCriador.DefinicoesGerais;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Representacao;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Personagens;
 using GalraRex.Controle.Criadores;
 using GalraRex.Controle.Interfaces.CIH.Movimentacao.Representacao;
 

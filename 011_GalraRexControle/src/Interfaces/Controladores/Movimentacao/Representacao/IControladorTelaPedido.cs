@@ -7,7 +7,6 @@ using GalraRex.Controle.Interfaces.CIH.Papel;
 using GalraRex.Controle.Interfaces.CIH.Papel.Pesquisa;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Representacao;
 using DradaRix.Controle.Interfaces.CIH;
-using JalteTia.Dominio.Interfaces.Observer;
 
 namespace GalraRex.Controle.Interfaces.Controladores.Movimentacao.Representacao
 {
