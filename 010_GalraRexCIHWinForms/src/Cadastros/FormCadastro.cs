@@ -2,6 +2,7 @@ using GalraRex.CIH_WinForms.Consultas;
 using JalteTia.Utilitarios;
 using System;
 using System.Windows.Forms;
+using GalraRex.DominioProblema.Views;
 
 namespace GalraRex.CIH_WinForms.Cadastros
 {

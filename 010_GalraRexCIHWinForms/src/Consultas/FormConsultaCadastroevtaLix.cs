@@ -640,7 +640,7 @@ namespace GalraRex.CIH_WinForms.Consultas
                 gridCadastros.Columns[0].Width = 100;
                 gridCadastros.Columns[1].Width = 400;
 
-                foreach (CentroCusto registro in ret.Registros)
+                foreach (var registro in ret.Registros)
                 {
                     int linha = gridCadastros.Rows.Add();
                     gridCadastros.Rows[linha].Cells[0].Value = registro.Codigo;

@@ -1077,7 +1077,7 @@ namespace GalraRex.CIH_WinForms.Estoque
 
         private void PesquisarEndereco()
         {
-            ETipoCadastro Tipo = ETipoCadastro.EnderecoDeEstoque;
+            ETipoCadastro Tipo = ETipoCadastro.EnderecoEstoque;
 
             if (txtEnderecoEstoque.Text == "")
             {

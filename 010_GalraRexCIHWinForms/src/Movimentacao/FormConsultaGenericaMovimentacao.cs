@@ -1,13 +1,9 @@
-using GalraRex.CIH_WinForms.Utils;
 using GalraRex.Controle.Controladores.Consultas;
 using GalraRex.Controle.Controladores.Movimentacao;
 using GalraRex.DominioProblema.Consultas;
 using GalraRex.DominioProblema.Estoque;
 using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.DominioProblema.Movimentacao.ManifestoDocumentoFiscal;
-using GalraRex.PrototipoCriador.Classes.Controladores;
-using GalraRex.PrototipoCriador.Classes.Dominio;
-using DradaRix.PrototipoCriador.Controles;
 using DradaRix.PrototipoCriador.Uteis;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.DominioProblema;
@@ -69,7 +65,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao
             // cboTipo would use.
             switch (_tipoMovimentacao)
             {
-                case ETipoMovimentacao.NotaFiscalEletronica:
+                case ETipoMovimentacao.NFe:
                     this.Text = "Consulta - Nota fiscal eletrônica";
                     cboTipo.Visible = true;
                     txtCondicao.Left = 423;
@@ -80,7 +76,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao
                     cboCriterio.Left = 299;
                     lblCriterio.Left = cboCriterio.Left;
                     break;
-                case ETipoMovimentacao.ManifestoDocumentoFiscal:
+                case ETipoMovimentacao.MDFe:
                     this.Text = "Consulta - MDF-e";
                     break;
                 case ETipoMovimentacao.Balanco:
@@ -138,9 +134,9 @@ namespace GalraRex.CIH_WinForms.Movimentacao
 
             switch (_tipoMovimentacao)
             {
-                case ETipoMovimentacao.NotaFiscalEletronica:
+                case ETipoMovimentacao.NFe:
                     return PreencherGradeNFe(items);
-                case ETipoMovimentacao.ManifestoDocumentoFiscal:
+                case ETipoMovimentacao.MDFe:
                     return PreencherGradeMDFe(items);
                 case ETipoMovimentacao.Balanco:
                     return PreencherGradeBalanco(items);
@@ -257,19 +253,19 @@ namespace GalraRex.CIH_WinForms.Movimentacao
                     case DominioProblema.Enumeradores.EStatusMDFe.Pendente:
                         status = "Pendente";
                         break;
-                    case DominioProblema.Enumeradores.EStatusMDFe.EmProcessamento:
+                    case DominioProblema.Enumeradores.EStatusMDFe.ArquivoEmProcessamento:
                         status = "Em processamento";
                         break;
-                    case DominioProblema.Enumeradores.EStatusMDFe.Autorizado_Nao_Encerrado:
+                    case DominioProblema.Enumeradores.EStatusMDFe.AutorizadoNaoEncerrado:
                         status = "Aut. Não encerrado";
                         break;
-                    case DominioProblema.Enumeradores.EStatusMDFe.Autorizado_Encerrado:
+                    case DominioProblema.Enumeradores.EStatusMDFe.AutorizadoEncerrado:
                         status = "Aut. Encerrado";
                         break;
                     case DominioProblema.Enumeradores.EStatusMDFe.Cancelado:
                         status = "Cancelado";
                         break;
-                    case DominioProblema.Enumeradores.EStatusMDFe.Rejeitado:
+                    case DominioProblema.Enumeradores.EStatusMDFe.ArquivoRejeitado:
                         status = "Rejeitado";
                         break;
                     case DominioProblema.Enumeradores.EStatusMDFe.Excluido:
@@ -375,7 +371,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao
                     CodigoSelecionado = long.Parse(gridRegistros.Rows[gridRegistros.CurrentRow.Index].Cells[0].Value.ToString());
                     // Only an invoice selection builds a return object. For other kinds
                     // ObjetoRetorno keeps its prior value and the caller uses CodigoSelecionado.
-                    if (_tipoMovimentacao == ETipoMovimentacao.NotaFiscalEletronica)
+                    if (_tipoMovimentacao == ETipoMovimentacao.NFe)
                     {
                         var nfe = new NFe();
 

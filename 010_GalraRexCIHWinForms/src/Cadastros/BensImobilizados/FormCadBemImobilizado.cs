@@ -8,6 +8,7 @@ using JalteTia.DominioProblema;
 using JalteTia.Utilitarios;
 using System;
 using System.Windows.Forms;
+using GalraRex.DominioProblema.Views;
 
 namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
 {

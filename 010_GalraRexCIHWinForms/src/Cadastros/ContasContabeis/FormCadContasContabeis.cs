@@ -5,6 +5,7 @@ using JalteTia.DominioProblema;
 using JalteTia.Utilitarios;
 using System;
 using System.Collections.Generic;
+using GalraRex.DominioProblema.Views;
 
 namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
 {

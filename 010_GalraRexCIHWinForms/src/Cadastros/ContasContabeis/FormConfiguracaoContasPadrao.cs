@@ -583,7 +583,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
             // 
             // txtFormatoPlanoContas
             // 
-            txtFormatoPlanoContas.BorderStyle = BorderStyle.FixedSingle;
+            txtFormatoPlanoContas.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtFormatoPlanoContas.CharacterCasing = CharacterCasing.Upper;
             txtFormatoPlanoContas.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
             txtFormatoPlanoContas.Location = new Point(7, 82);
@@ -595,7 +595,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
             // 
             // txtCodigoContaContabil
             // 
-            txtCodigoContaContabil.BorderStyle = BorderStyle.FixedSingle;
+            txtCodigoContaContabil.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtCodigoContaContabil.CharacterCasing = CharacterCasing.Upper;
             txtCodigoContaContabil.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
             txtCodigoContaContabil.Location = new Point(208, 146);
@@ -617,7 +617,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
             // 
             // txtDescricaoContaContabil
             // 
-            txtDescricaoContaContabil.BorderStyle = BorderStyle.FixedSingle;
+            txtDescricaoContaContabil.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtDescricaoContaContabil.CharacterCasing = CharacterCasing.Upper;
             txtDescricaoContaContabil.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
             txtDescricaoContaContabil.Location = new Point(357, 146);
@@ -634,7 +634,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
             gridContas.AllowUserToDeleteRows = false;
             gridContas.AllowUserToResizeRows = false;
             gridContas.BackgroundColor = Color.FromArgb(255, 255, 255);
-            gridContas.BorderStyle = BorderStyle.None;
+            gridContas.BorderStyle = System.Windows.Forms.BorderStyle.None;
             gridContas.CellBorderStyle = DataGridViewCellBorderStyle.None;
             gridContas.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             estiloCabecalhoColunas.Alignment = DataGridViewContentAlignment.MiddleLeft;
