@@ -1,5 +1,6 @@
 using System;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Enumeradores;
+using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe;
 
 namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
 {
@@ -19,6 +20,7 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         DateTime DataEmissaoInicial { get; set; }
         DateTime DataEmissaoFinal { get; set; }
         string dhUF { get; set; }
+        IConfiguracaoDFe ConfiguracaoDFe { get; set; }
     }
 
     /// <summary>
@@ -41,6 +43,7 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         string EveCondUso { get; set; }
         string EvexJust { get; set; }
         string EvenProt { get; set; }
+        IConfiguracaoDFe ConfiguracaoDFe { get; set; }
     }
 
     /// <summary>
@@ -55,6 +58,8 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         int NumeroFinal { get; set; }
         string NtfSerie { get; set; }
         string Justificativa { get; set; }
+        int Ano { get; set; }
+        IConfiguracaoDFe ConfiguracaoDFe { get; set; }
     }
 
     /// <summary>
@@ -71,5 +76,14 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         string ChaveAcesso { get; set; }
         DateTime DataEmissaoInicial { get; set; }
         DateTime DataEmissaoFinal { get; set; }
+    }
+
+    /// <summary>
+    /// Issue of a service invoice (NFS-e) by the company whose document settings are used.
+    /// </summary>
+    public interface IDadosEmissaoDFe
+    {
+        INFSe NFSe { get; set; }
+        string CodigoEmpresa { get; set; }
     }
 }
