@@ -192,14 +192,14 @@ namespace JalreDex.CIH_WinForms
             this.dtpInicioVigencia = Campo(grpRT, new DateTimePicker { Format = DateTimePickerFormat.Short }, "Início Vigência", "dtpInicioVigencia", 9, 56, 100);
             this.dtpFimVigencia = Campo(grpRT, new DateTimePicker { Format = DateTimePickerFormat.Short }, "Fim Vigência", "dtpFimVigencia", 115, 56, 100);
             this.txtCaminhoAssinatura = Campo(grpRT, new TextBox { ReadOnly = true }, "Assinatura", "txtCaminhoAssinatura", 221, 56, 250);
-            Button btnAssinatura = new Button { Text = "...", Location = new Point(474, 71), Size = new Size(26, 22) };
+            Button btnAssinatura = new Button { Name = "btnAssinatura", Text = "...", Location = new Point(474, 71), Size = new Size(26, 22) };
             btnAssinatura.Click += new EventHandler(this.btnAssinatura_Click);
             grpRT.Controls.Add(btnAssinatura);
             this.picAssinatura = new PictureBox { Location = new Point(506, 16), Size = new Size(100, 77), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
             grpRT.Controls.Add(this.picAssinatura);
             this.txtCodigoUsuario = Campo(grpRT, new TextBox { TextAlign = HorizontalAlignment.Right }, "Usuário", "txtCodigoUsuario", 9, 98, 63);
             this.txtNomeUsuario = Campo(grpRT, new TextBox { ReadOnly = true }, "Login", "txtNomeUsuario", 78, 98, 256);
-            Button btnUsuario = new Button { Text = "...", Location = new Point(338, 113), Size = new Size(26, 22) };
+            Button btnUsuario = new Button { Name = "btnPesquisaUsuario", Text = "...", Location = new Point(338, 113), Size = new Size(26, 22) };
             btnUsuario.Click += (s, e) => _ctrl.BuscaUsuario(new PesquisaUsuario());
             grpRT.Controls.Add(btnUsuario);
             grpPessoa.Controls.Add(this.ctrlCadastroPessoa);

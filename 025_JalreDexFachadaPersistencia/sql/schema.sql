@@ -199,11 +199,49 @@ INSERT INTO tb_item_reg_painel_controle (pk_item_reg_painel_controle, descricao,
   (4, 'Localização da Geração do Relatório', 1, 'txtLocalizacao', '/tmp/jalredex_registros', 1)
   ON CONFLICT DO NOTHING;
 
+-- The persons of the optical shop (DradaRix's person tables, 020): a patient with her address, a
+-- prescriber, a laboratory (a company) and its manager, and the technical manager.
+INSERT INTO pessoa (codigo, nome, datanascimento, email, tipopessoa) VALUES
+  (1, 'MARIA DA SILVA', '1980-05-10', 'maria@exemplo.com.br', 1),
+  (2, 'JOSÉ OLIVEIRA', '1965-03-02', 'jose@exemplo.com.br', 1),
+  (3, 'LENTES BRASIL LTDA', NULL, 'contato@lentesbrasil.com.br', 2),
+  (4, 'CARLOS PEREIRA', '1970-11-20', NULL, 1),
+  (5, 'ANA SOUZA', '1985-07-15', 'ana@exemplo.com.br', 1)
+  ON CONFLICT DO NOTHING;
+INSERT INTO pessoafisica (codigo, sexo, cpf) VALUES
+  (1, 2, '52998224725'), (2, 1, '11144477735'), (4, 1, '12345678909'), (5, 2, '98765432100')
+  ON CONFLICT DO NOTHING;
+INSERT INTO pessoajuridica (codigo, nomefantasia, cnpj) VALUES (3, 'LENTES BRASIL', '11222333000181')
+  ON CONFLICT DO NOTHING;
+INSERT INTO endereco (codigo, cep, numero, complemento, codigobairro, logradouro, tipo)
+  VALUES (1, '74000000', 100, 'APTO 1', 1, 'RUA 1', 1) ON CONFLICT DO NOTHING;
+INSERT INTO enderecopessoa (codigoendereco, codigopessoa)
+  SELECT 1, 1 WHERE NOT EXISTS (SELECT 1 FROM enderecopessoa WHERE codigoendereco = 1);
+-- The user the start logs in with (code 2) is the technical manager in office.
+INSERT INTO usuario (codigo, nome, senha, empresa, tipo_de_acesso, inativo)
+  VALUES (2, 'USUARIO', '1', 0, '0', 0) ON CONFLICT DO NOTHING;
+INSERT INTO paciente (codigo, codigopessoa) VALUES (1, 1) ON CONFLICT DO NOTHING;
+INSERT INTO medico (codigo, codigopessoa, registro, especialidade, estabelescimento)
+  VALUES (1, 2, 'CRM 1234', 'OFTALMOLOGIA', 'CLÍNICA DE OLHOS CENTRAL') ON CONFLICT DO NOTHING;
+INSERT INTO clinicamedico (codigomedico, codigoclinica)
+  SELECT 1, 1 WHERE NOT EXISTS (SELECT 1 FROM clinicamedico WHERE codigomedico = 1);
+INSERT INTO laboratorio (codigo, codigopessoa, codigoresponsavel, ramodeatividade, codigofornecedor)
+  VALUES (1, 3, 4, 'SURFAÇAGEM', 0) ON CONFLICT DO NOTHING;
+INSERT INTO responsaveltecnico (codigo, codigopessoa, registro, codigousuario, vinculoempresa, nivelformacao,
+  dtiniciovigencia, dtfimvigencia, imagemassinatura)
+  VALUES (1, 5, 'CBOO 1010', 2, 2, 1, '2000-01-01', '2099-12-31', '') ON CONFLICT DO NOTHING;
+
 -- Keys given above: move each sequence past them so the mappers' inserts take new keys.
 DO $$ BEGIN
   PERFORM setval('categoriaatributo_codigo_seq', (SELECT max(codigo) FROM categoriaatributo));
   PERFORM setval('atributo_codigo_seq', (SELECT max(codigo) FROM atributo));
   PERFORM setval('clinica_codigo_seq', (SELECT max(codigo) FROM clinica));
+  PERFORM setval('pessoa_codigo_seq', (SELECT max(codigo) FROM pessoa));
+  PERFORM setval('endereco_codigo_seq', (SELECT max(codigo) FROM endereco));
+  PERFORM setval('paciente_codigo_seq', (SELECT max(codigo) FROM paciente));
+  PERFORM setval('medico_codigo_seq', (SELECT max(codigo) FROM medico));
+  PERFORM setval('laboratorio_codigo_seq', (SELECT max(codigo) FROM laboratorio));
+  PERFORM setval('responsaveltecnico_codigo_seq', (SELECT max(codigo) FROM responsaveltecnico));
   PERFORM setval('tb_periodo_aviamento_pk_periodo_aviamento_seq', (SELECT max(pk_periodo_aviamento) FROM tb_periodo_aviamento));
   PERFORM setval('tb_reg_painel_controle_pk_reg_painel_controle_seq', (SELECT max(pk_reg_painel_controle) FROM tb_reg_painel_controle));
   PERFORM setval('tb_item_reg_painel_controle_pk_item_reg_painel_controle_seq', (SELECT max(pk_item_reg_painel_controle) FROM tb_item_reg_painel_controle));

@@ -1,0 +1,150 @@
+using System;
+using System.Linq;
+using DradaRix.PrototipoCriador.Uteis.Enumeradores;
+using JalreDex.PrototipoCriador.Criadores.Fachada;
+using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
+using System.Windows.Forms;
+using DradaRix.CIH_WinForms;
+using JalreDex.CIH_WinForms;
+using Xunit;
+
+namespace EnterpriseApplications.Tests.JalreDex
+{
+    /// <summary>
+    /// The registration screens of the optical shop's menu, each saving a record and reading it
+    /// back through its controller, facade and mapper.
+    /// </summary>
+    public class CadastrosTests
+    {
+        private static string Nome(string prefixo)
+        {
+            return prefixo + " " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        }
+
+        private static void PreenchaPessoa(Control tela, string nome)
+        {
+            JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text = nome;
+            JalreDexTeste.Controle<MaskedTextBox>(tela, "txtCPF").Text = "52998224725";
+        }
+
+        [Fact]
+        public void Paciente_salvo_e_lido_de_volta_pelo_codigo()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                CadastroPaciente tela = JalreDexTeste.AbraPeloMenu<CadastroPaciente>(principal, "Paciente");
+                string nome = Nome("PACIENTE");
+                PreenchaPessoa(tela, nome);
+                Assert.Empty(JalreDexTeste.Clique(tela, "Salvar"));
+                Assert.Equal(string.Empty, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
+
+                IPaciente salvo = CriadorFachadaPaciente.CrieFachadaPaciente().ObtenhaPacientes(nome, EFiltrosPesquisa.Nome).Single();
+                JalreDexTeste.Controle<TextBox>(tela, "txtCodigoPaciente").Text = salvo.Codigo.ToString();
+                Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar"));
+                Assert.Equal(nome, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
+                Assert.Equal("52998224725", JalreDexTeste.Controle<MaskedTextBox>(tela, "txtCPF").Text);
+            }
+        }
+
+        [Fact]
+        public void Categoria_e_atributo_salvos_aparecem_ao_abrir_a_tela_de_novo()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                CadastroAtributosDetalhes tela = JalreDexTeste.AbraPeloMenu<CadastroAtributosDetalhes>(principal, "Atributos");
+                string categoria = Nome("CATEGORIA"), atributo = Nome("ATRIBUTO");
+                JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoCategoria").Text = categoria;
+                Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvarGrupo"));
+                JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoAtributo").Text = atributo;
+                JalreDexTeste.Controle<ComboBox>(tela, "cbcTipoDados").SelectedIndex = 1;
+                Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvarAtributo"));
+                tela.Close();
+
+                tela = JalreDexTeste.AbraPeloMenu<CadastroAtributosDetalhes>(principal, "Atributos");
+                ListBox grupos = JalreDexTeste.Controle<ListBox>(tela, "lstGrupos");
+                grupos.SelectedItem = grupos.Items.Cast<object>().Single(i => i.ToString() == categoria);
+                Assert.Equal(categoria, JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoCategoria").Text);
+                Assert.Equal(new[] { atributo }, JalreDexTeste.Controle<ListBox>(tela, "lstAtributos").Items.Cast<object>().Select(i => i.ToString()));
+            }
+        }
+
+        [Fact]
+        public void Prescritor_salvo_e_lido_de_volta_pelo_codigo()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                CadastroPrescritor tela = JalreDexTeste.AbraPeloMenu<CadastroPrescritor>(principal, "Prescritor");
+                string nome = Nome("PRESCRITOR");
+                PreenchaPessoa(tela, nome);
+                JalreDexTeste.Controle<TextBox>(tela, "txtOrgao").Text = "CRM 1234";
+                JalreDexTeste.Controle<TextBox>(tela, "txtEspecialidade").Text = "OFTALMOLOGIA";
+                JalreDexTeste.Controle<TextBox>(tela, "txtEstabelecimento").Text = "CLÍNICA CENTRAL";
+                Assert.Empty(JalreDexTeste.Clique(tela, "Salvar"));
+
+                IPrescritor salvo = CriadorFachadaPrescritor.CrieFachadaPrescritor().ObtenhaPrescritors(nome, EFiltrosPesquisa.Nome).Single();
+                JalreDexTeste.Controle<TextBox>(tela, "txtCodigoPrescritor").Text = salvo.Codigo.ToString();
+                Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar"));
+                Assert.Equal(nome, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
+                Assert.Equal("OFTALMOLOGIA", JalreDexTeste.Controle<TextBox>(tela, "txtEspecialidade").Text);
+            }
+        }
+
+        [Fact]
+        public void Laboratorio_salvo_com_seu_responsavel_e_lido_de_volta()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                CadastroLaboratorio tela = JalreDexTeste.AbraPeloMenu<CadastroLaboratorio>(principal, "Laboratorio");
+                string nome = Nome("LABORATORIO");
+                JalreDexTeste.Controle<TextBox>(tela, "txtCodigoResponsavel").Text = "1";
+                Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisaResponsavel"));
+                string responsavel = JalreDexTeste.Controle<TextBox>(tela, "txtNomeResponsavel").Text;
+                Assert.NotEmpty(responsavel);
+                JalreDexTeste.Controle<TextBox>(tela, "txtRamoAtividade").Text = "SURFAÇAGEM";
+                JalreDexTeste.Controle<RadioButton>(tela, "rdbJuridica").Checked = true;
+                JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text = nome;
+                JalreDexTeste.Controle<MaskedTextBox>(tela, "txtCNPJ").Text = "11222333000181";
+                Assert.Empty(JalreDexTeste.Clique(tela, "Salvar"));
+
+                ILaboratorio salvo = CriadorFachadaLaboratorio.CrieFachadaLaboratorio().ObtenhaLaboratorios(nome, EFiltrosPesquisa.Nome).Single();
+                JalreDexTeste.Controle<TextBox>(tela, "txtCodigoLaboratorio").Text = salvo.Codigo.ToString();
+                Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar"));
+                Assert.Equal(nome, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
+                Assert.Equal("SURFAÇAGEM", JalreDexTeste.Controle<TextBox>(tela, "txtRamoAtividade").Text);
+                Assert.Equal(responsavel, JalreDexTeste.Controle<TextBox>(tela, "txtNomeResponsavel").Text);
+            }
+        }
+
+        [Fact]
+        public void Responsavel_tecnico_salvo_com_seu_usuario_e_lido_de_volta()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                CadastroResponsavelTecnico tela = JalreDexTeste.AbraPeloMenu<CadastroResponsavelTecnico>(principal, "Responsável Tecnico");
+                string nome = Nome("RESPONSAVEL");
+                PreenchaPessoa(tela, nome);
+                JalreDexTeste.Controle<TextBox>(tela, "txtOrgao").Text = "CBOO 777";
+                JalreDexTeste.Controle<TextBox>(tela, "txtCodigoUsuario").Text = "1";
+                Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisaUsuario"));
+                Assert.Empty(JalreDexTeste.Clique(tela, "Salvar"));
+
+                IResponsavelTecnico salvo = CriadorFachadaResponsavelTecnico.CrieFachadaResponsavelTecnico().ObtenhaResponsaveisTecnicos(nome, EFiltrosPesquisa.Nome).Single();
+                JalreDexTeste.Controle<TextBox>(tela, "txtCodigoRT").Text = salvo.Codigo.ToString();
+                Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar"));
+                Assert.Equal(nome, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
+                Assert.Equal("CBOO 777", JalreDexTeste.Controle<TextBox>(tela, "txtOrgao").Text);
+                Assert.Equal("1", JalreDexTeste.Controle<TextBox>(tela, "txtCodigoUsuario").Text);
+            }
+        }
+    }
+}
