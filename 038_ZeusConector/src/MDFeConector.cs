@@ -138,8 +138,8 @@ namespace ZeusConector
                         mdfeErp.Auditoria.ChaveAcesso = retornoConsultaRecibo.ProtMdFe.InfProt.ChMDFe;
 
                     if (mdfeErp.Auditoria.Status == EStatusMDFe.Pendente
-                        || mdfeErp.Auditoria.Status == EStatusMDFe.ArquivoProcessamento
-                        || mdfeErp.Auditoria.Status == EStatusMDFe.Inconsistente)
+                        || mdfeErp.Auditoria.Status == EStatusMDFe.ArquivoEmProcessamento
+                        || mdfeErp.Auditoria.Status == EStatusMDFe.ArquivoRejeitado)
                         return TrataRetornoReciboEnvio(retornoConsultaRecibo, mdfe, mdfeErp.Auditoria.CodigoMDFe);
                 }
 
@@ -178,7 +178,7 @@ namespace ZeusConector
                 // FormatException.
                 auditoria.NumeroProtocolo = retorno.ProtMdFe.InfProt.NProt == null ? 0 : long.Parse(retorno.ProtMdFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retorno.ProtMdFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.Autorizada;
+                auditoria.Status = EStatusMDFe.AutorizadoNaoEncerrado;
                 auditoria.Mensagem = retorno.XMotivo;
                 auditoria.CodigoMDFe = codigoMDFe;
 
@@ -189,7 +189,7 @@ namespace ZeusConector
                 auditoria.NumeroRecepcao = long.Parse(retorno.NRec);
                 auditoria.NumeroProtocolo = retorno.ProtMdFe.InfProt.NProt == null ? 0 : long.Parse(retorno.ProtMdFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retorno.ProtMdFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.Encerrada;
+                auditoria.Status = EStatusMDFe.AutorizadoEncerrado;
                 auditoria.Mensagem = retorno.XMotivo;
                 auditoria.CodigoMDFe = codigoMDFe;
 
@@ -200,7 +200,7 @@ namespace ZeusConector
                 auditoria.NumeroRecepcao = long.Parse(retorno.NRec);
                 auditoria.NumeroProtocolo = retorno.ProtMdFe.InfProt.NProt == null ? 0 : long.Parse(retorno.ProtMdFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retorno.ProtMdFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.ArquivoProcessamento;
+                auditoria.Status = EStatusMDFe.ArquivoEmProcessamento;
                 auditoria.Mensagem = retorno.XMotivo;
                 auditoria.CodigoMDFe = codigoMDFe;
 
@@ -211,7 +211,7 @@ namespace ZeusConector
                 auditoria.NumeroRecepcao = long.Parse(retorno.NRec);
                 auditoria.NumeroProtocolo = retorno.ProtMdFe.InfProt.NProt == null ? 0 : long.Parse(retorno.ProtMdFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retorno.ProtMdFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.Cancelada;
+                auditoria.Status = EStatusMDFe.Cancelado;
                 auditoria.Mensagem = retorno.XMotivo;
                 auditoria.CodigoMDFe = codigoMDFe;
 
@@ -228,7 +228,7 @@ namespace ZeusConector
                 auditoria.NumeroRecepcao = long.Parse(retorno.NRec);
                 auditoria.NumeroProtocolo = retorno.ProtMdFe.InfProt.NProt == null ? 0 : long.Parse(retorno.ProtMdFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retorno.ProtMdFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.Inconsistente;
+                auditoria.Status = EStatusMDFe.ArquivoRejeitado;
                 // The status number is put before the reason so the user sees which code was
                 // returned, for example "204: <reason>".
                 auditoria.Mensagem = retorno.ProtMdFe.InfProt.CStat.ToString() + ": " + retorno.ProtMdFe.InfProt.XMotivo;
@@ -254,7 +254,7 @@ namespace ZeusConector
                 auditoria.NumeroRecepcao = mdfeErp.Auditoria.NumeroRecepcao;
                 auditoria.NumeroProtocolo = long.Parse(retornoConsulta.ProtMDFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retornoConsulta.ProtMDFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.Autorizada;
+                auditoria.Status = EStatusMDFe.AutorizadoNaoEncerrado;
                 auditoria.Mensagem = retornoConsulta.XMotivo;
                 auditoria.CodigoMDFe = mdfeErp.Auditoria.CodigoMDFe;
 
@@ -265,7 +265,7 @@ namespace ZeusConector
                 auditoria.NumeroRecepcao = mdfeErp.Auditoria.NumeroRecepcao;
                 auditoria.NumeroProtocolo = long.Parse(retornoConsulta.ProtMDFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retornoConsulta.ProtMDFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.Encerrada;
+                auditoria.Status = EStatusMDFe.AutorizadoEncerrado;
                 auditoria.Mensagem = retornoConsulta.XMotivo;
                 auditoria.CodigoMDFe = mdfeErp.Auditoria.CodigoMDFe;
 
@@ -276,7 +276,7 @@ namespace ZeusConector
                 auditoria.NumeroRecepcao = mdfeErp.Auditoria.NumeroRecepcao;
                 auditoria.NumeroProtocolo = long.Parse(retornoConsulta.ProtMDFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retornoConsulta.ProtMDFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.Cancelada;
+                auditoria.Status = EStatusMDFe.Cancelado;
                 auditoria.Mensagem = retornoConsulta.XMotivo;
                 auditoria.CodigoMDFe = mdfeErp.Auditoria.CodigoMDFe;
 
@@ -287,7 +287,7 @@ namespace ZeusConector
                 auditoria.NumeroRecepcao = mdfeErp.Auditoria.NumeroRecepcao;
                 auditoria.NumeroProtocolo = long.Parse(retornoConsulta.ProtMDFe.InfProt.NProt);
                 auditoria.ChaveAcesso = retornoConsulta.ProtMDFe.InfProt.ChMDFe;
-                auditoria.Status = EStatusMDFe.ArquivoProcessamento;
+                auditoria.Status = EStatusMDFe.ArquivoEmProcessamento;
                 auditoria.Mensagem = retornoConsulta.XMotivo;
                 auditoria.CodigoMDFe = mdfeErp.Auditoria.CodigoMDFe;
 
@@ -390,7 +390,7 @@ namespace ZeusConector
                     // be written there before the call.
                     mdfeErp.Auditoria.NumeroRecepcao = long.Parse(retorno.InfRec.NRec);
                     var resultado = ConsultarProtocolo(mdfeErp);
-                    if (resultado.Status == EStatusMDFe.Autorizada)
+                    if (resultado.Status == EStatusMDFe.AutorizadoNaoEncerrado)
                     {
                         return resultado;
                     }
@@ -631,7 +631,7 @@ namespace ZeusConector
                     InfResp = new MDFeInfResp
                     {
                         CNPJ = UtilitarioTexto.RemoverCaracteresMascara(mdfeErp.Seguro.CNPJSeguradora),
-                        RespSeg = mdfeErp.Seguro.ResponsavelSeguro
+                        RespSeg = (MDFeRespSeg)mdfeErp.Seguro.ResponsavelSeguro
                     },
 
                     InfSeg = new MDFeInfSeg()
@@ -670,7 +670,7 @@ namespace ZeusConector
             var auditoria = new AuditoriaMDFe();
             // The receipt must be numeric; null or text throws.
             auditoria.NumeroRecepcao = long.Parse(numeroRecepcao);
-            auditoria.Status = EStatusMDFe.ArquivoProcessamento;
+            auditoria.Status = EStatusMDFe.ArquivoEmProcessamento;
             auditoria.Mensagem = mensagem;
             return auditoria;
         }
@@ -796,17 +796,17 @@ namespace ZeusConector
 
             switch (auditoria.Status)
             {
-                case EStatusMDFe.Autorizada:
+                case EStatusMDFe.AutorizadoNaoEncerrado:
                     configuracao.DocumentoCancelado = false;
                     configuracao.DocumentoEncerrado = false;
                     break;
 
-                case EStatusMDFe.Encerrada:
+                case EStatusMDFe.AutorizadoEncerrado:
                     configuracao.DocumentoCancelado = false;
                     configuracao.DocumentoEncerrado = true;
                     break;
 
-                case EStatusMDFe.Cancelada:
+                case EStatusMDFe.Cancelado:
                     configuracao.DocumentoCancelado = true;
                     configuracao.DocumentoEncerrado = false;
                     break;

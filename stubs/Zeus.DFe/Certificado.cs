@@ -5,6 +5,8 @@
 using System;
 using System.Security.Cryptography.X509Certificates;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("MDFe")]
+
 namespace DFe.Utils
 {
     public enum TipoCertificado

@@ -3,7 +3,6 @@
 // and its enveloped digital signature.
 using System;
 using System.Globalization;
-using System.Linq;
 using System.Text;
 using System.Xml;
 using DFe.Utils;
@@ -21,7 +20,10 @@ namespace NFe.Utils.NFe
         public static Classes.NFe Assina(this Classes.NFe nfe, ConfiguracaoServico cfgServico = null)
         {
             var configuracao = cfgServico ?? ConfiguracaoServico.Instancia;
-            var chave = ChaveAcesso.Gerar(nfe);
+            var ide = nfe.infNFe.ide;
+            var chave = ChaveFiscal.ObterChave(ide.cUF, ide.dEmi.HasValue ? new DateTimeOffset(ide.dEmi.Value) : ide.dhEmi,
+                string.IsNullOrEmpty(nfe.infNFe.emit.CNPJ) ? nfe.infNFe.emit.CPF : nfe.infNFe.emit.CNPJ,
+                (int)ide.mod, ide.serie, ide.nNF, (int)ide.tpEmis, ide.cNF);
             nfe.infNFe.ide.cDV = chave[43] - '0';
             nfe.infNFe.Id = "NFe" + chave;
             nfe.Signature = null;
@@ -62,37 +64,6 @@ namespace NFe.Utils.NFe
         public static nfeProc CarregarDeArquivoXml(this nfeProc nfeProc, string arquivo)
         {
             return FuncoesXml.ArquivoXmlParaClasse<nfeProc>(arquivo);
-        }
-    }
-
-    /// <summary>The 44-digit access key of the layout, with its modulo 11 check digit.</summary>
-    public static class ChaveAcesso
-    {
-        public static string Gerar(Classes.NFe nfe)
-        {
-            var ide = nfe.infNFe.ide;
-            var emissao = ide.dEmi.HasValue ? new DateTimeOffset(ide.dEmi.Value) : ide.dhEmi;
-            var documento = string.IsNullOrEmpty(nfe.infNFe.emit.CNPJ) ? nfe.infNFe.emit.CPF : nfe.infNFe.emit.CNPJ;
-            var chave = ((int)ide.cUF).ToString("00") + emissao.ToString("yyMM") + (documento ?? "").PadLeft(14, '0')
-                        + ((int)ide.mod).ToString("00") + ide.serie.ToString("000") + ide.nNF.ToString("000000000")
-                        + ((int)ide.tpEmis).ToString("0") + ide.ProxycNF;
-            if (chave.Length != 43 || !chave.All(char.IsDigit))
-                throw new Exception("Não foi possível montar a chave de acesso a partir dos dados do documento: " + chave);
-            return chave + DigitoVerificador(chave);
-        }
-
-        /// <summary>Weights 2 to 9 from the right; a remainder of 0 or 1 gives 0, else 11 minus it.</summary>
-        public static int DigitoVerificador(string chave)
-        {
-            var soma = 0;
-            var peso = 2;
-            for (var i = chave.Length - 1; i >= 0; i--)
-            {
-                soma += (chave[i] - '0') * peso;
-                peso = peso == 9 ? 2 : peso + 1;
-            }
-            var resto = soma % 11;
-            return resto < 2 ? 0 : 11 - resto;
         }
     }
 
