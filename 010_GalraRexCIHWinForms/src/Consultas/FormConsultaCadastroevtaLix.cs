@@ -40,53 +40,53 @@ namespace GalraRex.CIH_WinForms.Consultas
             gridCadastros.Columns.Clear();
             switch (Controlador.TipoCadastro)
             {
-                case ETipoCadastro.CAD_CLIENTES:
+                case ETipoCadastro.Cliente:
                     return PreencherGradeClientes(consulta);
-                case ETipoCadastro.CAD_TIPOS_DOCUMENTO:                  
+                case ETipoCadastro.TipoDocumento:                  
                     return PreencherGradeTiposDocumento(consulta);       
-                case ETipoCadastro.CAD_PONTOS_LOCACAO:                   
+                case ETipoCadastro.PontoLocacao:                   
                     return PreencherGradePontosLocacao(consulta);       
-                case ETipoCadastro.CAD_CIDADES:                          
+                case ETipoCadastro.Cidade:                          
                     return PreencherGradeCidade(consulta);              
-                case ETipoCadastro.CAD_CONTA_CONTABIL:                   
+                case ETipoCadastro.ContaContabil:                   
                     return PreencherGradeContaContabil(consulta);      
-                case ETipoCadastro.CAD_PORTADOR:                         
+                case ETipoCadastro.Portador:                         
                     return PreencherGradePortador(consulta);          
-                case ETipoCadastro.CFG_SMPT:
+                case ETipoCadastro.ConfiguracaoSMTP:
                     return PreencherGradeConfiguracaoSMTP(consulta);
-                case ETipoCadastro.CAD_SAZONALIDADEMETAS:
+                case ETipoCadastro.SazonalidadeMetas:
                     return PreencherGradeSazonalidadeMetas(consulta);
-                case ETipoCadastro.CAD_FUNCIONARIOS:
+                case ETipoCadastro.Funcionario:
                     return PreencherGradeFuncionario(consulta);
-                case ETipoCadastro.CAD_FORNECEDORES:
+                case ETipoCadastro.Fornecedor:
                     return PreencherGradeFornecedor(consulta);
-                case ETipoCadastro.CAD_PRODUTO:
+                case ETipoCadastro.Produto:
                     return PreencherGradeProduto(consulta);
-                case ETipoCadastro.CAD_METASVENDA:
+                case ETipoCadastro.MetaVendas:
                     return PreencherGradeMetaVendas(consulta);
-                case ETipoCadastro.CAD_VEICULOS:
+                case ETipoCadastro.Veiculo:
                     return PreencherGradeVeiculo(consulta);
-                case ETipoCadastro.CAD_MOTORISTA:
+                case ETipoCadastro.Motorista:
                     return PreencherGradeMotorista(consulta);
-                case ETipoCadastro.CAD_FORMA_FATURAMENTO:
+                case ETipoCadastro.FormaFaturamento:
                     return PreencherGradeFormaFaturamento(consulta);
-                case ETipoCadastro.CAD_UTILIZCAOBEM:
+                case ETipoCadastro.UtilizacaoBem:
                     return PreencherGradeUtilizacaoBem(consulta);
-                case ETipoCadastro.CAD_CENTROCUSTO:
+                case ETipoCadastro.CentroCusto:
                     return PreencherGradeCentroCusto(consulta);
-                case ETipoCadastro.CAD_BEMIMOBILIZADO:
+                case ETipoCadastro.BemImobilizado:
                     return PreencherGradeBemImobilizado(consulta);
-                case ETipoCadastro.CAD_ENDERECOESTOQUE:
+                case ETipoCadastro.EnderecoEstoque:
                     return PreencherGradeEnderecoEstoque(consulta);
-                case ETipoCadastro.CAD_GRUPOPRODUTO:
+                case ETipoCadastro.GrupoProduto:
                     return PreencherGradeGrupoProduto(consulta);
-                case ETipoCadastro.CAD_ESTRUTURARESULTADOS:
+                case ETipoCadastro.EstruturaResultados:
                     return PreencherGradeEstruturaResultados(consulta);
-                case ETipoCadastro.CAD_RASTREABIIDADEPRODUTO:
+                case ETipoCadastro.Rastreabilidade:
                     return PreencherGradeRastreabilidades(consulta);
-                case ETipoCadastro.CAD_CONFIGIMPRESSAO:
+                case ETipoCadastro.ConfiguracaoImpressao:
                     return PreencherGradeConfiguracaoImpressao(consulta);
-                case ETipoCadastro.CAD_USUARIOS:
+                case ETipoCadastro.Usuario:
                     return PreencherGradeUsuario(consulta);
             }
             return new Retorno(false, "Nenhum tipo de cadastro selecionado");

@@ -16,11 +16,11 @@ namespace GalraRex.CIH_WinForms.Utilidades
         {
             switch (cadastro)
             {
-                case ETipoCadastro.CENTRO_CUSTO:
+                case ETipoCadastro.CentroCusto:
                     return "Centro de Custo";
-                case ETipoCadastro.PLANO_CONTAS_CONTABIL:
+                case ETipoCadastro.ContaContabil:
                     return "Plano de Contas";
-                case ETipoCadastro.CONTA_PADRAO:
+                case ETipoCadastro.ContasPadrao:
                     return "Contas Padrão";
             }
             return "";

@@ -17,7 +17,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
         {
             InitializeComponent();
 
-            TipoCadastro = DominioProblema.Consultas.ETipoCadastro.CONTACONTABIL;
+            TipoCadastro = DominioProblema.Consultas.ETipoCadastro.ContaContabil;
             Controlador = new ControladorContaContabil();
             this.Entidade = entidade;
             IdentificadorString = true;

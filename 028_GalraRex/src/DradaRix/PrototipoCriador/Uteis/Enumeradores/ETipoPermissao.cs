@@ -51,5 +51,20 @@ namespace DradaRix.PrototipoCriador.Uteis.Enumeradores
         {
             get { return new ETipoPermissao(6L, "Atualiza Estoque no Balanço"); }
         }
+
+        public static ETipoPermissao AutorizacaoParaFechamentoBalanco
+        {
+            get { return new ETipoPermissao(7L, "Autoriza Fechamento de Balanço"); }
+        }
+
+        public static ETipoPermissao AutorizacaoParaFechamentoBalancoDivergente
+        {
+            get { return new ETipoPermissao(8L, "Autoriza Fechamento de Balanço Divergente"); }
+        }
+
+        public static ETipoPermissao AutorizaoDesbloquearProdutoBalanco
+        {
+            get { return new ETipoPermissao(9L, "Autoriza Desbloquear Produto no Balanço"); }
+        }
     }
 }
