@@ -338,6 +338,11 @@ namespace GalraRex.Controle.Controladores.Consultas
                            "descricao";
                     break;
 
+                case ETipoCadastro.CentroCusto:
+                    nome = campo == "Código" ? "codigo" :
+                           "descricao";
+                    break;
+
                 case ETipoCadastro.EstruturaResultados:
                     nome = campo == "Código" ? "pk_estrutura_resultados" :
                            "descricao";

@@ -1,0 +1,126 @@
+using System;
+using System.Windows.Forms;
+using GalraRex.CIH_WinForms.Cadastros;
+using GalraRex.CIH_WinForms.Cadastros.BensImobilizados;
+using GalraRex.CIH_WinForms.Cadastros.ConfiguracaoImpressao;
+using GalraRex.CIH_WinForms.Cadastros.ContasContabeis;
+using GalraRex.CIH_WinForms.Cadastros.EstruturasResultados;
+using GalraRex.CIH_WinForms.Cadastros.MetasVendas;
+using GalraRex.DominioProblema.Views;
+using Xunit;
+using static EnterpriseApplications.Tests.GalraRex.GalraRexTeste;
+
+namespace EnterpriseApplications.Tests.GalraRex
+{
+    /// <summary>
+    /// The screens of GalraRex's Cadastros menu, each opened as the main window opens it: a record
+    /// is saved, found again through the screen's lookup in a new copy of the screen, and removed.
+    /// </summary>
+    public class CadastrosTests
+    {
+        private static readonly string[] Salvo = { "Registro salvo com sucesso!" };
+        private static readonly string[] Excluido = { "Deseja realmente excluir o registro?", "Registro excluido com sucesso!" };
+
+        /// <summary>
+        /// Inserts a record with the fields the action fills, finds it by the lookup field and
+        /// checks it with the other action, then removes it; returns its code.
+        /// </summary>
+        private static void SalveEncontreExclua(Func<FormCadastro> abra, Action<Form> preencha, string campoCodigo, Action<Form> confira, string codigo = "txtCodigo")
+        {
+            PrepareContexto();
+            string salvo;
+            using (FormCadastro tela = abra())
+            {
+                tela.Show();
+                Assert.Empty(Clique(tela, "bInserir"));
+                preencha(tela);
+                Assert.Equal(Salvo, Clique(tela, "bSalvar"));
+                salvo = Texto(tela, codigo);
+                Assert.NotEqual("", salvo);
+            }
+            using (FormCadastro tela = abra())
+            {
+                tela.Show();
+                Assert.Empty(Clique(tela, "bPesquisar", campoCodigo, salvo));
+                Assert.Equal(salvo, Texto(tela, codigo));
+                confira(tela);
+                Assert.Equal(Excluido, Clique(tela, "bExcluir"));
+            }
+        }
+
+        [Fact]
+        public void Centro_de_custo_salvo_encontrado_e_excluido()
+        {
+            string nome = Nome("CC");
+            SalveEncontreExclua(() => new FormCadCentrosCusto(ETipoChamadaCadastro.Padrao, null),
+                t => Texto(t, "txtNome", nome), "Código", t => Assert.Equal(nome, Texto(t, "txtNome")));
+        }
+
+        [Fact]
+        public void Sazonalidade_salva_encontrada_e_excluida()
+        {
+            string nome = Nome("SAZONALIDADE");
+            SalveEncontreExclua(() => new FormCadSazonalidadeMetas(ETipoChamadaCadastro.Padrao, null),
+                t => { Texto(t, "txtDescricao", nome); Campo<ComboBox>(t, "cboTipo").SelectedIndex = 1; }, "Código",
+                t => { Assert.Equal(nome, Texto(t, "txtDescricao")); Assert.Equal(1, Campo<ComboBox>(t, "cboTipo").SelectedIndex); });
+        }
+
+        [Fact]
+        public void Estrutura_de_resultados_salva_encontrada_e_excluida()
+        {
+            string nome = Nome("ESTRUTURA");
+            SalveEncontreExclua(() => new FormCadEstruturasResultados(ETipoChamadaCadastro.Padrao, null),
+                t => Texto(t, "txtDescricao", nome), "Código", t => Assert.Equal(nome, Texto(t, "txtDescricao")));
+        }
+
+        [Fact]
+        public void Utilizacao_de_bem_salva_encontrada_e_excluida()
+        {
+            string nome = Nome("UTILIZACAO");
+            SalveEncontreExclua(() => new FormCadUtilizacaoBem(ETipoChamadaCadastro.Padrao, null),
+                t => { Texto(t, "txtDescricao", nome); Texto(t, "txtVidaUtil", "60"); Texto(t, "txtCodigoCentroCusto", "1"); }, "Código",
+                t => { Assert.Equal(nome, Texto(t, "txtDescricao")); Assert.Equal("60", Texto(t, "txtVidaUtil")); Assert.Equal("GERAL", Texto(t, "txtNomeCentroCusto")); });
+        }
+
+        [Fact]
+        public void Meta_de_vendas_salva_encontrada_e_excluida()
+        {
+            string nome = Nome("META");
+            SalveEncontreExclua(() => new FormCadMetaVendas(ETipoChamadaCadastro.Padrao, null),
+                t => { Texto(t, "txtDescricao", nome); Texto(t, "txtCodigoSazonalidade", "1"); Texto(t, "txtRazao", "1"); }, "Código",
+                t => { Assert.Equal(nome, Texto(t, "txtDescricao")); Assert.Equal("MENSAL", Texto(t, "txtDescricaoSazonalidade")); });
+        }
+
+        [Fact]
+        public void Configuracao_de_impressao_salva_encontrada_e_excluida()
+        {
+            string impressora = Nome("IMPRESSORA");
+            SalveEncontreExclua(() => new FormCadConfiguracaoImpressao(ETipoChamadaCadastro.Padrao, null),
+                t => { Texto(t, "cboImpressora", impressora); Texto(t, "txtMargemEsquerda", "1"); Texto(t, "txtMargemDireita", "2"); Texto(t, "txtLarguraPapel", "80"); Texto(t, "txtTamanhoFonteItens", "8"); }, "Código",
+                t => { Assert.Equal(impressora, Texto(t, "cboImpressora")); Assert.Equal("80", Texto(t, "txtLarguraPapel")); });
+        }
+
+        [Fact]
+        public void Conta_contabil_salva_encontrada_e_excluida()
+        {
+            string nome = Nome("CONTA"), conta = new Random().Next(100000, 999999).ToString();
+            SalveEncontreExclua(() => new FormCadContasContabeis(ETipoChamadaCadastro.Padrao, null),
+                t => { Texto(t, "txtConta", conta); Texto(t, "txtDescricao", nome); }, "Conta",
+                t => Assert.Equal(nome, Texto(t, "txtDescricao")), "txtConta");
+        }
+
+        [Fact]
+        public void Bem_imobilizado_salvo_encontrado_e_excluido()
+        {
+            SalveEncontreExclua(() => new FormCadBemImobilizado(ETipoChamadaCadastro.Padrao, null),
+                t =>
+                {
+                    FormCadBemImobilizado tela = (FormCadBemImobilizado)t;
+                    Assert.True(tela.PreencherProduto("7507").Status);
+                    Assert.True(tela.PreencherContaContabil("10101").Status);
+                    Texto(t, "txtCodigoUtilizacaoBem", "1");
+                }, "Código",
+                t => { Assert.Equal("produto teste", Texto(t, "txtDescricaoProduto")); Assert.Equal("10101", Texto(t, "txtCodigoContaContabil")); });
+        }
+    }
+}
