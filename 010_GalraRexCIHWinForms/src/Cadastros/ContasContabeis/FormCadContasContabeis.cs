@@ -274,7 +274,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
             // A DateTimePicker rejects values below MinDate, so unset dates are skipped and the
             // picker keeps its current value.
             if (conta.DataInclusaoContabilidade > txtDataInclusaoReferenciada.MinDate) 
-                txtDataInclusaoReferenciada.Text = conta.DataInclusaoContabilidade.ToString();
+                txtDataInclusaoReferenciada.Value = conta.DataInclusaoContabilidade;
             txtNivelReferenciada.Text = conta.NivelContabilidade.ToString();
             txtContaReferenciadaRFB.Text = conta.ContaReferenciadaRFB;
             txtDescricaoReferenciada.Text = conta.NomeContabilidade;

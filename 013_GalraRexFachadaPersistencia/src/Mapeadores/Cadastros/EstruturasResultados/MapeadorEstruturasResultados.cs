@@ -167,6 +167,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.EstruturasResultados
         retorno = InserirGrupos(objeto);
         if (retorno.Status)
         {
+          retorno.CodigoRegistro = objeto.Codigo;
           AceitarTransacao();
           GravarLogSenha(
                     new LogSenha(DateTime.Now,

@@ -263,9 +263,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.MetasVendas
                     }
                 }
 
-                // With no items this returns a fresh Retorno rather than ret, so the caller gets
-                // no CodigoRegistro from it.
-                return ret2;
+                // The target's Retorno carries its new code, with or without items.
+                return ret;
             }
             else
             {
