@@ -122,5 +122,31 @@ namespace EnterpriseApplications.Tests.GalraRex
                 }, "Código",
                 t => { Assert.Equal("produto teste", Texto(t, "txtDescricaoProduto")); Assert.Equal("10101", Texto(t, "txtCodigoContaContabil")); });
         }
+            [Fact]
+        public void Conta_padrao_salva_e_lida_de_volta()
+        {
+            PrepareContexto();
+            using (FormConfiguracaoContasPadrao tela = new FormConfiguracaoContasPadrao())
+            {
+                tela.Show();
+                Assert.Empty(Clique(tela, "bAlterar"));
+                DataGridView contas = Campo<DataGridView>(tela, "gridContas");
+                foreach (DataGridViewRow linha in contas.Rows)
+                    if ((string)linha.Cells[1].Value == "CMV") { contas.Rows.Remove(linha); break; }
+                contas.CurrentCell = null;
+                Campo<ComboBox>(tela, "cboTipoConta").SelectedItem = "CMV";
+                Assert.True(tela.PreencherContaContabil("10101").Status);
+                Assert.Empty(Clique(tela, "bAdicionarConta"));
+                Assert.Equal(new[] { "Configurações salvas com sucesso!" }, Clique(tela, "bSalvar"));
+            }
+            using (FormConfiguracaoContasPadrao tela = new FormConfiguracaoContasPadrao())
+            {
+                tela.Show();
+                DataGridViewRow cmv = null;
+                foreach (DataGridViewRow linha in Campo<DataGridView>(tela, "gridContas").Rows)
+                    if ((string)linha.Cells[1].Value == "CMV") cmv = linha;
+                Assert.Equal("10101", cmv.Cells[3].Value);
+            }
+        }
     }
 }
