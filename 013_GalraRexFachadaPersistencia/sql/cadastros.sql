@@ -1,7 +1,26 @@
 -- Seed for the Cadastros screens of 010 (loaded after schema.sql): an analytic account with a
--- numeric code, which Bem Imobilizado asks for, and the use of goods 1 on cost centre 1.
+-- numeric code, which Bem Imobilizado asks for; the use of goods 1 on cost centre 1; the kit
+-- 7508 made of two of product 7507, ten in stock (Manutenção de Kit); and the grade of product 7507, colour
+-- AZUL in sizes P and M (Movimento Grade, which the menu opens for 7507).
 INSERT INTO plano_conta (conta, digito, nome, natureza, conta_reduzida, tipo_conta, conta_mestre)
   VALUES ('10101', '0', 'IMOBILIZADO', 'D', 10101, 'A', 0) ON CONFLICT DO NOTHING;
 INSERT INTO tb_utilizacao_bem (pk_utilizacao_bem, descricao, vida_util, fk_centro_custo)
   VALUES (1, 'ADMINISTRATIVO', 120, 1) ON CONFLICT DO NOTHING;
-SELECT setval(pg_get_serial_sequence('tb_utilizacao_bem', 'pk_utilizacao_bem'), GREATEST((SELECT max(pk_utilizacao_bem) FROM tb_utilizacao_bem), 1));
+DO $$ BEGIN
+  PERFORM setval(pg_get_serial_sequence('tb_utilizacao_bem', 'pk_utilizacao_bem'),
+    (SELECT max(pk_utilizacao_bem) FROM tb_utilizacao_bem));
+END $$;
+INSERT INTO produto (codigo, descricao, unidade, codigo_unidade) VALUES ('7508', 'kit teste', 'UN', 1)
+  ON CONFLICT DO NOTHING;
+INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7508', 10) ON CONFLICT DO NOTHING;
+INSERT INTO kit (codigo_referente, codigo_produto, quantidade_produto)
+  SELECT '7508', '7507', 2 WHERE NOT EXISTS (SELECT 1 FROM kit WHERE codigo_referente = '7508');
+INSERT INTO cadastro_cores (codigo, descricao) VALUES (1, 'AZUL') ON CONFLICT DO NOTHING;
+INSERT INTO cad_grade (grade_id, grade_descricao) VALUES (1, 'ROUPAS') ON CONFLICT DO NOTHING;
+INSERT INTO movimento_grade (codigo, movg_cadg_id, movg_tamanho) VALUES (1, 1, 'P'), (2, 1, 'M')
+  ON CONFLICT DO NOTHING;
+INSERT INTO cadastro_caracteristica (codigo, codigo_produto) VALUES (1, '7507') ON CONFLICT DO NOTHING;
+INSERT INTO cadastro_tamanhocaracteristica (id_cadtamanhocaracteristica, codigo_caract, codigo_cores, codigo_tamanho)
+  VALUES (1, 1, 1, 1), (2, 1, 1, 2) ON CONFLICT DO NOTHING;
+INSERT INTO estoque_tamanho (id_cadtamanhocaracteristica, quantidade) VALUES (1, 0), (2, 0)
+  ON CONFLICT DO NOTHING;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using GalraRex.CIH_WinForms.Cadastros;
 using GalraRex.CIH_WinForms.Cadastros.BensImobilizados;
@@ -6,7 +7,12 @@ using GalraRex.CIH_WinForms.Cadastros.ConfiguracaoImpressao;
 using GalraRex.CIH_WinForms.Cadastros.ContasContabeis;
 using GalraRex.CIH_WinForms.Cadastros.EstruturasResultados;
 using GalraRex.CIH_WinForms.Cadastros.MetasVendas;
+using GalraRex.CIH_WinForms.Estoque;
+using GalraRex.CIH_WinForms.Logistica;
+using GalraRex.DominioProblema.Enumeradores;
+using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.DominioProblema.Views;
+using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
 using Xunit;
 using static EnterpriseApplications.Tests.GalraRex.GalraRexTeste;
 
@@ -147,6 +153,48 @@ namespace EnterpriseApplications.Tests.GalraRex
                     if ((string)linha.Cells[1].Value == "CMV") cmv = linha;
                 Assert.Equal("10101", cmv.Cells[3].Value);
             }
+        }
+            [Fact]
+        public void Kit_montado_e_estoque_lido_de_volta()
+        {
+            PrepareContexto();
+            using (TelaManutencaoKITProdutos tela = new TelaManutencaoKITProdutos())
+            {
+                tela.Show();
+                Assert.True(tela.PreencherProduto("7508"));
+                decimal estoque = decimal.Parse(Texto(tela, "txtEstoque"));
+                decimal parte = decimal.Parse((string)Campo<DataGridView>(tela, "gridItens").Rows[0].Cells[4].Value);
+                Campo<ComboBox>(tela, "cboOperacao").SelectedIndex = 0;
+                Texto(tela, "txtQuantidade", "1");
+                Assert.Equal(new[] { "Manutenção do kit realizada com sucesso!" }, Clique(tela, "bConfirmar"));
+                Assert.True(tela.PreencherProduto("7508"));
+                Assert.Equal(estoque + 1, decimal.Parse(Texto(tela, "txtEstoque")));
+                Assert.Equal(parte - 2, decimal.Parse((string)Campo<DataGridView>(tela, "gridItens").Rows[0].Cells[4].Value));
+            }
+        }
+
+        /// <summary>
+        /// The menu opens the screen for product 7507 with no movement to link to; the test links
+        /// its movement to a code of its own to read it back.
+        /// </summary>
+        [Fact]
+        public void Movimento_grade_salvo_e_lido_de_volta()
+        {
+            PrepareContexto();
+            long vinculo = new Random().Next(1000000, 2000000);
+            using (TelaEntradaSaidaGrade tela = new TelaEntradaSaidaGrade("7507", "produto teste", EStatusMovimentoCaracteristica.Entrada, vinculo))
+            {
+                tela.Show();
+                DataGridView grade = Campo<DataGridView>(tela, "gridGrade");
+                Assert.Equal("P", grade.Rows[0].Cells[1].Value);
+                grade.Rows[0].Cells[3].Value = "3";
+                Assert.Equal(new[] { "Movimento grade salvo com sucesso!" }, Clique(tela, "bConfirmar"));
+            }
+            var fachada = new FachadaMovimentoCaracteristica();
+            MovimentoCaracteristicaProduto salvo = fachada.ObterMovimentoCaracteristicaPorCodigoMovimento(vinculo, EStatusMovimentoCaracteristica.Entrada).Single();
+            Assert.Equal(1, salvo.CodigoCaracteristica);
+            Assert.Equal(3, salvo.Quantidade);
+            Assert.True(fachada.ExcluirMovimentoCaracteristicaPorCodigoMovimento(vinculo).Status);
         }
     }
 }
