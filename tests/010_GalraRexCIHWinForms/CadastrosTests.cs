@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GalraRex.CIH_WinForms.Cadastros;
 using GalraRex.CIH_WinForms.Cadastros.BensImobilizados;
@@ -128,7 +129,7 @@ namespace EnterpriseApplications.Tests.GalraRex
                 }, "Código",
                 t => { Assert.Equal("produto teste", Texto(t, "txtDescricaoProduto")); Assert.Equal("10101", Texto(t, "txtCodigoContaContabil")); });
         }
-            [Fact]
+        [Fact]
         public void Conta_padrao_salva_e_lida_de_volta()
         {
             PrepareContexto();
@@ -138,8 +139,14 @@ namespace EnterpriseApplications.Tests.GalraRex
                 Assert.Empty(Clique(tela, "bAlterar"));
                 DataGridView contas = Campo<DataGridView>(tela, "gridContas");
                 foreach (DataGridViewRow linha in contas.Rows)
-                    if ((string)linha.Cells[1].Value == "CMV") { contas.Rows.Remove(linha); break; }
-                contas.CurrentCell = null;
+                    if ((string)linha.Cells[1].Value == "CMV")
+                    {
+                        // The Delete key on the grid removes the current row, as a user does.
+                        contas.CurrentCell = linha.Cells[1];
+                        typeof(FormConfiguracaoContasPadrao).GetMethod("gridContas_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(tela, new object[] { contas, new KeyEventArgs(Keys.Delete) });
+                        break;
+                    }
                 Campo<ComboBox>(tela, "cboTipoConta").SelectedItem = "CMV";
                 Assert.True(tela.PreencherContaContabil("10101").Status);
                 Assert.Empty(Clique(tela, "bAdicionarConta"));
@@ -154,7 +161,7 @@ namespace EnterpriseApplications.Tests.GalraRex
                 Assert.Equal("10101", cmv.Cells[3].Value);
             }
         }
-            [Fact]
+        [Fact]
         public void Kit_montado_e_estoque_lido_de_volta()
         {
             PrepareContexto();
@@ -195,6 +202,47 @@ namespace EnterpriseApplications.Tests.GalraRex
             Assert.Equal(1, salvo.CodigoCaracteristica);
             Assert.Equal(3, salvo.Quantidade);
             Assert.True(fachada.ExcluirMovimentoCaracteristicaPorCodigoMovimento(vinculo).Status);
+        }
+
+        [Fact]
+        public void Balanco_salvo_e_lido_de_volta()
+        {
+            PrepareContexto();
+            string descricao = Nome("BALANCO"), codigo;
+            using (TelaBalanco tela = new TelaBalanco())
+            {
+                tela.Show();
+                Texto(tela, "txtDescricaoBalanco", descricao);
+                Texto(tela, "txtResponsavelBalanco", "1");
+                Texto(tela, "txtCodigoUsuario", "1");
+                Texto(tela, "txtDescricao", "CONTAGEM 1");
+                Assert.Empty(Clique(tela, "btnAdicionar"));
+                Assert.Equal(new[] { "Cadastro Salvo!" }, Clique(tela, "btnSalvar"));
+                codigo = Texto(tela, "txtCodigoBalanco");
+                Assert.NotEqual("0", codigo);
+            }
+            using (TelaBalanco tela = new TelaBalanco())
+            {
+                tela.Show();
+                Assert.Empty(Clique(tela, "btnPesquisar", "Código", codigo));
+                Assert.Equal(codigo, Texto(tela, "txtCodigoBalanco"));
+                Assert.Equal(descricao, Texto(tela, "txtDescricaoBalanco"));
+                Assert.Equal("CONTAGEM 1", Campo<DataGridView>(tela, "gridContagens").Rows[0].Cells[3].Value);
+            }
+        }
+            [Fact]
+        public void Campo_obrigatorio_vazio_e_avisado_pela_tela_e_nada_e_salvo()
+        {
+            PrepareContexto();
+            using (FormCadBemImobilizado tela = new FormCadBemImobilizado(ETipoChamadaCadastro.Padrao, null))
+            {
+                tela.Show();
+                Assert.Empty(Clique(tela, "bInserir"));
+                Texto(tela, "txtCodigoContaContabil", "10101");
+                Assert.Equal(new[] { "O código do produto deve ser informado!" }, Clique(tela, "bSalvar"));
+                Assert.Equal("", Texto(tela, "txtCodigo"));
+                Assert.True(Campo<Button>(tela, "bSalvar").Visible);
+            }
         }
     }
 }

@@ -10,6 +10,8 @@ using EnterpriseApplications.Tests.JalreDex;
 using EnterpriseApplications.Tests.JalteTia;
 using GalraRex.FachadaPersistencia.Fachadas;
 using JalteTia.Integracao.Contexto;
+using GalraRex.CIH_WinForms.Movimentacao;
+using GalraRex.DominioProblema.Consultas;
 using SabreCIH.WinForms.Consultas;
 
 namespace EnterpriseApplications.Tests.GalraRex
@@ -89,6 +91,24 @@ namespace EnterpriseApplications.Tests.GalraRex
                         continue;
                     }
                     if (consulta != null) continue;
+                    FormConsultaGenericaMovimentacao movimentos = dialogo as FormConsultaGenericaMovimentacao;
+                    if (movimentos != null && campo != null)
+                    {
+                        string rotulo = campo;
+                        campo = null;
+                        movimentos.BeginInvoke((Action)(() =>
+                        {
+                            GerenteContexto.Instancia.ModuloSessao = modulo;
+                            ComboBox campos = Campo<ComboBox>(movimentos, "cboCampo");
+                            campos.SelectedItem = campos.Items.Cast<DicionarioConsulta>().First(c => c.Rotulo == rotulo);
+                            Texto(movimentos, "txtCondicao", valor);
+                            Campo<Button>(movimentos, "bConsultar").PerformClick();
+                            typeof(FormConsultaGenericaMovimentacao).GetMethod("gridCadastros_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(movimentos, new object[] { null, new KeyEventArgs(Keys.Return) });
+                        }));
+                        continue;
+                    }
+                    if (movimentos != null) continue;
                     FieldInfo mensagem = dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     textos.Add(mensagem != null ? (string)mensagem.GetValue(dialogo) : dialogo.Text);
                     Button sim = JalreDexTeste.Todos<Button>(dialogo).FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == "Yes");

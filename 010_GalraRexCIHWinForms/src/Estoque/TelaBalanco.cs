@@ -200,8 +200,8 @@ namespace GalraRex.CIH_WinForms.Estoque
             LimparTela();
             txtCodigoBalanco.Text = balanco.Codigo.ToString();
             txtDescricaoBalanco.Text = balanco.Descricao;
-            txtDataInicial.Text = balanco.DataInicio.ToString("dd/MM/yyyy");
-            txtDataConclusao.Text = balanco.DataConclusao.ToString("dd/MM/yyyy");            
+            txtDataInicial.Value = balanco.DataInicio;
+            txtDataConclusao.Value = balanco.DataConclusao;
             txtResponsavelBalanco.Text = balanco.CodigoResponsavel.ToString();
             txtNomeResponsavelBalanco.Text = balanco.NomeResponsavel;
             // SelectedIndex is taken directly from the stored TipoSaldo and TipoBalanco. The combo
