@@ -288,9 +288,7 @@ namespace GalraRex.Controle.Controladores.Consultas
                     break;
 
                 case ETipoCadastro.MetaVendas:
-                    // Any label other than "Código" maps to the column name exactly as written
-                    // here.
-                    nome = campo == "Código" ? "pk_meta_vendas" : "descriao";
+                    nome = campo == "Código" ? "pk_meta_vendas" : "descricao";
                     break;
 
                 case ETipoCadastro.Veiculo:
