@@ -243,6 +243,15 @@ namespace EnterpriseApplications.Tests.GalraRex
                 Assert.Equal("", Texto(tela, "txtCodigo"));
                 Assert.True(Campo<Button>(tela, "bSalvar").Visible);
             }
+            using (TelaBalanco tela = new TelaBalanco())
+            {
+                tela.Show();
+                Texto(tela, "txtDescricaoBalanco", Nome("BALANCO"));
+                Assert.Equal(new[] { "Responsável pelo Balanço não encontrado!" }, Clique(tela, "btnSalvar"));
+                Texto(tela, "txtResponsavelBalanco", "1");
+                Assert.Equal(new[] { "Não existe nenhuma contagem lançada" }, Clique(tela, "btnSalvar"));
+                Assert.Equal("0", Texto(tela, "txtCodigoBalanco"));
+            }
         }
     }
 }

@@ -320,6 +320,12 @@ namespace GalraRex.CIH_WinForms.Estoque
         
         private void SalvarBalanco()
         {
+            if (!long.TryParse(txtResponsavelBalanco.Text, out _))
+            {
+                MessageBox.Show("Responsável pelo Balanço não encontrado!", "Atenção!");
+                return;
+            }
+
             // The user is told the result before the screen is reloaded from storage.
             Retorno ret = controlador.Salvar(PreencheObjetoTela());
             MessageBoxIcon icone;
@@ -337,9 +343,9 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             MessageBox.Show(ret.Mensagem, "Gestão Comercial", MessageBoxButtons.OK, icone);
 
-            // The balance is reloaded even after a failed save. This needs txtCodigoBalanco to
-            // hold a number, "0" for a new balance.
-            PreencherTela(controlador.ObterBalanco(long.Parse(txtCodigoBalanco.Text)));
+            // Only a saved balance is reloaded; a new one that failed has nothing stored to read.
+            if (ret.Status)
+                PreencherTela(controlador.ObterBalanco(long.Parse(txtCodigoBalanco.Text)));
         }
 
         private Balanco PreencheObjetoTela()
