@@ -51,13 +51,13 @@ namespace GalraRex.Controle.Controladores.Movimentacao
         }
 
         /// <summary>
-        /// Does not delete the row. It only marks the manifest status as eExcluido.
+        /// Does not delete the row. It only marks the manifest status as Excluido.
         /// </summary>
         public Retorno Excluir(Int64 codigo)
         {
             FachadaMDFe fachadaMDFe = new FachadaMDFe();
 
-            return fachadaMDFe.AtualizarStatusMdFe(codigo, EStatusMDFe.eExcluido);
+            return fachadaMDFe.AtualizarStatusMdFe(codigo, EStatusMDFe.Excluido);
         }
 
         /// <summary>   Grava e recupera as informações do MDF-e. </summary>
@@ -84,7 +84,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
         /// <summary>
         /// Emits in order: gets the number, sends to the tax authority, records the audit, then
         /// queries the protocol. Success is returned only when the protocol query comes back
-        /// eAutorizado, with the manifest number as the message.
+        /// AutorizadoNaoEncerrado, with the manifest number as the message.
         /// </summary>
         public Retorno EmitirMDFe(MDFe objeto)
         {
@@ -106,7 +106,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
 
                 // A rejection returns at once, before the audit is written, so no audit record is
                 // kept for a rejected send.
-                if (auditoriaMDFe.Status == EStatusMDFe.eRejeitado)
+                if (auditoriaMDFe.Status == EStatusMDFe.ArquivoRejeitado)
                     return new Retorno(false, auditoriaMDFe.Mensagem);
 
                 // Grava auditoria e identifica o sucesso do retorno da sefaz
@@ -122,7 +122,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
 
                     // Consulta protocolo MDFe pra ver se foi autorizada
                     auditoriaMDFe = new MDFeConector().ConsultarProtocolo(objeto);
-                    if (auditoriaMDFe.Status == EStatusMDFe.eAutorizado)
+                    if (auditoriaMDFe.Status == EStatusMDFe.AutorizadoNaoEncerrado)
                     {
                         // Always true here, because the outer branch already checked it. The else
                         // branch below cannot be reached.
@@ -152,7 +152,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
         }
 
         /// <summary>
-        /// Closes the manifest with the tax authority first. The local status changes to eEncerrado
+        /// Closes the manifest with the tax authority first. The local status changes to AutorizadoEncerrado
         /// only after the connector succeeds, so a local failure can leave it closed remotely but
         /// open in the database.
         /// </summary>
@@ -162,14 +162,14 @@ namespace GalraRex.Controle.Controladores.Movimentacao
             try
             {
                 parametrosMdfe.Empresa = ObtenhaDadosEmpresa(parametrosMdfe.Empresa.Codigo);
-                var retorno = new MDFeConector().EncerrarMdFeSemArquivo(parametrosMdfe);
+                var retorno = new MDFeConector().EncerrarMdFe(parametrosMdfe);
 
                 if (retorno.Status)
                 {
                     var fachadaMDFe = new FachadaMDFe();
                     // Auditoria.CodigoMDFe must be filled in by the caller; it is the key of the
                     // status update.
-                    var retornoAtualizacaoStatus = fachadaMDFe.AtualizarStatusMdFe(parametrosMdfe.Auditoria.CodigoMDFe, EStatusMDFe.eEncerrado);
+                    var retornoAtualizacaoStatus = fachadaMDFe.AtualizarStatusMdFe(parametrosMdfe.Auditoria.CodigoMDFe, EStatusMDFe.AutorizadoEncerrado);
 
                     if (retornoAtualizacaoStatus.Status)
                         return new Retorno(true, "MDF-e encerrado com sucesso!");
@@ -186,7 +186,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
         }
 
         /// <summary>
-        /// Same order as closing: cancel remotely, then set eCancelado locally. The justification
+        /// Same order as closing: cancel remotely, then set Cancelado locally. The justification
         /// is passed to the connector unchanged.
         /// </summary>
         public Retorno CancelarMDFe(ParametrosMDFe parametrosMdfe, string justificativa)
@@ -194,12 +194,12 @@ namespace GalraRex.Controle.Controladores.Movimentacao
             try
             {
                 parametrosMdfe.Empresa = ObtenhaDadosEmpresa(parametrosMdfe.Empresa.Codigo);
-                var retorno = new MDFeConector().CancelarMdFeSemAquivo(parametrosMdfe, justificativa);
+                var retorno = new MDFeConector().CancelarMdFe(parametrosMdfe, justificativa);
 
                 if (retorno.Status)
                 {
                     var fachadaMDFe = new FachadaMDFe();
-                    var retornoAtualizacaoStatus = fachadaMDFe.AtualizarStatusMdFe(parametrosMdfe.Auditoria.CodigoMDFe, EStatusMDFe.eCancelado);
+                    var retornoAtualizacaoStatus = fachadaMDFe.AtualizarStatusMdFe(parametrosMdfe.Auditoria.CodigoMDFe, EStatusMDFe.Cancelado);
 
                     if (retornoAtualizacaoStatus.Status)
                         return new Retorno(true, "MDF-e cancelado com sucesso!");

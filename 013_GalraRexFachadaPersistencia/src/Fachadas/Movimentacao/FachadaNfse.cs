@@ -5,13 +5,15 @@ using GalraRex.FachadaPersistencia.Mapeadores.Movimentacao;
 using JalteTia.DominioProblema;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces;
+using GalraRex.PrototipoCriador.Interfaces.Fachada.Movimentacao;
+using JalteTia.Distribuicao;
 
 namespace GalraRex.FachadaPersistencia.Fachadas.Movimentacao
 {
     /// <summary>
     /// Each method builds its own MapeadorNfse, so operations share no mapper state.
     /// </summary>
-    public class FachadaNfse
+    public class FachadaNfse : ObjetoRemotoAbstrato, IFachadaNfse
     {
         public Retorno Criar(IMovimentacaoNfse movimentacao)
         {
@@ -23,6 +25,19 @@ namespace GalraRex.FachadaPersistencia.Fachadas.Movimentacao
         {
             MapeadorNfse map = new MapeadorNfse();
             return map.Editar(movimentacao);
+        }
+
+        /// <summary>
+        /// Saves the movement through Criar and returns the new tb_nfse key (0 when saving failed).
+        /// </summary>
+        public long PersistirMovimentacaoNfse(IMovimentacaoNfse movimentacao)
+        {
+            return Criar(movimentacao).CodigoRegistro;
+        }
+
+        public bool AlterarMovimentacaoNfse(IMovimentacaoNfse movimentacao)
+        {
+            return Editar(movimentacao).Status;
         }
 
         /// <summary>

@@ -12,10 +12,15 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.DominioProblema
         public string DocSerie { get; set; }
         public string DocDhAut { get; set; }
         public string DocEvenSeq { get; set; }
+        public string DocEveTp { get; set; }
+        public string DocEveId { get; set; }
+        public string DocDigestValue { get; set; }
         public string DocPDFBase64 { get; set; }
         public string DocPDFDownload { get; set; }
         public string DocXMLBase64 { get; set; }
         public string DocXMLDownload { get; set; }
+        /// <summary>Day the audit row was last written.</summary>
+        public System.DateTime Data { get; set; }
     }
 
     public class RetornoConsultaDocumentoFiscal : IRetornoConsultaDocumentoFiscal

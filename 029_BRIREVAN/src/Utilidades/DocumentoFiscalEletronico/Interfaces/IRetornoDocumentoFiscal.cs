@@ -13,6 +13,9 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces
         string DocSerie { get; set; }
         string DocDhAut { get; set; }
         string DocEvenSeq { get; set; }
+        string DocEveTp { get; set; }
+        string DocEveId { get; set; }
+        string DocDigestValue { get; set; }
         string DocPDFBase64 { get; set; }
         string DocPDFDownload { get; set; }
         string DocXMLBase64 { get; set; }

@@ -106,6 +106,7 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe
         double ItemBaseCalculo { get; }
         double ItemvlrIssRetido { get; }
         string ItemRespRetencao { get; }
+        string ItemIssRetido { get; }
         string ItemIteListServico { get; }
         string ItemExigibilidadeIss { get; }
         string ItemcMunIncidencia { get; }
@@ -167,6 +168,11 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe
         long CMunIncidencia { get; }
         string ObrigoMunic { get; }
         string CodigoAtividadeEconomica { get; }
+        long Cnae { get; }
+        string TributacaoIss { get; }
+        double ServicoViasPublicas { get; }
+        int NumeroParcelas { get; }
+        int NroOrcamento { get; }
     }
 
     public interface IValores
@@ -201,6 +207,9 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe
         double CargaTribPercentual { get; }
         string CargaTribFonte { get; }
         string JustDed { get; }
+        int IssRetido { get; }
+        int RespRetencao { get; }
+        int NroFatura { get; }
     }
 
     public interface ILocalPrestacao
@@ -272,7 +281,7 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe
         string ObraPais { get; }
         string ObraCei { get; }
         string ObraMatricula { get; }
-        string ObraValRedBc { get; }
+        double ObraValRedBc { get; }
         string ObraTipo { get; }
         List<IMaterial> ListaMaterial { get; }
     }
@@ -282,6 +291,7 @@ namespace BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe
         string MatCodigo { get; }
         string MatDescricao { get; }
         string MatUndMedCodigo { get; }
+        string MatUndMedSigla { get; }
         string MatQuantidade { get; }
         double MatVlrTotal { get; }
     }
