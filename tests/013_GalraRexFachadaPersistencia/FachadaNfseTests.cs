@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using BRIREVAN.Utilidades.DocumentoFiscalEletronico.DominioProblema;
+using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces;
+using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe;
+using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
+using EnterpriseApplications.Tests.JalteTia;
+using GalraRex.DominioProblema.Movimentacao;
+using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Papel;
+using Xunit;
+
+namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
+{
+    /// <summary>
+    /// The service invoice as ControladorNfse issues and queries it, on the shipped schema
+    /// (sql/tb_nfse.sql seeds the settings, the service product 8001 and the customer 8001):
+    /// the RPS is built from the company, customer and product, saved, and the service's answer
+    /// stored on its audit row is read back.
+    /// </summary>
+    public class FachadaNfseTests
+    {
+        [Fact]
+        public void Rps_montado_gravado_e_auditoria_lida_de_volta()
+        {
+            IEmpresa empresa = new dtoEmpresa();
+            empresa.CodigoVb6 = "33";
+            ContextoPrincipalTeste.Prepare(empresa.CodigoVb6, empresa);
+            ContextoPrincipalTeste.PrepareConexao(typeof(FachadaNfse));
+            var movimentacao = new MovimentacaoNfse
+            {
+                Numero = "1", DataEmissao = DateTime.Now, DataCompetencia = DateTime.Today, LocalPrestacao = 2,
+                NaturezaOperacao = "1", OperacaoTributacao = "A", CodigoPrestador = "0", CodigoTomador = "8001",
+                Itens = new List<IMovimentacaoNfseItem> { new MovimentacaoNfseItem { CodigoServico = "8001", DescricaoServico = "SISTEMA D'AGUA",
+                    Unidade = "UN", Quantidade = 1, ValorUnitario = 1000, ValorTotal = 1000, ValorLiquido = 1000, ValorIss = 50, AliquotaIss = 5 } }
+            };
+            var fachada = new FachadaNfse();
+
+            IRps rps = fachada.ObterNfSe(movimentacao).Rps;
+            Assert.Equal("00000000000191", rps.Prestador.CnpjPrest);
+            Assert.Equal("11444777000161", rps.Tomador.TomaCnpj);
+            Assert.Equal(6201501, rps.ListaItens[0].ItemcCnae);
+            Assert.Equal("101", rps.Servico.IteListServico);
+            Assert.Equal(950, rps.Servico.Valores.ValLiquido); // ISS withheld at place 2
+            Assert.Equal(2, rps.TpAmb);
+
+            long codigo = fachada.PersistirMovimentacaoNfse(movimentacao);
+            Assert.True(codigo > 0);
+            var resposta = new RetornoDocumentoFiscal { DocNumero = "123", DocSerie = "UNICA", DocChaAcesso = "AB12CD", DocProtocolo = "0",
+                SitCodigo = "100", SitDescricao = "Nota autorizada", DocPDFBase64 = "JVBERi0=" };
+            var alterada = fachada.AlterarAuditoria(resposta, codigo, "UNICA");
+            Assert.True(alterada.Status, alterada.Mensagem);
+
+            IRetornoDocumentoFiscal lida = fachada.ObterAuditoriaNFse(codigo);
+            Assert.Equal("123", lida.DocNumero);
+            Assert.Equal("AB12CD", lida.DocChaAcesso);
+            Assert.Equal("JVBERi0=", lida.DocPDFBase64);
+            Assert.Equal("Nota autorizada", lida.SitDescricao);
+            Assert.True(fachada.AlterarStatusNfse(codigo, 1));
+        }
+    }
+}
