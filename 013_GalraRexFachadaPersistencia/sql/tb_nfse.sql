@@ -4,10 +4,15 @@
 -- service product and a customer in a city). Loads after schema.sql; idempotent.
 SET client_min_messages = warning;
 
+-- Also read by DradaRix's MapeadorConfiguracaoNFSe, joined to the company's fiscal document
+-- configuration.
 CREATE TABLE IF NOT EXISTS tb_configuracao_nfse (
   pk_configuracao_nfse serial PRIMARY KEY,
+  fk_configuracao_documento_fiscal_eletronico bigint,
   versao smallint DEFAULT 1,
-  ambiente integer DEFAULT 2 -- 1 production, 2 homologation
+  ambiente integer DEFAULT 2, -- 1 production, 2 homologation
+  timeout integer DEFAULT 0,
+  url_retorno_municipio varchar(200)
 );
 
 -- The service-list code is the product's own (produto.codigo_lista_servico).
