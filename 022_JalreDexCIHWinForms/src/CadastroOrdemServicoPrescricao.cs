@@ -503,7 +503,7 @@ namespace JalreDex.CIH_WinForms
 
         private ToolStripButton Botao(ToolStrip barra, string texto, Image imagem, Action acao)
         {
-            ToolStripButton botao = new ToolStripButton(texto, imagem, (s, e) => acao()) { TextImageRelation = TextImageRelation.ImageAboveText };
+            ToolStripButton botao = new ToolStripButton(texto, imagem, (s, e) => acao()) { Name = "btn" + texto.Replace(" ", string.Empty), TextImageRelation = TextImageRelation.ImageAboveText };
             barra.Items.Add(botao);
             barra.Items.Add(new ToolStripSeparator());
             return botao;

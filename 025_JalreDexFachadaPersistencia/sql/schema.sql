@@ -231,6 +231,57 @@ INSERT INTO responsaveltecnico (codigo, codigopessoa, registro, codigousuario, v
   dtiniciovigencia, dtfimvigencia, imagemassinatura)
   VALUES (1, 5, 'CBOO 1010', 2, 2, 1, '2000-01-01', '2099-12-31', '') ON CONFLICT DO NOTHING;
 
+-- The sale whose products the service orders carry, read by GalraRex's sale mapper (013) and
+-- joined by the order searches and reports: the columns they name, added where missing.
+CREATE TABLE IF NOT EXISTS movimento_nota_fiscal_saida (empresa bigint, sequencia bigint);
+ALTER TABLE movimento_nota_fiscal_saida
+  ADD COLUMN IF NOT EXISTS empresa bigint, ADD COLUMN IF NOT EXISTS codigo_do_produto varchar(20),
+  ADD COLUMN IF NOT EXISTS numero_da_nota bigint, ADD COLUMN IF NOT EXISTS serie_da_nota varchar(3),
+  ADD COLUMN IF NOT EXISTS numero_do_cupom bigint, ADD COLUMN IF NOT EXISTS serie_do_cupom varchar(3),
+  ADD COLUMN IF NOT EXISTS data_de_emissao date, ADD COLUMN IF NOT EXISTS codigo_do_cliente bigint,
+  ADD COLUMN IF NOT EXISTS codigo_do_vendedor bigint, ADD COLUMN IF NOT EXISTS nome_do_produto varchar(100),
+  ADD COLUMN IF NOT EXISTS quantidade numeric(15,4), ADD COLUMN IF NOT EXISTS valor_unitario numeric(15,4),
+  ADD COLUMN IF NOT EXISTS desconto_produto numeric(15,2) DEFAULT 0, ADD COLUMN IF NOT EXISTS base_calculo_icms numeric(15,2) DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS preco_pis numeric(15,2) DEFAULT 0, ADD COLUMN IF NOT EXISTS preco_cofins numeric(15,2) DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS valor_do_icms numeric(15,2) DEFAULT 0;
+CREATE TABLE IF NOT EXISTS movimento_cabecalho_nota_fiscal_saida (empresa bigint, sequencia bigint);
+ALTER TABLE movimento_cabecalho_nota_fiscal_saida ADD COLUMN IF NOT EXISTS cgc varchar(20),
+  ADD COLUMN IF NOT EXISTS nome_do_cliente varchar(100), ADD COLUMN IF NOT EXISTS nome_do_vendedor varchar(100);
+CREATE TABLE IF NOT EXISTS movimento_cabecalho_orcamento (empresa bigint, sequencia bigint, status varchar(2),
+  cgc varchar(20), nome_do_cliente varchar(100), nome_do_vendedor varchar(100));
+CREATE TABLE IF NOT EXISTS movimento_nota_fiscal_devolvida (empresa bigint, sequencia bigint);
+ALTER TABLE movimento_nota_fiscal_devolvida ADD COLUMN IF NOT EXISTS sequencia_devolvida bigint;
+CREATE TABLE IF NOT EXISTS movimento_cabecalho_nota_fiscal_cancelada (empresa bigint, sequencia bigint);
+ALTER TABLE produto ADD COLUMN IF NOT EXISTS marca varchar(60);
+CREATE TABLE IF NOT EXISTS tb_cadastro_tributacao (pk_codigo bigserial PRIMARY KEY, descricao varchar(100));
+ALTER TABLE cliente ADD COLUMN IF NOT EXISTS ponto_referencia varchar(100),
+  ADD COLUMN IF NOT EXISTS ponto_referencia_1 varchar(100);
+
+-- Invoice NF 22001 of company 0 (sequence 220001): two of product 7507 to the sales client.
+INSERT INTO movimento_nota_fiscal_saida (empresa, sequencia, codigo_do_produto, numero_da_nota, serie_da_nota,
+  data_de_emissao, codigo_do_cliente, codigo_do_vendedor, nome_do_produto, quantidade, valor_unitario)
+  SELECT 0, 220001, '7507', 22001, 'NF', '2024-03-15', 7001, 7001, 'produto teste', 2, 150
+  WHERE NOT EXISTS (SELECT 1 FROM movimento_nota_fiscal_saida WHERE empresa = 0 AND sequencia = 220001);
+INSERT INTO movimento_cabecalho_nota_fiscal_saida (empresa, sequencia, cgc, nome_do_cliente, nome_do_vendedor)
+  SELECT 0, 220001, '00000000000272', 'CLIENTE FORCA DE VENDAS', 'VENDEDOR FORCA DE VENDAS'
+  WHERE NOT EXISTS (SELECT 1 FROM movimento_cabecalho_nota_fiscal_saida WHERE empresa = 0 AND sequencia = 220001);
+-- Its service order 1 (one unit, to the laboratory), with the patient's prescription by the
+-- prescriber; the technical manager has not judged it yet.
+INSERT INTO receita (codigo, data, tipo, codigopaciente, codigomedico, fontearmacao, tipolenteoculos)
+  VALUES (1, '2024-03-15', 1, 1, 1, 1, 1) ON CONFLICT DO NOTHING;
+INSERT INTO detalhereceita (codigo, posicaoocular, definicaoocular, esf, cil, eixo, dnp, codigoreceita) VALUES
+  (1, 'OD', 'LONGE', '-1.25', '-0.50', '90', '31', 1),
+  (2, 'OE', 'LONGE', '-1.00', '-0.25', '80', '31', 1)
+  ON CONFLICT DO NOTHING;
+INSERT INTO ordemservico (numero, descricao, data, codigoreceita, codigolaboratorio, dataenvio, dataprevisao,
+  empresa, sequencia, status, observacao, receitautilizacopia)
+  VALUES (1, 'ÓCULOS DE LONGE', '2024-03-15', 1, 1, '2024-03-15', '2024-03-22', 0, 220001, 1, '', false)
+  ON CONFLICT DO NOTHING;
+INSERT INTO rastreabilidade (numeroos, codigoproduto, quantidadeproduto)
+  SELECT 1, '7507', 1 WHERE NOT EXISTS (SELECT 1 FROM rastreabilidade WHERE numeroos = 1);
+INSERT INTO historicoservico (codigo, numeroos, dataocorrencia, descricaoocorrencia)
+  VALUES (1, 1, '2024-03-15', 'ENVIADA AO LABORATÓRIO') ON CONFLICT DO NOTHING;
+
 -- Keys given above: move each sequence past them so the mappers' inserts take new keys.
 DO $$ BEGIN
   PERFORM setval('categoriaatributo_codigo_seq', (SELECT max(codigo) FROM categoriaatributo));
@@ -242,6 +293,10 @@ DO $$ BEGIN
   PERFORM setval('medico_codigo_seq', (SELECT max(codigo) FROM medico));
   PERFORM setval('laboratorio_codigo_seq', (SELECT max(codigo) FROM laboratorio));
   PERFORM setval('responsaveltecnico_codigo_seq', (SELECT max(codigo) FROM responsaveltecnico));
+  PERFORM setval('receita_codigo_seq', (SELECT max(codigo) FROM receita));
+  PERFORM setval('detalhereceita_codigo_seq', (SELECT max(codigo) FROM detalhereceita));
+  PERFORM setval('ordemservico_numero_seq', (SELECT max(numero) FROM ordemservico));
+  PERFORM setval('historicoservico_codigo_seq', (SELECT max(codigo) FROM historicoservico));
   PERFORM setval('tb_periodo_aviamento_pk_periodo_aviamento_seq', (SELECT max(pk_periodo_aviamento) FROM tb_periodo_aviamento));
   PERFORM setval('tb_reg_painel_controle_pk_reg_painel_controle_seq', (SELECT max(pk_reg_painel_controle) FROM tb_reg_painel_controle));
   PERFORM setval('tb_item_reg_painel_controle_pk_item_reg_painel_controle_seq', (SELECT max(pk_item_reg_painel_controle) FROM tb_item_reg_painel_controle));

@@ -50,17 +50,25 @@ namespace EnterpriseApplications.Tests.JalreDex
 
         /// <summary>
         /// Runs the action and closes each dialog it shows, pressing the button with the given
-        /// text when there is one; returns the texts the dialogs showed.
+        /// text when there is one; returns the texts the dialogs showed. A screen's own dialog
+        /// (a search) is handed to the answer instead, which fills and closes it.
         /// </summary>
-        public static IList<string> Dialogos(Action acao, string botao = null)
+        public static IList<string> Dialogos(Action acao, string botao = null, Action<Form> noDialogo = null)
         {
             List<string> textos = new List<string>();
+            List<Form> respondidos = new List<Form>();
             Timer relogio = new Timer { Interval = 50 };
             relogio.Tick += (s, e) =>
             {
-                foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !respondidos.Contains(f)).ToList())
                 {
                     FieldInfo mensagem = dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (mensagem == null && noDialogo != null)
+                    {
+                        respondidos.Add(dialogo);
+                        noDialogo(dialogo);
+                        continue;
+                    }
                     textos.Add(mensagem != null ? (string)mensagem.GetValue(dialogo) : Textos(dialogo));
                     Button resposta = Todos<Button>(dialogo).FirstOrDefault(b => b.Visible && botao != null && b.Text.Replace("&", "") == botao);
                     if (resposta != null) resposta.PerformClick(); else dialogo.Close();
@@ -86,14 +94,14 @@ namespace EnterpriseApplications.Tests.JalreDex
         /// Clicks the toolbar item or button with this name, or else with this text, answering
         /// the dialogs it raises as Dialogos does; returns their texts.
         /// </summary>
-        public static IList<string> Clique(Control raiz, string botao, string resposta = null)
+        public static IList<string> Clique(Control raiz, string botao, string resposta = null, Action<Form> noDialogo = null)
         {
             ToolStripItem[] itens = Todos<ToolStrip>(raiz).SelectMany(t => t.Items.Cast<ToolStripItem>()).ToArray();
             ToolStripItem item = itens.FirstOrDefault(i => i.Name == botao) ?? itens.FirstOrDefault(i => i.Text == botao);
             if (item != null)
-                return Dialogos(item.PerformClick, resposta);
+                return Dialogos(item.PerformClick, resposta, noDialogo);
             Button botaoTela = Todos<Button>(raiz).First(b => b.Name == botao || b.Text == botao);
-            return Dialogos(botaoTela.PerformClick, resposta);
+            return Dialogos(botaoTela.PerformClick, resposta, noDialogo);
         }
 
         private static string Textos(Control controle)

@@ -359,7 +359,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
 
             sql.Append("data_de_emissao, codigo_do_cliente, codigo_do_vendedor, ");
             sql.Append("SUM(quantidade * valor_unitario) AS valor_total, ");
-            sql.Append("SUM(quantidade) AS qtde_total ");
+            sql.Append("SUM(quantidade) AS qtde_total, base_calculo_icms, preco_pis, preco_cofins, valor_do_icms ");
             sql.Append("FROM movimento_nota_fiscal_saida ");
             sql.Append("WHERE empresa = {0}");
 
@@ -373,7 +373,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 sql.Append(" AND numero_do_cupom = {1} AND serie_do_cupom = '{2}' ");
                 sql.Append("GROUP BY empresa, sequencia, numero_do_cupom, serie_do_cupom, ");
             }
-            sql.Append("data_de_emissao, codigo_do_cliente, codigo_do_vendedor");
+            sql.Append("data_de_emissao, codigo_do_cliente, codigo_do_vendedor, base_calculo_icms, preco_pis, preco_cofins, valor_do_icms");
             return sql.ToString();
         }
     }

@@ -203,6 +203,8 @@ namespace JalteTia.Persistencia.Entidades
         private static DateTime ConverteEmData(Object valor)
         {
             if (valor is DateTime) return Convert.ToDateTime(valor);
+            // A time-of-day column comes back as a TimeSpan: that time on the first day.
+            if (valor is TimeSpan) return new DateTime(((TimeSpan)valor).Ticks);
             
             // An integer with fewer than 8 digits makes Substring throw, and impossible parts make
             // the DateTime constructor throw.

@@ -12,6 +12,12 @@ namespace DradaRix.DominioProblema
     [Serializable]
     public class Endereco : IEndereco
     {
+        // Mappers fill the district's description right after creating the address.
+        public Endereco()
+        {
+            Bairro = new Bairro();
+        }
+
         public long Codigo { get; set; }
         public string CEP { get; set; }
         public int? Numero { get; set; }
