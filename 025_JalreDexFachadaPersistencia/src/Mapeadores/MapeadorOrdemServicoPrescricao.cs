@@ -540,7 +540,7 @@ using JalteTia.Persistencia.Interfaces;
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("SELECT os.numero, os.data, os.descricao, os.status, os.empresa, os.sequencia, ");
-            strSql.Append("os.dataretorno, os.dataentrega FROM ordemservico os ");
+            strSql.Append("os.dataretorno, os.dataentrega, os.codigolaboratorio, os.codigoreceita FROM ordemservico os ");
             strSql.Append("LEFT JOIN movimento_cabecalho_orcamento mco ON ");
             strSql.Append("(os.empresa = mco.empresa AND os.sequencia = mco.sequencia) ");
             strSql.Append("LEFT JOIN movimento_cabecalho_nota_fiscal_saida mnfs ON ");
