@@ -104,6 +104,17 @@ namespace EnterpriseApplications.Tests.JalreDex
             return Dialogos(botaoTela.PerformClick, resposta, noDialogo);
         }
 
+        /// <summary>
+        /// Presses Enter in this field of the screen, as the screens' code-field searches expect;
+        /// returns the texts of the dialogs it raised.
+        /// </summary>
+        public static IList<string> Enter(Form tela, Control campo)
+        {
+            tela.ActiveControl = campo;
+            MethodInfo tecla = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            return Dialogos(() => tecla.Invoke(tela, new object[] { new KeyEventArgs(Keys.Return) }));
+        }
+
         private static string Textos(Control controle)
         {
             return string.Join(" ", new[] { controle.Text }.Concat(controle.Controls.Cast<Control>().Select(Textos)).Where(t => !string.IsNullOrEmpty(t)));

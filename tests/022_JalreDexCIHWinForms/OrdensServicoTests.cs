@@ -29,40 +29,89 @@ namespace EnterpriseApplications.Tests.JalreDex
             Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisa" + nome));
         }
 
+        /// <summary>
+        /// Enters a new order of the seeded sale on the order screen opened from the menu, with one
+        /// unit of its product, the seeded prescriber, patient and laboratory; returns its number.
+        /// </summary>
+        internal static long NovaOrdemServico(PrincipalOticas principal, string descricao)
+        {
+            CadastroOrdemServicoPrescricao tela = JalreDexTeste.AbraPeloMenu<CadastroOrdemServicoPrescricao>(principal, "Ordem de Serviço");
+            Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisarVenda", null, EscolhaVenda));
+            Assert.Equal("22001", JalreDexTeste.Controle<TextBox>(tela, "txtNumero").Text);
+
+            // Saving before a product is put on the order is refused with a message.
+            Assert.Contains("pelo menos 1(um) produto", Assert.Single(JalreDexTeste.Clique(tela, "btnSalvar")));
+
+            JalreDexTeste.Controle<ListBox>(tela, "lstProdutosVenda").SelectedIndex = 0;
+            Assert.Empty(JalreDexTeste.Clique(tela, "btnAdicionarProduto"));
+            JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoOS").Text = descricao;
+            Busque(tela, "Prescritor", "1");
+            Busque(tela, "Paciente", "1");
+            Busque(tela, "Laboratorio", "1");
+            Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvar"));
+            long numero = long.Parse(JalreDexTeste.Controle<TextBox>(tela, "txtCodigoOS").Text);
+            tela.Close();
+            return numero;
+        }
+
+        private static string Descricao()
+        {
+            return "OS " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        }
+
         [Fact]
         public void Ordem_de_servico_da_venda_salva_e_lida_de_volta()
         {
             JalreDexTeste.PrepareContexto();
+            IFachadaOrdemServicoPrescricao fachada = CriadorFachadaRastreabilidade.CrieFachadaOrdemServico();
             using (PrincipalOticas principal = new PrincipalOticas())
             {
                 principal.Show();
-                CadastroOrdemServicoPrescricao tela = JalreDexTeste.AbraPeloMenu<CadastroOrdemServicoPrescricao>(principal, "Ordem de Serviço");
-                Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisarVenda", null, EscolhaVenda));
-                Assert.Equal("22001", JalreDexTeste.Controle<TextBox>(tela, "txtNumero").Text);
-
-                // Saving before a product is put on the order is refused with a message.
-                IList<string> aviso = JalreDexTeste.Clique(tela, "btnSalvar");
-                Assert.Contains("pelo menos 1(um) produto", Assert.Single(aviso));
-
-                ListBox produtos = JalreDexTeste.Controle<ListBox>(tela, "lstProdutosVenda");
-                produtos.SelectedIndex = 0;
-                Assert.Empty(JalreDexTeste.Clique(tela, "btnAdicionarProduto"));
-                string descricao = "OS " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-                JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoOS").Text = descricao;
-                Busque(tela, "Prescritor", "1");
-                Busque(tela, "Paciente", "1");
-                Busque(tela, "Laboratorio", "1");
-                Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvar"));
-
-                IFachadaOrdemServicoPrescricao fachada = CriadorFachadaRastreabilidade.CrieFachadaOrdemServico();
-                long numero = long.Parse(JalreDexTeste.Controle<TextBox>(tela, "txtCodigoOS").Text);
+                string descricao = Descricao();
+                long numero = NovaOrdemServico(principal, descricao);
                 try
                 {
                     IOrdemServico salva = fachada.ConsultarOrdemServico(numero);
                     Assert.Equal(descricao, salva.Descricao);
                     Assert.Equal("7507", salva.Rastreabilidades.Single().CodigoProduto);
                     Assert.Equal(1L, salva.Laboratorio.Codigo);
-                    Assert.Equal(JalreDexTeste.Controle<TextBox>(tela, "txtNomePaciente").Text, salva.Prescricao.Paciente.Pessoa.Nome);
+                    Assert.Equal("MARIA DA SILVA", salva.Prescricao.Paciente.Pessoa.Nome);
+                }
+                finally
+                {
+                    fachada.ExcluirOrdemServico(fachada.ConsultarOrdemServico(numero));
+                }
+            }
+        }
+
+        private static DataGridView Pesquise(Form tela, string situacao, long numero)
+        {
+            JalreDexTeste.Controle<RadioButton>(tela, situacao).Checked = true;
+            JalreDexTeste.Controle<TextBox>(tela, "txtValor").Text = numero.ToString();
+            Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisar"));
+            return JalreDexTeste.Controle<DataGridView>(tela, "grdOrdensServico");
+        }
+
+        [Fact]
+        public void Responsavel_tecnico_aprova_a_ordem_no_check_list()
+        {
+            JalreDexTeste.PrepareContexto();
+            IFachadaOrdemServicoPrescricao fachada = CriadorFachadaRastreabilidade.CrieFachadaOrdemServico();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                long numero = NovaOrdemServico(principal, Descricao());
+                try
+                {
+                    CheckListAceiteOrdemServico tela = JalreDexTeste.AbraPeloMenu<CheckListAceiteOrdemServico>(principal, "CheckList Ordem de Serviço");
+                    DataGridView grade = Pesquise(tela, "rdbNaoAvaliada", numero);
+                    Assert.Equal(numero.ToString(), Assert.Single(grade.Rows.Cast<DataGridViewRow>()).Cells[1].Value.ToString());
+                    grade.Rows[0].Cells[0].Value = true;
+                    JalreDexTeste.Controle<TextBox>(tela, "txtObservacoes").Text = "LENTES CONFERIDAS";
+                    Assert.Empty(JalreDexTeste.Clique(tela, "btnAprovar"));
+
+                    Assert.Empty(Pesquise(tela, "rdbNaoAvaliada", numero).Rows);
+                    Assert.Single(Pesquise(tela, "rdbAprovada", numero).Rows);
                 }
                 finally
                 {

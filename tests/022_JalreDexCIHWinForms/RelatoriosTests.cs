@@ -67,5 +67,53 @@ namespace EnterpriseApplications.Tests.JalreDex
                 Assert.Contains("ÓCULOS DE LONGE", conteudo);
             }
         }
+
+        private static string Emita(Form tela)
+        {
+            foreach (VisualizadorRelatorio antigo in Application.OpenForms.OfType<VisualizadorRelatorio>().ToList())
+                antigo.Close();
+            JalreDexTeste.Controle<TextBox>(tela, "txtCodigoRT").Text = "1";
+            Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisaRT"));
+            Assert.Empty(JalreDexTeste.Clique(tela, "btnEmitir"));
+            VisualizadorRelatorio termo = Application.OpenForms.OfType<VisualizadorRelatorio>().Single();
+            string conteudo = termo.Conteudo;
+            termo.Close();
+            return conteudo;
+        }
+
+        [Fact]
+        public void Termo_de_aceite_do_responsavel_tecnico()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                Form tela = JalreDexTeste.AbraPeloMenu<FrmTermoAceiteCancelamentoResponsavelTecnico>(principal, "Termo de Aceite/Cancelamento RT");
+                JalreDexTeste.Controle<RadioButton>(tela, "rdbAceite").Checked = true;
+                string termo = Emita(tela);
+                Assert.Contains("TERMO DE ACEITE", termo);
+                Assert.Contains("ANA SOUZA", termo);
+                Assert.Contains("EMPRESA TESTE", termo);
+            }
+        }
+
+        [Fact]
+        public void Termo_de_abertura_do_registro_do_periodo()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                FrmTermoRegistroReceituarioOptico tela = JalreDexTeste.AbraPeloMenu<FrmTermoRegistroReceituarioOptico>(principal, "Termo Abertura/Fechamento Registros");
+                Control periodo = JalreDexTeste.Controle<Control>(tela, "txtCodPeriodo");
+                periodo.Text = "1";
+                Assert.Empty(JalreDexTeste.Enter(tela, periodo));
+                Assert.Equal("PERÍODO GERAL", JalreDexTeste.Controle<Control>(tela, "txtDescricao").Text);
+                JalreDexTeste.Controle<RadioButton>(tela, "rdbAbertura").Checked = true;
+                string termo = Emita(tela);
+                Assert.Contains("TERMO DE ABERTURA", termo);
+                Assert.Contains("ANA SOUZA", termo);
+            }
+        }
     }
 }
