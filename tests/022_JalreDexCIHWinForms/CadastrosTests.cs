@@ -146,5 +146,47 @@ namespace EnterpriseApplications.Tests.JalreDex
                 Assert.Equal("1", JalreDexTeste.Controle<TextBox>(tela, "txtCodigoUsuario").Text);
             }
         }
+
+        private static Control PainelConfiguracao(PrincipalOticas principal)
+        {
+            PainelDeControle tela = JalreDexTeste.AbraPeloMenu<PainelDeControle>(principal, "&Painel de Controle");
+            // The work panel finds the screen it drives when it is first painted, as the tab shows.
+            JalreDexTeste.Controle<TabControl>(tela, "tabPaineis").SelectedIndex = 1;
+            Control painel = JalreDexTeste.Controle<Control>(tela, "PainelConfiguradorRelatorioAviamento");
+            JalreDexTeste.Controle<Control>(painel, "sbPainelDeTrabalho1").Refresh();
+            return painel;
+        }
+
+        private static void AltereLocalizacao(PrincipalOticas principal, string localizacao)
+        {
+            Control painel = PainelConfiguracao(principal);
+            Assert.Empty(JalreDexTeste.Clique(painel, "_btnEditar"));
+            JalreDexTeste.Controle<Control>(painel, "txtLocalizacao").Text = localizacao;
+            Assert.Empty(JalreDexTeste.Clique(painel, "_btnSalvar"));
+            painel.FindForm().Close();
+        }
+
+        [Fact]
+        public void Configuracao_do_relatorio_de_aviamento_salva_no_painel_de_controle()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                Control painel = PainelConfiguracao(principal);
+                string seed = JalreDexTeste.Controle<Control>(painel, "txtLocalizacao").Text;
+                Assert.Equal("/tmp/jalredex_registros", seed);
+                painel.FindForm().Close();
+                try
+                {
+                    AltereLocalizacao(principal, "/tmp/jalredex_teste");
+                    Assert.Equal("/tmp/jalredex_teste", JalreDexTeste.Controle<Control>(PainelConfiguracao(principal), "txtLocalizacao").Text);
+                }
+                finally
+                {
+                    AltereLocalizacao(principal, seed);
+                }
+            }
+        }
     }
 }
