@@ -9,6 +9,14 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         public bool ReadOnly { get; set; }
+        public bool AllowEdit { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; } = true;
     }
 
     public partial class GridColumn : Component
@@ -20,6 +28,10 @@ namespace DevExpress.XtraGrid.Columns
         public GridView View { get; internal set; }
         public string Name { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public int Width { get; set; } = 75;
+        public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
 
         public string Caption { get { return _caption; } set { _caption = value; Atualize(); } }
         public string FieldName { get { return _fieldName; } set { _fieldName = value; Atualize(); } }

@@ -56,6 +56,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+
+    /// <summary>Display options; DataGridView has no group panel and always draws its lines.</summary>
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
+    }
+
     public partial class GridView : BaseView
     {
         public GridView()
@@ -66,6 +83,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridColumnCollection Columns { get; }
         public GridOptionsBehavior OptionsBehavior { get; }
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public string GroupPanelText { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
 
@@ -82,6 +101,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void Aplique(GridControl grid)
         {
             grid.ReadOnly = !OptionsBehavior.Editable;
+            grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            grid.MultiSelect = OptionsSelection.MultiSelect;
+            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             grid.AutoGenerateColumns = Columns.Count == 0;
             if (grid.AutoGenerateColumns) return;
             grid.Columns.Clear();
@@ -93,7 +115,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     DataPropertyName = coluna.FieldName,
                     HeaderText = coluna.GetCaption(),
                     Visible = coluna.Visible,
-                    ReadOnly = coluna.OptionsColumn.ReadOnly
+                    ReadOnly = coluna.OptionsColumn.ReadOnly || !coluna.OptionsColumn.AllowEdit,
+                    Width = coluna.Width,
+                    DefaultCellStyle = { Format = coluna.DisplayFormat.FormatString ?? "" }
                 });
             }
         }

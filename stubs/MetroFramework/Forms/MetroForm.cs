@@ -21,6 +21,9 @@ namespace MetroFramework.Forms
             set { FormBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle; }
         }
 
+        /// <summary>Whether the user may drag the form; the system title bar always can.</summary>
+        public bool Movable { get; set; } = true;
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
