@@ -9,6 +9,7 @@ using GalraRex.CIH_WinForms.Cadastros.MetasVendas;
 using GalraRex.CIH_WinForms.Estoque;
 using GalraRex.CIH_WinForms.Logistica;
 using GalraRex.DominioProblema.Enumeradores;
+using GalraRex.DominioProblema.Views;
 
 namespace GalraRex.CIH_WinForms
 {
