@@ -4,8 +4,11 @@ using System.ComponentModel;
 
 namespace DevExpress.LookAndFeel
 {
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
+
     public class UserLookAndFeel
     {
+        public LookAndFeelStyle Style { get; set; }
         public string SkinName { get; set; }
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : ISupportInitialize
+    public partial class RepositoryItem : ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
@@ -19,7 +19,22 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : TextBox
     {
-        public RepositoryItem Properties { get; } = new RepositoryItem();
+        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
+
+        /// <summary>The edited value: set, it is shown through the mask or display format.</summary>
+        public object EditValue
+        {
+            get { return _valor ?? Text; }
+            set { _valor = value; Text = Properties.Formate(value); }
+        }
+
+        private object _valor;
+
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            if (_valor != null && Text != Properties.Formate(_valor)) _valor = null;
+            base.OnTextChanged(e);
+        }
     }
 
     public class CheckEdit : CheckBox

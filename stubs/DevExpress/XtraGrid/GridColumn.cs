@@ -29,6 +29,8 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public int Width { get; set; } = 75;
+        /// <summary>The repository item that shows and edits this column's cells.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();

@@ -22,6 +22,8 @@ namespace DevExpress.XtraGrid
 
         public ViewCollection ViewCollection { get; } = new ViewCollection();
 
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+
         public BaseView MainView
         {
             get { return _mainView; }

@@ -109,16 +109,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Columns.Clear();
             foreach (var coluna in Columns.OrderBy(c => c.VisibleIndex))
             {
-                grid.Columns.Add(new DataGridViewTextBoxColumn
-                {
-                    Name = coluna.Name ?? coluna.FieldName,
-                    DataPropertyName = coluna.FieldName,
-                    HeaderText = coluna.GetCaption(),
-                    Visible = coluna.Visible,
-                    ReadOnly = coluna.OptionsColumn.ReadOnly || !coluna.OptionsColumn.AllowEdit,
-                    Width = coluna.Width,
-                    DefaultCellStyle = { Format = coluna.DisplayFormat.FormatString ?? "" }
-                });
+                DataGridViewColumn celulas = coluna.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit
+                    ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                var mascara = (coluna.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)?.Mask;
+                celulas.Name = coluna.Name ?? coluna.FieldName;
+                celulas.DataPropertyName = coluna.FieldName;
+                celulas.HeaderText = coluna.GetCaption();
+                celulas.Visible = coluna.Visible;
+                celulas.ReadOnly = coluna.OptionsColumn.ReadOnly || !coluna.OptionsColumn.AllowEdit;
+                celulas.Width = coluna.Width;
+                celulas.Frozen = coluna.Fixed == DevExpress.XtraGrid.Columns.FixedStyle.Left;
+                celulas.ToolTipText = coluna.ToolTip;
+                celulas.DefaultCellStyle.Format = coluna.DisplayFormat.FormatString
+                    ?? (mascara != null && mascara.MaskType == DevExpress.XtraEditors.Mask.MaskType.Numeric ? mascara.EditMask : "");
+                grid.Columns.Add(celulas);
             }
         }
 

@@ -196,7 +196,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         /// </summary>
         private void btnPermissao_Click(object sender, EventArgs e)
         {
-            ITelaSenha telaPermissao = new TelaSenha(ETipoPermissao.SalvarPedidoInconsistente, ETelaSistema.TelaPedido.Descricao);
+            ITelaSenha telaPermissao = new TelaSenhaNova(ETipoPermissao.SalvarPedidoInconsistente, ETelaSistema.TelaPedido.Descricao);
             _controlador.ObterPermissaoParaSalvar(telaPermissao);
         }
 
