@@ -54,5 +54,13 @@ namespace GalraRex.DominioProblema.Consultas
         string Descricao { get; set; }
     }
 
+    /// <summary>
+    /// Lookup offered to a host through interop: the type of register as its number in text.
+    /// </summary>
+    public interface IUtilitarioConsultaInterop
+    {
+        IRetornoConsultaCadastroInterop Consultar(string tipoCadastro);
+    }
+
   
 }

@@ -78,5 +78,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+        public bool ActiveFilterEnabled { get; set; } = true;
     }
 }
