@@ -21,6 +21,7 @@ namespace EnterpriseApplications.Tests.GalraRex
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             List<string> itens = null;
             Form aberta = null;
+            System.Exception erro = null;
             Timer relogio = new Timer { Interval = 200 };
             relogio.Tick += (s, e) =>
             {
@@ -34,6 +35,10 @@ namespace EnterpriseApplications.Tests.GalraRex
                     cadastros.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Centros de Custo").PerformClick();
                     aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != principal);
                 }
+                catch (System.Exception e2)
+                {
+                    erro = e2;
+                }
                 finally
                 {
                     foreach (Form tela in Application.OpenForms.Cast<Form>().Where(f => f != principal).ToList()) tela.Close();
@@ -44,6 +49,7 @@ namespace EnterpriseApplications.Tests.GalraRex
             main.Invoke(null, null);
             relogio.Dispose();
 
+            Assert.Null(erro);
             Assert.Equal(12, itens.Count);
             Assert.Contains("Contas Contábeis", itens);
             Assert.Equal("FormCadCentrosCusto", aberta?.GetType().Name);
