@@ -23,6 +23,7 @@ namespace GalraRex.DominioProblema.Consultas
         Finalizando = Termina,
         CorrespondendoAoFiltro = Igual,
         MaiorQue = Maior,
-        MenorQue = Menor
+        MenorQue = Menor,
+        EXATAMENTE = Igual
     }
 }

@@ -7,6 +7,10 @@ namespace MivoZa.DominioProblema.Enumeradores
     {
         Antes = 0,
         Apos = 1,
-        Igual = 2
+        Igual = 2,
+        // The same conditions under the names the mappers use.
+        Depois = Apos,
+        No = Igual,
+        NoDia = Igual
     }
 }

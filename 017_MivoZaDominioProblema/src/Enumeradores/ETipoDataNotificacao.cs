@@ -7,6 +7,11 @@ namespace MivoZa.DominioProblema.Enumeradores
     {
         Emissao = 0,
         Vencimento = 1,
-        Pagamento = 2
+        Pagamento = 2,
+        // The same dates under the names the mappers use.
+        DataEmissao = Emissao,
+        Documento = Emissao,
+        DataVencimento = Vencimento,
+        DataPagamento = Pagamento
     }
 }

@@ -7,6 +7,10 @@ namespace MivoZa.DominioProblema.Enumeradores
     {
         Lembrete = 0,
         Cobranca = 1,
-        ConfirmacaoPagamento = 2
+        ConfirmacaoPagamento = 2,
+        // The channels the titles query of the financial mapper tells apart.
+        Email = 3,
+        SMS = 4,
+        NaoAutomatizado = 5
     }
 }

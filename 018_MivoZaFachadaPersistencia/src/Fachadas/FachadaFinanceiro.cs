@@ -80,18 +80,18 @@ namespace MivoZa.FachadaPersistencia.Fachadas
         }
 
         /// <summary>
-        /// Any type other than Adiario uses the general cash-desk sequence.
+        /// Any type other than Diario uses the general cash-desk sequence.
         /// </summary>
         public long ObterProximoIdentificadorMovimentoCaixa(ETipoCaixa tipoCaixa)
         {
-            return tipoCaixa == ETipoCaixa.Adiario ? Mapeador.ObterProximoIdentificadorMovimentoDiario() : Mapeador.ObterProximoIdentificadorMovimentoGeral();
+            return tipoCaixa == ETipoCaixa.Diario ? Mapeador.ObterProximoIdentificadorMovimentoDiario() : Mapeador.ObterProximoIdentificadorMovimentoGeral();
         }
 
         public Retorno CriarMovimentoCaixa(MovimentoCaixa movimento)
         {
             // The movement's TipoCaixa picks the table; a daily movement should use an identifier
             // taken from the daily sequence above.
-            return movimento.TipoCaixa == ETipoCaixa.Adiario ? Mapeador.CriarMovimentoCaixaDiario(movimento) : Mapeador.CriarMovimentoCaixaGeral(movimento);
+            return movimento.TipoCaixa == ETipoCaixa.Diario ? Mapeador.CriarMovimentoCaixaDiario(movimento) : Mapeador.CriarMovimentoCaixaGeral(movimento);
         }
 
         /// <summary>

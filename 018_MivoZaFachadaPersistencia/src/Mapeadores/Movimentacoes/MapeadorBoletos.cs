@@ -15,7 +15,7 @@ using GalraRex.FachadaPersistencia.Mapeadores;
 using GalraRex.DominioProblema.Papel;
 using GalraRex.FachadaPersistencia.Fachadas.Financeiro;
 using GalraRex.DominioProblema.Consultas;
-using GalraRex.FachadaPersistencia.Consultas;
+using Banco = MivoZa.DominioProblema.Entidades.Banco;
 
 namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentacoes
 {
