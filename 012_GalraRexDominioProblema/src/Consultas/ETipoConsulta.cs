@@ -42,7 +42,13 @@ namespace GalraRex.DominioProblema.Consultas
         OperadorLoja = 35,
         Operador = 36,
         DocumentoFinanceiro = 37,
-        FechamentoCaixa = 38
+        FechamentoCaixa = 38,
+        // The same registers under the plural names the billing lookups use.
+        Bancos = Banco,
+        Beneficiarios = Beneficiario,
+        ConfiguracoesBoleto = ConfiguracaoBoleto,
+        ContasCorrentes = ContaCorrente,
+        NotificacaoCobrancas = NotificacaoCobranca
     }
 
     /// <summary>

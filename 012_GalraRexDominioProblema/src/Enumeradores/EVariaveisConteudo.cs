@@ -20,5 +20,11 @@ namespace GalraRex.DominioProblema.Enumeradores
         TituloDataVencimento,
         TituloDataPagamento,
         NumeroDocumentoFiscal,
+        // The same contents under the names the billing notices use.
+        EmpresaNome = EmpresaRazaoSocial,
+        EmpresaFantasia = EmpresaNomeFantasia,
+        ClienteNome = ClienteRazaoSocial,
+        ClienteFantasia = ClienteNomeFantasia,
+        NotaFiscalNumero = NumeroDocumentoFiscal,
     }
 }

@@ -42,7 +42,7 @@ namespace MivoZa.Controle.Movimentações
 
         public bool VerificarPermissaoCaixaDiario()
         {
-            return new FachadaMovimentoCaixa(ETipoCaixa.Caixa).VerificarPermissaoCaixaDiario();
+            return new FachadaMovimentoCaixa(ETipoCaixa.Diario).VerificarPermissaoCaixaDiario();
         }
 
         /// <summary>

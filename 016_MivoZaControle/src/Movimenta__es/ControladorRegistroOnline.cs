@@ -6,7 +6,6 @@ using Org.BouncyCastle.Crypto.Operators;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 using Org.BouncyCastle.X509.Store;
-using GalraRex.DominioProblema.Entidades;
 using MivoZa.Controle.Processos;
 using MivoZa.Controle.RegistroOnline;
 using MivoZa.Controle.Utilitarios;

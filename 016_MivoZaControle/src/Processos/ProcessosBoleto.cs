@@ -2,7 +2,6 @@ using BoletoConector.Adapters;
 using BoletoConector.Utilitarios;
 using GalraRex.DominioProblema.Papel;
 using GalraRex.DominioProblema.Financeiro;
-using GalraRex.FachadaPersistencia.Constantes;
 using GalraRex.FachadaPersistencia.Fachadas;
 using GalraRex.FachadaPersistencia.Fachadas.Financeiro;
 using MivoZa.DominioProblema.Entidades;
@@ -10,17 +9,12 @@ using MivoZa.DominioProblema.Movimentações;
 using MivoZa.FachadaPersistencia.Fachadas;
 using JalteTia.DominioProblema;
 using JalteTia.DominioProblema.Constantes;
-using JalteTia.FachadaPersistencia;
-using JalteTia.FachadaPersistencia.Popular;
 using JalteTia.Utilitarios;
 using JalteTia.Utilitarios.Logger;
-using JalteTia.Transacao.Excecoes;
-using JalteTia.Utilitarios.SQL;
 using JalteTia.Seguranca.Contexto;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GalraRex.Controle.Processos.Financeiro;
 using BoletoConector.Enumeradores;
 using MivoZa.DominioProblema.Enumeradores;
 using MivoZa.Controle.Utilitarios;
@@ -1094,7 +1088,7 @@ namespace MivoZa.Controle.Processos
         /// </summary>
         private static Boleto PreencherTituloNaoEncontrado(ConfiguracaoBoleto configuracao, RetornoCobranca retornoCobranca)
         {
-            FachadaFinanceiro fachada = new FachadaFinanceiro();
+            MivoZa.FachadaPersistencia.Fachadas.FachadaFinanceiro fachada = new MivoZa.FachadaPersistencia.Fachadas.FachadaFinanceiro();
 
             GalraRex.DominioProblema.Financeiro.TipoDocumento tipoDocumento = fachada.ObterTipoDocumentoBoleto();
 

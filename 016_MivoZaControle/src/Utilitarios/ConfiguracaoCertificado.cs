@@ -1,7 +1,5 @@
 using System.Security.Cryptography.X509Certificates;
 using MivoZa.DominioProblema.Entidades;
-using MivoZa.DominioProblema.Flags;
-using MivoZa.DominioProblema.Interfaces.Servicos;
 
 namespace MivoZa.Controle.Utilitarios
 {

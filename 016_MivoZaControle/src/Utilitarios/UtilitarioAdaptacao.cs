@@ -6,7 +6,6 @@ using GalraRex.DominioProblema.Papel;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Utilitarios;
 using BoletoConector.Utilitarios;
-using MivoZa.DominioProblema.Flags;
 using Boleto = MivoZa.DominioProblema.Entidades.Boleto;
 
 namespace MivoZa.Controle.Utilitarios

@@ -2,11 +2,7 @@ using System.Collections.Generic;
 using BoletoConector;
 using GalraRex.Controle.Controladores.Interopabilidade.interfaces;
 using MivoZa.DominioProblema.Entidades;
-using MivoZa.DominioProblema.Excessoes;
 using MivoZa.Controle.Processos;
-using MivoZa.DominioProblema.Fabricas.FabricasRemessa;
-using MivoZa.DominioProblema.Flags;
-using MivoZa.DominioProblema.Interfaces.Processos;
 using JalteTia.Utilitarios;
 
 namespace MivoZa.Controle.Utilitarios

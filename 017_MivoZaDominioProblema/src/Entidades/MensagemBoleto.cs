@@ -48,6 +48,10 @@ namespace MivoZa.DominioProblema.Entidades
     {
         MesAno = 0,
         Nota = 1,
-        PontoLocacao = 2
+        PontoLocacao = 2,
+        // The same references under the names the slip process uses; the customer name is its own.
+        VencimentoAnoMesBoleto = MesAno,
+        NotaFiscalEntradaPoraVenda = Nota,
+        NomeClienteBoleto = 3
     } 
 }

@@ -10,5 +10,9 @@ namespace MivoZa.DominioProblema.Enumeradores
         ProtestarDiasUteis = 2,
         ProtestarDiasCorridos = 3,
         NegativarSemProtestar = 4,
+        // The same concepts under the names the slip process uses.
+        ProtestoDiasUteis = ProtestarDiasUteis,
+        ProtestoDiasCorridos = ProtestarDiasCorridos,
+        Negativar = NegativarSemProtestar,
     }
 }
