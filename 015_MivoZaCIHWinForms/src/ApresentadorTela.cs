@@ -1,5 +1,6 @@
 using MivoZa.CIH_WinForms.Cadastros;
 using GalraRex.CIH_WinForms.Cadastros;
+using GalraRex.DominioProblema.Views;
 using MivoZa.CIH_WinForms.Consultas;
 using GalraRex.DominioProblema.Consultas;
 using MivoZa.CIH_WinForms.Movimentações;

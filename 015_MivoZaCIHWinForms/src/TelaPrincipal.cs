@@ -22,26 +22,26 @@ namespace MivoZa.CIH_WinForms
         {
             // Show is non-modal, so each click opens a new instance even when one is already open,
             // and the menu stays usable.
-            FormCadBanco formCadastroBanco = new FormCadBanco(GalraRex.CIH_WinForms.Cadastros.ETipoChamadaCadastro.Novo);
+            FormCadBanco formCadastroBanco = new FormCadBanco(GalraRex.DominioProblema.Views.ETipoChamadaCadastro.Novo);
             // A form opened with Show disposes itself when closed, so no reference is kept.
             formCadastroBanco.Show();
         }
 
         private void mCadBeneficiario_Click(object sender, EventArgs e)
         {
-            FormCadBeneficiario formCadastroBeneficiario = new FormCadBeneficiario(GalraRex.CIH_WinForms.Cadastros.ETipoChamadaCadastro.Novo);
+            FormCadBeneficiario formCadastroBeneficiario = new FormCadBeneficiario(GalraRex.DominioProblema.Views.ETipoChamadaCadastro.Novo);
             formCadastroBeneficiario.Show();
         }
 
         private void mCadConfiguracaoBoleto_Click(object sender, EventArgs e)
         {
-            FormConfiguracaoBoleto formCadastroConfBoleto = new FormConfiguracaoBoleto(GalraRex.CIH_WinForms.Cadastros.ETipoChamadaCadastro.Novo);
+            FormConfiguracaoBoleto formCadastroConfBoleto = new FormConfiguracaoBoleto(GalraRex.DominioProblema.Views.ETipoChamadaCadastro.Novo);
             formCadastroConfBoleto.Show();
         }
 
         private void mContaCorrente_Click(object sender, EventArgs e)
         {
-            FormCadContaCorrente formCadastroContaCorrente = new FormCadContaCorrente(GalraRex.CIH_WinForms.Cadastros.ETipoChamadaCadastro.Novo);
+            FormCadContaCorrente formCadastroContaCorrente = new FormCadContaCorrente(GalraRex.DominioProblema.Views.ETipoChamadaCadastro.Novo);
             formCadastroContaCorrente.Show();
         }
 

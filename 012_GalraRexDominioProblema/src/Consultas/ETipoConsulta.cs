@@ -43,6 +43,7 @@ namespace GalraRex.DominioProblema.Consultas
         Operador = 36,
         DocumentoFinanceiro = 37,
         FechamentoCaixa = 38,
+        NotificacaoCobrancaItem = 39,
         // The same registers under the plural names the billing lookups use.
         Bancos = Banco,
         Beneficiarios = Beneficiario,

@@ -11,6 +11,6 @@ namespace GalraRex.DominioProblema.Views
        /// <summary>
        /// The names other screens use for the ordinary call, in which the form saves its record.
        /// </summary>
-       Normal = Padrao, Cadastro = Padrao, CADASTRO = Padrao, Salvar = Padrao
+       Normal = Padrao, Cadastro = Padrao, CADASTRO = Padrao, Salvar = Padrao, Novo = Padrao
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GalraRex.CIH_WinForms.Cadastros;
+using GalraRex.DominioProblema.Views;
 using GalraRex.CIH_WinForms.Consultas;
 using GalraRex.Controle;
 using GalraRex.DominioProblema.Consultas;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GalraRex.CIH_WinForms.Cadastros;
+using GalraRex.DominioProblema.Views;
 using MivoZa.DominioProblema.Entidades;
 using MivoZa.Controle.Cadastros;
 using JalteTia.DominioProblema;
@@ -10,7 +11,6 @@ using System.IO;
 using BoletoConector.Utilitarios;
 using BoletoConector.Adapters;
 using MivoZa.Controle;
-using BoletoConector.Adapters.Lists;
 
 namespace MivoZa.CIH_WinForms.Cadastros
 {
@@ -356,7 +356,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
         {
             if (txtCodigoBeneficiario.Text == "")
                 return new Retorno(false, "Código do Beneficiário deve ser informado!");
-            else if (!txtCodigoBeneficiario.Text.IsNumeric())
+            else if (!UtilitarioNumerico.IsNumeric(txtCodigoBeneficiario.Text))
                 return new Retorno(false, "O código do Beneficiário deve ser numérico!");
             else if (txtDescricao.Text == "")
                 return new Retorno(false, "Descrição deve ser informada!");
@@ -366,24 +366,24 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 // numeric.
                 if (txtCodigoConfiguracaoEmail.Text != "")
                 {
-                    if (!txtCodigoConfiguracaoEmail.Text.IsNumeric())
+                    if (!UtilitarioNumerico.IsNumeric(txtCodigoConfiguracaoEmail.Text))
                         return new Retorno(false, "O código da Configuração SMTP deve ser numérico!");
                 }
                 if (txtProximoNossoNumero.Text == "")
                     return new Retorno(false, "O Próximo nosso número deve ser informado!");
-                else if (!txtProximoNossoNumero.Text.IsNumeric())
+                else if (!UtilitarioNumerico.IsNumeric(txtProximoNossoNumero.Text))
                     return new Retorno(false, "O Próximo nosso número deve ser numérico!");
                 else if (txtInicioNossoNumero.Text == "")
                     return new Retorno(false, "O Início do nosso número deve ser informado!");
-                else if (!txtInicioNossoNumero.Text.IsNumeric())
+                else if (!UtilitarioNumerico.IsNumeric(txtInicioNossoNumero.Text))
                     return new Retorno(false, "O Início do nosso número deve ser numérico!");
                 else if (txtFimNossoNumero.Text == "")
                     return new Retorno(false, "O Fim do nosso número deve ser informado!");
-                else if (!txtFimNossoNumero.Text.IsNumeric())
+                else if (!UtilitarioNumerico.IsNumeric(txtFimNossoNumero.Text))
                     return new Retorno(false, "O Fim do nosso número deve ser numérico!");
                 else if (txtSequenciaArquivoRemessa.Text == "")
                     return new Retorno(false, "A Sequencia do arquivo de remessa deve ser informada!");
-                else if (!txtSequenciaArquivoRemessa.Text.IsNumeric())
+                else if (!UtilitarioNumerico.IsNumeric(txtSequenciaArquivoRemessa.Text))
                     return new Retorno(false, "A Sequencia do arquivo de remessa deve ser numérica!");
                 else if (cboEspecie.Text == "")
                     return new Retorno(false, "A Espécie do Documento deve ser informada!");
@@ -514,7 +514,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
             txtInicioNossoNumero.Text = conf.InicioNossoNumero.ToString();
             txtFimNossoNumero.Text = conf.FimNossoNumero.ToString();
             txtSequenciaArquivoRemessa.Text = conf.SequenciaArquivoRemessa.ToString();
-            cboAceite.SelectedIndex = cboAceite.ObterIndiceComboBox(conf.Aceite);
+            cboAceite.SelectedIndex = UtilitarioTela.ObterIndiceComboBox(cboAceite, conf.Aceite);
             if (conf.Beneficiario != null)
             {
                 txtCodigoBeneficiario.Text = conf.Beneficiario.Codigo.ToString();
@@ -524,20 +524,20 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 // Selection is matched by display text, so the lookup must return the item for the
                 // stored acronym.
                 if (cboEspecie.Items.Count > 0)
-                    cboEspecie.SelectedIndex = cboEspecie.ObterIndiceComboBox(UtilitarioBanco.ObterEspecieDocumento(conf.Beneficiario.ContaCorrente.Banco.CodigoBanco, conf.Especie).Especie);
+                    cboEspecie.SelectedIndex = UtilitarioTela.ObterIndiceComboBox(cboEspecie, UtilitarioBanco.ObterEspecieDocumento(conf.Beneficiario.ContaCorrente.Banco.CodigoBanco, conf.Especie).Especie);
                 cboCarteira.DataSource = UtilitarioBanco.ObterCarteiras(conf.Beneficiario.ContaCorrente.Banco.CodigoBanco);
                 if (cboCarteira.Items.Count > 0)
                 {
                     CarteiraAdapter adapter = UtilitarioBanco.ObterCarteira(conf.Beneficiario.ContaCorrente.Banco.CodigoBanco, conf.Carteira);
                     if (adapter != null)
-                        cboCarteira.SelectedIndex = cboCarteira.ObterIndiceComboBox(adapter.Numero + "-" + adapter.Descricao);
+                        cboCarteira.SelectedIndex = UtilitarioTela.ObterIndiceComboBox(cboCarteira, adapter.Numero + "-" + adapter.Descricao);
                 }
                 cboCodigoProtesto.DataSource = UtilitarioBanco.ObterCodigosProtesto(conf.Beneficiario.ContaCorrente.Banco.CodigoBanco);
                 if (cboCodigoProtesto.Items.Count > 0)
                 {
                     var codigoProtesto = UtilitarioBanco.ObterCodigoProtesto(conf.Beneficiario.ContaCorrente.Banco.CodigoBanco, conf.CodigoProtesto);
                     if (codigoProtesto != null)
-                        cboCodigoProtesto.SelectedIndex = cboCodigoProtesto.ObterIndiceComboBox(codigoProtesto.Codigo + "-" + codigoProtesto.Descricao);
+                        cboCodigoProtesto.SelectedIndex = UtilitarioTela.ObterIndiceComboBox(cboCodigoProtesto, codigoProtesto.Codigo + "-" + codigoProtesto.Descricao);
                 }
                 cboModalidade.DataSource = UtilitarioBanco.ObterModalidadeCobranca(conf.Beneficiario.ContaCorrente.Banco.CodigoBanco);
                 // When the bank has no modalities the combo is hidden and disabled, and
@@ -577,8 +577,8 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 txtCodigoConfiguracaoEmail.Text = conf.ConfiguracaoSMTP.Codigo.ToString();
                 txtDescricaoConfiguracaoEmail.Text = conf.ConfiguracaoSMTP.Descricao;
             }
-            cboLeiauteRemessa.SelectedIndex = cboLeiauteRemessa.ObterIndiceComboBox(conf.LeiauteRemessa);
-            cboLeiauteRetorno.SelectedIndex = cboLeiauteRetorno.ObterIndiceComboBox(conf.LeiauteRetorno);
+            cboLeiauteRemessa.SelectedIndex = UtilitarioTela.ObterIndiceComboBox(cboLeiauteRemessa, conf.LeiauteRemessa);
+            cboLeiauteRetorno.SelectedIndex = UtilitarioTela.ObterIndiceComboBox(cboLeiauteRetorno, conf.LeiauteRetorno);
             txtLocalPagamento.Text = conf.LocalPagamento;
             txtDiretorioArquivoRemessa.Text = conf.DiretorioArquivoRemessa;
             txtDiretorioArquivoRetorno.Text = conf.DiretorioArquivoRetorno;
@@ -705,7 +705,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
             }
             else
             {
-                if (txtCodigoBeneficiario.Text.IsNumeric())
+                if (UtilitarioNumerico.IsNumeric(txtCodigoBeneficiario.Text))
                 {
                     Retorno retorno = PreencherBeneficiario(long.Parse(txtCodigoBeneficiario.Text));
                     if (!retorno.Status)
@@ -748,7 +748,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
             }
             else
             {
-                if (txtCodigoConfiguracaoEmail.Text.IsNumeric())
+                if (UtilitarioNumerico.IsNumeric(txtCodigoConfiguracaoEmail.Text))
                 {
                     Retorno retorno = PreencherConfiguracaoSMTP(long.Parse(txtCodigoConfiguracaoEmail.Text));
                     if (!retorno.Status)

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GalraRex.CIH_WinForms.Cadastros;
+using GalraRex.DominioProblema.Views;
 using MivoZa.Controle.Cadastros;
 using MivoZa.DominioProblema.Entidades;
 using MivoZa.DominioProblema.Enumeradores;
@@ -523,7 +524,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
             // 
             // txtTituloEmail
             // 
-            txtTituloEmail.BorderStyle = BorderStyle.FixedSingle;
+            txtTituloEmail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtTituloEmail.Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             txtTituloEmail.Location = new Point(10, 145);
             txtTituloEmail.Margin = new Padding(15, 3, 15, 15);
@@ -641,7 +642,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
             // 
             // txtDias
             // 
-            txtDias.BorderStyle = BorderStyle.FixedSingle;
+            txtDias.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             txtDias.CharacterCasing = CharacterCasing.Upper;
             txtDias.Font = new Font("Tahoma", 12.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             txtDias.Location = new Point(240, 90);

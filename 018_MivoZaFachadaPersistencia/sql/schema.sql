@@ -1,0 +1,198 @@
+-- MivoZa billing (018): banks, checking accounts, payees, slip settings, slips and remittances.
+-- The GalraRex tables it joins (cliente, duplicata_receber, cadastro_cidades, log_senhas) come
+-- from 004/013; here only the columns the slip queries read are added to them. Idempotent.
+
+CREATE TABLE IF NOT EXISTS tb_endereco (
+  pk_endereco bigserial PRIMARY KEY,
+  fk_cidade bigint,
+  cep varchar(9),
+  logradouro varchar(100),
+  numero varchar(10),
+  bairro varchar(60),
+  complemento varchar(60)
+);
+
+CREATE TABLE IF NOT EXISTS cad_servidoremail (
+  codigo bigserial PRIMARY KEY,
+  descricao varchar(60),
+  servidor varchar(100),
+  porta varchar(6),
+  usuario varchar(100),
+  senha varchar(100),
+  ssl boolean DEFAULT false,
+  titulo_email varchar(100),
+  mensagem text,
+  enviar_copia_oculta boolean DEFAULT false
+);
+
+CREATE TABLE IF NOT EXISTS tb_banco (
+  pk_banco bigserial PRIMARY KEY,
+  codigo integer NOT NULL,
+  nome varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tb_conta_corrente (
+  pk_conta_corrente bigserial PRIMARY KEY,
+  fk_banco bigint NOT NULL REFERENCES tb_banco,
+  descricao varchar(60),
+  numero_agencia varchar(10),
+  dv_agencia varchar(2),
+  nome_agencia varchar(60),
+  conta_corrente varchar(15),
+  dv_conta_corrente varchar(2),
+  operacao_conta varchar(5)
+);
+
+CREATE TABLE IF NOT EXISTS tb_beneficiario_boleto (
+  pk_beneficiario_boleto bigserial PRIMARY KEY,
+  fk_conta_corrente bigint NOT NULL REFERENCES tb_conta_corrente,
+  fk_endereco bigint,
+  codigo_beneficiario varchar(20),
+  dv_beneficiario varchar(2),
+  nome varchar(100),
+  cpfcnpj varchar(18),
+  codigo_transmissao_cnab400 varchar(20),
+  codigo_transmissao_cnab240 varchar(20),
+  tipo_pessoa integer DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_configuracao_boleto (
+  pk_configuracao_boleto bigserial PRIMARY KEY,
+  fk_beneficiario_boleto bigint NOT NULL REFERENCES tb_beneficiario_boleto,
+  fk_configuracao_smtp bigint DEFAULT 0,
+  descricao varchar(60),
+  proximo_nosso_numero bigint DEFAULT 1,
+  inicio_nosso_numero bigint DEFAULT 1,
+  fim_nosso_numero bigint DEFAULT 0,
+  sequencia_arquivo_remessa bigint DEFAULT 0,
+  carteira integer DEFAULT 0,
+  variacao_carteira varchar(5),
+  especie varchar(5),
+  aceite varchar(1),
+  leiaute_remessa varchar(10),
+  leiaute_retorno varchar(10),
+  diretorio_arquivo_remessa varchar(250),
+  diretorio_arquivo_retorno varchar(250),
+  diretorio_arquivo_boleto varchar(250),
+  local_pagamento varchar(150),
+  comprovante_entrega_venda boolean DEFAULT false,
+  comprovante_entrega_comum boolean DEFAULT false,
+  recibo_pagador_venda boolean DEFAULT false,
+  recibo_pagador_comum boolean DEFAULT false,
+  formato_carne_venda boolean DEFAULT false,
+  formato_carne_comum boolean DEFAULT false,
+  protestar_dias_uteis_venda boolean DEFAULT false,
+  protestar_dias_uteis_comum boolean DEFAULT false,
+  codigo_protesto integer DEFAULT 0,
+  dias_devolucao integer DEFAULT 0,
+  dias_negativar integer DEFAULT 0,
+  ambiente_registro_online integer DEFAULT 0,
+  certificado varchar(250) DEFAULT '',
+  status_registro_online integer DEFAULT 0,
+  cliente_id varchar(250),
+  secret_pass varchar(250),
+  modalidade_cobranca integer DEFAULT 0,
+  versao_layout_arquivo_remessa varchar(10),
+  inativar boolean DEFAULT false
+);
+
+CREATE TABLE IF NOT EXISTS tb_mensagem_configuracao_boleto (
+  pk_mensagem_configuracao_boleto bigserial PRIMARY KEY,
+  fk_configuracao_boleto bigint NOT NULL,
+  mensagem varchar(250)
+);
+
+CREATE TABLE IF NOT EXISTS tb_boleto (
+  pk_boleto bigserial PRIMARY KEY,
+  fk_configuracao_boleto bigint NOT NULL,
+  fk_titulo bigint,
+  fk_cliente bigint,
+  codigo_banco integer,
+  carteira varchar(5),
+  linha_digitavel varchar(60),
+  nosso_numero varchar(30),
+  sequencia_nosso_numero bigint,
+  numero_documento varchar(30),
+  data_documento date,
+  data_vencimento date,
+  data_processamento date,
+  codigo_beneficiario varchar(20),
+  nome_beneficiario varchar(100),
+  local_pagamento varchar(150),
+  dados_pagador varchar(250),
+  quantidade_dias_protesto integer DEFAULT 0,
+  moeda varchar(5),
+  quantidade_moeda double precision DEFAULT 0,
+  especie varchar(5),
+  aceite varchar(1),
+  valor_documento double precision DEFAULT 0,
+  desconto double precision DEFAULT 0,
+  multa double precision DEFAULT 0,
+  juros double precision DEFAULT 0,
+  outras_deducoes double precision DEFAULT 0,
+  outros_acrescimos double precision DEFAULT 0,
+  valor_cobrado double precision DEFAULT 0,
+  substituido boolean DEFAULT false,
+  protestar_dias_uteis boolean DEFAULT false,
+  codigo_protesto integer DEFAULT 0,
+  modalidade_cobranca integer DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_mensagem_boleto (
+  pk_mensagem_boleto bigserial PRIMARY KEY,
+  fk_boleto bigint NOT NULL,
+  mensagem varchar(250),
+  referencia varchar(60),
+  valor double precision DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tb_remessa_boleto (
+  pk_remessa_boleto bigserial PRIMARY KEY,
+  data_geracao date,
+  nome_arquivo varchar(250)
+);
+
+CREATE TABLE IF NOT EXISTS tb_remessa_boleto_item (
+  pk_remessa_boleto_item bigserial PRIMARY KEY,
+  fk_remessa_boleto bigint NOT NULL,
+  fk_boleto bigint NOT NULL
+);
+
+-- Columns of the shared customer and receivable tables that the slip queries read.
+CREATE TABLE IF NOT EXISTS cliente (codigo bigint PRIMARY KEY);
+ALTER TABLE cliente
+  ADD COLUMN IF NOT EXISTS nome_fantasia varchar(100),
+  ADD COLUMN IF NOT EXISTS razao_social varchar(100),
+  ADD COLUMN IF NOT EXISTS cgc varchar(18),
+  ADD COLUMN IF NOT EXISTS dias_protesto integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS multa double precision DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS juros double precision DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS desconto_duplicatas double precision DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS email_cobranca varchar(250),
+  ADD COLUMN IF NOT EXISTS cep varchar(9),
+  ADD COLUMN IF NOT EXISTS endereco varchar(100),
+  ADD COLUMN IF NOT EXISTS bairro varchar(60),
+  ADD COLUMN IF NOT EXISTS cidade varchar(60),
+  ADD COLUMN IF NOT EXISTS uf varchar(2);
+
+-- Seed: one bank (Bradesco, CNAB 400), its account, a payee in Goiânia and a slip setting.
+INSERT INTO tb_endereco (pk_endereco, fk_cidade, cep, logradouro, numero, bairro, complemento)
+  VALUES (1, 1, '74000000', 'RUA DAS FLORES', '100', 'CENTRO', '') ON CONFLICT DO NOTHING;
+INSERT INTO tb_banco (pk_banco, codigo, nome) VALUES (1, 237, 'BANCO BRADESCO') ON CONFLICT DO NOTHING;
+INSERT INTO tb_conta_corrente (pk_conta_corrente, fk_banco, descricao, numero_agencia, dv_agencia, nome_agencia,
+  conta_corrente, dv_conta_corrente, operacao_conta)
+  VALUES (1, 1, 'CONTA COBRANCA', '1234', '5', 'AGENCIA CENTRO', '0012345', '6', '') ON CONFLICT DO NOTHING;
+INSERT INTO tb_beneficiario_boleto (pk_beneficiario_boleto, fk_conta_corrente, fk_endereco, codigo_beneficiario,
+  dv_beneficiario, nome, cpfcnpj, codigo_transmissao_cnab400, codigo_transmissao_cnab240, tipo_pessoa)
+  VALUES (1, 1, 1, '1234567', '0', 'EMPRESA TESTE', '00000000000191', '12345678901234567890', '', 1) ON CONFLICT DO NOTHING;
+INSERT INTO tb_configuracao_boleto (pk_configuracao_boleto, fk_beneficiario_boleto, descricao, proximo_nosso_numero,
+  inicio_nosso_numero, fim_nosso_numero, carteira, variacao_carteira, especie, aceite, leiaute_remessa, leiaute_retorno,
+  diretorio_arquivo_remessa, diretorio_arquivo_retorno, diretorio_arquivo_boleto, local_pagamento, versao_layout_arquivo_remessa)
+  VALUES (1, 1, 'BOLETO BRADESCO', 1, 1, 99999999999, 9, '', 'DM', 'N', 'CNAB400', 'CNAB400',
+  '/tmp/mivoza/remessa', '/tmp/mivoza/retorno', '/tmp/mivoza/boletos', 'PAGAVEL EM QUALQUER BANCO', '') ON CONFLICT DO NOTHING;
+-- The seeded keys are taken, so each key sequence goes on past them.
+SELECT setval(pg_get_serial_sequence('tb_endereco', 'pk_endereco'), (SELECT MAX(pk_endereco) FROM tb_endereco));
+SELECT setval(pg_get_serial_sequence('tb_banco', 'pk_banco'), (SELECT MAX(pk_banco) FROM tb_banco));
+SELECT setval(pg_get_serial_sequence('tb_conta_corrente', 'pk_conta_corrente'), (SELECT MAX(pk_conta_corrente) FROM tb_conta_corrente));
+SELECT setval(pg_get_serial_sequence('tb_beneficiario_boleto', 'pk_beneficiario_boleto'), (SELECT MAX(pk_beneficiario_boleto) FROM tb_beneficiario_boleto));
+SELECT setval(pg_get_serial_sequence('tb_configuracao_boleto', 'pk_configuracao_boleto'), (SELECT MAX(pk_configuracao_boleto) FROM tb_configuracao_boleto));
