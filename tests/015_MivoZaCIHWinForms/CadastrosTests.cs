@@ -1,0 +1,83 @@
+using System.Linq;
+using System.Windows.Forms;
+using EnterpriseApplications.Tests.JalreDex;
+using MivoZa.CIH_WinForms;
+using MivoZa.CIH_WinForms.Cadastros;
+using MivoZa.Controle.Consultas;
+using MivoZa.DominioProblema.Entidades;
+using Xunit;
+
+namespace EnterpriseApplications.Tests.MivoZa
+{
+    /// <summary>
+    /// The billing registers of the menu, each saving a record through 016, 017 and 018 and
+    /// reading it back.
+    /// </summary>
+    public class CadastrosTests
+    {
+        private static readonly ControladorConsultaCadastrosCobranca Consulta = new ControladorConsultaCadastrosCobranca();
+
+        private static void Preencha(Control tela, params string[] nomesEValores)
+        {
+            for (int i = 0; i < nomesEValores.Length; i += 2)
+                MivoZaTeste.Controle<TextBox>(tela, nomesEValores[i]).Text = nomesEValores[i + 1];
+        }
+
+        [Fact]
+        public void Banco_salvo_e_lido_de_volta_e_nome_vazio_recusado()
+        {
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormCadBanco tela = MivoZaTeste.AbraPeloMenu<FormCadBanco>(principal, "Bancos");
+                JalreDexTeste.Clique(tela, "bInserir");
+                Preencha(tela, "txtCodigoBanco", "341");
+                Assert.Equal(new[] { "Informe o número e o nome do banco!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+
+                string nome = MivoZaTeste.Unico("BANCO");
+                Preencha(tela, "txtNome", nome);
+                Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+                Banco salvo = Consulta.ConsultarBancos(MivoZaTeste.PorCampo("nome", nome)).Registros.Single();
+                Assert.Equal(341, salvo.CodigoBanco);
+                tela.Close();
+            }
+        }
+
+        [Fact]
+        public void Conta_corrente_salva_com_o_banco_e_lida_de_volta()
+        {
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormCadContaCorrente tela = MivoZaTeste.AbraPeloMenu<FormCadContaCorrente>(principal, "Contas Corrente");
+                JalreDexTeste.Clique(tela, "bInserir");
+                string descricao = MivoZaTeste.Unico("CONTA");
+                Preencha(tela, "txtCodigoBanco", "1", "txtDescricao", descricao, "txtNumeroAgencia", "4321", "txtDvAgencia", "0",
+                    "txtNomeAgencia", "AGENCIA", "txtNumeroConta", "98765", "txtDvConta", "1");
+                Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+                ContaCorrente salva = Consulta.ConsultarContasCorrente(MivoZaTeste.PorCampo("descricao", descricao)).Registros.Single();
+                Assert.Equal("98765", salva.NumeroContaCorrente);
+                Assert.Equal(237, salva.Banco.CodigoBanco);
+                tela.Close();
+            }
+        }
+
+        [Fact]
+        public void Beneficiario_salvo_com_conta_e_endereco_e_lido_de_volta()
+        {
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormCadBeneficiario tela = MivoZaTeste.AbraPeloMenu<FormCadBeneficiario>(principal, "Beneficiários");
+                JalreDexTeste.Clique(tela, "bInserir");
+                string nome = MivoZaTeste.Unico("BENEFICIARIO");
+                Preencha(tela, "txtCodigoContaCorrente", "1", "txtCodigoBeneficiario", "7654321", "txtDvBeneficiario", "2", "txtNome", nome,
+                    "txtCpfCnpj", "11222333000181", "txtCep", "74000100", "txtLogradouro", "AV GOIAS", "txtNumero", "10", "txtBairro", "CENTRO",
+                    "txtCodigoCidade", "1");
+                Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+                Beneficiario salvo = Consulta.ConsultarBeneficiarios(MivoZaTeste.PorCampo("nome", nome)).Registros.Single();
+                Assert.Equal("7654321", salvo.CodigoBeneficiario);
+                Assert.Equal("AV GOIAS", salvo.Endereco.Logradouro);
+                Assert.Equal(1, salvo.ContaCorrente.Codigo);
+                tela.Close();
+            }
+        }
+    }
+}
