@@ -189,7 +189,7 @@ INSERT INTO tb_configuracao_boleto (pk_configuracao_boleto, fk_beneficiario_bole
   inicio_nosso_numero, fim_nosso_numero, carteira, variacao_carteira, especie, aceite, leiaute_remessa, leiaute_retorno,
   diretorio_arquivo_remessa, diretorio_arquivo_retorno, diretorio_arquivo_boleto, local_pagamento, versao_layout_arquivo_remessa)
   VALUES (1, 1, 'BOLETO BRADESCO', 1, 1, 99999999999, 9, '', 'DM', 'N', 'CNAB400', 'CNAB400',
-  '/tmp/mivoza/remessa', '/tmp/mivoza/retorno', '/tmp/mivoza/boletos', 'PAGAVEL EM QUALQUER BANCO', '') ON CONFLICT DO NOTHING;
+  '/tmp', '/tmp', '/tmp', 'PAGAVEL EM QUALQUER BANCO', '') ON CONFLICT DO NOTHING;
 -- The seeded keys are taken, so each key sequence goes on past them.
 SELECT setval(pg_get_serial_sequence('tb_endereco', 'pk_endereco'), (SELECT MAX(pk_endereco) FROM tb_endereco));
 SELECT setval(pg_get_serial_sequence('tb_banco', 'pk_banco'), (SELECT MAX(pk_banco) FROM tb_banco));

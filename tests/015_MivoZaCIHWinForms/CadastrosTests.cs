@@ -79,5 +79,28 @@ namespace EnterpriseApplications.Tests.MivoZa
                 tela.Close();
             }
         }
+    
+
+        [Fact]
+        public void Configuracao_de_boleto_salva_com_o_beneficiario_e_lida_de_volta()
+        {
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormConfiguracaoBoleto tela = MivoZaTeste.AbraPeloMenu<FormConfiguracaoBoleto>(principal, "Configurações de Boleto");
+                JalreDexTeste.Clique(tela, "bInserir");
+                string descricao = MivoZaTeste.Unico("CONFIGURACAO");
+                Preencha(tela, "txtDescricao", descricao, "txtCodigoBeneficiario", "1", "txtProximoNossoNumero", "10", "txtInicioNossoNumero", "1",
+                    "txtFimNossoNumero", "999", "txtSequenciaArquivoRemessa", "0", "txtDiretorioArquivoRemessa", "/tmp", "txtDiretorioArquivoRetorno", "/tmp");
+                typeof(FormConfiguracaoBoleto).GetMethod("BuscarBeneficiario", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tela, null);
+                Assert.Equal(new[] { "Diretório do arquivo de boleto deve ser informado!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+
+                Preencha(tela, "txtDiretorioArquivoBoleto", "/tmp");
+                Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+                ConfiguracaoBoleto salva = Consulta.ConsultarConfiguracoesBoleto(MivoZaTeste.PorCampo("descricao", descricao)).Registros.Single();
+                Assert.Equal(10, salva.ProximoNossoNumero);
+                Assert.Equal("EMPRESA TESTE", salva.Beneficiario.Nome);
+                tela.Close();
+            }
+        }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
+using DradaRix.PrototipoCriador.Criadores.Fachada;
+using DradaRix.PrototipoCriador.Interfaces.Fachada;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using EnterpriseApplications.Tests.JalreDex;
 using GalraRex.DominioProblema.Consultas;
@@ -19,6 +21,8 @@ namespace EnterpriseApplications.Tests.MivoZa
     /// </summary>
     public static class MivoZaTeste
     {
+        private static bool iniciado;
+
         public static TelaPrincipal Inicie()
         {
             PreparadorContextoPrincipalInterop preparador = new PreparadorContextoPrincipalInterop();
@@ -30,6 +34,11 @@ namespace EnterpriseApplications.Tests.MivoZa
             preparador.AdicioneItemContextoPrincipal(PririRel.ObtenhaInstancia().EmpresaLogada, empresa);
             preparador.AdicioneItemContextoPrincipal("Credencial", credencial);
             preparador.DefinaConexaoAtiva(empresa.CodigoVb6);
+            // Creating the service opens the module's connection; its start runs once a process.
+            IServicoPreparacaoContextoInicial servico = CriadorServicoPreparacaoContextoInicial.CrieServico();
+            if (!iniciado)
+                servico.InicieContextoAplicacao();
+            iniciado = true;
             TelaPrincipal principal = new TelaPrincipal();
             principal.Show();
             return principal;
