@@ -173,7 +173,63 @@ ALTER TABLE cliente
   ADD COLUMN IF NOT EXISTS endereco varchar(100),
   ADD COLUMN IF NOT EXISTS bairro varchar(60),
   ADD COLUMN IF NOT EXISTS cidade varchar(60),
-  ADD COLUMN IF NOT EXISTS uf varchar(2);
+  ADD COLUMN IF NOT EXISTS uf varchar(2),
+  ADD COLUMN IF NOT EXISTS telefone varchar(20),
+  ADD COLUMN IF NOT EXISTS conta_contabil varchar(20),
+  ADD COLUMN IF NOT EXISTS codigo_protesto integer DEFAULT 0;
+
+-- The slip defaults of the parameters (protest days, fine, interest and discount of the wallet).
+ALTER TABLE dados_impressora
+  ADD COLUMN IF NOT EXISTS diasprotesto integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS multa double precision DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS juros_carteira double precision DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS desconto_carteira double precision DEFAULT 0;
+
+CREATE TABLE IF NOT EXISTS duplicata_receber (sequencia_nf integer);
+ALTER TABLE duplicata_receber
+  ADD COLUMN IF NOT EXISTS numero_do_documento bigint,
+  ADD COLUMN IF NOT EXISTS empresa integer DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS tipo_de_documento integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS nome_do_documento varchar(40),
+  ADD COLUMN IF NOT EXISTS codigo_do_cliente integer,
+  ADD COLUMN IF NOT EXISTS nome_do_cliente varchar(100),
+  ADD COLUMN IF NOT EXISTS codigo_emitido integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS nome_emitido varchar(100),
+  ADD COLUMN IF NOT EXISTS codigo_portador integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS nome_portador varchar(60),
+  ADD COLUMN IF NOT EXISTS data_de_entrada date,
+  ADD COLUMN IF NOT EXISTS data_de_emissao date,
+  ADD COLUMN IF NOT EXISTS numero_da_duplicata varchar(20),
+  ADD COLUMN IF NOT EXISTS agencia varchar(20),
+  ADD COLUMN IF NOT EXISTS banco varchar(20),
+  ADD COLUMN IF NOT EXISTS data_do_vencimento date,
+  ADD COLUMN IF NOT EXISTS data_prorrogado date,
+  ADD COLUMN IF NOT EXISTS data_previsao date,
+  ADD COLUMN IF NOT EXISTS valor_do_vencimento double precision DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS saldo double precision DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS valor_juros double precision DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS numero_da_nf varchar(20),
+  ADD COLUMN IF NOT EXISTS serie_nf varchar(5),
+  ADD COLUMN IF NOT EXISTS vendedor integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS perdidos varchar(5),
+  ADD COLUMN IF NOT EXISTS observacoes varchar(250),
+  ADD COLUMN IF NOT EXISTS codigo_fornecedor integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS nome_fornecedor varchar(100),
+  ADD COLUMN IF NOT EXISTS data_remessa date,
+  ADD COLUMN IF NOT EXISTS descontados integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS codigo_usuario integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS nome_usuario varchar(40),
+  ADD COLUMN IF NOT EXISTS data date,
+  ADD COLUMN IF NOT EXISTS liquidacao_titulos integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS cgc_terceiro varchar(18),
+  ADD COLUMN IF NOT EXISTS codigo_conveniado integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS nome_conveniado varchar(100),
+  ADD COLUMN IF NOT EXISTS comissao varchar(10),
+  ADD COLUMN IF NOT EXISTS data_pgto_comissao date,
+  ADD COLUMN IF NOT EXISTS impresso varchar(1) DEFAULT 'N',
+  ADD COLUMN IF NOT EXISTS numero_pedido bigint DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS nosso_numero varchar(30),
+  ADD COLUMN IF NOT EXISTS conta_corrente varchar(20);
 
 -- Seed: one bank (Bradesco, CNAB 400), its account, a payee in Goiânia and a slip setting.
 INSERT INTO tb_endereco (pk_endereco, fk_cidade, cep, logradouro, numero, bairro, complemento)
@@ -190,6 +246,15 @@ INSERT INTO tb_configuracao_boleto (pk_configuracao_boleto, fk_beneficiario_bole
   diretorio_arquivo_remessa, diretorio_arquivo_retorno, diretorio_arquivo_boleto, local_pagamento, versao_layout_arquivo_remessa)
   VALUES (1, 1, 'BOLETO BRADESCO', 1, 1, 99999999999, 9, '', 'DM', 'N', 'CNAB400', 'CNAB400',
   '/tmp', '/tmp', '/tmp', 'PAGAVEL EM QUALQUER BANCO', '') ON CONFLICT DO NOTHING;
+-- A customer in Goiânia with a title to be billed by slip, due in 30 days.
+INSERT INTO cliente (codigo, razao_social, nome_fantasia, cgc, endereco, bairro, cidade, uf, cep, email_cobranca)
+  VALUES (9001, 'CLIENTE BOLETO LTDA', 'CLIENTE BOLETO', '11222333000181', 'RUA 10, 200', 'SETOR OESTE', 'GOIANIA', 'GO', '74120000', '')
+  ON CONFLICT DO NOTHING;
+INSERT INTO duplicata_receber (numero_do_documento, empresa, tipo_de_documento, nome_do_documento, codigo_do_cliente, nome_do_cliente,
+  data_de_entrada, data_de_emissao, numero_da_duplicata, data_do_vencimento, valor_do_vencimento, saldo, impresso, numero_da_nf)
+  SELECT 900001, 1, 0, 'BOLETO', 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, '900001-1', CURRENT_DATE + 30, 150.75, 150.75, 'N', '900001'
+  WHERE NOT EXISTS (SELECT 1 FROM duplicata_receber WHERE numero_do_documento = 900001);
+
 -- The seeded keys are taken, so each key sequence goes on past them.
 SELECT setval(pg_get_serial_sequence('tb_endereco', 'pk_endereco'), (SELECT MAX(pk_endereco) FROM tb_endereco));
 SELECT setval(pg_get_serial_sequence('tb_banco', 'pk_banco'), (SELECT MAX(pk_banco) FROM tb_banco));

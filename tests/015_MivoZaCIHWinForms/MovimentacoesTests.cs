@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EnterpriseApplications.Tests.JalreDex;
+using MivoZa.CIH_WinForms;
+using MivoZa.CIH_WinForms.Movimentações;
+using Npgsql;
+using Xunit;
+
+namespace EnterpriseApplications.Tests.MivoZa
+{
+    /// <summary>
+    /// The slip jobs of the menu on the seeded slip setting (Bradesco, CNAB 400, files under
+    /// /tmp): each test bills a title of its own, made here for the seeded customer.
+    /// </summary>
+    public class MovimentacoesTests
+    {
+        private const string Conexao = "Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise";
+
+        private static long NovoTitulo(double valor)
+        {
+            long documento = 910000 + new Random().Next(80000);
+            using (NpgsqlConnection conexao = new NpgsqlConnection(Conexao))
+            {
+                conexao.Open();
+                NpgsqlCommand comando = new NpgsqlCommand("INSERT INTO duplicata_receber (numero_do_documento, empresa, tipo_de_documento, codigo_do_cliente, nome_do_cliente, " +
+                    "data_de_entrada, data_de_emissao, numero_da_duplicata, data_do_vencimento, valor_do_vencimento, saldo, impresso, numero_da_nf) " +
+                    "VALUES (@d, 1, 0, 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, @dup, CURRENT_DATE + 20, @v, @v, 'N', @d::text)", conexao);
+                comando.Parameters.AddWithValue("d", documento);
+                comando.Parameters.AddWithValue("dup", documento + "-1");
+                comando.Parameters.AddWithValue("v", valor);
+                comando.ExecuteNonQuery();
+            }
+            return documento;
+        }
+
+        private static object Escalar(string sql, long documento)
+        {
+            using (NpgsqlConnection conexao = new NpgsqlConnection(Conexao))
+            {
+                conexao.Open();
+                NpgsqlCommand comando = new NpgsqlCommand(sql, conexao);
+                comando.Parameters.AddWithValue("d", documento);
+                return comando.ExecuteScalar();
+            }
+        }
+
+        private static void Marque(FormMovimentacaoBoleto tela, Func<DataGridViewRow, bool> linha)
+        {
+            DataGridView grade = MivoZaTeste.Controle<DataGridView>(tela, "gridBoletos");
+            grade.Rows.Cast<DataGridViewRow>().First(linha).Cells[0].Value = true;
+        }
+
+        private static FormGeradorBoletos GereBoleto(TelaPrincipal principal, long documento)
+        {
+            FormGeradorBoletos tela = MivoZaTeste.AbraPeloMenu<FormGeradorBoletos>(principal, "Geração de Boletos");
+            MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+            JalreDexTeste.Clique(tela, "bConsultar");
+            Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
+            // The slips are saved, then shown in the PDF viewer, which Mono can't open here: its
+            // "Access denied" is the one message allowed besides success.
+            string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
+            Assert.Contains(mensagem, new[] { "Boletos gerados com sucesso!", "Access denied" });
+            return tela;
+        }
+
+        [Fact]
+        public void Geracao_de_boletos_grava_o_boleto_e_o_pdf_e_sem_titulo_marcado_avisa()
+        {
+            long documento = NovoTitulo(150.75);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormGeradorBoletos tela = MivoZaTeste.AbraPeloMenu<FormGeradorBoletos>(principal, "Geração de Boletos");
+                Assert.Equal(new[] { "Selecione os títulos para gerar os boletos!" }, JalreDexTeste.Clique(tela, "bGerar"));
+                tela.Close();
+
+                GereBoleto(principal, documento).Close();
+                Assert.StartsWith("%PDF", File.ReadAllText("/tmp/BOLETO " + documento + "1.pdf"));
+                Assert.Equal(1L, Escalar("SELECT COUNT(*) FROM tb_boleto WHERE fk_titulo = @d AND linha_digitavel <> ''", documento));
+                Assert.Equal("S", Escalar("SELECT impresso FROM duplicata_receber WHERE numero_do_documento = @d", documento));
+            }
+        }
+    }
+}
