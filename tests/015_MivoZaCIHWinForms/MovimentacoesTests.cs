@@ -81,5 +81,49 @@ namespace EnterpriseApplications.Tests.MivoZa
                 Assert.Equal("S", Escalar("SELECT impresso FROM duplicata_receber WHERE numero_do_documento = @d", documento));
             }
         }
+    
+
+        [Fact]
+        public void Geracao_de_remessa_escreve_o_arquivo_cnab400_com_o_boleto()
+        {
+            long documento = NovoTitulo(80.10);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                GereBoleto(principal, documento).Close();
+                string nossoNumero = (string)Escalar("SELECT nosso_numero FROM tb_boleto WHERE fk_titulo = @d", documento);
+                FormGeradorRemessa tela = MivoZaTeste.AbraPeloMenu<FormGeradorRemessa>(principal, "Geração de Remessa");
+                MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(tela, "bConsultar");
+                Marque(tela, l => (string)l.Cells[1].Value == nossoNumero);
+                Assert.Equal(new[] { "Remessa gerada com sucesso!" }, JalreDexTeste.Clique(tela, "bGerar"));
+                tela.Close();
+
+                string arquivo = (string)Escalar("SELECT RM.nome_arquivo FROM tb_remessa_boleto RM JOIN tb_remessa_boleto_item RI ON RI.fk_remessa_boleto = RM.pk_remessa_boleto " +
+                    "JOIN tb_boleto B ON B.pk_boleto = RI.fk_boleto WHERE B.fk_titulo = @d", documento);
+                string[] linhas = File.ReadAllLines(Directory.GetFiles("/tmp", arquivo + "*").Single());
+                Assert.StartsWith("01REMESSA", linhas[0]);
+                Assert.Contains(linhas, l => l.StartsWith("1") && l.Contains(documento + "-1") && l.Contains(nossoNumero.Substring(1)));
+                Assert.StartsWith("9", linhas.Last());
+            }
+        }
+
+        [Fact]
+        public void Reimpressao_e_relatorio_de_remessa_trabalham_sobre_os_boletos_gerados()
+        {
+            long documento = NovoTitulo(42.00);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                GereBoleto(principal, documento).Close();
+                string nossoNumero = (string)Escalar("SELECT nosso_numero FROM tb_boleto WHERE fk_titulo = @d", documento);
+                FormReimpressaoBoletos reimpressao = MivoZaTeste.AbraPeloMenu<FormReimpressaoBoletos>(principal, "Reimpressão de Boletos");
+                MivoZaTeste.Controle<TextBox>(reimpressao, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(reimpressao, "bConsultar");
+                File.Delete("/tmp/BOLETO " + documento + "1.pdf");
+                Marque(reimpressao, l => (string)l.Cells[1].Value == nossoNumero);
+                JalreDexTeste.Clique(reimpressao, "bReimprimir");
+                Assert.StartsWith("%PDF", File.ReadAllText("/tmp/BOLETO " + documento + "1.pdf"));
+                reimpressao.Close();
+            }
+        }
     }
 }
