@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -123,6 +124,49 @@ namespace EnterpriseApplications.Tests.MivoZa
                 JalreDexTeste.Clique(reimpressao, "bReimprimir");
                 Assert.StartsWith("%PDF", File.ReadAllText("/tmp/BOLETO " + documento + "1.pdf"));
                 reimpressao.Close();
+            }
+        }
+    
+
+        [Fact]
+        public void Relatorio_de_remessa_mostra_a_remessa_com_seus_boletos()
+        {
+            long documento = NovoTitulo(61.00);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                GereBoleto(principal, documento).Close();
+                string nossoNumero = (string)Escalar("SELECT nosso_numero FROM tb_boleto WHERE fk_titulo = @d", documento);
+                FormGeradorRemessa remessa = MivoZaTeste.AbraPeloMenu<FormGeradorRemessa>(principal, "Geração de Remessa");
+                MivoZaTeste.Controle<TextBox>(remessa, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(remessa, "bConsultar");
+                Marque(remessa, l => (string)l.Cells[1].Value == nossoNumero);
+                JalreDexTeste.Clique(remessa, "bGerar");
+                remessa.Close();
+                long codigoRemessa = (long)Escalar("SELECT RI.fk_remessa_boleto FROM tb_remessa_boleto_item RI JOIN tb_boleto B ON B.pk_boleto = RI.fk_boleto WHERE B.fk_titulo = @d", documento);
+
+                FormRelatorioRemessa tela = MivoZaTeste.AbraPeloMenu<FormRelatorioRemessa>(principal, "Relatório de Remessa");
+                MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(tela, "bConsultar");
+                Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == codigoRemessa);
+                IList<string> mostrados = JalreDexTeste.Clique(tela, "bImprimir");
+                Assert.Equal(new[] { "RelatorioRemessa.frx DTORelatorioRemessa", "Relatório de remessa gerado!" }, mostrados);
+                tela.Close();
+            }
+        }
+
+        [Fact]
+        public void Geracao_online_assina_e_o_servico_do_banco_inalcancavel_e_informado()
+        {
+            long documento = NovoTitulo(99.90);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormGeradorBoletosOnline tela = MivoZaTeste.AbraPeloMenu<FormGeradorBoletosOnline>(principal, "Geração de Boletos Online");
+                MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(tela, "bConsultar");
+                Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
+                string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
+                Assert.NotEqual("Boletos registrados com sucesso!", mensagem);
+                tela.Close();
             }
         }
     }

@@ -1,3 +1,5 @@
+using System;
+using JalteTia.Utilitarios;
 using MivoZa.Controle.Movimentações;
 using MivoZa.DominioProblema.Movimentações;
 
@@ -21,10 +23,18 @@ namespace MivoZa.CIH_WinForms.Movimentações
             if (geracao == null)
                 return;
             ControladorRegistroOnline registro = new ControladorRegistroOnline();
-            if (geracao.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == 1)
-                Informar(registro.RegistrarBoletosBB(geracao), "Boletos registrados com sucesso!");
-            else
-                Informar(registro.RegistrarBoletosDaVenda(geracao), "Boletos registrados com sucesso!");
+            try
+            {
+                if (geracao.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == 1)
+                    Informar(registro.RegistrarBoletosBB(geracao), "Boletos registrados com sucesso!");
+                else
+                    Informar(registro.RegistrarBoletosDaVenda(geracao), "Boletos registrados com sucesso!");
+            }
+            catch (Exception ex)
+            {
+                // The signing and the signed service's answer are not guarded below this screen.
+                UtilitarioMensagens.MostrarMensagemErro(this, "Falha no registro online dos boletos! Erro: " + ex.Message);
+            }
             Consultar();
         }
     }

@@ -66,6 +66,11 @@ namespace DradaRix.DominioProblema
         public IEstado Estado { get; set; }
         public string CodigoMunicipioIbge { get; set; }
         public string CodigoMunicipioSetec { get; set; }
+
+        public Cidade()
+        {
+            Estado = new Estado();
+        }
     }
 
     [Serializable]
@@ -76,6 +81,11 @@ namespace DradaRix.DominioProblema
         public string Sigla { get; set; }
         public int CodigoEstado { get; set; }
         public IPais Pais { get; set; }
+
+        public Estado()
+        {
+            Pais = new Pais();
+        }
     }
 
     [Serializable]
