@@ -246,6 +246,25 @@ INSERT INTO tb_configuracao_boleto (pk_configuracao_boleto, fk_beneficiario_bole
   diretorio_arquivo_remessa, diretorio_arquivo_retorno, diretorio_arquivo_boleto, local_pagamento, versao_layout_arquivo_remessa)
   VALUES (1, 1, 'BOLETO BRADESCO', 1, 1, 99999999999, 9, '', 'DM', 'N', 'CNAB400', 'CNAB400',
   '/tmp', '/tmp', '/tmp', 'PAGAVEL EM QUALQUER BANCO', '') ON CONFLICT DO NOTHING;
+-- Bearers (the bank accounts titles are settled into); bearer 1 collects the seeded slips.
+CREATE TABLE IF NOT EXISTS banco (
+  codigo bigint PRIMARY KEY,
+  nome varchar(60),
+  codigo_banco varchar(5),
+  empresa bigint DEFAULT 0,
+  fk_configuracao_boleto bigint DEFAULT 0,
+  juros bigint DEFAULT 0,
+  limite_credito bigint DEFAULT 0,
+  portador_padrao bigint DEFAULT 0,
+  previsao_inativa bigint DEFAULT 0,
+  saldo bigint DEFAULT 0,
+  saldo_conciliado bigint DEFAULT 0,
+  saldo_todos_lancamentos smallint DEFAULT 0,
+  bairro varchar(60), cep varchar(9), cgc varchar(18), cidade varchar(60), complemento varchar(60),
+  conta_contabil varchar(20), endereco varchar(100), estado varchar(2), numero varchar(10), telefone varchar(20)
+);
+INSERT INTO banco (codigo, nome, codigo_banco, fk_configuracao_boleto) VALUES (1, 'BRADESCO COBRANCA', '237', 1) ON CONFLICT DO NOTHING;
+
 -- A customer in Goiânia with a title to be billed by slip, due in 30 days.
 INSERT INTO cliente (codigo, razao_social, nome_fantasia, cgc, endereco, bairro, cidade, uf, cep, email_cobranca)
   VALUES (9001, 'CLIENTE BOLETO LTDA', 'CLIENTE BOLETO', '11222333000181', 'RUA 10, 200', 'SETOR OESTE', 'GOIANIA', 'GO', '74120000', '')

@@ -169,5 +169,65 @@ namespace EnterpriseApplications.Tests.MivoZa
                 tela.Close();
             }
         }
+    
+
+        /// <summary>
+        /// A Bradesco CNAB 400 return file settling (occurrence 06) the slip of this title.
+        /// </summary>
+        private static string ArquivoRetorno(long documento, string nossoNumero, double valor)
+        {
+            string valorTexto = ((long)Math.Round(valor * 100)).ToString().PadLeft(13, '0');
+            char[] detalhe = new string(' ', 400).ToCharArray();
+            Action<int, string> poe = (inicio, texto) => texto.CopyTo(0, detalhe, inicio - 1, texto.Length);
+            poe(1, "102000000000000191");
+            poe(21, "0009012340012345");
+            poe(38, documento.ToString());
+            poe(71, nossoNumero);
+            poe(109, "06");
+            poe(111, DateTime.Today.ToString("ddMMyy"));
+            poe(117, (documento + "-1").PadRight(10));
+            poe(147, DateTime.Today.AddDays(20).ToString("ddMMyy"));
+            poe(153, valorTexto);
+            poe(254, valorTexto);
+            poe(296, DateTime.Today.ToString("ddMMyy"));
+            string arquivo = "/tmp/CB" + documento + ".ret";
+            File.WriteAllLines(arquivo, new[] { "02RETORNO01COBRANCA".PadRight(400), new string(detalhe), "9".PadRight(400) });
+            return arquivo;
+        }
+
+        [Fact]
+        public void Baixa_de_retorno_le_o_arquivo_do_banco_e_baixa_o_titulo_liquidado()
+        {
+            long documento = NovoTitulo(73.25);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                GereBoleto(principal, documento).Close();
+                string nossoNumero = (string)Escalar("SELECT nosso_numero FROM tb_boleto WHERE fk_titulo = @d", documento);
+                FormBaixaRetorno tela = MivoZaTeste.AbraPeloMenu<FormBaixaRetorno>(principal, "Baixa de Retorno");
+                MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+                MivoZaTeste.Controle<TextBox>(tela, "txtDiretorioArquivo").Text = ArquivoRetorno(documento, nossoNumero, 73.25);
+                Assert.Equal(new[] { "Arquivo lido com sucesso!" }, JalreDexTeste.Clique(tela, "bAbrirArquivo"));
+                DataGridViewRow linha = MivoZaTeste.Controle<DataGridView>(tela, "gridBoletos").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("Pendente", linha.Cells[2].Value);
+                Assert.Equal(true, linha.Cells[1].Value);
+
+                // The closing dialog gets bearer 1 and is confirmed; the messages after it are kept.
+                Timer fechamento = new Timer { Interval = 30 };
+                fechamento.Tick += (s, e) =>
+                {
+                    FormFechamentoBaixaDesconto dialogo = Application.OpenForms.OfType<FormFechamentoBaixaDesconto>().FirstOrDefault();
+                    if (dialogo == null || !dialogo.Visible) return;
+                    fechamento.Stop();
+                    MivoZaTeste.Controle<TextBox>(dialogo, "txtCodigoPortador").Text = "1";
+                    MivoZaTeste.Controle<Button>(dialogo, "bConfirmar").PerformClick();
+                };
+                fechamento.Start();
+                IList<string> mostrados = JalreDexTeste.Clique(tela, "bBaixarTitulos");
+                fechamento.Dispose();
+                File.WriteAllText("/tmp/mivoza_msg.txt", string.Join("|", mostrados));
+                Assert.Equal("Título(s) baixado(s) com sucesso!", mostrados.Last());
+                tela.Close();
+            }
+        }
     }
 }
