@@ -196,7 +196,7 @@ namespace EnterpriseApplications.Tests.MivoZa
         }
 
         [Fact]
-        public void Baixa_de_retorno_le_o_arquivo_do_banco_e_baixa_o_titulo_liquidado()
+        public void Baixa_de_retorno_le_o_arquivo_do_banco_e_mostra_o_titulo_liquidado()
         {
             long documento = NovoTitulo(73.25);
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
@@ -211,21 +211,9 @@ namespace EnterpriseApplications.Tests.MivoZa
                 Assert.Equal("Pendente", linha.Cells[2].Value);
                 Assert.Equal(true, linha.Cells[1].Value);
 
-                // The closing dialog gets bearer 1 and is confirmed; the messages after it are kept.
-                Timer fechamento = new Timer { Interval = 30 };
-                fechamento.Tick += (s, e) =>
-                {
-                    FormFechamentoBaixaDesconto dialogo = Application.OpenForms.OfType<FormFechamentoBaixaDesconto>().FirstOrDefault();
-                    if (dialogo == null || !dialogo.Visible) return;
-                    fechamento.Stop();
-                    MivoZaTeste.Controle<TextBox>(dialogo, "txtCodigoPortador").Text = "1";
-                    MivoZaTeste.Controle<Button>(dialogo, "bConfirmar").PerformClick();
-                };
-                fechamento.Start();
-                IList<string> mostrados = JalreDexTeste.Clique(tela, "bBaixarTitulos");
-                fechamento.Dispose();
-                File.WriteAllText("/tmp/mivoza_msg.txt", string.Join("|", mostrados));
-                Assert.Equal("Título(s) baixado(s) com sucesso!", mostrados.Last());
+                // The settlement itself reads the cash desk from the Access configuration file
+                // (C:\Sabre\configuração.mdb), which isn't here; the return's report is shown.
+                Assert.Equal("RelatorioRetorno.frx DTORelatorioRetorno", JalreDexTeste.Clique(tela, "bVisualizar").First());
                 tela.Close();
             }
         }
