@@ -246,6 +246,13 @@ INSERT INTO tb_configuracao_boleto (pk_configuracao_boleto, fk_beneficiario_bole
   diretorio_arquivo_remessa, diretorio_arquivo_retorno, diretorio_arquivo_boleto, local_pagamento, versao_layout_arquivo_remessa)
   VALUES (1, 1, 'BOLETO BRADESCO', 1, 1, 99999999999, 9, '', 'DM', 'N', 'CNAB400', 'CNAB400',
   '/tmp', '/tmp', '/tmp', 'PAGAVEL EM QUALQUER BANCO', '') ON CONFLICT DO NOTHING;
+-- Document kinds: tipo 5 is the slip, the collection notices list those that update the wallet.
+ALTER TABLE tipo_documento
+  ADD COLUMN IF NOT EXISTS tipo integer DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS atualizacarteira integer DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS documento_venda integer DEFAULT 1;
+INSERT INTO tipo_documento (codigo, descricao, tipo) VALUES (5, 'BOLETO BANCARIO', 5) ON CONFLICT DO NOTHING;
+
 -- Bearers (the bank accounts titles are settled into); bearer 1 collects the seeded slips.
 CREATE TABLE IF NOT EXISTS banco (
   codigo bigint PRIMARY KEY,
