@@ -116,6 +116,15 @@ namespace EnterpriseApplications.Tests.JalreDex
                 finally
                 {
                     fachada.ExcluirOrdemServico(fachada.ConsultarOrdemServico(numero));
+                    // Removing an order keeps its approval; .ci/db sets the order numbers back to
+                    // the highest one left, so a later order would find this approval.
+                    using (var conexao = new Npgsql.NpgsqlConnection("Server=localhost;Database=enterprise;User Id=enterprise;Password=enterprise"))
+                    using (var comando = new Npgsql.NpgsqlCommand("DELETE FROM ordemservicoaceiteresponsaveltecnico WHERE numeroordemservico = @numero", conexao))
+                    {
+                        conexao.Open();
+                        comando.Parameters.AddWithValue("numero", numero);
+                        comando.ExecuteNonQuery();
+                    }
                 }
             }
         }
