@@ -498,11 +498,18 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
         /// </summary>
         public void Excluir(IPessoa Pessoa)
         {
-            ObtenhaComando("DELETE FROM telefonepessoa WHERE codigopessoa = " + Pessoa.Codigo.ToString()).Execute();
-            ObtenhaComando("DELETE FROM enderecopessoa WHERE codigopessoa = " + Pessoa.Codigo.ToString()).Execute();
+            ExcluaPorCodigo("DELETE FROM telefonepessoa WHERE codigopessoa = :codigo", Pessoa);
+            ExcluaPorCodigo("DELETE FROM enderecopessoa WHERE codigopessoa = :codigo", Pessoa);
             ExcluirPessoaFisica(Pessoa);
             ExcluirPessoaJuridica(Pessoa);
-            ObtenhaComando("DELETE FROM pessoa WHERE codigo = " + Pessoa.Codigo.ToString()).Execute();
+            ExcluaPorCodigo("DELETE FROM pessoa WHERE codigo = :codigo", Pessoa);
+        }
+
+        private void ExcluaPorCodigo(string sql, IPessoa Pessoa)
+        {
+            IComando comando = ObtenhaComando(sql);
+            comando.Parametros.Adicione("codigo", Pessoa.Codigo);
+            comando.Execute();
         }
 
         private void ExcluirPessoaFisica(IPessoa Pessoa)
