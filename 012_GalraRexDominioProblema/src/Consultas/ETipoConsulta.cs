@@ -42,7 +42,14 @@ namespace GalraRex.DominioProblema.Consultas
         OperadorLoja = 35,
         Operador = 36,
         DocumentoFinanceiro = 37,
-        FechamentoCaixa = 38
+        FechamentoCaixa = 38,
+        NotificacaoCobrancaItem = 39,
+        // The same registers under the plural names the billing lookups use.
+        Bancos = Banco,
+        Beneficiarios = Beneficiario,
+        ConfiguracoesBoleto = ConfiguracaoBoleto,
+        ContasCorrentes = ContaCorrente,
+        NotificacaoCobrancas = NotificacaoCobranca
     }
 
     /// <summary>
@@ -52,6 +59,14 @@ namespace GalraRex.DominioProblema.Consultas
     {
         string Codigo { get; set; }
         string Descricao { get; set; }
+    }
+
+    /// <summary>
+    /// Lookup offered to a host through interop: the type of register as its number in text.
+    /// </summary>
+    public interface IUtilitarioConsultaInterop
+    {
+        IRetornoConsultaCadastroInterop Consultar(string tipoCadastro);
     }
 
   

@@ -56,6 +56,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+
+    /// <summary>Display options; DataGridView has no group panel and always draws its lines.</summary>
+    public class GridOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
+    }
+
     public partial class GridView : BaseView
     {
         public GridView()
@@ -66,6 +83,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridColumnCollection Columns { get; }
         public GridOptionsBehavior OptionsBehavior { get; }
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public string GroupPanelText { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
 
@@ -82,19 +101,28 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void Aplique(GridControl grid)
         {
             grid.ReadOnly = !OptionsBehavior.Editable;
+            grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            grid.MultiSelect = OptionsSelection.MultiSelect;
+            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             grid.AutoGenerateColumns = Columns.Count == 0;
             if (grid.AutoGenerateColumns) return;
             grid.Columns.Clear();
             foreach (var coluna in Columns.OrderBy(c => c.VisibleIndex))
             {
-                grid.Columns.Add(new DataGridViewTextBoxColumn
-                {
-                    Name = coluna.Name ?? coluna.FieldName,
-                    DataPropertyName = coluna.FieldName,
-                    HeaderText = coluna.GetCaption(),
-                    Visible = coluna.Visible,
-                    ReadOnly = coluna.OptionsColumn.ReadOnly
-                });
+                DataGridViewColumn celulas = coluna.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit
+                    ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                var mascara = (coluna.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)?.Mask;
+                celulas.Name = coluna.Name ?? coluna.FieldName;
+                celulas.DataPropertyName = coluna.FieldName;
+                celulas.HeaderText = coluna.GetCaption();
+                celulas.Visible = coluna.Visible;
+                celulas.ReadOnly = coluna.OptionsColumn.ReadOnly || !coluna.OptionsColumn.AllowEdit;
+                celulas.Width = coluna.Width;
+                celulas.Frozen = coluna.Fixed == DevExpress.XtraGrid.Columns.FixedStyle.Left;
+                celulas.ToolTipText = coluna.ToolTip;
+                celulas.DefaultCellStyle.Format = coluna.DisplayFormat.FormatString
+                    ?? (mascara != null && mascara.MaskType == DevExpress.XtraEditors.Mask.MaskType.Numeric ? mascara.EditMask : "");
+                grid.Columns.Add(celulas);
             }
         }
 

@@ -12,6 +12,12 @@ namespace DradaRix.DominioProblema
     [Serializable]
     public class Endereco : IEndereco
     {
+        // Mappers fill the district's description right after creating the address.
+        public Endereco()
+        {
+            Bairro = new Bairro();
+        }
+
         public long Codigo { get; set; }
         public string CEP { get; set; }
         public int? Numero { get; set; }
@@ -66,6 +72,11 @@ namespace DradaRix.DominioProblema
         public IEstado Estado { get; set; }
         public string CodigoMunicipioIbge { get; set; }
         public string CodigoMunicipioSetec { get; set; }
+
+        public Cidade()
+        {
+            Estado = new Estado();
+        }
     }
 
     [Serializable]
@@ -76,6 +87,11 @@ namespace DradaRix.DominioProblema
         public string Sigla { get; set; }
         public int CodigoEstado { get; set; }
         public IPais Pais { get; set; }
+
+        public Estado()
+        {
+            Pais = new Pais();
+        }
     }
 
     [Serializable]

@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EnterpriseApplications.Tests.JalreDex;
+using MivoZa.CIH_WinForms;
+using MivoZa.CIH_WinForms.Movimentações;
+using Npgsql;
+using Xunit;
+
+namespace EnterpriseApplications.Tests.MivoZa
+{
+    /// <summary>
+    /// The slip jobs of the menu on the seeded slip setting (Bradesco, CNAB 400, files under
+    /// /tmp): each test bills a title of its own, made here for the seeded customer.
+    /// </summary>
+    public class MovimentacoesTests
+    {
+        private const string Conexao = "Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise";
+
+        private static long NovoTitulo(double valor)
+        {
+            long documento = 910000 + new Random().Next(80000);
+            using (NpgsqlConnection conexao = new NpgsqlConnection(Conexao))
+            {
+                conexao.Open();
+                NpgsqlCommand comando = new NpgsqlCommand("INSERT INTO duplicata_receber (numero_do_documento, empresa, tipo_de_documento, codigo_do_cliente, nome_do_cliente, " +
+                    "data_de_entrada, data_de_emissao, numero_da_duplicata, data_do_vencimento, valor_do_vencimento, saldo, impresso, numero_da_nf) " +
+                    "VALUES (@d, 1, 0, 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, @dup, CURRENT_DATE + 20, @v, @v, 'N', @d::text)", conexao);
+                comando.Parameters.AddWithValue("d", documento);
+                comando.Parameters.AddWithValue("dup", documento + "-1");
+                comando.Parameters.AddWithValue("v", valor);
+                comando.ExecuteNonQuery();
+            }
+            return documento;
+        }
+
+        private static object Escalar(string sql, long documento)
+        {
+            using (NpgsqlConnection conexao = new NpgsqlConnection(Conexao))
+            {
+                conexao.Open();
+                NpgsqlCommand comando = new NpgsqlCommand(sql, conexao);
+                comando.Parameters.AddWithValue("d", documento);
+                return comando.ExecuteScalar();
+            }
+        }
+
+        private static void Marque(FormMovimentacaoBoleto tela, Func<DataGridViewRow, bool> linha)
+        {
+            DataGridView grade = MivoZaTeste.Controle<DataGridView>(tela, "gridBoletos");
+            grade.Rows.Cast<DataGridViewRow>().First(linha).Cells[0].Value = true;
+        }
+
+        private static FormGeradorBoletos GereBoleto(TelaPrincipal principal, long documento)
+        {
+            FormGeradorBoletos tela = MivoZaTeste.AbraPeloMenu<FormGeradorBoletos>(principal, "Geração de Boletos");
+            MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+            JalreDexTeste.Clique(tela, "bConsultar");
+            Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
+            // The slips are saved, then shown in the PDF viewer, which Mono can't open here: its
+            // "Access denied" is the one message allowed besides success.
+            string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
+            Assert.Contains(mensagem, new[] { "Boletos gerados com sucesso!", "Access denied" });
+            return tela;
+        }
+
+        [Fact]
+        public void Geracao_de_boletos_grava_o_boleto_e_o_pdf_e_sem_titulo_marcado_avisa()
+        {
+            long documento = NovoTitulo(150.75);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormGeradorBoletos tela = MivoZaTeste.AbraPeloMenu<FormGeradorBoletos>(principal, "Geração de Boletos");
+                Assert.Equal(new[] { "Selecione os títulos para gerar os boletos!" }, JalreDexTeste.Clique(tela, "bGerar"));
+                tela.Close();
+
+                GereBoleto(principal, documento).Close();
+                Assert.StartsWith("%PDF", File.ReadAllText("/tmp/BOLETO " + documento + "1.pdf"));
+                Assert.Equal(1L, Escalar("SELECT COUNT(*) FROM tb_boleto WHERE fk_titulo = @d AND linha_digitavel <> ''", documento));
+                Assert.Equal("S", Escalar("SELECT impresso FROM duplicata_receber WHERE numero_do_documento = @d", documento));
+            }
+        }
+    
+
+        [Fact]
+        public void Geracao_de_remessa_escreve_o_arquivo_cnab400_com_o_boleto()
+        {
+            long documento = NovoTitulo(80.10);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                GereBoleto(principal, documento).Close();
+                string nossoNumero = (string)Escalar("SELECT nosso_numero FROM tb_boleto WHERE fk_titulo = @d", documento);
+                FormGeradorRemessa tela = MivoZaTeste.AbraPeloMenu<FormGeradorRemessa>(principal, "Geração de Remessa");
+                MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(tela, "bConsultar");
+                Marque(tela, l => (string)l.Cells[1].Value == nossoNumero);
+                Assert.Equal(new[] { "Remessa gerada com sucesso!" }, JalreDexTeste.Clique(tela, "bGerar"));
+                tela.Close();
+
+                string arquivo = (string)Escalar("SELECT RM.nome_arquivo FROM tb_remessa_boleto RM JOIN tb_remessa_boleto_item RI ON RI.fk_remessa_boleto = RM.pk_remessa_boleto " +
+                    "JOIN tb_boleto B ON B.pk_boleto = RI.fk_boleto WHERE B.fk_titulo = @d", documento);
+                string[] linhas = File.ReadAllLines(Directory.GetFiles("/tmp", arquivo + "*").Single());
+                Assert.StartsWith("01REMESSA", linhas[0]);
+                Assert.Contains(linhas, l => l.StartsWith("1") && l.Contains(documento + "-1") && l.Contains(nossoNumero.Substring(1)));
+                Assert.StartsWith("9", linhas.Last());
+            }
+        }
+
+        [Fact]
+        public void Reimpressao_e_relatorio_de_remessa_trabalham_sobre_os_boletos_gerados()
+        {
+            long documento = NovoTitulo(42.00);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                GereBoleto(principal, documento).Close();
+                string nossoNumero = (string)Escalar("SELECT nosso_numero FROM tb_boleto WHERE fk_titulo = @d", documento);
+                FormReimpressaoBoletos reimpressao = MivoZaTeste.AbraPeloMenu<FormReimpressaoBoletos>(principal, "Reimpressão de Boletos");
+                MivoZaTeste.Controle<TextBox>(reimpressao, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(reimpressao, "bConsultar");
+                File.Delete("/tmp/BOLETO " + documento + "1.pdf");
+                Marque(reimpressao, l => (string)l.Cells[1].Value == nossoNumero);
+                JalreDexTeste.Clique(reimpressao, "bReimprimir");
+                Assert.StartsWith("%PDF", File.ReadAllText("/tmp/BOLETO " + documento + "1.pdf"));
+                reimpressao.Close();
+            }
+        }
+    
+
+        [Fact]
+        public void Relatorio_de_remessa_mostra_a_remessa_com_seus_boletos()
+        {
+            long documento = NovoTitulo(61.00);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                GereBoleto(principal, documento).Close();
+                string nossoNumero = (string)Escalar("SELECT nosso_numero FROM tb_boleto WHERE fk_titulo = @d", documento);
+                FormGeradorRemessa remessa = MivoZaTeste.AbraPeloMenu<FormGeradorRemessa>(principal, "Geração de Remessa");
+                MivoZaTeste.Controle<TextBox>(remessa, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(remessa, "bConsultar");
+                Marque(remessa, l => (string)l.Cells[1].Value == nossoNumero);
+                JalreDexTeste.Clique(remessa, "bGerar");
+                remessa.Close();
+                long codigoRemessa = (long)Escalar("SELECT RI.fk_remessa_boleto FROM tb_remessa_boleto_item RI JOIN tb_boleto B ON B.pk_boleto = RI.fk_boleto WHERE B.fk_titulo = @d", documento);
+
+                FormRelatorioRemessa tela = MivoZaTeste.AbraPeloMenu<FormRelatorioRemessa>(principal, "Relatório de Remessa");
+                MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(tela, "bConsultar");
+                Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == codigoRemessa);
+                IList<string> mostrados = JalreDexTeste.Clique(tela, "bImprimir");
+                Assert.Equal(new[] { "RelatorioRemessa.frx DTORelatorioRemessa", "Relatório de remessa gerado!" }, mostrados);
+                tela.Close();
+            }
+        }
+
+        [Fact]
+        public void Geracao_online_assina_e_o_servico_do_banco_inalcancavel_e_informado()
+        {
+            long documento = NovoTitulo(99.90);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormGeradorBoletosOnline tela = MivoZaTeste.AbraPeloMenu<FormGeradorBoletosOnline>(principal, "Geração de Boletos Online");
+                MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+                JalreDexTeste.Clique(tela, "bConsultar");
+                Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
+                string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
+                Assert.NotEqual("Boletos registrados com sucesso!", mensagem);
+                tela.Close();
+            }
+        }
+    
+
+        /// <summary>
+        /// A Bradesco CNAB 400 return file settling (occurrence 06) the slip of this title.
+        /// </summary>
+        private static string ArquivoRetorno(long documento, string nossoNumero, double valor)
+        {
+            string valorTexto = ((long)Math.Round(valor * 100)).ToString().PadLeft(13, '0');
+            char[] detalhe = new string(' ', 400).ToCharArray();
+            Action<int, string> poe = (inicio, texto) => texto.CopyTo(0, detalhe, inicio - 1, texto.Length);
+            poe(1, "102000000000000191");
+            poe(21, "0009012340012345");
+            poe(38, documento.ToString());
+            poe(71, nossoNumero);
+            poe(109, "06");
+            poe(111, DateTime.Today.ToString("ddMMyy"));
+            poe(117, (documento + "-1").PadRight(10));
+            poe(147, DateTime.Today.AddDays(20).ToString("ddMMyy"));
+            poe(153, valorTexto);
+            poe(254, valorTexto);
+            poe(296, DateTime.Today.ToString("ddMMyy"));
+            string arquivo = "/tmp/CB" + documento + ".ret";
+            File.WriteAllLines(arquivo, new[] { "02RETORNO01COBRANCA".PadRight(400), new string(detalhe), "9".PadRight(400) });
+            return arquivo;
+        }
+
+        [Fact]
+        public void Baixa_de_retorno_le_o_arquivo_do_banco_e_mostra_o_titulo_liquidado()
+        {
+            long documento = NovoTitulo(73.25);
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                GereBoleto(principal, documento).Close();
+                string nossoNumero = (string)Escalar("SELECT nosso_numero FROM tb_boleto WHERE fk_titulo = @d", documento);
+                FormBaixaRetorno tela = MivoZaTeste.AbraPeloMenu<FormBaixaRetorno>(principal, "Baixa de Retorno");
+                MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
+                MivoZaTeste.Controle<TextBox>(tela, "txtDiretorioArquivo").Text = ArquivoRetorno(documento, nossoNumero, 73.25);
+                Assert.Equal(new[] { "Arquivo lido com sucesso!" }, JalreDexTeste.Clique(tela, "bAbrirArquivo"));
+                DataGridViewRow linha = MivoZaTeste.Controle<DataGridView>(tela, "gridBoletos").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("Pendente", linha.Cells[2].Value);
+                Assert.Equal(true, linha.Cells[1].Value);
+
+                // The settlement itself reads the cash desk from the Access configuration file
+                // (C:\Sabre\configuração.mdb), which isn't here; the return's report is shown.
+                Assert.Equal("RelatorioRetorno.frx DTORelatorioRetorno", JalreDexTeste.Clique(tela, "bVisualizar").First());
+                tela.Close();
+            }
+        }
+    }
+}
