@@ -2,17 +2,14 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GalraRex.CIH_WinForms;
 using GalraRex.CIH_WinForms.Cadastros;
 using GalraRex.CIH_WinForms.Cadastros.BensImobilizados;
-using GalraRex.CIH_WinForms.Cadastros.ConfiguracaoImpressao;
 using GalraRex.CIH_WinForms.Cadastros.ContasContabeis;
-using GalraRex.CIH_WinForms.Cadastros.EstruturasResultados;
-using GalraRex.CIH_WinForms.Cadastros.MetasVendas;
 using GalraRex.CIH_WinForms.Estoque;
 using GalraRex.CIH_WinForms.Logistica;
 using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Movimentacao;
-using GalraRex.DominioProblema.Views;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
 using Xunit;
 using static EnterpriseApplications.Tests.GalraRex.GalraRexTeste;
@@ -20,8 +17,9 @@ using static EnterpriseApplications.Tests.GalraRex.GalraRexTeste;
 namespace EnterpriseApplications.Tests.GalraRex
 {
     /// <summary>
-    /// The screens of GalraRex's Cadastros menu, each opened as the main window opens it: a record
-    /// is saved, found again through the screen's lookup in a new copy of the screen, and removed.
+    /// The screens of GalraRex's Cadastros menu, each opened from the main window's menu: a record
+    /// is saved, then read back (found through the screen's lookup in a new copy of the screen,
+    /// where the screen has one) and removed where the screen removes.
     /// </summary>
     public class CadastrosTests
     {
@@ -30,28 +28,30 @@ namespace EnterpriseApplications.Tests.GalraRex
 
         /// <summary>
         /// Inserts a record with the fields the action fills, finds it by the lookup field and
-        /// checks it with the other action, then removes it; returns its code.
+        /// checks it with the other action, then removes it.
         /// </summary>
-        private static void SalveEncontreExclua(Func<FormCadastro> abra, Action<Form> preencha, string campoCodigo, Action<Form> confira, string codigo = "txtCodigo")
+        private static void SalveEncontreExclua(string item, Action<Form> preencha, string campoCodigo, Action<Form> confira, string codigo = "txtCodigo")
         {
             PrepareContexto();
-            string salvo;
-            using (FormCadastro tela = abra())
+            using (TelaPrincipal principal = new TelaPrincipal())
             {
-                tela.Show();
-                Assert.Empty(Clique(tela, "bInserir"));
-                preencha(tela);
-                Assert.Equal(Salvo, Clique(tela, "bSalvar"));
-                salvo = Texto(tela, codigo);
-                Assert.NotEqual("", salvo);
-            }
-            using (FormCadastro tela = abra())
-            {
-                tela.Show();
-                Assert.Empty(Clique(tela, "bPesquisar", campoCodigo, salvo));
-                Assert.Equal(salvo, Texto(tela, codigo));
-                confira(tela);
-                Assert.Equal(Excluido, Clique(tela, "bExcluir"));
+                principal.Show();
+                string salvo;
+                using (FormCadastro tela = Abra<FormCadastro>(principal, item))
+                {
+                    Assert.Empty(Clique(tela, "bInserir"));
+                    preencha(tela);
+                    Assert.Equal(Salvo, Clique(tela, "bSalvar"));
+                    salvo = Texto(tela, codigo);
+                    Assert.NotEqual("", salvo);
+                }
+                using (FormCadastro tela = Abra<FormCadastro>(principal, item))
+                {
+                    Assert.Empty(Clique(tela, "bPesquisar", campoCodigo, salvo));
+                    Assert.Equal(salvo, Texto(tela, codigo));
+                    confira(tela);
+                    Assert.Equal(Excluido, Clique(tela, "bExcluir"));
+                }
             }
         }
 
@@ -59,15 +59,14 @@ namespace EnterpriseApplications.Tests.GalraRex
         public void Centro_de_custo_salvo_encontrado_e_excluido()
         {
             string nome = Nome("CC");
-            SalveEncontreExclua(() => new FormCadCentrosCusto(ETipoChamadaCadastro.Padrao, null),
-                t => Texto(t, "txtNome", nome), "Código", t => Assert.Equal(nome, Texto(t, "txtNome")));
+            SalveEncontreExclua("Centros de Custo", t => Texto(t, "txtNome", nome), "Código", t => Assert.Equal(nome, Texto(t, "txtNome")));
         }
 
         [Fact]
         public void Sazonalidade_salva_encontrada_e_excluida()
         {
             string nome = Nome("SAZONALIDADE");
-            SalveEncontreExclua(() => new FormCadSazonalidadeMetas(ETipoChamadaCadastro.Padrao, null),
+            SalveEncontreExclua("Sazonalidades de Metas",
                 t => { Texto(t, "txtDescricao", nome); Campo<ComboBox>(t, "cboTipo").SelectedIndex = 1; }, "Código",
                 t => { Assert.Equal(nome, Texto(t, "txtDescricao")); Assert.Equal(1, Campo<ComboBox>(t, "cboTipo").SelectedIndex); });
         }
@@ -76,15 +75,14 @@ namespace EnterpriseApplications.Tests.GalraRex
         public void Estrutura_de_resultados_salva_encontrada_e_excluida()
         {
             string nome = Nome("ESTRUTURA");
-            SalveEncontreExclua(() => new FormCadEstruturasResultados(ETipoChamadaCadastro.Padrao, null),
-                t => Texto(t, "txtDescricao", nome), "Código", t => Assert.Equal(nome, Texto(t, "txtDescricao")));
+            SalveEncontreExclua("Estruturas de Resultado", t => Texto(t, "txtDescricao", nome), "Código", t => Assert.Equal(nome, Texto(t, "txtDescricao")));
         }
 
         [Fact]
         public void Utilizacao_de_bem_salva_encontrada_e_excluida()
         {
             string nome = Nome("UTILIZACAO");
-            SalveEncontreExclua(() => new FormCadUtilizacaoBem(ETipoChamadaCadastro.Padrao, null),
+            SalveEncontreExclua("Utilizações de Bem",
                 t => { Texto(t, "txtDescricao", nome); Texto(t, "txtVidaUtil", "60"); Texto(t, "txtCodigoCentroCusto", "1"); }, "Código",
                 t => { Assert.Equal(nome, Texto(t, "txtDescricao")); Assert.Equal("60", Texto(t, "txtVidaUtil")); Assert.Equal("GERAL", Texto(t, "txtNomeCentroCusto")); });
         }
@@ -93,7 +91,7 @@ namespace EnterpriseApplications.Tests.GalraRex
         public void Meta_de_vendas_salva_encontrada_e_excluida()
         {
             string nome = Nome("META");
-            SalveEncontreExclua(() => new FormCadMetaVendas(ETipoChamadaCadastro.Padrao, null),
+            SalveEncontreExclua("Metas de Vendas",
                 t => { Texto(t, "txtDescricao", nome); Texto(t, "txtCodigoSazonalidade", "1"); Texto(t, "txtRazao", "1"); }, "Código",
                 t => { Assert.Equal(nome, Texto(t, "txtDescricao")); Assert.Equal("MENSAL", Texto(t, "txtDescricaoSazonalidade")); });
         }
@@ -102,7 +100,7 @@ namespace EnterpriseApplications.Tests.GalraRex
         public void Configuracao_de_impressao_salva_encontrada_e_excluida()
         {
             string impressora = Nome("IMPRESSORA");
-            SalveEncontreExclua(() => new FormCadConfiguracaoImpressao(ETipoChamadaCadastro.Padrao, null),
+            SalveEncontreExclua("Configurações de Impressão",
                 t => { Texto(t, "cboImpressora", impressora); Texto(t, "txtMargemEsquerda", "1"); Texto(t, "txtMargemDireita", "2"); Texto(t, "txtLarguraPapel", "80"); Texto(t, "txtTamanhoFonteItens", "8"); }, "Código",
                 t => { Assert.Equal(impressora, Texto(t, "cboImpressora")); Assert.Equal("80", Texto(t, "txtLarguraPapel")); });
         }
@@ -111,15 +109,14 @@ namespace EnterpriseApplications.Tests.GalraRex
         public void Conta_contabil_salva_encontrada_e_excluida()
         {
             string nome = Nome("CONTA"), conta = new Random().Next(100000, 999999).ToString();
-            SalveEncontreExclua(() => new FormCadContasContabeis(ETipoChamadaCadastro.Padrao, null),
-                t => { Texto(t, "txtConta", conta); Texto(t, "txtDescricao", nome); }, "Conta",
+            SalveEncontreExclua("Contas Contábeis", t => { Texto(t, "txtConta", conta); Texto(t, "txtDescricao", nome); }, "Conta",
                 t => Assert.Equal(nome, Texto(t, "txtDescricao")), "txtConta");
         }
 
         [Fact]
         public void Bem_imobilizado_salvo_encontrado_e_excluido()
         {
-            SalveEncontreExclua(() => new FormCadBemImobilizado(ETipoChamadaCadastro.Padrao, null),
+            SalveEncontreExclua("Bens Imobilizados",
                 t =>
                 {
                     FormCadBemImobilizado tela = (FormCadBemImobilizado)t;
@@ -129,60 +126,66 @@ namespace EnterpriseApplications.Tests.GalraRex
                 }, "Código",
                 t => { Assert.Equal("produto teste", Texto(t, "txtDescricaoProduto")); Assert.Equal("10101", Texto(t, "txtCodigoContaContabil")); });
         }
+
         [Fact]
         public void Conta_padrao_salva_e_lida_de_volta()
         {
             PrepareContexto();
-            using (FormConfiguracaoContasPadrao tela = new FormConfiguracaoContasPadrao())
+            using (TelaPrincipal principal = new TelaPrincipal())
             {
-                tela.Show();
-                Assert.Empty(Clique(tela, "bAlterar"));
-                DataGridView contas = Campo<DataGridView>(tela, "gridContas");
-                foreach (DataGridViewRow linha in contas.Rows)
-                    if ((string)linha.Cells[1].Value == "CMV")
-                    {
-                        // The Delete key on the grid removes the current row, as a user does.
-                        contas.CurrentCell = linha.Cells[1];
-                        typeof(FormConfiguracaoContasPadrao).GetMethod("gridContas_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(tela, new object[] { contas, new KeyEventArgs(Keys.Delete) });
-                        break;
-                    }
-                Campo<ComboBox>(tela, "cboTipoConta").SelectedItem = "CMV";
-                Assert.True(tela.PreencherContaContabil("10101").Status);
-                Assert.Empty(Clique(tela, "bAdicionarConta"));
-                Assert.Equal(new[] { "Configurações salvas com sucesso!" }, Clique(tela, "bSalvar"));
-            }
-            using (FormConfiguracaoContasPadrao tela = new FormConfiguracaoContasPadrao())
-            {
-                tela.Show();
-                DataGridViewRow cmv = null;
-                foreach (DataGridViewRow linha in Campo<DataGridView>(tela, "gridContas").Rows)
-                    if ((string)linha.Cells[1].Value == "CMV") cmv = linha;
-                Assert.Equal("10101", cmv.Cells[3].Value);
+                principal.Show();
+                using (FormConfiguracaoContasPadrao tela = Abra<FormConfiguracaoContasPadrao>(principal, "Configuração de Contas Padrão"))
+                {
+                    Assert.Empty(Clique(tela, "bAlterar"));
+                    DataGridView contas = Campo<DataGridView>(tela, "gridContas");
+                    foreach (DataGridViewRow linha in contas.Rows)
+                        if ((string)linha.Cells[1].Value == "CMV")
+                        {
+                            // The Delete key on the grid removes the current row, as a user does.
+                            contas.CurrentCell = linha.Cells[1];
+                            typeof(FormConfiguracaoContasPadrao).GetMethod("gridContas_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(tela, new object[] { contas, new KeyEventArgs(Keys.Delete) });
+                            break;
+                        }
+                    Campo<ComboBox>(tela, "cboTipoConta").SelectedItem = "CMV";
+                    Assert.True(tela.PreencherContaContabil("10101").Status);
+                    Assert.Empty(Clique(tela, "bAdicionarConta"));
+                    Assert.Equal(new[] { "Configurações salvas com sucesso!" }, Clique(tela, "bSalvar"));
+                }
+                using (FormConfiguracaoContasPadrao tela = Abra<FormConfiguracaoContasPadrao>(principal, "Configuração de Contas Padrão"))
+                {
+                    DataGridViewRow cmv = Campo<DataGridView>(tela, "gridContas").Rows.Cast<DataGridViewRow>().Single(l => (string)l.Cells[1].Value == "CMV");
+                    Assert.Equal("10101", cmv.Cells[3].Value);
+                }
             }
         }
+
         [Fact]
         public void Kit_montado_e_estoque_lido_de_volta()
         {
             PrepareContexto();
-            using (TelaManutencaoKITProdutos tela = new TelaManutencaoKITProdutos())
+            using (TelaPrincipal principal = new TelaPrincipal())
             {
-                tela.Show();
-                Assert.True(tela.PreencherProduto("7508"));
-                decimal estoque = decimal.Parse(Texto(tela, "txtEstoque"));
-                decimal parte = decimal.Parse((string)Campo<DataGridView>(tela, "gridItens").Rows[0].Cells[4].Value);
-                Campo<ComboBox>(tela, "cboOperacao").SelectedIndex = 0;
-                Texto(tela, "txtQuantidade", "1");
-                Assert.Equal(new[] { "Manutenção do kit realizada com sucesso!" }, Clique(tela, "bConfirmar"));
-                Assert.True(tela.PreencherProduto("7508"));
-                Assert.Equal(estoque + 1, decimal.Parse(Texto(tela, "txtEstoque")));
-                Assert.Equal(parte - 2, decimal.Parse((string)Campo<DataGridView>(tela, "gridItens").Rows[0].Cells[4].Value));
+                principal.Show();
+                using (TelaManutencaoKITProdutos tela = Abra<TelaManutencaoKITProdutos>(principal, "ManutencaoKit"))
+                {
+                    Assert.True(tela.PreencherProduto("7508"));
+                    decimal estoque = decimal.Parse(Texto(tela, "txtEstoque"));
+                    decimal parte = decimal.Parse((string)Campo<DataGridView>(tela, "gridItens").Rows[0].Cells[4].Value);
+                    Campo<ComboBox>(tela, "cboOperacao").SelectedIndex = 0;
+                    Texto(tela, "txtQuantidade", "1");
+                    Assert.Equal(new[] { "Manutenção do kit realizada com sucesso!" }, Clique(tela, "bConfirmar"));
+                    Assert.True(tela.PreencherProduto("7508"));
+                    Assert.Equal(estoque + 1, decimal.Parse(Texto(tela, "txtEstoque")));
+                    Assert.Equal(parte - 2, decimal.Parse((string)Campo<DataGridView>(tela, "gridItens").Rows[0].Cells[4].Value));
+                }
             }
         }
 
         /// <summary>
-        /// The menu opens the screen for product 7507 with no movement to link to; the test links
-        /// its movement to a code of its own to read it back.
+        /// The menu opens the grade of product 7507 with no movement to link to, and a movement
+        /// is read back by its link; so the screen is opened here as the menu opens it, with a link
+        /// of the test's own.
         /// </summary>
         [Fact]
         public void Movimento_grade_salvo_e_lido_de_volta()
@@ -205,52 +208,57 @@ namespace EnterpriseApplications.Tests.GalraRex
         }
 
         [Fact]
-        public void Balanco_salvo_e_lido_de_volta()
+        public void Balanco_salvo_e_encontrado()
         {
             PrepareContexto();
-            string descricao = Nome("BALANCO"), codigo;
-            using (TelaBalanco tela = new TelaBalanco())
+            string descricao = Nome("BALANCO"), codigo = null;
+            using (TelaPrincipal principal = new TelaPrincipal())
             {
-                tela.Show();
-                Texto(tela, "txtDescricaoBalanco", descricao);
-                Texto(tela, "txtResponsavelBalanco", "1");
-                Texto(tela, "txtCodigoUsuario", "1");
-                Texto(tela, "txtDescricao", "CONTAGEM 1");
-                Assert.Empty(Clique(tela, "btnAdicionar"));
-                Assert.Equal(new[] { "Cadastro Salvo!" }, Clique(tela, "btnSalvar"));
-                codigo = Texto(tela, "txtCodigoBalanco");
+                principal.Show();
+                AbraModal<TelaBalanco>(principal, "Balanço", tela =>
+                {
+                    Texto(tela, "txtDescricaoBalanco", descricao);
+                    Texto(tela, "txtResponsavelBalanco", "1");
+                    Texto(tela, "txtCodigoUsuario", "1");
+                    Texto(tela, "txtDescricao", "CONTAGEM 1");
+                    Assert.Empty(Clique(tela, "btnAdicionar"));
+                    Assert.Equal(new[] { "Cadastro Salvo!" }, Clique(tela, "btnSalvar"));
+                    codigo = Texto(tela, "txtCodigoBalanco");
+                });
                 Assert.NotEqual("0", codigo);
-            }
-            using (TelaBalanco tela = new TelaBalanco())
-            {
-                tela.Show();
-                Assert.Empty(Clique(tela, "btnPesquisar", "Código", codigo));
-                Assert.Equal(codigo, Texto(tela, "txtCodigoBalanco"));
-                Assert.Equal(descricao, Texto(tela, "txtDescricaoBalanco"));
-                Assert.Equal("CONTAGEM 1", Campo<DataGridView>(tela, "gridContagens").Rows[0].Cells[3].Value);
+                AbraModal<TelaBalanco>(principal, "Balanço", tela =>
+                {
+                    Assert.Empty(Clique(tela, "btnPesquisar", "Código", codigo));
+                    Assert.Equal(codigo, Texto(tela, "txtCodigoBalanco"));
+                    Assert.Equal(descricao, Texto(tela, "txtDescricaoBalanco"));
+                    Assert.Equal("CONTAGEM 1", Campo<DataGridView>(tela, "gridContagens").Rows[0].Cells[3].Value);
+                });
             }
         }
-            [Fact]
+
+        [Fact]
         public void Campo_obrigatorio_vazio_e_avisado_pela_tela_e_nada_e_salvo()
         {
             PrepareContexto();
-            using (FormCadBemImobilizado tela = new FormCadBemImobilizado(ETipoChamadaCadastro.Padrao, null))
+            using (TelaPrincipal principal = new TelaPrincipal())
             {
-                tela.Show();
-                Assert.Empty(Clique(tela, "bInserir"));
-                Texto(tela, "txtCodigoContaContabil", "10101");
-                Assert.Equal(new[] { "O código do produto deve ser informado!" }, Clique(tela, "bSalvar"));
-                Assert.Equal("", Texto(tela, "txtCodigo"));
-                Assert.True(Campo<Button>(tela, "bSalvar").Visible);
-            }
-            using (TelaBalanco tela = new TelaBalanco())
-            {
-                tela.Show();
-                Texto(tela, "txtDescricaoBalanco", Nome("BALANCO"));
-                Assert.Equal(new[] { "Responsável pelo Balanço não encontrado!" }, Clique(tela, "btnSalvar"));
-                Texto(tela, "txtResponsavelBalanco", "1");
-                Assert.Equal(new[] { "Não existe nenhuma contagem lançada" }, Clique(tela, "btnSalvar"));
-                Assert.Equal("0", Texto(tela, "txtCodigoBalanco"));
+                principal.Show();
+                using (FormCadBemImobilizado tela = Abra<FormCadBemImobilizado>(principal, "Bens Imobilizados"))
+                {
+                    Assert.Empty(Clique(tela, "bInserir"));
+                    Texto(tela, "txtCodigoContaContabil", "10101");
+                    Assert.Equal(new[] { "O código do produto deve ser informado!" }, Clique(tela, "bSalvar"));
+                    Assert.Equal("", Texto(tela, "txtCodigo"));
+                    Assert.True(Campo<Button>(tela, "bSalvar").Visible);
+                }
+                AbraModal<TelaBalanco>(principal, "Balanço", tela =>
+                {
+                    Texto(tela, "txtDescricaoBalanco", Nome("BALANCO"));
+                    Assert.Equal(new[] { "Responsável pelo Balanço não encontrado!" }, Clique(tela, "btnSalvar"));
+                    Texto(tela, "txtResponsavelBalanco", "1");
+                    Assert.Equal(new[] { "Não existe nenhuma contagem lançada" }, Clique(tela, "btnSalvar"));
+                    Assert.Equal("0", Texto(tela, "txtCodigoBalanco"));
+                });
             }
         }
     }

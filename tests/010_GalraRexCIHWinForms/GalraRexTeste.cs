@@ -2,16 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
 using DradaRix.PrototipoCriador.Criadores.Fachada;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using EnterpriseApplications.Tests.JalreDex;
 using EnterpriseApplications.Tests.JalteTia;
-using GalraRex.FachadaPersistencia.Fachadas;
-using JalteTia.Integracao.Contexto;
+using GalraRex.CIH_WinForms;
 using GalraRex.CIH_WinForms.Movimentacao;
 using GalraRex.DominioProblema.Consultas;
+using GalraRex.FachadaPersistencia.Fachadas;
 using SabreCIH.WinForms.Consultas;
 
 namespace EnterpriseApplications.Tests.GalraRex
@@ -19,7 +20,9 @@ namespace EnterpriseApplications.Tests.GalraRex
     /// <summary>
     /// Prepares the principal context as GalraRex's Program.Main does (credential 1, company
     /// "33" naming the active connection, the legacy parameters, the initial context service),
-    /// and works a screen through its own buttons, answering "Yes" to its questions.
+    /// opens screens from the main window's Cadastros menu and works them through their own
+    /// buttons, answering "Yes" to their questions. Each step that may raise a dialog runs its
+    /// own timer, since a timer does not tick again while its handler waits on a dialog.
     /// </summary>
     public static class GalraRexTeste
     {
@@ -52,6 +55,30 @@ namespace EnterpriseApplications.Tests.GalraRex
             Campo<Control>(tela, nome).Text = texto;
         }
 
+        /// <summary>Clicks the Cadastros item with this text in the main window and returns the screen it showed.</summary>
+        public static T Abra<T>(TelaPrincipal principal, string item) where T : Form
+        {
+            Item(principal, item).PerformClick();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// Clicks the Cadastros item that opens its screen modal, works the screen with the action
+        /// while it shows, then closes it; an assertion failing inside fails the test.
+        /// </summary>
+        public static void AbraModal<T>(TelaPrincipal principal, string item, Action<T> acao) where T : Form
+        {
+            Exception erro = null;
+            Quando(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal && f.Visible), tela =>
+            {
+                try { acao(tela); }
+                catch (Exception falha) { erro = falha; }
+                finally { tela.Close(); }
+            }, Item(principal, item).PerformClick);
+            if (erro != null)
+                ExceptionDispatchInfo.Capture(erro).Throw();
+        }
+
         /// <summary>
         /// Clicks the button (or toolbar item) with this name or text and returns the texts of the
         /// message boxes it raised. A lookup it opens lists the records whose field (by its label)
@@ -60,70 +87,75 @@ namespace EnterpriseApplications.Tests.GalraRex
         public static IList<string> Clique(Control tela, string botao, string campo = null, string valor = null)
         {
             List<string> textos = new List<string>();
-            string modulo = GerenteContexto.Instancia.ModuloSessao;
-            Timer relogio = new Timer { Interval = 50 };
-            relogio.Tick += (s, e) =>
-            {
-                foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    FormConsultaCadastros consulta = dialogo as FormConsultaCadastros;
-                    if (consulta != null && campo != null)
-                    {
-                        string rotulo = campo;
-                        campo = null;
-                        consulta.BeginInvoke((Action)(() =>
-                        {
-                            // Mono runs BeginInvoke under a captured context that drops the
-                            // thread's session module, which a user's click keeps.
-                            GerenteContexto.Instancia.ModuloSessao = modulo;
-                            Campo<ComboBox>(consulta, "cboCampo").SelectedItem = rotulo;
-                            Campo<ComboBox>(consulta, "cboCriterio").SelectedIndex = 0;
-                            Texto(consulta, "txtCondicao", valor);
-                            Campo<Button>(consulta, "bConsultar").PerformClick();
-                            DataGridView grade = Campo<DataGridView>(consulta, "gridCadastros");
-                            if (grade.Rows.Count > 0)
-                            {
-                                grade.CurrentCell = grade.Rows[0].Cells[0];
-                                typeof(FormConsultaCadastros).GetMethod("Selecionar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(consulta, null);
-                            }
-                            consulta.Close();
-                        }));
-                        continue;
-                    }
-                    if (consulta != null) continue;
-                    FormConsultaGenericaMovimentacao movimentos = dialogo as FormConsultaGenericaMovimentacao;
-                    if (movimentos != null && campo != null)
-                    {
-                        string rotulo = campo;
-                        campo = null;
-                        movimentos.BeginInvoke((Action)(() =>
-                        {
-                            GerenteContexto.Instancia.ModuloSessao = modulo;
-                            ComboBox campos = Campo<ComboBox>(movimentos, "cboCampo");
-                            campos.SelectedItem = campos.Items.Cast<DicionarioConsulta>().First(c => c.Rotulo == rotulo);
-                            Texto(movimentos, "txtCondicao", valor);
-                            Campo<Button>(movimentos, "bConsultar").PerformClick();
-                            typeof(FormConsultaGenericaMovimentacao).GetMethod("gridCadastros_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                                .Invoke(movimentos, new object[] { null, new KeyEventArgs(Keys.Return) });
-                        }));
-                        continue;
-                    }
-                    if (movimentos != null) continue;
-                    FieldInfo mensagem = dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    textos.Add(mensagem != null ? (string)mensagem.GetValue(dialogo) : dialogo.Text);
-                    Button sim = JalreDexTeste.Todos<Button>(dialogo).FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == "Yes");
-                    if (sim != null) sim.PerformClick(); else dialogo.Close();
-                }
-            };
-            relogio.Start();
-            try
+            List<Form> abertas = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
+            Action clique = () =>
             {
                 ToolStripItem item = JalreDexTeste.Todos<ToolStrip>(tela).SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Name == botao || i.Text == botao);
                 if (item != null) item.PerformClick();
                 else JalreDexTeste.Todos<Button>(tela).First(b => b.Name == botao || b.Text == botao).PerformClick();
-            }
+            };
+            Timer relogio = new Timer { Interval = 50 };
+            relogio.Tick += (s, e) =>
+            {
+                Form dialogo = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Except(abertas).FirstOrDefault();
+                if (dialogo == null) return;
+                abertas.Add(dialogo);
+                if (dialogo is FormConsultaCadastros || dialogo is FormConsultaGenericaMovimentacao)
+                {
+                    if (campo != null) Consulte(dialogo, campo, valor);
+                    dialogo.Close();
+                    return;
+                }
+                FieldInfo mensagem = dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                textos.Add(mensagem != null ? (string)mensagem.GetValue(dialogo) : dialogo.Text);
+                Button sim = JalreDexTeste.Todos<Button>(dialogo).FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == "Yes");
+                if (sim != null) sim.PerformClick(); else dialogo.Close();
+            };
+            relogio.Start();
+            try { clique(); }
             finally { relogio.Stop(); relogio.Dispose(); }
             return textos;
+        }
+
+        /// <summary>
+        /// In a lookup: picks the field by its label, types the value, searches and selects the
+        /// first row found, as a user pressing Enter on it.
+        /// </summary>
+        private static void Consulte(Form consulta, string campo, string valor)
+        {
+            ComboBox campos = Campo<ComboBox>(consulta, "cboCampo");
+            campos.SelectedItem = campos.Items.Cast<object>().First(c => (c as DicionarioConsulta)?.Rotulo == campo || c as string == campo);
+            Texto(consulta, "txtCondicao", valor);
+            Clique(consulta, "bConsultar");
+            DataGridView grade = JalreDexTeste.Todos<DataGridView>(consulta).First();
+            if (grade.Rows.Count == 0) return;
+            grade.CurrentCell = grade.Rows[0].Cells[0];
+            if (consulta is FormConsultaCadastros)
+                typeof(FormConsultaCadastros).GetMethod("Selecionar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(consulta, null);
+            else
+                typeof(FormConsultaGenericaMovimentacao).GetMethod("gridCadastros_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(consulta, new object[] { grade, new KeyEventArgs(Keys.Return) });
+        }
+
+        /// <summary>Runs the action once the form sought shows, while the step runs.</summary>
+        private static void Quando<T>(Func<T> procure, Action<T> acao, Action passo) where T : Form
+        {
+            Timer relogio = new Timer { Interval = 50 };
+            relogio.Tick += (s, e) =>
+            {
+                T forma = procure();
+                if (forma == null) return;
+                relogio.Stop();
+                acao(forma);
+            };
+            relogio.Start();
+            try { passo(); }
+            finally { relogio.Stop(); relogio.Dispose(); }
+        }
+
+        private static ToolStripMenuItem Item(TelaPrincipal principal, string item)
+        {
+            return ((ToolStripMenuItem)principal.MainMenuStrip.Items[0]).DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == item);
         }
     }
 }
