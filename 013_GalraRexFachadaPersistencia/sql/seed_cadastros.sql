@@ -1,6 +1,6 @@
 -- Seed for the Cadastros screens of 010 (loaded after schema.sql): an analytic account with a
 -- numeric code, which Bem Imobilizado asks for; the use of goods 1 on cost centre 1; the kit
--- 7508 made of two of product 7507, ten in stock (Manutenção de Kit); and the grade of product 7507, colour
+-- 7508 made of two of product 7507 (Manutenção de Kit); and the grade of product 7507, colour
 -- AZUL in sizes P and M (Movimento Grade, which the menu opens for 7507).
 INSERT INTO plano_conta (conta, digito, nome, natureza, conta_reduzida, tipo_conta, conta_mestre)
   VALUES ('10101', '0', 'IMOBILIZADO', 'D', 10101, 'A', 0) ON CONFLICT DO NOTHING;
@@ -12,7 +12,7 @@ DO $$ BEGIN
 END $$;
 INSERT INTO produto (codigo, descricao, unidade, codigo_unidade) VALUES ('7508', 'kit teste', 'UN', 1)
   ON CONFLICT DO NOTHING;
-INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7508', 10) ON CONFLICT DO NOTHING;
+INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7508', 0) ON CONFLICT DO NOTHING;
 INSERT INTO kit (codigo_referente, codigo_produto, quantidade_produto)
   SELECT '7508', '7507', 2 WHERE NOT EXISTS (SELECT 1 FROM kit WHERE codigo_referente = '7508');
 INSERT INTO cadastro_cores (codigo, descricao) VALUES (1, 'AZUL') ON CONFLICT DO NOTHING;

@@ -78,7 +78,7 @@ namespace GalraRex.Controle.Controladores.Estoque
                 }
 
                 //Adiciona estoque no produto principal
-                retorno = FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, Produto.QuantidadeLancar, "+", Produto.CodigoProduto, false, "Manutenção Kit Produto", "KIT: " + Produto.CodigoProduto);
+                retorno = FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, Produto.QuantidadeLancar, "+", Produto.CodigoProduto, true, "Manutenção Kit Produto", "KIT: " + Produto.CodigoProduto);
                 retorno = FachadaEstoque.InsereConsertaEstoqueKit(Produto.CodigoProduto, Produto.QuantidadeLancar, Produto.QuantidadeEstoque, "+", "KIT: " + Produto.CodigoProduto);
 
                 if (Produto.ControlaRastreabilidade)
