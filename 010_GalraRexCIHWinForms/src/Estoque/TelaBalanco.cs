@@ -320,12 +320,6 @@ namespace GalraRex.CIH_WinForms.Estoque
         
         private void SalvarBalanco()
         {
-            if (!long.TryParse(txtResponsavelBalanco.Text, out _))
-            {
-                MessageBox.Show("Responsável pelo Balanço não encontrado!", "Atenção!");
-                return;
-            }
-
             // The user is told the result before the screen is reloaded from storage.
             Retorno ret = controlador.Salvar(PreencheObjetoTela());
             MessageBoxIcon icone;
