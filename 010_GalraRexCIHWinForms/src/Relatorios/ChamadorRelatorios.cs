@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using GalraRex.PrototipoCriador.Fabricas.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao.Representacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao.Representacao.Relatorios;

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Linq;
+using GalraRex.CIH_WinForms.Relatorios;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro;
+
+namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos.Relatorios
+{
+    /// <summary>
+    /// The orders in the model sent to a supplier: one line per item, with prices only when asked.
+    /// </summary>
+    public class RelatorioPedidos : RelatorioListagem
+    {
+        public RelatorioPedidos(IList<IPedido> pedidos, bool mostrarPreco, IFornecedor fornecedor)
+        {
+            DisplayName = fornecedor == null ? "Pedidos" : "Pedidos - " + fornecedor.RazaoSocial;
+            DataSource = pedidos.SelectMany(p => p.Itens.Select(i => new { Pedido = p.Numero, p.Cliente.RazaoSocial, Item = i })).ToList();
+            var colunas = new List<string> { "Pedido", "RazaoSocial", "Item.Produto", "Item.QuantidadePares" };
+            if (mostrarPreco) colunas.Add("Item.PrecoUnitarioVenda");
+            DefinaColunas(colunas.ToArray());
+        }
+    }
+}
