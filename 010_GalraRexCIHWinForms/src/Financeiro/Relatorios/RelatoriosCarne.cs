@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using GalraRex.Controle.Interfaces.CIH.Financeiro;
 using JalteTia.Apresentacao.Win;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Comuns;
-using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiros.Excecoes;
 using GalraRex.CIH_WinForms.Financeiro.Relatorios;
 
 namespace GalraRex.CIH_WinForms.Financeiro.Relatorios
