@@ -3,6 +3,7 @@ using System.Linq;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using GalraRex.CIH_WinForms.Relatorios;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao.Representacao;
 using GalraRex.PrototipoCriador.Uteis.Valorados;
 
 namespace GalraRex.CIH_WinForms.Movimentacao.Relatorios
@@ -16,8 +17,8 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Relatorios
             : base(criteriosDaConsulta)
         {
             DataSource = pedidos.OrderBy(p => p.NumeroOrdemColeta)
-                .SelectMany(p => p.Itens.Select(i => new { p.NumeroOrdemColeta, Pedido = p.Numero, p.Cliente.RazaoSocial, Item = i })).ToList();
-            DefinaColunas("NumeroOrdemColeta", "Pedido", "RazaoSocial", "Item.Produto", "Item.QuantidadePares");
+                .SelectMany(p => (p.Itens ?? new List<IItemPedido>()).Select(i => new { Pedido = p, Item = i })).ToList();
+            DefinaColunas("Pedido.NumeroOrdemColeta", "Pedido.Numero", "Pedido.Cliente.RazaoSocial", "Item.Produto", "Item.QuantidadePares");
         }
     }
 }
