@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
 
-    public class GridOptionsBehavior
+    public partial class GridOptionsBehavior
     {
         private readonly GridView _view;
         private bool _editable = true;
