@@ -341,7 +341,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.sbPainelDeTrabalho1.ToolStripBase.Text = "toolStrip1";
             this.sbPainelDeTrabalho1.ToolStripBase.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.sbPainelDeTrabalho1_ToolStripBase_ItemClicked);
             this.sbPainelDeTrabalho1.Valor = "";
-            this.sbPainelDeTrabalho1.ValorInteiro = ((long)(0));
+            this.sbPainelDeTrabalho1.ValorInteiro = 0;
             this.sbPainelDeTrabalho1.ValorObjeto = "";
             // 
             // btAbrirTelaPesquisaVendedor
@@ -450,7 +450,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbQtdTotal.Text = "0";
             this.lbQtdTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbQtdTotal.Valor = "0";
-            this.lbQtdTotal.ValorInteiro = ((long)(0));
+            this.lbQtdTotal.ValorInteiro = 0;
             this.lbQtdTotal.ValorObjeto = "0";
             // 
             // ucGridServicos1
@@ -511,7 +511,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbValorIss.Text = "R$ 0,00";
             this.lbValorIss.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbValorIss.Valor = "R$ 0,00";
-            this.lbValorIss.ValorInteiro = ((long)(0));
+            this.lbValorIss.ValorInteiro = 0;
             this.lbValorIss.ValorObjeto = "R$ 0,00";
             // 
             // label13
@@ -541,7 +541,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbValorPis.Text = "R$ 0,00";
             this.lbValorPis.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbValorPis.Valor = "R$ 0,00";
-            this.lbValorPis.ValorInteiro = ((long)(0));
+            this.lbValorPis.ValorInteiro = 0;
             this.lbValorPis.ValorObjeto = "R$ 0,00";
             // 
             // label7
@@ -571,7 +571,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbValorCofins.Text = "R$ 0,00";
             this.lbValorCofins.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbValorCofins.Valor = "R$ 0,00";
-            this.lbValorCofins.ValorInteiro = ((long)(0));
+            this.lbValorCofins.ValorInteiro = 0;
             this.lbValorCofins.ValorObjeto = "R$ 0,00";
             // 
             // label10
@@ -644,7 +644,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbSerieNota.Text = "12345678";
             this.lbSerieNota.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbSerieNota.Valor = "12345678";
-            this.lbSerieNota.ValorInteiro = ((long)(0));
+            this.lbSerieNota.ValorInteiro = 0;
             this.lbSerieNota.ValorObjeto = "12345678";
             // 
             // lbNumeroNota
@@ -665,7 +665,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbNumeroNota.Text = "12345678";
             this.lbNumeroNota.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbNumeroNota.Valor = "12345678";
-            this.lbNumeroNota.ValorInteiro = ((long)(0));
+            this.lbNumeroNota.ValorInteiro = 0;
             this.lbNumeroNota.ValorObjeto = "12345678";
             // 
             // label5
@@ -779,7 +779,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbAliquotaIrrf.Text = "0%";
             this.lbAliquotaIrrf.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbAliquotaIrrf.Valor = "0%";
-            this.lbAliquotaIrrf.ValorInteiro = ((long)(0));
+            this.lbAliquotaIrrf.ValorInteiro = 0;
             this.lbAliquotaIrrf.ValorObjeto = "0%";
             // 
             // label16
@@ -819,7 +819,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbAliquotaPis.Text = "0%";
             this.lbAliquotaPis.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbAliquotaPis.Valor = "0%";
-            this.lbAliquotaPis.ValorInteiro = ((long)(0));
+            this.lbAliquotaPis.ValorInteiro = 0;
             this.lbAliquotaPis.ValorObjeto = "0%";
             // 
             // label14
@@ -849,7 +849,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbAliquotaIss.Text = "0%";
             this.lbAliquotaIss.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbAliquotaIss.Valor = "0%";
-            this.lbAliquotaIss.ValorInteiro = ((long)(0));
+            this.lbAliquotaIss.ValorInteiro = 0;
             this.lbAliquotaIss.ValorObjeto = "0%";
             // 
             // label12
@@ -879,7 +879,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbAliquotaCofins.Text = "0%";
             this.lbAliquotaCofins.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbAliquotaCofins.Valor = "0%";
-            this.lbAliquotaCofins.ValorInteiro = ((long)(0));
+            this.lbAliquotaCofins.ValorInteiro = 0;
             this.lbAliquotaCofins.ValorObjeto = "0%";
             // 
             // label3
@@ -909,7 +909,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbValorIrrf.Text = "R$ 0,00";
             this.lbValorIrrf.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbValorIrrf.Valor = "R$ 0,00";
-            this.lbValorIrrf.ValorInteiro = ((long)(0));
+            this.lbValorIrrf.ValorInteiro = 0;
             this.lbValorIrrf.ValorObjeto = "R$ 0,00";
             // 
             // label17
@@ -942,7 +942,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.txtObservacoes.Size = new System.Drawing.Size(768, 22);
             this.txtObservacoes.TabIndex = 44;
             this.txtObservacoes.Valor = "";
-            this.txtObservacoes.ValorInteiro = ((long)(0));
+            this.txtObservacoes.ValorInteiro = 0;
             this.txtObservacoes.ValorObjeto = null;
             // 
             // lbDescontos
@@ -963,7 +963,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.lbDescontos.Text = "R$ 0,00";
             this.lbDescontos.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lbDescontos.Valor = "R$ 0,00";
-            this.lbDescontos.ValorInteiro = ((long)(0));
+            this.lbDescontos.ValorInteiro = 0;
             this.lbDescontos.ValorObjeto = "R$ 0,00";
             // 
             // label9
@@ -1007,7 +1007,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda
             this.sbLabel1.TabIndex = 50;
             this.sbLabel1.Text = "Local da prestação do serviço:";
             this.sbLabel1.Valor = "Local da prestação do serviço:";
-            this.sbLabel1.ValorInteiro = ((long)(0));
+            this.sbLabel1.ValorInteiro = 0;
             this.sbLabel1.ValorObjeto = "Local da prestação do serviço:";
             // 
             // TelaVendaServico
