@@ -180,6 +180,12 @@ CREATE TABLE IF NOT EXISTS tb_auditoria_nfse (
 INSERT INTO tb_configuracao_nfse (versao, ambiente)
 SELECT 1, 2 WHERE NOT EXISTS (SELECT 1 FROM tb_configuracao_nfse);
 INSERT INTO tb_cnae_servico (pk_cnae_servico, codigo_cnae) VALUES (1, '6201501') ON CONFLICT DO NOTHING;
+-- The CNAE register (TelaCadastroCnaeServico) also keeps the activity's description and inserts
+-- without a key.
+ALTER TABLE tb_cnae_servico ADD COLUMN IF NOT EXISTS descricao_atividade varchar(200);
+CREATE SEQUENCE IF NOT EXISTS tb_cnae_servico_pk_seq OWNED BY tb_cnae_servico.pk_cnae_servico;
+ALTER TABLE tb_cnae_servico ALTER COLUMN pk_cnae_servico SET DEFAULT nextval('tb_cnae_servico_pk_seq');
+DO $$ BEGIN PERFORM setval('tb_cnae_servico_pk_seq', (SELECT GREATEST(MAX(pk_cnae_servico), 1) FROM tb_cnae_servico)); END $$;
 INSERT INTO produto (codigo, descricao, unidade, codigo_lista_servico, fk_cnae_servico)
 VALUES ('8001', 'DESENVOLVIMENTO DE SOFTWARE', 'UN', 101, 1) ON CONFLICT DO NOTHING;
 INSERT INTO cliente (codigo, razao_social, cgc, endereco, bairro, cep, codigo_cidade, pais)

@@ -133,7 +133,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
         private void cboDocumentoResponsavelCIOT_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)Keys.Enter)
-                txtCPFCNPJResposnvel.Focus();
+                txtCPFouCNPJResponsavelCIOT.Focus();
         }
 
         private void txtCPFouCNPJResponsavelCIOT_KeyPress(object sender, KeyPressEventArgs e)

@@ -168,7 +168,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
         {
             try
             {
-                FormConsultaGenericaMovimentacao formConsultaGenericaMovimentacao = new FormConsultaGenericaMovimentacao(GalraRex.DominioProblema.Consultas.ETipoMovimentacao.NFE);
+                FormConsultaGenericaMovimentacao formConsultaGenericaMovimentacao = new FormConsultaGenericaMovimentacao(GalraRex.DominioProblema.Consultas.ETipoMovimentacao.NFe);
                 formConsultaGenericaMovimentacao.ShowDialog(this);
                 // ObjetoRetorno is null when the lookup was cancelled. Otherwise the returned
                 // object is assumed to be an NFe, and a failed cast ends up in the catch below.
@@ -398,8 +398,8 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
             }
         }
         /// <summary>
-        /// The path depends on status. AguardandoEnvio and Negada validate the fields, save and
-        /// then send. Aberto resends without saving again. Any other status only shows the
+        /// The path depends on status. Pendente and ArquivoRejeitado validate the fields, save and
+        /// then send. ArquivoEmProcessamento resends without saving again. Any other status only shows the
         /// printable copy.
         /// </summary>
         private void EmitirMDFe()
@@ -407,7 +407,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
             try
             {
                 GalraRex.DominioProblema.Movimentacao.ManifestoDocumentoFiscal.MDFe mdfe = PreencherDominioProblema();
-                if (mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.AguardandoEnvio || mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Negada)
+                if (mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Pendente || mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.ArquivoRejeitado)
                 {
                     JalteTia.DominioProblema.Retorno retorno = Controlador.VerificarCampos(mdfe);
                     if (retorno.Status)
@@ -451,7 +451,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
                         JalteTia.Utilitarios.UtilitarioMensagens.MostrarMensagemAlerta(this, retorno.Mensagem);
                     }
                 }
-                else if (mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Aberto)
+                else if (mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.ArquivoEmProcessamento)
                 {
                     ExibirTelaComunicacaoSefaz(true);
                     JalteTia.DominioProblema.Retorno retorno = Controlador.EmitirMDFe(mdfe);
@@ -535,7 +535,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
         {
             try
             {
-                if (_mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Autorizada)
+                if (_mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.AutorizadoNaoEncerrado)
                 {
                     if (JalteTia.Utilitarios.UtilitarioMensagens.MostrarQuestionamento(this, "Cancelamento MDF-e", "Deseja realmente cancelar este MDF-e?"))
                     {
@@ -567,7 +567,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
                         {
                             // Only the in-memory status is updated, then the screen is redrawn for
                             // it. The record is not reloaded.
-                            _mdfe.Auditoria.Status = GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Cancelada;
+                            _mdfe.Auditoria.Status = GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Cancelado;
                             ManipulaTelaPorStatus(_mdfe.Auditoria.Status);
                             JalteTia.Utilitarios.UtilitarioMensagens.MostrarMensagemInformativa(this, retornoCancelamento.Mensagem);
                         }
@@ -577,7 +577,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
                         }
                     }
                 }
-                else if (_mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.AguardandoEnvio)
+                else if (_mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Pendente)
                 {
                     if (JalteTia.Utilitarios.UtilitarioMensagens.MostrarQuestionamento(this, "Exclusão de Registro", "Deseja realmente excluir este MDF-e?"))
                     {
@@ -593,7 +593,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
                         }
                     }
                 }
-                else if (_mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Negada)
+                else if (_mdfe.Auditoria.Status == GalraRex.DominioProblema.Enumeradores.EStatusMDFe.ArquivoRejeitado)
                 {
                     if (JalteTia.Utilitarios.UtilitarioMensagens.MostrarQuestionamento(this, "Exclusão de Registro", "Deseja realmente excluir este MDF-e?"))
                     {
@@ -638,7 +638,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
 
                     if (retornoCancelamento.Status)
                     {
-                        _mdfe.Auditoria.Status = GalraRex.DominioProblema.Enumeradores.EStatusMDFe.Encerrada;
+                        _mdfe.Auditoria.Status = GalraRex.DominioProblema.Enumeradores.EStatusMDFe.AutorizadoEncerrado;
                         ManipulaTelaPorStatus(_mdfe.Auditoria.Status);
                         JalteTia.Utilitarios.UtilitarioMensagens.MostrarMensagemInformativa(this, retornoCancelamento.Mensagem);
                     }
