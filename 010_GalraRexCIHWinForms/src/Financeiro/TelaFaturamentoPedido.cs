@@ -12,7 +12,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using GalraRex.CIH_WinForms.Movimentacao;
 using GalraRex.CIH_WinForms.Movimentacao.Pedidos;
 using GalraRex.Controle.Criadores;

@@ -1,5 +1,3 @@
-using GalraRex.Controle.FachadaGestaoSerieevtaLix;
-using GalraRex.DominioProblema.ObjetosdeNegocio;
 using GalraRex.Controle.Interfaces.Controladores.Movimentacao;
 using GalraRex.Controle.Criadores;
 using System;

@@ -10,6 +10,10 @@ namespace DevExpress.Utils.Menu
         public string Caption { get; set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
+
+        public event System.EventHandler Click;
+
+        public void OnClick() { Click?.Invoke(this, System.EventArgs.Empty); }
     }
 
     public class DXPopupMenu

@@ -17,15 +17,15 @@ namespace DevExpress.XtraEditors
 {
     using DevExpress.XtraEditors.Repository;
 
-    public class TextEdit : TextBox
+    public class TextEdit : BaseEdit
     {
-        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
+        public new RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
 
         /// <summary>The edited value: set, it is shown through the mask or display format.</summary>
-        public object EditValue
+        public override object EditValue
         {
             get { return _valor ?? Text; }
-            set { _valor = value; Text = Properties.Formate(value); }
+            set { OldEditValue = EditValue; _valor = value; Text = Properties.Formate(value); }
         }
 
         private object _valor;

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using GalraRex.Controle.CIH.Movimentacao.Representacao.Pesquisa;
 using GalraRex.Controle.Criadores;
 using GalraRex.Controle.Interfaces.CIH.Movimentacao.Representacao;
 using GalraRex.Controle.Interfaces.CIH.Movimentacao.Representacao.Pesquisa;

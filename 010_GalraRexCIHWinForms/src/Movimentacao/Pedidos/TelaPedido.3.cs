@@ -773,13 +773,5 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
 
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

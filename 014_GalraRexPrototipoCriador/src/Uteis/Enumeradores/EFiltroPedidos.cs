@@ -32,6 +32,13 @@ namespace GalraRex.PrototipoCriador.Uteis.Enumeradores
         PedidosEntradaSaida,
         PedidosCompraVenda,
         SemFiltro,
-        Todos = TODOS
+        // The filters 010's order screens name; the last three stand for the ones above.
+        SomentePedidosDeCaixa,
+        DataCadastro,
+        Identificador,
+        Todos = TODOS,
+        TodosOsPedidos = TODOS,
+        EmAberto = ABERTOS_TODOS,
+        Faturado = FATURADOS_TODOS
     }
 }

@@ -1,0 +1,98 @@
+// Stand-ins for DevExpress.XtraEditors.BaseEdit (the editor every XtraEditors editor derives
+// from, on a TextBox), MemoExEdit, DropDownButton (a button with a drop-down menu) and
+// GridLookUpEdit (a combo box over a list, choosing ValueMember and showing DisplayMember).
+using System;
+using System.Windows.Forms;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class BaseEdit : TextBox
+    {
+        public RepositoryItem Properties { get; } = new RepositoryItem();
+
+        /// <summary>The edited value; OldEditValue is the one it had before the last change.</summary>
+        public virtual object EditValue
+        {
+            get { return Text; }
+            set { OldEditValue = Text; Text = Convert.ToString(value); }
+        }
+
+        public object OldEditValue { get; protected set; }
+    }
+
+    public class MemoExEdit : TextEdit
+    {
+        public MemoExEdit() { Multiline = true; }
+    }
+
+    /// <summary>Clicked, runs Click; its arrow opens DropDownControl's items as a menu.</summary>
+    public class DropDownButton : Button
+    {
+        public DXPopupMenu DropDownControl { get; set; }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (DropDownControl != null && e.Button == MouseButtons.Left && e.X > Width - 16)
+            {
+                var menu = new ContextMenuStrip();
+                foreach (DXMenuItem item in DropDownControl.Items)
+                {
+                    if (!item.Visible) continue;
+                    DXMenuItem escolhido = item;
+                    menu.Items.Add(item.Caption, null, (s, a) => escolhido.OnClick()).Enabled = item.Enabled;
+                }
+                menu.Show(this, 0, Height);
+                return;
+            }
+            base.OnMouseUp(e);
+        }
+    }
+
+    public class GridLookUpEdit : ComboBox
+    {
+        public RepositoryItemGridLookUpEdit Properties { get; } = new RepositoryItemGridLookUpEdit();
+
+        public object EditValue
+        {
+            get { return SelectedValue; }
+            set { SelectedValue = value; }
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ProcessNewValueEventArgs : EventArgs
+    {
+        public ProcessNewValueEventArgs(object displayValue) { DisplayValue = displayValue; }
+
+        public object DisplayValue { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemMemoExEdit : RepositoryItemButtonEdit
+    {
+    }
+
+    public class RepositoryItemGridLookUpEdit : RepositoryItemButtonEdit
+    {
+        public object DataSource { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GridView View { get; } = new DevExpress.XtraGrid.Views.Grid.GridView();
+
+        public event ProcessNewValueEventHandler ProcessNewValue;
+        public event EventHandler EditValueChanged;
+
+        internal void OnProcessNewValue(ProcessNewValueEventArgs e) { ProcessNewValue?.Invoke(this, e); }
+        internal void OnEditValueChanged(object editor) { EditValueChanged?.Invoke(editor, EventArgs.Empty); }
+    }
+}
