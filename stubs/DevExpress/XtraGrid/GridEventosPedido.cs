@@ -127,14 +127,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             e.FormattingApplied = true;
         }
 
-        /// <summary>Hides the rows the CustomRowFilter handlers refuse.</summary>
-        public void RefreshData()
+        /// <summary>Hides the rows the CustomRowFilter handlers refuse, each time the rows are bound.</summary>
+        internal void FiltreLinhas()
         {
-            if (GridControl == null) return;
+            if (GridControl == null || CustomRowFilter == null) return;
             GridControl.CurrentCell = null;
             foreach (DataGridViewRow linha in GridControl.Rows)
             {
-                if (CustomRowFilter == null || linha.IsNewRow) continue;
+                if (linha.IsNewRow) continue;
                 var args = new RowFilterEventArgs(linha.Index, true);
                 CustomRowFilter(this, args);
                 linha.Visible = args.Visible;
@@ -170,7 +170,7 @@ namespace DevExpress.XtraGrid
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
-            (MainView as GridView)?.RefreshData();
+            (MainView as GridView)?.FiltreLinhas();
         }
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)

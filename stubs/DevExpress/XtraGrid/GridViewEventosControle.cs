@@ -1,17 +1,12 @@
 // Stand-in for the DevExpress.XtraGrid view's mouse and keyboard events (MouseDown, KeyDown,
 // DoubleClick, the column menu ShowGridMenu), passed on from its GridControl with the view as
-// sender, and DevExpress.Utils.DefaultBoolean.
+// sender, and GridColumnCollection.ColumnByName.
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Localization;
-
-namespace DevExpress.Utils
-{
-    public enum DefaultBoolean { True, False, Default }
-}
 
 namespace DevExpress.XtraGrid.Columns
 {
