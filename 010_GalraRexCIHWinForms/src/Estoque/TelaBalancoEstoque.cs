@@ -666,7 +666,7 @@ namespace GalraRex.CIH_WinForms.Estoque
 
         public bool ObterPermissao(DradaRix.PrototipoCriador.Uteis.Enumeradores.ETipoPermissao tipoPermissao, string mensagemLog)
         {
-            Controle.Interfaces.CIH.Autenticacao.ITelaSenha telaSenha = new TelaSenha(tipoPermissao, ETelaSistema.TelaBalancoEstoque.Descricao, mensagemLog);
+            Controle.Interfaces.CIH.Autenticacao.ITelaSenha telaSenha = new TelaSenhaNova(tipoPermissao, ETelaSistema.TelaBalancoEstoque.Descricao, mensagemLog);
             return _controlador.ObterPermissao(telaSenha);
         }
 

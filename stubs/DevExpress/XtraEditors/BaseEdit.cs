@@ -74,6 +74,13 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);
+
+    /// <summary>How a lookup's popup was closed; this stand-in's lookup has no popup of its own.</summary>
+    public class ClosedEventArgs : EventArgs
+    {
+    }
+
+    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -91,6 +98,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public event ProcessNewValueEventHandler ProcessNewValue;
         public event EventHandler EditValueChanged;
+        public event ClosedEventHandler Closed;
+        public int PopupFormWidth { get; set; }
+        public bool AutoComplete { get; set; } = true;
+        public bool HideSelection { get; set; } = true;
+        public string NullText { get; set; }
 
         internal void OnProcessNewValue(ProcessNewValueEventArgs e) { ProcessNewValue?.Invoke(this, e); }
         internal void OnEditValueChanged(object editor) { EditValueChanged?.Invoke(editor, EventArgs.Empty); }
