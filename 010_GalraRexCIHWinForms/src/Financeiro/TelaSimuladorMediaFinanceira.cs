@@ -8,8 +8,6 @@ using JalteTia.Apresentacao.Gerenciadores;
 using JalteTia.Apresentacao.Interfaces;
 using JalteTia.Apresentacao.Win.Controles;
 using JalteTia.Apresentacao.Win.Controles.Agrupadores;
-using JalteTia.Apresentacao.Win.ControlesMetro;
-using JalteTia.Apresentacao.Win.Formularios;
 using JalteTia.Enumeradores.Apresentacao;
 using System;
 using System.Collections.Generic;
