@@ -278,7 +278,7 @@ INSERT INTO cliente (codigo, razao_social, nome_fantasia, cgc, endereco, bairro,
   ON CONFLICT DO NOTHING;
 INSERT INTO duplicata_receber (numero_do_documento, empresa, tipo_de_documento, nome_do_documento, codigo_do_cliente, nome_do_cliente,
   data_de_entrada, data_de_emissao, numero_da_duplicata, data_do_vencimento, valor_do_vencimento, saldo, impresso, numero_da_nf)
-  SELECT 900001, 1, 0, 'BOLETO', 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, '900001-1', CURRENT_DATE + 30, 150.75, 150.75, 'N', '900001'
+  SELECT 900001, 1, 5, 'BOLETO', 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, '900001-1', CURRENT_DATE + 30, 150.75, 150.75, 'N', '900001'
   WHERE NOT EXISTS (SELECT 1 FROM duplicata_receber WHERE numero_do_documento = 900001);
 
 -- The seeded keys are taken, so each key sequence goes on past them.
@@ -287,3 +287,67 @@ SELECT setval(pg_get_serial_sequence('tb_banco', 'pk_banco'), (SELECT MAX(pk_ban
 SELECT setval(pg_get_serial_sequence('tb_conta_corrente', 'pk_conta_corrente'), (SELECT MAX(pk_conta_corrente) FROM tb_conta_corrente));
 SELECT setval(pg_get_serial_sequence('tb_beneficiario_boleto', 'pk_beneficiario_boleto'), (SELECT MAX(pk_beneficiario_boleto) FROM tb_beneficiario_boleto));
 SELECT setval(pg_get_serial_sequence('tb_configuracao_boleto', 'pk_configuracao_boleto'), (SELECT MAX(pk_configuracao_boleto) FROM tb_configuracao_boleto));
+
+-- The workstation settings of each company (tab_config of the Access file C:\Sabre\configuração.mdb,
+-- which Mono can't open): the cash desk the settlements post to.
+CREATE TABLE IF NOT EXISTS tab_config (codigo bigint PRIMARY KEY, caixa integer DEFAULT 1);
+INSERT INTO tab_config (codigo, caixa) VALUES (0, 1), (1, 1) ON CONFLICT DO NOTHING;
+
+-- Settlement of a returned slip (MapeadorFinanceiro.BaixarTitulo): the settled copy of the title,
+-- the copy of the removed pending one, the document-kind link, the general cash desk's movement and
+-- the ledger account of the slip's document kind.
+ALTER TABLE duplicata_receber ADD COLUMN IF NOT EXISTS time varchar(8);
+CREATE TABLE IF NOT EXISTS duplicata_receber_exclusao (LIKE duplicata_receber);
+CREATE SEQUENCE IF NOT EXISTS duplicatas_baixadas_numero_do_documento_seq;
+ALTER TABLE duplicatas_baixadas
+  ADD COLUMN IF NOT EXISTS numero_do_documento bigint, ADD COLUMN IF NOT EXISTS empresa integer,
+  ADD COLUMN IF NOT EXISTS codigo_do_cliente integer, ADD COLUMN IF NOT EXISTS nome_do_cliente varchar(100),
+  ADD COLUMN IF NOT EXISTS codigo_emitido integer, ADD COLUMN IF NOT EXISTS nome_emitido varchar(100),
+  ADD COLUMN IF NOT EXISTS codigo_portador integer, ADD COLUMN IF NOT EXISTS nome_portador varchar(60),
+  ADD COLUMN IF NOT EXISTS data_de_entrada date, ADD COLUMN IF NOT EXISTS data_de_emissao date,
+  ADD COLUMN IF NOT EXISTS numero_da_duplicata varchar(20), ADD COLUMN IF NOT EXISTS banco varchar(20),
+  ADD COLUMN IF NOT EXISTS agencia varchar(20), ADD COLUMN IF NOT EXISTS valor_do_vencimento double precision,
+  ADD COLUMN IF NOT EXISTS saldo double precision, ADD COLUMN IF NOT EXISTS data_do_pagamento date,
+  ADD COLUMN IF NOT EXISTS valor_pago double precision, ADD COLUMN IF NOT EXISTS valor_dos_juros double precision,
+  ADD COLUMN IF NOT EXISTS numero_nf varchar(20), ADD COLUMN IF NOT EXISTS serie_nf varchar(5),
+  ADD COLUMN IF NOT EXISTS tipo_de_documento integer, ADD COLUMN IF NOT EXISTS nome_documento varchar(40),
+  ADD COLUMN IF NOT EXISTS vendedor integer, ADD COLUMN IF NOT EXISTS perdidos varchar(5),
+  ADD COLUMN IF NOT EXISTS numero_movimento_caixa bigint, ADD COLUMN IF NOT EXISTS observacoes varchar(250),
+  ADD COLUMN IF NOT EXISTS codigo_fornecedor integer, ADD COLUMN IF NOT EXISTS nome_fornecedor varchar(100),
+  ADD COLUMN IF NOT EXISTS data_remessa date, ADD COLUMN IF NOT EXISTS descontados integer,
+  ADD COLUMN IF NOT EXISTS codigo_usuario integer, ADD COLUMN IF NOT EXISTS nome_usuario varchar(40),
+  ADD COLUMN IF NOT EXISTS data date, ADD COLUMN IF NOT EXISTS time varchar(8),
+  ADD COLUMN IF NOT EXISTS liquidacao_titulos integer, ADD COLUMN IF NOT EXISTS cgc_terceiro varchar(18),
+  ADD COLUMN IF NOT EXISTS desconto double precision, ADD COLUMN IF NOT EXISTS seq_duplicata_receber bigint,
+  ADD COLUMN IF NOT EXISTS codigo_conveniado integer, ADD COLUMN IF NOT EXISTS nome_conveniado varchar(100),
+  ADD COLUMN IF NOT EXISTS numero_pedido bigint, ADD COLUMN IF NOT EXISTS nosso_numero varchar(30),
+  ADD COLUMN IF NOT EXISTS comissao varchar(10), ADD COLUMN IF NOT EXISTS data_pgto_comissao date,
+  ADD COLUMN IF NOT EXISTS sequencia_dev integer, ADD COLUMN IF NOT EXISTS conta_corrente varchar(20);
+CREATE TABLE IF NOT EXISTS tb_tipo_documento_titulo (
+  pk_tipo_documento_titulo bigserial PRIMARY KEY, fk_empresa bigint, fk_tipo_documento_receber bigint,
+  fk_titulo_receber bigint, fk_titulo_recebido bigint
+);
+CREATE SEQUENCE IF NOT EXISTS movimento_caixa_geral_numero_identificador_seq;
+ALTER TABLE movimento_caixa_geral
+  ADD COLUMN IF NOT EXISTS codigo_empresa integer, ADD COLUMN IF NOT EXISTS nome_empresa varchar(100),
+  ADD COLUMN IF NOT EXISTS numero_identificador bigint, ADD COLUMN IF NOT EXISTS data date,
+  ADD COLUMN IF NOT EXISTS caixa integer, ADD COLUMN IF NOT EXISTS codigo_banco integer,
+  ADD COLUMN IF NOT EXISTS nome_banco varchar(60), ADD COLUMN IF NOT EXISTS numero_do_movimento bigint,
+  ADD COLUMN IF NOT EXISTS numero_da_conta_reduzida varchar(20), ADD COLUMN IF NOT EXISTS digito_da_conta varchar(2),
+  ADD COLUMN IF NOT EXISTS credito_ou_debito varchar(1), ADD COLUMN IF NOT EXISTS valor double precision,
+  ADD COLUMN IF NOT EXISTS especie integer, ADD COLUMN IF NOT EXISTS codigo_historico integer,
+  ADD COLUMN IF NOT EXISTS complemento_historico varchar(100), ADD COLUMN IF NOT EXISTS data_de_emissao date,
+  ADD COLUMN IF NOT EXISTS data_do_vencimento date, ADD COLUMN IF NOT EXISTS data_movimentacao date,
+  ADD COLUMN IF NOT EXISTS codigo_do_cliente integer, ADD COLUMN IF NOT EXISTS nome_do_cliente varchar(100),
+  ADD COLUMN IF NOT EXISTS codigo_emitido integer, ADD COLUMN IF NOT EXISTS nome_emitido varchar(100),
+  ADD COLUMN IF NOT EXISTS tipo_documento integer, ADD COLUMN IF NOT EXISTS forma_contas integer,
+  ADD COLUMN IF NOT EXISTS numero_da_duplicata varchar(20), ADD COLUMN IF NOT EXISTS valor_do_vencimento double precision,
+  ADD COLUMN IF NOT EXISTS saldo double precision, ADD COLUMN IF NOT EXISTS tipo_de_lancamento integer,
+  ADD COLUMN IF NOT EXISTS tipo_conta varchar(1), ADD COLUMN IF NOT EXISTS serie_nota varchar(5),
+  ADD COLUMN IF NOT EXISTS observacoes varchar(250), ADD COLUMN IF NOT EXISTS seq_carteira bigint,
+  ADD COLUMN IF NOT EXISTS conta_partida bigint, ADD COLUMN IF NOT EXISTS nome_conta_partida varchar(60),
+  ADD COLUMN IF NOT EXISTS conciliado varchar(1), ADD COLUMN IF NOT EXISTS centro_custo bigint;
+ALTER TABLE dados_impressora ADD COLUMN IF NOT EXISTS controlar_contabil boolean DEFAULT false;
+INSERT INTO plano_conta (conta, digito, nome, natureza, conta_reduzida, tipo_conta)
+  VALUES ('1.1.2.01', '0', 'CLIENTES A RECEBER', 'D', 11201, 'A') ON CONFLICT DO NOTHING;
+UPDATE tipo_documento SET conta = '1.1.2.01' WHERE codigo = 5 AND COALESCE(conta, '') = '';

@@ -27,7 +27,7 @@ namespace EnterpriseApplications.Tests.MivoZa
                 conexao.Open();
                 NpgsqlCommand comando = new NpgsqlCommand("INSERT INTO duplicata_receber (numero_do_documento, empresa, tipo_de_documento, codigo_do_cliente, nome_do_cliente, " +
                     "data_de_entrada, data_de_emissao, numero_da_duplicata, data_do_vencimento, valor_do_vencimento, saldo, impresso, numero_da_nf) " +
-                    "VALUES (@d, 1, 0, 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, @dup, CURRENT_DATE + 20, @v, @v, 'N', @d::text)", conexao);
+                    "VALUES (@d, 1, 5, 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, @dup, CURRENT_DATE + 20, @v, @v, 'N', @d::text)", conexao);
                 comando.Parameters.AddWithValue("d", documento);
                 comando.Parameters.AddWithValue("dup", documento + "-1");
                 comando.Parameters.AddWithValue("v", valor);
@@ -196,7 +196,7 @@ namespace EnterpriseApplications.Tests.MivoZa
         }
 
         [Fact]
-        public void Baixa_de_retorno_le_o_arquivo_do_banco_e_mostra_o_titulo_liquidado()
+        public void Baixa_de_retorno_le_o_arquivo_do_banco_e_baixa_o_titulo_liquidado()
         {
             long documento = NovoTitulo(73.25);
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
@@ -210,10 +210,17 @@ namespace EnterpriseApplications.Tests.MivoZa
                 DataGridViewRow linha = MivoZaTeste.Controle<DataGridView>(tela, "gridBoletos").Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal("Pendente", linha.Cells[2].Value);
                 Assert.Equal(true, linha.Cells[1].Value);
-
-                // The settlement itself reads the cash desk from the Access configuration file
-                // (C:\Sabre\configuração.mdb), which isn't here; the return's report is shown.
                 Assert.Equal("RelatorioRetorno.frx DTORelatorioRetorno", JalreDexTeste.Clique(tela, "bVisualizar").First());
+
+                // The closing asks for the bearer the title is settled into: the seeded one.
+                IList<string> mensagens = JalreDexTeste.Clique(tela, "bBaixarTitulos", noDialogo: fechamento =>
+                {
+                    MivoZaTeste.Controle<TextBox>(fechamento, "txtCodigoPortador").Text = "1";
+                    JalreDexTeste.Clique(fechamento, "bConfirmar");
+                });
+                Assert.Equal(new[] { "Título(s) baixado(s) com sucesso!" }, mensagens);
+                Assert.Equal(0L, Escalar("SELECT COUNT(*) FROM duplicata_receber WHERE numero_do_documento = @d", documento));
+                Assert.Equal(1L, Escalar("SELECT COUNT(*) FROM duplicatas_baixadas WHERE numero_da_duplicata = @d || '-1'", documento));
                 tela.Close();
             }
         }
