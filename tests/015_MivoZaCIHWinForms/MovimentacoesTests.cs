@@ -2,11 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using EnterpriseApplications.Tests.JalreDex;
 using MivoZa.CIH_WinForms;
 using MivoZa.CIH_WinForms.Movimentações;
 using Npgsql;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.MivoZa
@@ -154,18 +162,56 @@ namespace EnterpriseApplications.Tests.MivoZa
             }
         }
 
+        /// <summary>
+        /// A self-signed certificate with its key, put in the user's store as the signing
+        /// certificate of the seeded slip setting; returns its serial number.
+        /// </summary>
+        private static string CertificadoDeAssinatura()
+        {
+            RSAParameters parametros = new RSACryptoServiceProvider(1024).ExportParameters(true);
+            AsymmetricCipherKeyPair chaves = DotNetUtilities.GetRsaKeyPair(parametros);
+            X509V3CertificateGenerator emissor = new X509V3CertificateGenerator();
+            emissor.SetSerialNumber(BigInteger.ValueOf(DateTime.Now.Ticks));
+            emissor.SetIssuerDN(new X509Name("CN=EMPRESA TESTE"));
+            emissor.SetSubjectDN(new X509Name("CN=EMPRESA TESTE"));
+            emissor.SetNotBefore(DateTime.Today.AddDays(-1));
+            emissor.SetNotAfter(DateTime.Today.AddYears(1));
+            emissor.SetPublicKey(chaves.Public);
+            Org.BouncyCastle.X509.X509Certificate assinado = emissor.Generate(new Asn1SignatureFactory("SHA256WithRSA", chaves.Private));
+            X509Certificate2 certificado = new X509Certificate2(assinado.GetEncoded());
+            // Mono's store finds a certificate's key in the key container named by the hash of its
+            // signed part.
+            string conteiner = BitConverter.ToString(SHA256.Create().ComputeHash(assinado.GetTbsCertificate())).Replace("-", "");
+            RSACryptoServiceProvider chave = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = conteiner });
+            chave.ImportParameters(parametros);
+            chave.PersistKeyInCsp = true;
+            X509Store repositorio = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            repositorio.Open(OpenFlags.ReadWrite);
+            repositorio.Add(certificado);
+            repositorio.Close();
+            return certificado.SerialNumber;
+        }
+
         [Fact]
         public void Geracao_online_assina_e_o_servico_do_banco_inalcancavel_e_informado()
         {
             long documento = NovoTitulo(99.90);
+            using (NpgsqlConnection conexao = new NpgsqlConnection(Conexao))
+            {
+                conexao.Open();
+                NpgsqlCommand comando = new NpgsqlCommand("UPDATE tb_configuracao_boleto SET certificado = @c WHERE pk_configuracao_boleto = 1", conexao);
+                comando.Parameters.AddWithValue("c", CertificadoDeAssinatura());
+                comando.ExecuteNonQuery();
+            }
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
             {
                 FormGeradorBoletosOnline tela = MivoZaTeste.AbraPeloMenu<FormGeradorBoletosOnline>(principal, "Geração de Boletos Online");
                 MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
                 JalreDexTeste.Clique(tela, "bConsultar");
                 Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
-                string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
-                Assert.NotEqual("Boletos registrados com sucesso!", mensagem);
+                // The signed slip goes to the bank's service, which the settings (App.config's
+                // proxy) send to this machine, where nothing answers.
+                Assert.Equal(new[] { "Falha no registro online dos boletos! Erro: Error: ConnectFailure (Connection refused)" }, JalreDexTeste.Clique(tela, "bGerar"));
                 tela.Close();
             }
         }

@@ -538,7 +538,7 @@ namespace MivoZa.Controle.Movimentações
             b.nuNegociacao = configuracao.Beneficiario.ContaCorrente.NumeroAgencia.PadLeft(4, '0') + "0000000" + configuracao.Beneficiario.ContaCorrente.NumeroContaCorrente.PadLeft(7, '0');
             b.cdBanco = "237";
             b.tpRegistro = "1";
-            b.nuTitulo = boleto.NossoNumero;
+            b.nuTitulo = boleto.SequenciaNossoNumero.ToString();
             b.nuCliente = boleto.NumeroDocumento;
             b.dtEmissaoTitulo = boleto.DataDocumento.ToString("dd/MM/yyyy");
             b.dtVencimentoTitulo = boleto.DataVencimento.ToString("dd/MM/yyyy");
