@@ -351,3 +351,38 @@ ALTER TABLE dados_impressora ADD COLUMN IF NOT EXISTS controlar_contabil boolean
 INSERT INTO plano_conta (conta, digito, nome, natureza, conta_reduzida, tipo_conta)
   VALUES ('1.1.2.01', '0', 'CLIENTES A RECEBER', 'D', 11201, 'A') ON CONFLICT DO NOTHING;
 UPDATE tipo_documento SET conta = '1.1.2.01' WHERE codigo = 5 AND COALESCE(conta, '') = '';
+
+-- Collection notices (Notificação de Cobrança): the rule, its notices and the notices sent per
+-- title; the seeded mail server the notices go out through.
+CREATE TABLE IF NOT EXISTS tb_notificacao_cobranca (
+  pk_notificacao_cobranca bigserial PRIMARY KEY,
+  descricao varchar(100),
+  inativo boolean DEFAULT false,
+  fk_empresa bigint,
+  fk_tipo_documento bigint,
+  fk_configuracao_boleto bigint,
+  fk_portador bigint,
+  fk_configuracao_smtp bigint
+);
+CREATE TABLE IF NOT EXISTS tb_notificacao_cobranca_item (
+  pk_notificacao_cobranca_item bigserial PRIMARY KEY,
+  fk_notificacao_cobranca bigint NOT NULL,
+  tipo_notificacao integer,
+  quantidade_dias integer,
+  tipo_condicao integer,
+  tipo_data integer,
+  titulo_email varchar(250),
+  corpo_email text
+);
+CREATE TABLE IF NOT EXISTS tb_notificacao_cobranca_titulo (
+  pk_notificacao_cobranca_titulo bigserial PRIMARY KEY,
+  fk_notificacao_cobranca_item bigint,
+  fk_titulo_receber bigint,
+  fk_titulo_pago bigint,
+  data_notificacao timestamp,
+  enviada boolean DEFAULT false,
+  mensagem text
+);
+INSERT INTO cad_servidoremail (codigo, descricao, servidor, porta, usuario, senha, titulo_email, mensagem)
+  VALUES (1, 'EMAIL COBRANCA', 'localhost', '25', '', '', 'COBRANCA', '') ON CONFLICT DO NOTHING;
+SELECT setval(pg_get_serial_sequence('cad_servidoremail', 'codigo'), (SELECT MAX(codigo) FROM cad_servidoremail));

@@ -1,10 +1,13 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using EnterpriseApplications.Tests.JalreDex;
 using MivoZa.CIH_WinForms;
 using MivoZa.CIH_WinForms.Cadastros;
+using MivoZa.Controle.Cadastros;
 using MivoZa.Controle.Consultas;
 using MivoZa.DominioProblema.Entidades;
+using MivoZa.DominioProblema.Enumeradores;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.MivoZa
@@ -101,6 +104,39 @@ namespace EnterpriseApplications.Tests.MivoZa
                 Assert.Equal("EMPRESA TESTE", salva.Beneficiario.Nome);
                 tela.Close();
             }
+        }
+
+        [Fact]
+        public void Notificacao_de_cobranca_pelo_apresentador_recusa_descricao_vazia_e_salva_com_suas_notificacoes()
+        {
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                // The host's call opens the screen modally; the clicks on it leave it open. The
+                // host leaves the closed screen to the collector, the test disposes it.
+                IList<string> avisos = null;
+                Form aberta = null;
+                JalreDexTeste.Dialogos(new ApresentadorTela().MostrarCadNotificacaoCobranca, noDialogo: tela =>
+                {
+                    aberta = tela;
+                    JalreDexTeste.Clique(tela, "bInserir", noDialogo: f => { });
+                    avisos = JalreDexTeste.Clique(tela, "bSalvar", noDialogo: f => { });
+                    tela.Close();
+                });
+                aberta.Dispose();
+                Assert.Equal(new[] { "Descrição da notificação deve ser informada!" }, avisos);
+            }
+
+            ControladorCadNotificacaoCobranca controlador = new ControladorCadNotificacaoCobranca();
+            NotificacaoCobranca notificacao = new NotificacaoCobranca { Descricao = MivoZaTeste.Unico("NOTIFICACAO"), CodigoTipoDocumento = 5 };
+            notificacao.ConfiguracaoBoleto.Codigo = 1;
+            notificacao.ConfiguracaoSMTP.Codigo = 1;
+            notificacao.ItensNotificacaoCobranca.Add(new NotificacaoCobrancaItem { TipoNotificacao = ETipoNotificacao.Lembrete, QuantidadeDias = 3,
+                CondicaoNotificacao = ECondicaoNotificacao.Antes, TipoDataNotificacao = ETipoDataNotificacao.Vencimento, TituloEmail = "LEMBRETE", CorpoEmail = "<p>VENCE</p>" });
+            Assert.True(controlador.Salvar(notificacao).Status);
+            NotificacaoCobranca lida = Consulta.ConsultarNotificacaoCobranca(MivoZaTeste.PorCampo("descricao", notificacao.Descricao)).Registros.Single();
+            Assert.Equal("BOLETO BRADESCO", lida.ConfiguracaoBoleto.Descricao);
+            Assert.Equal("LEMBRETE", lida.ItensNotificacaoCobranca.Single().TituloEmail);
+            Assert.Equal(ECondicaoNotificacao.Antes, lida.ItensNotificacaoCobranca.Single().CondicaoNotificacao);
         }
     }
 }
