@@ -67,8 +67,9 @@ namespace EnterpriseApplications.Tests.MivoZa
             MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
             JalreDexTeste.Clique(tela, "bConsultar");
             Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
-            // The slips are saved, then shown in the PDF viewer, which Mono can't open here: its
-            // "Access denied" is the one message allowed besides success.
+            // The slips are saved and their PDF written, then opened by Process.Start; Mono 6.8
+            // finds xdg-open but never runs it for a document, so its "Access denied" is the one
+            // message allowed besides success.
             string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
             Assert.Contains(mensagem, new[] { "Boletos gerados com sucesso!", "Access denied" });
             return tela;
