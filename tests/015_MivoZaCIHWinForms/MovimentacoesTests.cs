@@ -2,11 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using EnterpriseApplications.Tests.JalreDex;
 using MivoZa.CIH_WinForms;
 using MivoZa.CIH_WinForms.Movimentações;
 using Npgsql;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.MivoZa
@@ -27,7 +35,7 @@ namespace EnterpriseApplications.Tests.MivoZa
                 conexao.Open();
                 NpgsqlCommand comando = new NpgsqlCommand("INSERT INTO duplicata_receber (numero_do_documento, empresa, tipo_de_documento, codigo_do_cliente, nome_do_cliente, " +
                     "data_de_entrada, data_de_emissao, numero_da_duplicata, data_do_vencimento, valor_do_vencimento, saldo, impresso, numero_da_nf) " +
-                    "VALUES (@d, 1, 0, 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, @dup, CURRENT_DATE + 20, @v, @v, 'N', @d::text)", conexao);
+                    "VALUES (@d, 1, 5, 9001, 'CLIENTE BOLETO LTDA', CURRENT_DATE, CURRENT_DATE, @dup, CURRENT_DATE + 20, @v, @v, 'N', @d::text)", conexao);
                 comando.Parameters.AddWithValue("d", documento);
                 comando.Parameters.AddWithValue("dup", documento + "-1");
                 comando.Parameters.AddWithValue("v", valor);
@@ -59,8 +67,9 @@ namespace EnterpriseApplications.Tests.MivoZa
             MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
             JalreDexTeste.Clique(tela, "bConsultar");
             Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
-            // The slips are saved, then shown in the PDF viewer, which Mono can't open here: its
-            // "Access denied" is the one message allowed besides success.
+            // The slips are saved and their PDF written, then opened by Process.Start; Mono 6.8
+            // finds xdg-open but never runs it for a document, so its "Access denied" is the one
+            // message allowed besides success.
             string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
             Assert.Contains(mensagem, new[] { "Boletos gerados com sucesso!", "Access denied" });
             return tela;
@@ -154,18 +163,56 @@ namespace EnterpriseApplications.Tests.MivoZa
             }
         }
 
+        /// <summary>
+        /// A self-signed certificate with its key, put in the user's store as the signing
+        /// certificate of the seeded slip setting; returns its serial number.
+        /// </summary>
+        private static string CertificadoDeAssinatura()
+        {
+            RSAParameters parametros = new RSACryptoServiceProvider(1024).ExportParameters(true);
+            AsymmetricCipherKeyPair chaves = DotNetUtilities.GetRsaKeyPair(parametros);
+            X509V3CertificateGenerator emissor = new X509V3CertificateGenerator();
+            emissor.SetSerialNumber(BigInteger.ValueOf(DateTime.Now.Ticks));
+            emissor.SetIssuerDN(new X509Name("CN=EMPRESA TESTE"));
+            emissor.SetSubjectDN(new X509Name("CN=EMPRESA TESTE"));
+            emissor.SetNotBefore(DateTime.Today.AddDays(-1));
+            emissor.SetNotAfter(DateTime.Today.AddYears(1));
+            emissor.SetPublicKey(chaves.Public);
+            Org.BouncyCastle.X509.X509Certificate assinado = emissor.Generate(new Asn1SignatureFactory("SHA256WithRSA", chaves.Private));
+            X509Certificate2 certificado = new X509Certificate2(assinado.GetEncoded());
+            // Mono's store finds a certificate's key in the key container named by the hash of its
+            // signed part.
+            string conteiner = BitConverter.ToString(SHA256.Create().ComputeHash(assinado.GetTbsCertificate())).Replace("-", "");
+            RSACryptoServiceProvider chave = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = conteiner });
+            chave.ImportParameters(parametros);
+            chave.PersistKeyInCsp = true;
+            X509Store repositorio = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            repositorio.Open(OpenFlags.ReadWrite);
+            repositorio.Add(certificado);
+            repositorio.Close();
+            return certificado.SerialNumber;
+        }
+
         [Fact]
         public void Geracao_online_assina_e_o_servico_do_banco_inalcancavel_e_informado()
         {
             long documento = NovoTitulo(99.90);
+            using (NpgsqlConnection conexao = new NpgsqlConnection(Conexao))
+            {
+                conexao.Open();
+                NpgsqlCommand comando = new NpgsqlCommand("UPDATE tb_configuracao_boleto SET certificado = @c WHERE pk_configuracao_boleto = 1", conexao);
+                comando.Parameters.AddWithValue("c", CertificadoDeAssinatura());
+                comando.ExecuteNonQuery();
+            }
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
             {
                 FormGeradorBoletosOnline tela = MivoZaTeste.AbraPeloMenu<FormGeradorBoletosOnline>(principal, "Geração de Boletos Online");
                 MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
                 JalreDexTeste.Clique(tela, "bConsultar");
                 Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
-                string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
-                Assert.NotEqual("Boletos registrados com sucesso!", mensagem);
+                // The signed slip goes to the bank's service, which the settings (App.config's
+                // proxy) send to this machine, where nothing answers.
+                Assert.Equal(new[] { "Falha no registro online dos boletos! Erro: Error: ConnectFailure (Connection refused)" }, JalreDexTeste.Clique(tela, "bGerar"));
                 tela.Close();
             }
         }
@@ -196,7 +243,7 @@ namespace EnterpriseApplications.Tests.MivoZa
         }
 
         [Fact]
-        public void Baixa_de_retorno_le_o_arquivo_do_banco_e_mostra_o_titulo_liquidado()
+        public void Baixa_de_retorno_le_o_arquivo_do_banco_e_baixa_o_titulo_liquidado()
         {
             long documento = NovoTitulo(73.25);
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
@@ -210,10 +257,17 @@ namespace EnterpriseApplications.Tests.MivoZa
                 DataGridViewRow linha = MivoZaTeste.Controle<DataGridView>(tela, "gridBoletos").Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal("Pendente", linha.Cells[2].Value);
                 Assert.Equal(true, linha.Cells[1].Value);
-
-                // The settlement itself reads the cash desk from the Access configuration file
-                // (C:\Sabre\configuração.mdb), which isn't here; the return's report is shown.
                 Assert.Equal("RelatorioRetorno.frx DTORelatorioRetorno", JalreDexTeste.Clique(tela, "bVisualizar").First());
+
+                // The closing asks for the bearer the title is settled into: the seeded one.
+                IList<string> mensagens = JalreDexTeste.Clique(tela, "bBaixarTitulos", noDialogo: fechamento =>
+                {
+                    MivoZaTeste.Controle<TextBox>(fechamento, "txtCodigoPortador").Text = "1";
+                    JalreDexTeste.Clique(fechamento, "bConfirmar");
+                });
+                Assert.Equal(new[] { "Título(s) baixado(s) com sucesso!" }, mensagens);
+                Assert.Equal(0L, Escalar("SELECT COUNT(*) FROM duplicata_receber WHERE numero_do_documento = @d", documento));
+                Assert.Equal(1L, Escalar("SELECT COUNT(*) FROM duplicatas_baixadas WHERE numero_da_duplicata = @d || '-1'", documento));
                 tela.Close();
             }
         }
