@@ -288,11 +288,6 @@ SELECT setval(pg_get_serial_sequence('tb_conta_corrente', 'pk_conta_corrente'), 
 SELECT setval(pg_get_serial_sequence('tb_beneficiario_boleto', 'pk_beneficiario_boleto'), (SELECT MAX(pk_beneficiario_boleto) FROM tb_beneficiario_boleto));
 SELECT setval(pg_get_serial_sequence('tb_configuracao_boleto', 'pk_configuracao_boleto'), (SELECT MAX(pk_configuracao_boleto) FROM tb_configuracao_boleto));
 
--- The workstation settings of each company (tab_config of the Access file C:\Sabre\configuração.mdb,
--- which Mono can't open): the cash desk the settlements post to.
-CREATE TABLE IF NOT EXISTS tab_config (codigo bigint PRIMARY KEY, caixa integer DEFAULT 1);
-INSERT INTO tab_config (codigo, caixa) VALUES (0, 1), (1, 1) ON CONFLICT DO NOTHING;
-
 -- Settlement of a returned slip (MapeadorFinanceiro.BaixarTitulo): the settled copy of the title,
 -- the copy of the removed pending one, the document-kind link, the general cash desk's movement and
 -- the ledger account of the slip's document kind.

@@ -1,30 +1,31 @@
-using JalteTia.Persistencia.ConexaoBancoDados;
-using JalteTia.Persistencia.Interfaces;
+using System.Data.OleDb;
 using JalteTia.Seguranca.Contexto;
 using JalteTia.DominioProblema.Constantes;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 
 namespace GalraRex.FachadaPersistencia.Mapeadores
 {
-    public class MapeadorConexaoMDB : MapeadorAbstrato
+    public class MapeadorConexaoMDB
     {
-        protected override void iniciar()
-        {
-        }
-
         public string ObterParametroMDB(string parametro)
         {            
             try
             {
                 long codigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
 
-                // The workstation's Access file (C:\Sabre\configuração.mdb) can't be opened under
-                // Mono, which has no OleDb: its tab_config is read from the main database.
-                ICursor cursor = base.ObtenhaComando("SELECT " + parametro + " AS parametro FROM tab_config WHERE codigo = " + codigoEmpresa).ObtenhaCursor();
+                OleDbConnection conexao = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\Sabre\configuração.mdb");
 
-                if (cursor.Proximo())
+                OleDbCommand comando = new OleDbCommand("SELECT " + parametro + " AS parametro FROM tab_config WHERE codigo = " + codigoEmpresa, conexao);
+                conexao.Open();
+
+                OleDbDataReader leitor = comando.ExecuteReader();
+
+                if (leitor.Read())
                 {
-                    return cursor.ObtenhaString("parametro");
+                    string retorno = leitor.GetValue(0).ToString();
+                    leitor.Close();
+                    conexao.Close();
+                    return retorno;
                 }
                 else
                 {
