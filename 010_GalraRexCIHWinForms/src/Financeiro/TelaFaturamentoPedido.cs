@@ -28,6 +28,7 @@ using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Apresentacao;
 using JalteTia.Enumeradores;
+using GalraRex.CIH_WinForms.Movimentacao.Venda;
 
 namespace GalraRex.CIH_WinForms.Financeiro
 {

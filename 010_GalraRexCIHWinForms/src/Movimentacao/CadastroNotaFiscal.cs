@@ -10,10 +10,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GalraRex.CIH_WinForms.Movimentacao.Venda;
 
 namespace GalraRex.CIH_WinForms.Movimentacao
 {
-    public class CadastroNotaFiscal : FormBaseWin, ICadastroNotaFiscal
+    public class CadastroNotaFiscal : FormBaseWin, ICadastroNotaFiscal, IControlavelPorBarraFerramentas
     {
         private readonly IControladorCadastroNotaFiscal _controlador;
         private IBarraFerramentas _barraFerramentas;

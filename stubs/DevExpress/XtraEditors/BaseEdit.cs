@@ -32,6 +32,7 @@ namespace DevExpress.XtraEditors
     public class DropDownButton : Button
     {
         public DXPopupMenu DropDownControl { get; set; }
+        public BorderStyles ButtonStyle { get; set; }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
@@ -51,15 +52,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>The chosen value of a lookup (its ValueMember).</summary>
     public class GridLookUpEdit : ComboBox
     {
         public RepositoryItemGridLookUpEdit Properties { get; } = new RepositoryItemGridLookUpEdit();
 
-        public object EditValue
-        {
-            get { return SelectedValue; }
-            set { SelectedValue = value; }
-        }
+        public object EditValue { get; set; }
     }
 }
 
@@ -88,11 +86,26 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridView View { get; } = new DevExpress.XtraGrid.Views.Grid.GridView();
+        public int PopupFormWidth { get; set; }
+        public string NullText { get; set; }
+        public bool HideSelection { get; set; } = true;
+        public bool AutoComplete { get; set; } = true;
 
         public event ProcessNewValueEventHandler ProcessNewValue;
-        public event EventHandler EditValueChanged;
 
         internal void OnProcessNewValue(ProcessNewValueEventArgs e) { ProcessNewValue?.Invoke(this, e); }
+    }
+
+    public enum ExportMode { Default, Value, DisplayText }
+
+    public partial class RepositoryItem
+    {
+        public System.Windows.Forms.AccessibleRole AccessibleRole { get; set; }
+        public ExportMode ExportMode { get; set; }
+
+        /// <summary>Raised when a grid cell edited with this item takes a new value.</summary>
+        public event EventHandler EditValueChanged;
+
         internal void OnEditValueChanged(object editor) { EditValueChanged?.Invoke(editor, EventArgs.Empty); }
     }
 }

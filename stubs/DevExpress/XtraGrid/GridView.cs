@@ -96,6 +96,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var celula = GridControl?.CurrentCell;
                 return celula != null ? celula.RowIndex : GridControl.InvalidRowHandle;
             }
+            set
+            {
+                if (GridControl == null || value < 0 || value >= GridControl.Rows.Count) return;
+                var coluna = GridControl.CurrentCell != null ? GridControl.CurrentCell.ColumnIndex : GridControl.Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index;
+                if (coluna != null) GridControl.CurrentCell = GridControl.Rows[value].Cells[coluna.Value];
+            }
         }
 
         protected override void Aplique(GridControl grid)

@@ -31,6 +31,7 @@ using JalteTia.Apresentacao.Gerenciadores;
 using JalteTia.Apresentacao.Win;
 using JalteTia.Enumeradores.Apresentacao;
 using SylaLix.DradaRix.PrototipoCriador.Uteis.Enumeradores;
+using GalraRex.CIH_WinForms.Movimentacao.Venda;
 
 namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
 {
@@ -115,7 +116,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         public bool ObterPermissao(ETipoPermissao tipoPermissao, string mensagemLog)
         {
             ITelaSenha autenticador =
-                new Autenticacao.TelaSenha(tipoPermissao, ETelaSistema.TelaPedido.Descricao, mensagemLog);
+                new Autenticacao.TelaSenhaNova(tipoPermissao, ETelaSistema.TelaPedido.Descricao, mensagemLog);
             return _controlador.ObterPermissao(autenticador);
         }
 
@@ -206,7 +207,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
 
         public bool ObterPermissao(ETipoPermissao tipoPermissao)
         {
-            ITelaSenha autenticador = new Autenticacao.TelaSenha(tipoPermissao, ETelaSistema.TelaPedido.Descricao);
+            ITelaSenha autenticador = new Autenticacao.TelaSenhaNova(tipoPermissao, ETelaSistema.TelaPedido.Descricao);
             return _controlador.ObterPermissao(autenticador);
         }
 

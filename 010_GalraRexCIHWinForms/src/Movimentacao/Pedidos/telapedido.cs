@@ -21,7 +21,7 @@ using JalteTia.Apresentacao.Win.Controles.BarraFerramentas.Interfaces;
 using JalteTia.Apresentacao.Win;
 
 namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos {
-    public partial class TelaPedido : FormBaseWin, ITelaPedido {
+    public partial class TelaPedido : FormBaseWin, ITelaPedido, JalteTia.Apresentacao.Interfaces.IControlavelPorBarraFerramentas {
         private const string MensagemQtde = "Enter ou dois cliques p/ editar";
         private const string NomeArquivoLayoutGridItens = "layout_grid_itens_tela_pedido";
         private readonly IControladorTelaPedido _controlador;
