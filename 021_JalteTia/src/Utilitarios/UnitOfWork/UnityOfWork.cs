@@ -78,7 +78,10 @@ namespace JalteTia.Utilitarios.UnitOfWork
 
         public void Aceitar()
         {
-            // Writes the whole current dictionary to the file.
+            // Writes the whole current dictionary to the file; with nothing loaded or included
+            // there is nothing to write (the formatter refuses a null graph).
+            if (_repositorio == null)
+                return;
             SerializadorUnitOfWork<T>.Instancia.ArquivarSerializado(_repositorio);
         }
     }
