@@ -72,6 +72,13 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);
+
+    /// <summary>How a lookup's popup was closed; this stand-in's lookup has no popup of its own.</summary>
+    public class ClosedEventArgs : EventArgs
+    {
+    }
+
+    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -92,6 +99,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; } = true;
 
         public event ProcessNewValueEventHandler ProcessNewValue;
+        public event ClosedEventHandler Closed;
 
         internal void OnProcessNewValue(ProcessNewValueEventArgs e) { ProcessNewValue?.Invoke(this, e); }
     }
