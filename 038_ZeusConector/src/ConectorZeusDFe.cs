@@ -881,7 +881,7 @@ namespace ZeusConector
         /// Loads a distribution XML (invoice plus protocol), exports the PDF and shows a preview.
         /// Consumer invoices can instead be printed directly when a printer is named.
         /// </summary>
-        public void GeraDanfe(IDadosDanfe dadosDanfe, bool documentoCancelado = false)
+        public void GeraDanfe(IDadosDanfe dadosDanfe, bool documentoCancelado)
         {
             try
             {
