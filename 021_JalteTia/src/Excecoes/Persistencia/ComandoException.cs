@@ -3,7 +3,7 @@ using System;
 namespace JalteTia.Excecoes
 {
     /// <summary>
-    /// Raised when a command fails on the server; carries the SQL text and the driver's error.
+    /// Raised when a command fails on the server; its message carries the SQL text and the driver's error.
     /// </summary>
     [Serializable]
     public class ComandoException : Exception
@@ -11,9 +11,6 @@ namespace JalteTia.Excecoes
         public ComandoException(string comandoSQL, Exception interna)
             : base("Falha ao executar o comando " + comandoSQL + ": " + interna.Message, interna)
         {
-            ComandoSQL = comandoSQL;
         }
-
-        public string ComandoSQL { get; private set; }
     }
 }
