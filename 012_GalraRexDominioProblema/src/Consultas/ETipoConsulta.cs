@@ -1,7 +1,7 @@
 namespace GalraRex.DominioProblema.Consultas
 {
     /// <summary>
-    /// Register types for lookups. Values run from 1 to 38 with no gaps; new entries go at the end.
+    /// Register types for lookups. Values run from 1 to 39 with no gaps; new entries go at the end.
     /// </summary>
     public enum ETipoCadastro
     {
