@@ -32,7 +32,7 @@ namespace GalraRex.PrototipoCriador.Uteis.Enumeradores
         PedidosEntradaSaida,
         PedidosCompraVenda,
         SemFiltro,
-        // The filters 010's order screens name; the last three stand for the ones above.
+        // The filters 010's order screens name; the last four stand for the ones above.
         SomentePedidosDeCaixa,
         DataCadastro,
         Identificador,
