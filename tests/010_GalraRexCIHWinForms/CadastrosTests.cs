@@ -251,6 +251,13 @@ namespace EnterpriseApplications.Tests.GalraRex
                     Assert.Equal("", Texto(tela, "txtCodigo"));
                     Assert.True(Campo<Button>(tela, "bSalvar").Visible);
                 }
+                AbraModal<TelaBalanco>(principal, "Balanço", tela =>
+                {
+                    Texto(tela, "txtDescricaoBalanco", Nome("BALANCO"));
+                    Texto(tela, "txtResponsavelBalanco", "1");
+                    Assert.Equal(new[] { "Não existe nenhuma contagem lançada" }, Clique(tela, "btnSalvar"));
+                    Assert.Equal("0", Texto(tela, "txtCodigoBalanco"));
+                });
             }
         }
     }

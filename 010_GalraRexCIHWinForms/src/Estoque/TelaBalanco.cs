@@ -337,9 +337,9 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             MessageBox.Show(ret.Mensagem, "Gestão Comercial", MessageBoxButtons.OK, icone);
 
-            // The balance is reloaded even after a failed save. This needs txtCodigoBalanco to
-            // hold a number, "0" for a new balance.
-            PreencherTela(controlador.ObterBalanco(long.Parse(txtCodigoBalanco.Text)));
+            // Only a saved balance is reloaded; a new one that failed has nothing stored to read.
+            if (ret.Status)
+                PreencherTela(controlador.ObterBalanco(long.Parse(txtCodigoBalanco.Text)));
         }
 
         private Balanco PreencheObjetoTela()
