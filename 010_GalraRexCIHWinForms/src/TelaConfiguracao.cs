@@ -1,15 +1,12 @@
-using System.IO;
 using System.Windows.Forms;
 using GalraRex.Controle.Interfaces.CIH;
 using JalteTia.Apresentacao.Win;
-using JalteTia.Utilitarios;
+using GalraRex.Controle.Controladores;
 
 namespace GalraRex.CIH_WinForms
 {
     /// <summary>
-    /// Order settings: the default note of new orders, kept in the file the order controller
-    /// reads it from (Resources\ObservacaoPadrao.txt beside the program, under the settings
-    /// folder). OK saves it.
+    /// Order settings: the default note of new orders; OK hands it to ControladorTelaConfiguracao.
     /// </summary>
     public class TelaConfiguracao : FormBaseWin, ITelaConfiguracao
     {
@@ -32,12 +29,8 @@ namespace GalraRex.CIH_WinForms
 
         public void Apresentar()
         {
-            string arquivo = Path.Combine(UtilitarioSistema.PastaConfiguracao, Application.StartupPath + @"\Resources\ObservacaoPadrao.txt")
-                .Replace('\\', Path.DirectorySeparatorChar);
-            ObservacaoPadrao = File.Exists(arquivo) ? File.ReadAllText(arquivo) : "";
-            if (ShowDialog() != DialogResult.OK) return;
-            Directory.CreateDirectory(Path.GetDirectoryName(arquivo));
-            File.WriteAllText(arquivo, ObservacaoPadrao);
+            if (ShowDialog() == DialogResult.OK)
+                new ControladorTelaConfiguracao(this).SalvarConfiguracao();
         }
     }
 }
