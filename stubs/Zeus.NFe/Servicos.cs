@@ -95,7 +95,6 @@ namespace NFe.Servicos.Retorno
 {
     public abstract class RetornoBasico
     {
-        public string EnvioStr { get; set; }
         public string RetornoStr { get; set; }
     }
 

@@ -32,10 +32,7 @@ namespace DevExpress.XtraReports.UI
         public float BorderWidth { get; set; }
         public PaddingInfo Padding { get; set; }
         public TextAlignment TextAlignment { get; set; }
-        public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
         public bool WordWrap { get; set; } = true;
-        public string StyleName { get; set; }
         public StylePriority StylePriority { get; } = new StylePriority();
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         public XRControlCollection Controls { get; }
@@ -55,18 +52,7 @@ namespace DevExpress.XtraReports.UI
         }
         public int Width { get => Size.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public int Height { get => Size.Height; set => SizeF = new SizeF(SizeF.Width, value); }
-        public float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
-
-        public XtraReport RootReport
-        {
-            get
-            {
-                var c = this;
-                while (c.Parent != null) c = c.Parent;
-                return c as XtraReport;
-            }
-        }
 
         public event PrintEventHandler BeforePrint;
 
@@ -111,7 +97,6 @@ namespace DevExpress.XtraReports.UI
         public bool UseBackColor { get; set; } = true;
         public bool UseBorderColor { get; set; } = true;
         public bool UseBorders { get; set; } = true;
-        public bool UseBorderWidth { get; set; } = true;
         public bool UsePadding { get; set; } = true;
         public bool UseTextAlignment { get; set; } = true;
     }
@@ -183,8 +168,6 @@ namespace DevExpress.XtraReports.UI
 
     public class XRLine : XRControl
     {
-        public int LineWidth { get; set; } = 1;
-
         internal override IEnumerable<string> TextosProprios()
         {
             return new[] { "----------" };

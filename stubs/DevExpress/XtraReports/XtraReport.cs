@@ -30,18 +30,12 @@ namespace DevExpress.XtraReports.UI
         public int PageHeight { get; set; } = 1100;
         public int PageWidth { get; set; } = 850;
         public PaperKind PaperKind { get; set; } = PaperKind.Letter;
-        public bool Landscape { get; set; }
         public string Version { get; set; }
         public PrintingSystem PrintingSystem { get; } = new PrintingSystem();
 
         public object GetCurrentRow()
         {
             return _linhaAtual;
-        }
-
-        public object GetCurrentColumnValue(string columnName)
-        {
-            return LeiaCaminho(_linhaAtual, columnName);
         }
 
         public void CreateDocument()

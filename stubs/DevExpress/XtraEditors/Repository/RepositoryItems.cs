@@ -20,8 +20,6 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get; set; }
         public bool IgnoreMaskBlank { get; set; } = true;
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool SaveLiteral { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
 
         /// <summary>The value shown as text: a numeric or date mask is its .NET format string.</summary>
         public string Formate(object valor)
@@ -115,7 +113,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
-        public bool IsFloatValue { get; set; } = true;
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
@@ -141,7 +138,6 @@ namespace DevExpress.XtraEditors.Repository
         public Image PictureUnchecked { get; set; }
         public string Caption { get; set; }
         public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
 
         public override string Formate(object valor) { return Equals(valor, ValueChecked) ? "\u2611" : "\u2610"; }
     }
