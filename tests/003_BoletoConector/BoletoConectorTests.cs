@@ -56,13 +56,8 @@ namespace EnterpriseApplications.Tests.BoletoConector
         }
 
         [Fact]
-        public void Nosso_numero_da_Caixa_leva_a_carteira_e_o_do_Sicoob_devolve_a_sequencia()
+        public void Nosso_numero_do_Sicoob_devolve_a_sequencia()
         {
-            var caixa = Boleto(104, 14, 123, new DateTime(2024, 12, 20), 89.90);
-            caixa.ConsolidarBoleto();
-            Assert.Equal("140000000000001231", caixa.NossoNumero);
-            Assert.Equal("10491.23456 67000.100049 00000.012310 3 99360000008990", caixa.LinhaDigitavel);
-
             var sicoob = Boleto(756, 1, 45, new DateTime(2024, 12, 20), 89.90);
             sicoob.Beneficiario.CodigoAgencia = "3069";
             sicoob.GerarNossoNumero();

@@ -118,7 +118,7 @@ namespace EnterpriseApplications.Tests.MivoZa
         }
 
         [Fact]
-        public void Reimpressao_e_relatorio_de_remessa_trabalham_sobre_os_boletos_gerados()
+        public void Reimpressao_trabalha_sobre_os_boletos_gerados()
         {
             long documento = NovoTitulo(42.00);
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
