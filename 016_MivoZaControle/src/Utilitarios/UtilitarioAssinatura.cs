@@ -11,8 +11,6 @@ namespace MivoZa.Controle.Utilitarios
     {
         public static X509Certificate2 ObterCertificadoPeloNumero(string numeroSerial)
         {
-            if (string.IsNullOrEmpty(numeroSerial))
-                throw new ArgumentException("O número de série do certificado digital não foi informado.");
             X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);
             try
