@@ -1,5 +1,5 @@
-// Stand-ins for DevExpress.XtraEditors value editors on Windows Forms controls: CalcEdit and
-// SpinEdit (a NumericUpDown holding a decimal), DateEdit (a DateTimePicker whose empty value is
+// Stand-ins for DevExpress.XtraEditors value editors on Windows Forms controls: CalcEdit (a
+// NumericUpDown holding a decimal), DateEdit (a DateTimePicker whose empty value is
 // the NullDate); EditValue is the value as an object, as the grid and bindings read it.
 using System;
 using System.Windows.Forms;
@@ -23,11 +23,6 @@ namespace DevExpress.XtraEditors
             get { return Value; }
             set { Value = value == null || value is DBNull ? 0m : Convert.ToDecimal(value); }
         }
-    }
-
-    public class SpinEdit : CalcEdit
-    {
-        public new RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
     }
 
     public class DateEdit : DateTimePicker

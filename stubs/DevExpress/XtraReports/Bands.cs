@@ -34,13 +34,9 @@ namespace DevExpress.XtraReports.UI
     }
 
     public class TopMarginBand : Band { internal override int Ordem => 0; }
-    public class ReportHeaderBand : Band { internal override int Ordem => 1; }
     public class PageHeaderBand : Band { internal override int Ordem => 2; }
     public class GroupHeaderBand : Band { internal override int Ordem => 3; }
     public class DetailBand : Band { internal override int Ordem => 4; }
-    public class GroupFooterBand : Band { internal override int Ordem => 5; }
-    public class ReportFooterBand : Band { internal override int Ordem => 6; }
-    public class PageFooterBand : Band { internal override int Ordem => 7; }
     public class BottomMarginBand : Band { internal override int Ordem => 8; }
 
     public class BandCollection : Collection<Band>

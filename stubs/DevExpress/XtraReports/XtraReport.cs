@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraReports.UI.XtraReport and ReportPrintTool: the report binds its
-// DataSource, prints its bands (headers once, the detail once per row, then footers) into a
+// DataSource, prints its bands (headers once, the detail once per row, then the bottom margin) into a
 // document of text lines, shows that document in a plain preview window, and exports it as a
 // PDF of text pages. No layout engine: positions, sizes and fonts are kept but not drawn.
 using System.Collections;
