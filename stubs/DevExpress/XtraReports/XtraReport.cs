@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraReports.UI.XtraReport and ReportPrintTool: the report binds its
-// DataSource, prints its bands (headers once, the detail once per row, then footers) into a
+// DataSource, prints its bands (headers once, the detail once per row, then the bottom margin) into a
 // document of text lines, shows that document in a plain preview window, and exports it as a
 // PDF of text pages. No layout engine: positions, sizes and fonts are kept but not drawn.
 using System.Collections;
@@ -30,18 +30,12 @@ namespace DevExpress.XtraReports.UI
         public int PageHeight { get; set; } = 1100;
         public int PageWidth { get; set; } = 850;
         public PaperKind PaperKind { get; set; } = PaperKind.Letter;
-        public bool Landscape { get; set; }
         public string Version { get; set; }
         public PrintingSystem PrintingSystem { get; } = new PrintingSystem();
 
         public object GetCurrentRow()
         {
             return _linhaAtual;
-        }
-
-        public object GetCurrentColumnValue(string columnName)
-        {
-            return LeiaCaminho(_linhaAtual, columnName);
         }
 
         public void CreateDocument()
