@@ -72,6 +72,19 @@ namespace EnterpriseApplications.Tests.SPED
         }
 
         [Fact]
+        public void Tela_SPED_Fiscal_sem_conexao_escolhida_avisa_e_nao_gera()
+        {
+            ContextoPrincipalTeste.Prepare("2");
+            using (var tela = new frmSpedFiscal())
+            {
+                tela.Show();
+                IList<string> avisos = global::EnterpriseApplications.Tests.JalreDex.JalreDexTeste.Clique(tela, "btGerarSped");
+                Assert.Contains("Informações inconsistentes!", Assert.Single(avisos));
+                tela.Close();
+            }
+        }
+
+        [Fact]
         public void Tela_SPED_Fiscal_gera_o_arquivo_ICMS_IPI_das_notas_do_periodo()
         {
             ContextoPrincipalTeste.Prepare("2");
