@@ -93,11 +93,10 @@ namespace EnterpriseApplications.Tests.ExportadorDeDados
                     new[] { produto.CNPJIndustria, produto.CodigoItem, produto.CodigoProduto, produto.DescricaoItem, produto.Status });
                 Assert.Equal(12.5, produto.PrecoTabela);
 
-                // The stock of the day adds the month's entries; outgoing rows carry quantity 0
-                // and are left out by the query's "quantidade > 0".
+                // The stock of the day adds the month's entries (10) and takes out its sales (2).
                 var estoque = Assert.Single(fachada.ObterEstoque(parametros));
                 Assert.Equal("94001", estoque.CodigoItem);
-                Assert.Equal(10, estoque.QuantidadeEstoque);
+                Assert.Equal(8, estoque.QuantidadeEstoque);
                 Assert.Equal(new DateTime(2024, 11, 5, 23, 59, 59), estoque.DataHoraEstoque);
 
                 var nota = Assert.Single(fachada.ObterVendas(parametros));

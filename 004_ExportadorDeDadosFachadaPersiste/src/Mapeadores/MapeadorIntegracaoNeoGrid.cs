@@ -260,7 +260,7 @@ namespace ExportadorDeDados.FachadaPersistencia.Mapeadores
                     sql.Append(" (SELECT 0,SUM(MO.quantidade),codigo_do_produto FROM movimento_orcamento MO ");
                     sql.Append(" INNER JOIN fornecedor_produtos FP ON FP.codigo_fornecedor IN(" + parametrosConsulta.Fornecedor + ") AND FP.codigo_produto = MO.codigo_do_produto ");
                     sql.Append(" WHERE MO.empresa = '" + parametrosConsulta.CodigoEmpresa.ToString() + "' and MO.status IN ('R','V','ES') AND MO.data_de_emissao BETWEEN '" + ultimoDiaDoMesAnterior.ToString("yyyy-MM-dd") + "' AND '" + dataInicialEstoque.ToString("yyyy-MM-dd") + "' GROUP BY codigo_do_produto) ");
-                    sql.Append(" )as Qtde WHERE codigoproduto IN" + PreencheCondicaoPelaMovimentacao("codigo_do_produto", false, parametrosConsulta) + " AND quantidade > 0 GROUP BY codigoproduto ");
+                    sql.Append(" )as Qtde WHERE codigoproduto IN" + PreencheCondicaoPelaMovimentacao("codigo_do_produto", false, parametrosConsulta) + " GROUP BY codigoproduto HAVING SUM(quantidade) - SUM(quantidade_saida) > 0 ");
 
 
                     ICursor rs = ObtenhaComando(sql.ToString()).ObtenhaCursor();
