@@ -498,7 +498,7 @@ CREATE TABLE IF NOT EXISTS estoque_tamanho (
   quantidade double precision DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS movimento_entrada_saida_grade (
-  id_moventsaidagrade bigint PRIMARY KEY,
+  id_moventsaidagrade bigint,
   id_cadtamanhocaracteristica bigint,
   quantidade double precision DEFAULT 0,
   status varchar(1),
@@ -508,7 +508,8 @@ CREATE TABLE IF NOT EXISTS movimento_entrada_saida_grade (
   empresa bigint,
   seq_orcamento bigint,
   id_consertaestoque bigint,
-  fk_apontamento_produto bigint
+  fk_apontamento_produto bigint,
+  PRIMARY KEY (id_moventsaidagrade, id_cadtamanhocaracteristica)
 );
 
 -- Seed: the company the start logs into, its city, the developer user and its parameters row.
@@ -529,7 +530,7 @@ INSERT INTO produto (codigo, descricao, unidade, codigo_unidade) VALUES ('7507',
 INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7507', 0) ON CONFLICT DO NOTHING;
 INSERT INTO cadastro_centro_custo (codigo, descricao, padrao, empresa) VALUES (1, 'GERAL', 1, 0)
   ON CONFLICT DO NOTHING;
-INSERT INTO tb_sazonalidade_metas (pk_sazonalidade_metas, tipo, descricao) VALUES (1, 0, 'MENSAL')
+INSERT INTO tb_sazonalidade_metas (pk_sazonalidade_metas, tipo, descricao) VALUES (1, 30, 'MENSAL')
   ON CONFLICT DO NOTHING;
 DO $$ BEGIN
   PERFORM setval('tb_sazonalidade_metas_pk_sazonalidade_metas_seq',

@@ -30,6 +30,7 @@ ALTER TABLE cliente
 
 CREATE TABLE IF NOT EXISTS fornecedor (codigo bigint PRIMARY KEY, nome varchar(80));
 ALTER TABLE fornecedor
+  ADD COLUMN IF NOT EXISTS razao_social varchar(80),
   ADD COLUMN IF NOT EXISTS cgc varchar(20),
   ADD COLUMN IF NOT EXISTS inscricao_estadual varchar(20),
   ADD COLUMN IF NOT EXISTS endereco varchar(80),
@@ -211,8 +212,8 @@ INSERT INTO cliente (codigo, empresa, razao_social, nome_fantasia, cgc, inscrica
   SELECT 3501, 2, 'CLIENTE SPED COMERCIO LTDA', 'CLIENTE SPED', '44555666000181', '102345678', 'AV GOIAS 200',
          'SETOR CENTRAL', 1
   WHERE NOT EXISTS (SELECT 1 FROM cliente WHERE codigo = 3501);
-INSERT INTO fornecedor (codigo, nome, cgc, inscricao_estadual, endereco, bairro, codigo_cidade)
-  VALUES (3501, 'FORNECEDOR SPED INDUSTRIA SA', '77888999000181', '110042490114', 'RUA DA MOOCA 300', 'MOOCA', 3550308)
+INSERT INTO fornecedor (codigo, nome, razao_social, cgc, inscricao_estadual, endereco, bairro, codigo_cidade)
+  VALUES (3501, 'FORNECEDOR SPED INDUSTRIA SA', 'FORNECEDOR SPED INDUSTRIA SA', '77888999000181', '110042490114', 'RUA DA MOOCA 300', 'MOOCA', 3550308)
   ON CONFLICT DO NOTHING;
 INSERT INTO cadastro_unidades (codigo, unidade, descricao) VALUES (3501, 'CX', 'CAIXA') ON CONFLICT DO NOTHING;
 INSERT INTO aliquota (codigo, aliquota_do_imposto) VALUES (3501, 17) ON CONFLICT DO NOTHING;

@@ -1,11 +1,19 @@
 using System;
+using System.Collections.Generic;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
+using EnterpriseApplications.Tests.GalraRex;
 using EnterpriseApplications.Tests.JalteTia;
 using System.Linq;
+using GalraRex.Controle.Controladores.Cadastros.MetasVendas;
+using GalraRex.Controle.Controladores.Consultas;
+using GalraRex.Controle.Controladores.Logistica;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
 using GalraRex.DominioProblema.Consultas;
+using GalraRex.DominioProblema.Enumeradores;
+using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Fachadas;
 using GalraRex.FachadaPersistencia.Fachadas.Cadastros;
+using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Papel;
 using Xunit;
@@ -75,6 +83,72 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
             Assert.Contains("GERAL", consulte(ECriterioConsulta.Contem, "era"));
             Assert.DoesNotContain("GERAL", consulte(ECriterioConsulta.Fim, "GER"));
             Assert.Empty(consulte(ECriterioConsulta.Igual, "G'ERAL"));
+        }
+
+        /// <summary>
+        /// Two sizes of product 7507 confirmed in one movement, as the grade screen hands them to
+        /// its controller (which gives both the same movement code): each size keeps its own row and
+        /// quantity, also when confirmed again, and each size's stock grows by its quantity.
+        /// </summary>
+        [Fact]
+        public void Movimento_grade_de_dois_tamanhos_grava_cada_tamanho_e_o_seu_estoque()
+        {
+            GalraRexTeste.PrepareContexto();
+            var controlador = new ControladorCaracteristicaProduto();
+            var fachada = new FachadaMovimentoCaracteristica();
+            Func<decimal[]> estoque = () => controlador.OterCaracteristicaProdutoPorProduto("7507").Cores[0].Tamanhos
+                .OrderBy(t => t.CodigoCaracterisitaTamanho).Select(t => t.QuantidadeEstoque).ToArray();
+            decimal[] antes = estoque();
+            long vinculo = new Random().Next(2000000, 3000000);
+            var movimento = new List<MovimentoCaracteristicaProduto>
+            {
+                new MovimentoCaracteristicaProduto { CodigoCaracteristica = 1, Quantidade = 3, Status = EStatusMovimentoCaracteristica.Entrada, CodigoVinculoMovimento = vinculo },
+                new MovimentoCaracteristicaProduto { CodigoCaracteristica = 2, Quantidade = 5, Status = EStatusMovimentoCaracteristica.Entrada, CodigoVinculoMovimento = vinculo }
+            };
+            try
+            {
+                Assert.Equal("Movimento grade salvo com sucesso!", controlador.Salvar(movimento).Mensagem);
+                Assert.Equal(new[] { antes[0] + 3, antes[1] + 5 }, estoque());
+                Assert.True(controlador.Salvar(movimento).Status);
+                Assert.Equal(new[] { 3m, 5m }, fachada.ObterMovimentoCaracteristicaPorCodigoMovimento(vinculo, EStatusMovimentoCaracteristica.Entrada)
+                    .OrderBy(m => m.CodigoCaracteristica).Select(m => m.Quantidade));
+            }
+            finally
+            {
+                fachada.AtualizarEstoqueGradeParaCancelamentoApontamento(movimento, EStatusMovimentoCaracteristica.Saida);
+                fachada.ExcluirMovimentoCaracteristicaPorCodigoMovimento(vinculo);
+            }
+        }
+
+        /// <summary>
+        /// The lookup of Utilizações de Bem searched by its Descrição field, as the screen's lookup
+        /// asks its controller.
+        /// </summary>
+        [Fact]
+        public void Utilizacao_de_bem_encontrada_pela_descricao()
+        {
+            GalraRexTeste.PrepareContexto();
+            var controlador = new ControladorConsultaCadastroevtaLix { TipoCadastro = ETipoCadastro.UtilizacaoBem };
+            controlador.ObterListaCriterios("Descrição");
+            var retorno = controlador.ConsultarUtilizacaoBem(controlador.ObterObjetoConsulta("Descrição", "Contem", "ADMINISTRA"));
+            Assert.True(retorno.Retorno.Status, retorno.Retorno.Mensagem);
+            Assert.Contains("ADMINISTRATIVO", retorno.Registros.Select(u => u.Descricao));
+        }
+
+        [Fact]
+        public void Sazonalidade_semeada_e_mensal()
+        {
+            GalraRexTeste.PrepareContexto();
+            var sazonalidade = (SazonalidadeMetas)new ControladorCadSazonalidadeMetas().Obter(1);
+            Assert.Equal("Mensal", sazonalidade.ObterTipoPorExtenso());
+        }
+
+        /// <summary>Metas de Vendas accepts a supplier by its razão social.</summary>
+        [Fact]
+        public void Fornecedor_semeado_tem_a_razao_social_que_as_metas_de_vendas_mostram()
+        {
+            GalraRexTeste.PrepareContexto();
+            Assert.Equal("FORNECEDOR SPED INDUSTRIA SA", new ControladorCadMetaVendas().ObterFornecedor(3501).RazaoSocial);
         }
     }
 }

@@ -315,7 +315,7 @@ namespace GalraRex.Controle.Controladores.Consultas
                 case ETipoCadastro.UtilizacaoBem:
                     // The last fallback maps "Vida Útil", or any other label, to "vida_util".
                     nome = campo == "Código" ? "pk_utilizacao_bem" :
-                           campo == "Descrição" ? "descricao_bem" :
+                           campo == "Descrição" ? "descricao" :
                            campo == "Código do CC" ? "fk_centro_custo" :
                            "vida_util";
                     break;

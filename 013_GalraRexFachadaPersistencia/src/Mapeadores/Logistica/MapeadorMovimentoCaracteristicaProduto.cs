@@ -65,6 +65,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
             try
             {
                 afetados = this.ObtenhaComando(sql.ToString()).Execute();
+                this.AtualizarEstoqueTamanho(objeto.CodigoCaracteristica, objeto.Quantidade, objeto.Status);
             }
             catch (Exception ex)
             {
@@ -193,7 +194,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
             sql.AppendLine(" id_consertaestoque = null, ");
             sql.AppendLine(" fk_apontamento_produto = " + (objeto.CodigoVinculoMovimento > 0 ? objeto.CodigoVinculoMovimento.ToString() : "null"));
 
-            sql.AppendLine(" WHERE id_moventsaidagrade = " + objeto.Codigo.ToString());
+            sql.AppendLine(" WHERE id_moventsaidagrade = " + objeto.Codigo.ToString() + " AND id_cadtamanhocaracteristica = " + objeto.CodigoCaracteristica.ToString());
 
             try
             {

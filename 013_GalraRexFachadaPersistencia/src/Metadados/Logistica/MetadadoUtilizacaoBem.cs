@@ -24,7 +24,7 @@ namespace GalraRex.FachadaPersistencia.Metadados.Logistica
         {
             this.DefinidorPropriedade = EPropriedadeUtilizacaoBem.Codigo;
             this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.Codigo, new MapaPropriedade(new MapaDeColuna("pk_utilizacao_bem", false)));
-            this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.FuncaoBem, new MapaPropriedade(new MapaDeColuna("descricao_bem", true)));
+            this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.FuncaoBem, new MapaPropriedade(new MapaDeColuna("descricao", true)));
             this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.VidaUtil, new MapaPropriedade(new MapaDeColuna("vida_util", false)));
             // The asset link reads pk_utilizacao_bem, the same column as Codigo, and matches it
             // against pk_bem_imobilizado.
