@@ -529,7 +529,9 @@ namespace JalreDex.CIH_WinForms
             this.txtStatusMovimentacao = Campo(grpVenda, "Situação", "txtStatusMovimentacao", 752, 14, 140, true);
 
             this.grdOrdensServico = new DataGridView { Name = "grdOrdensServico", Location = new Point(6, 106), Size = new Size(900, 90), ReadOnly = true,
-                AllowUserToAddRows = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, DataSource = bsOrdensServico };
+                AllowUserToAddRows = false, AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
+            // Bound once the controller has set the source's list: Mono draws empty cells otherwise.
+            this.bsOrdensServico.DataSourceChanged += (s, e) => this.grdOrdensServico.DataSource = this.bsOrdensServico.DataSource == null ? null : this.bsOrdensServico;
             this.grdOrdensServico.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "OS", DataPropertyName = "Codigo", Width = 60 });
             this.grdOrdensServico.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Descrição", DataPropertyName = "Descricao", Width = 300 });
             this.grdOrdensServico.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Laboratório", DataPropertyName = "NomeLaboratorio", Width = 200 });

@@ -270,8 +270,8 @@ INSERT INTO movimento_cabecalho_nota_fiscal_saida (empresa, sequencia, cgc, nome
 INSERT INTO receita (codigo, data, tipo, codigopaciente, codigomedico, fontearmacao, tipolenteoculos)
   VALUES (1, '2024-03-15', 1, 1, 1, 1, 1) ON CONFLICT DO NOTHING;
 INSERT INTO detalhereceita (codigo, posicaoocular, definicaoocular, esf, cil, eixo, dnp, codigoreceita) VALUES
-  (1, 'OD', 'LONGE', '-1.25', '-0.50', '90', '31', 1),
-  (2, 'OE', 'LONGE', '-1.00', '-0.25', '80', '31', 1)
+  (1, 'Direito', 'Longe', '-1.25', '-0.50', '90', '31', 1),
+  (2, 'Esquerdo', 'Longe', '-1.00', '-0.25', '80', '31', 1)
   ON CONFLICT DO NOTHING;
 INSERT INTO ordemservico (numero, descricao, data, codigoreceita, codigolaboratorio, dataenvio, dataprevisao,
   empresa, sequencia, status, observacao, receitautilizacopia)

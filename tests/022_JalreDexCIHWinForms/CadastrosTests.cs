@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalreDex.PrototipoCriador.Criadores.Fachada;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
+using JalreDex.PrototipoCriador.Interfaces.Fachada;
+using JalreDex.PrototipoCriador.Uteis.Enumeradores;
 using System.Windows.Forms;
 using DradaRix.CIH_WinForms;
 using JalreDex.CIH_WinForms;
+using JalreDex.CIH_WinForms.Paineis;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.JalreDex
@@ -16,12 +20,12 @@ namespace EnterpriseApplications.Tests.JalreDex
     /// </summary>
     public class CadastrosTests
     {
-        private static string Nome(string prefixo)
+        internal static string Nome(string prefixo)
         {
             return prefixo + " " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
         }
 
-        private static void PreenchaPessoa(Control tela, string nome)
+        internal static void PreenchaPessoa(Control tela, string nome)
         {
             JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text = nome;
             JalreDexTeste.Controle<MaskedTextBox>(tela, "txtCPF").Text = "52998224725";
@@ -45,6 +49,7 @@ namespace EnterpriseApplications.Tests.JalreDex
                 Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar"));
                 Assert.Equal(nome, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
                 Assert.Equal("52998224725", JalreDexTeste.Controle<MaskedTextBox>(tela, "txtCPF").Text);
+                tela.Close();
             }
         }
 
@@ -147,14 +152,60 @@ namespace EnterpriseApplications.Tests.JalreDex
             }
         }
 
+        private static long SalvePeriodo(Control painel, string descricao)
+        {
+            Assert.Empty(JalreDexTeste.Clique(painel, "_btnAdicionar"));
+            JalreDexTeste.Controle<Control>(painel, "txtDescricao").Text = descricao;
+            JalreDexTeste.Controle<DateTimePicker>(painel, "txtDataInicio").Value = new DateTime(2026, 2, 1);
+            JalreDexTeste.Controle<DateTimePicker>(painel, "txtDataTermino").Value = new DateTime(2026, 12, 31);
+            Assert.Empty(JalreDexTeste.Clique(painel, "_btnSalvar"));
+            return CriadorFachadaRastreabilidade.CrieFachadaRegistroAviamento().ObtenhaTodosPeriodosRegistrados().Single(p => p.Nome == descricao).Codigo;
+        }
+
+        [Fact]
+        public void Periodos_salvos_no_painel_de_controle_e_fechado_pelo_termo()
+        {
+            JalreDexTeste.PrepareContexto();
+            IFachadaPeriodoRegistroAviamento fachada = CriadorFachadaRastreabilidade.CrieFachadaRegistroAviamento();
+            IPeriodoRegistroAviamento geral = fachada.Consultar(1);
+            long[] codigos = new long[0];
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                PainelDeControle tela = JalreDexTeste.AbraPeloMenu<PainelDeControle>(principal, "&Painel de Controle");
+                Control painel = JalreDexTeste.Controle<Control>(tela, "PainelPeriodoRegistroAviamento");
+                try
+                {
+                    codigos = new[] { SalvePeriodo(painel, Nome("PERIODO")), SalvePeriodo(painel, Nome("PERIODO")) };
+                    IList<IPeriodoRegistroAviamento> grade = JalreDexTeste.Controle<UCPeriodoRegistroAviamento>(painel, "ucPeriodoRegistroAviamento1").ObtenhaGrade;
+                    Assert.Subset(new HashSet<long>(grade.Select(p => p.Codigo)), new HashSet<long>(codigos));
+                    tela.Close();
+
+                    FrmTermoRegistroReceituarioOptico termo = JalreDexTeste.AbraPeloMenu<FrmTermoRegistroReceituarioOptico>(principal, "Termo Abertura/Fechamento Registros");
+                    Control periodo = JalreDexTeste.Controle<Control>(termo, "txtCodPeriodo");
+                    periodo.Text = codigos[0].ToString();
+                    Assert.Empty(JalreDexTeste.Enter(termo, periodo));
+                    JalreDexTeste.Controle<RadioButton>(termo, "rdbFechamento").Checked = true;
+                    Assert.Contains("TERMO DE ENCERRAMENTO", RelatoriosTests.Emita(termo));
+
+                    Assert.Equal(EStatusPeriodoRegistroAviamento.Fechado, fachada.Consultar(codigos[0]).Status);
+                    Assert.Equal(EStatusPeriodoRegistroAviamento.Pendente, fachada.Consultar(codigos[1]).Status);
+                    IPeriodoRegistroAviamento depois = fachada.Consultar(1);
+                    Assert.Equal(new object[] { geral.Status, geral.Nome, geral.Termino }, new object[] { depois.Status, depois.Nome, depois.Termino });
+                }
+                finally
+                {
+                    foreach (long codigo in codigos)
+                        fachada.Excluir(fachada.Consultar(codigo));
+                }
+            }
+        }
+
         private static Control PainelConfiguracao(PrincipalOticas principal)
         {
             PainelDeControle tela = JalreDexTeste.AbraPeloMenu<PainelDeControle>(principal, "&Painel de Controle");
-            // The work panel finds the screen it drives when it is first painted, as the tab shows.
             JalreDexTeste.Controle<TabControl>(tela, "tabPaineis").SelectedIndex = 1;
-            Control painel = JalreDexTeste.Controle<Control>(tela, "PainelConfiguradorRelatorioAviamento");
-            JalreDexTeste.Controle<Control>(painel, "sbPainelDeTrabalho1").Refresh();
-            return painel;
+            return JalreDexTeste.Controle<Control>(tela, "PainelConfiguradorRelatorioAviamento");
         }
 
         private static void AltereLocalizacao(PrincipalOticas principal, string localizacao)

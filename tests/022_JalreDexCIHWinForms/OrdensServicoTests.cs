@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using JalreDex.CIH_WinForms;
+using JalreDex.CIH_WinForms.Relatorios;
 using JalreDex.PrototipoCriador.Criadores.Fachada;
 using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
 using JalreDex.PrototipoCriador.Interfaces.Fachada;
@@ -31,9 +32,10 @@ namespace EnterpriseApplications.Tests.JalreDex
 
         /// <summary>
         /// Enters a new order of the seeded sale on the order screen opened from the menu, with one
-        /// unit of its product, the seeded prescriber, patient and laboratory; returns its number.
+        /// unit of its product, the seeded prescriber and laboratory and the patient of this code
+        /// (the seeded one unless given); returns its number.
         /// </summary>
-        internal static long NovaOrdemServico(PrincipalOticas principal, string descricao)
+        internal static long NovaOrdemServico(PrincipalOticas principal, string descricao, string paciente = "1")
         {
             CadastroOrdemServicoPrescricao tela = JalreDexTeste.AbraPeloMenu<CadastroOrdemServicoPrescricao>(principal, "Ordem de Serviço");
             Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisarVenda", null, EscolhaVenda));
@@ -46,7 +48,10 @@ namespace EnterpriseApplications.Tests.JalreDex
             Assert.Empty(JalreDexTeste.Clique(tela, "btnAdicionarProduto"));
             JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoOS").Text = descricao;
             Busque(tela, "Prescritor", "1");
-            Busque(tela, "Paciente", "1");
+            Busque(tela, "Paciente", paciente);
+            // Any other patient has no prescription yet: the new one is dated today.
+            if (paciente != "1")
+                JalreDexTeste.Controle<MaskedTextBox>(tela, "txtData").Text = DateTime.Today.ToShortDateString();
             Busque(tela, "Laboratorio", "1");
             Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvar"));
             long numero = long.Parse(JalreDexTeste.Controle<TextBox>(tela, "txtCodigoOS").Text);
@@ -81,6 +86,66 @@ namespace EnterpriseApplications.Tests.JalreDex
                 {
                     fachada.ExcluirOrdemServico(fachada.ConsultarOrdemServico(numero));
                 }
+            }
+        }
+
+        private static string[] Celulas(DataGridView grade, int coluna)
+        {
+            return grade.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[coluna].Value)).ToArray();
+        }
+
+        /// <summary>
+        /// Opens the order screen from the menu and picks the seeded order 1 through its search;
+        /// hands back the descriptions the search listed.
+        /// </summary>
+        private static CadastroOrdemServicoPrescricao AbraOrdemSemeada(PrincipalOticas principal, out string[] encontradas)
+        {
+            CadastroOrdemServicoPrescricao tela = JalreDexTeste.AbraPeloMenu<CadastroOrdemServicoPrescricao>(principal, "Ordem de Serviço");
+            string[] listadas = null;
+            Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisarOS", null, pesquisa =>
+            {
+                JalreDexTeste.Controle<TextBox>(pesquisa, "txtValor").Text = "1";
+                JalreDexTeste.Clique(pesquisa, "btnPesquisar");
+                listadas = Celulas(JalreDexTeste.Controle<DataGridView>(pesquisa, "grdResultado"), 1);
+                JalreDexTeste.Clique(pesquisa, "btnSelecionar");
+            }));
+            encontradas = listadas;
+            return tela;
+        }
+
+        [Fact]
+        public void Pesquisa_de_ordens_de_servico_e_grade_da_venda_mostram_suas_linhas()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                string[] encontradas;
+                CadastroOrdemServicoPrescricao tela = AbraOrdemSemeada(principal, out encontradas);
+                Assert.Equal(new[] { "ÓCULOS DE LONGE" }, encontradas);
+                Assert.Equal("22001", JalreDexTeste.Controle<TextBox>(tela, "txtNumero").Text);
+                Assert.Contains("ÓCULOS DE LONGE", Celulas(JalreDexTeste.Controle<DataGridView>(tela, "grdOrdensServico"), 1));
+                tela.Close();
+            }
+        }
+
+        [Fact]
+        public void Impressao_da_ordem_semeada_traz_sua_prescricao_de_longe()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                string[] encontradas;
+                CadastroOrdemServicoPrescricao tela = AbraOrdemSemeada(principal, out encontradas);
+                foreach (VisualizadorRelatorio antigo in Application.OpenForms.OfType<VisualizadorRelatorio>().ToList())
+                    antigo.Close();
+                Assert.Empty(JalreDexTeste.Clique(tela, "btnImprimir"));
+                VisualizadorRelatorio impressao = Application.OpenForms.OfType<VisualizadorRelatorio>().Single();
+                string[] linhas = impressao.Conteudo.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                impressao.Close();
+                tela.Close();
+                Assert.Contains("  Longe OD ESF -1.25 CIL -0.50 EIXO 90 DNP 31 ADIÇÃO   OE ESF -1.00 CIL -0.25 EIXO 80 DNP 31 ADIÇÃO ", linhas);
             }
         }
 

@@ -1,8 +1,12 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using JalreDex.CIH_WinForms;
 using JalreDex.CIH_WinForms.Relatorios;
+using JalreDex.PrototipoCriador.Criadores.Fachada;
+using JalreDex.PrototipoCriador.Interfaces.DominioProblema;
+using JalreDex.PrototipoCriador.Interfaces.Fachada;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.JalreDex
@@ -13,16 +17,17 @@ namespace EnterpriseApplications.Tests.JalreDex
     /// </summary>
     public class RelatoriosTests
     {
-        private static string Visualize(Form tela, string inicial, string final)
+        private static string Visualize(Form tela, string inicial, string final, DateTime? dia = null)
         {
-            JalreDexTeste.Controle<DateTimePicker>(tela, inicial).Value = new DateTime(2024, 3, 1);
-            JalreDexTeste.Controle<DateTimePicker>(tela, final).Value = new DateTime(2024, 3, 31);
+            JalreDexTeste.Controle<DateTimePicker>(tela, inicial).Value = dia ?? new DateTime(2024, 3, 1);
+            JalreDexTeste.Controle<DateTimePicker>(tela, final).Value = dia ?? new DateTime(2024, 3, 31);
             foreach (VisualizadorRelatorio antigo in Application.OpenForms.OfType<VisualizadorRelatorio>().ToList())
                 antigo.Close();
             Assert.Empty(JalreDexTeste.Clique(tela, "btnVisualizar"));
             VisualizadorRelatorio relatorio = Application.OpenForms.OfType<VisualizadorRelatorio>().Single();
             string conteudo = relatorio.Conteudo;
             relatorio.Close();
+            tela.Close();
             return conteudo;
         }
 
@@ -55,6 +60,34 @@ namespace EnterpriseApplications.Tests.JalreDex
         }
 
         [Fact]
+        public void Registro_de_prescricao_nomeia_o_paciente_da_ordem()
+        {
+            JalreDexTeste.PrepareContexto();
+            IFachadaOrdemServicoPrescricao fachada = CriadorFachadaRastreabilidade.CrieFachadaOrdemServico();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                // A new patient: its paciente code is not the code of its person.
+                CadastroPaciente cadastro = JalreDexTeste.AbraPeloMenu<CadastroPaciente>(principal, "Paciente");
+                string nome = CadastrosTests.Nome("PACIENTE");
+                CadastrosTests.PreenchaPessoa(cadastro, nome);
+                Assert.Empty(JalreDexTeste.Clique(cadastro, "Salvar"));
+                cadastro.Close();
+                IPaciente paciente = CriadorFachadaPaciente.CrieFachadaPaciente().ObtenhaPacientes(nome, EFiltrosPesquisa.Nome).Single();
+                long numero = OrdensServicoTests.NovaOrdemServico(principal, "OS " + nome, paciente.Codigo.ToString());
+                try
+                {
+                    Form tela = JalreDexTeste.AbraPeloMenu<FrmRelatorioRegistrosAviamentoReceituarioOptico>(principal, "Registros de  Prescrições Ópticas");
+                    Assert.Contains("  Paciente: " + nome + "  ", Visualize(tela, "dtpInicial", "dtpFinal", DateTime.Today));
+                }
+                finally
+                {
+                    fachada.ExcluirOrdemServico(fachada.ConsultarOrdemServico(numero));
+                }
+            }
+        }
+
+        [Fact]
         public void Relatorio_das_ordens_de_servico_por_laboratorio()
         {
             JalreDexTeste.PrepareContexto();
@@ -68,7 +101,7 @@ namespace EnterpriseApplications.Tests.JalreDex
             }
         }
 
-        private static string Emita(Form tela)
+        internal static string Emita(Form tela)
         {
             foreach (VisualizadorRelatorio antigo in Application.OpenForms.OfType<VisualizadorRelatorio>().ToList())
                 antigo.Close();
@@ -78,6 +111,7 @@ namespace EnterpriseApplications.Tests.JalreDex
             VisualizadorRelatorio termo = Application.OpenForms.OfType<VisualizadorRelatorio>().Single();
             string conteudo = termo.Conteudo;
             termo.Close();
+            tela.Close();
             return conteudo;
         }
 

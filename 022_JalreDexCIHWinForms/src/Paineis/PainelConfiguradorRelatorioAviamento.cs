@@ -23,6 +23,10 @@ namespace JalreDex.CIH_WinForms.Paineis
                 this.ucConfiguracaoRelatorioAviamento1.Controlador = CriadorControladoresOutros.CrieCtrlPainelControle(ucConfiguracaoRelatorioAviamento1);
                 this.ucConfiguracaoRelatorioAviamento1.PainelBase = sbPainelDeTrabalho1;
                 this.ucConfiguracaoRelatorioAviamento1.IniciarInformacoes();
+                // Under Mono the work panel, covered by its children, is never painted, so it would
+                // neither find the screen it drives nor show its first state, as its first paint does.
+                this.sbPainelDeTrabalho1.Workspace = this.ucConfiguracaoRelatorioAviamento1;
+                this.sbPainelDeTrabalho1.AlterarStatus(this.sbPainelDeTrabalho1.StatusAtual);
             }
         }
     }

@@ -118,7 +118,8 @@ namespace JalreDex.CIH_WinForms
             this.grdResultado.AllowUserToAddRows = false;
             this.grdResultado.ReadOnly = true;
             this.grdResultado.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.grdResultado.DataSource = this.bsResultado;
+            // Bound once the controller has set the source's list: Mono draws empty cells otherwise.
+            this.bsResultado.DataSourceChanged += (s, e) => this.grdResultado.DataSource = this.bsResultado.DataSource == null ? null : this.bsResultado;
             this.grdResultado.Location = new System.Drawing.Point(12, 40);
             this.grdResultado.Name = "grdResultado";
             this.grdResultado.Size = new System.Drawing.Size(522, 284);

@@ -336,7 +336,7 @@ using JalteTia.Persistencia.Interfaces;
             strSql.Append("r.tipo AS meiocompensatorio, r.tipolenteoculos, pro.marca AS marcalente, p2.nome AS medico, m.registro, os.dataentrega, rast.codigoproduto as codigoproduto ");
             strSql.Append("FROM ordemservico os ");
             strSql.Append("INNER JOIN receita r ON r.codigo = os.codigoreceita ");
-            strSql.Append("INNER JOIN pessoa p ON p.codigo = r.codigopaciente ");
+            strSql.Append("INNER JOIN paciente pac ON pac.codigo = r.codigopaciente INNER JOIN pessoa p ON p.codigo = pac.codigopessoa ");
             strSql.Append("INNER JOIN medico m ON m.codigo = r.codigomedico ");
             strSql.Append("INNER JOIN pessoa p2 ON p2.codigo = m.codigopessoa ");
             strSql.Append("INNER JOIN rastreabilidade rast ON rast.numeroos = os.numero ");
