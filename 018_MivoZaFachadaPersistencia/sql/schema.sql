@@ -381,3 +381,5 @@ CREATE TABLE IF NOT EXISTS tb_notificacao_cobranca_titulo (
 INSERT INTO cad_servidoremail (codigo, descricao, servidor, porta, usuario, senha, titulo_email, mensagem)
   VALUES (1, 'EMAIL COBRANCA', 'localhost', '25', '', '', 'COBRANCA', '') ON CONFLICT DO NOTHING;
 SELECT setval(pg_get_serial_sequence('cad_servidoremail', 'codigo'), (SELECT MAX(codigo) FROM cad_servidoremail));
+-- The seeded slip setting sends its notices through the seeded mail server.
+UPDATE tb_configuracao_boleto SET fk_configuracao_smtp = 1 WHERE pk_configuracao_boleto = 1 AND COALESCE(fk_configuracao_smtp, 0) = 0;

@@ -23,7 +23,7 @@ namespace FastReport
         public void RegisterData(IEnumerable data, string name, int maxNestingLevel)
         {
             _fontes.RemoveAll(f => f.Name == name);
-            _fontes.Add(new DataSourceBase(name, data));
+            _fontes.Add(new DataSourceBase(name, data, maxNestingLevel));
         }
 
         public DataSourceBase GetDataSource(string alias)
@@ -38,7 +38,7 @@ namespace FastReport
 
         public bool Prepare()
         {
-            PreparedPages = _fontes.Where(f => f.Enabled).Select(f => f.Prepare()).ToList();
+            PreparedPages = _fontes.Where(f => f.Enabled).SelectMany(f => f.Prepare()).ToList();
             return PreparedPages.Count > 0;
         }
 

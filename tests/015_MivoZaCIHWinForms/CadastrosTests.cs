@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using EnterpriseApplications.Tests.JalreDex;
 using MivoZa.CIH_WinForms;
 using MivoZa.CIH_WinForms.Cadastros;
-using MivoZa.Controle.Cadastros;
+using SabreCIH.WinForms.Consultas;
 using MivoZa.Controle.Consultas;
 using MivoZa.DominioProblema.Entidades;
-using MivoZa.DominioProblema.Enumeradores;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.MivoZa
@@ -107,36 +106,58 @@ namespace EnterpriseApplications.Tests.MivoZa
         }
 
         [Fact]
-        public void Notificacao_de_cobranca_pelo_apresentador_recusa_descricao_vazia_e_salva_com_suas_notificacoes()
+        public void Notificacao_de_cobranca_pelo_apresentador_recusa_descricao_vazia_e_salva_duas_notificacoes()
         {
+            string descricao = MivoZaTeste.Unico("NOTIFICACAO");
+            IList<string> recusa = null, salva = null;
+            List<string> titulos = null;
+            string codigo = null, email = null;
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
             {
-                // The host's call opens the screen modally; the clicks on it leave it open. The
-                // host leaves the closed screen to the collector, the test disposes it.
-                IList<string> avisos = null;
-                Form aberta = null;
+                // The host's call opens the screen modally; the clicks on it leave it open, and
+                // it ends as its Sair ends it (by Dispose, whatever the screen's state).
                 JalreDexTeste.Dialogos(new ApresentadorTela().MostrarCadNotificacaoCobranca, noDialogo: tela =>
                 {
-                    aberta = tela;
                     JalreDexTeste.Clique(tela, "bInserir", noDialogo: f => { });
-                    avisos = JalreDexTeste.Clique(tela, "bSalvar", noDialogo: f => { });
-                    tela.Close();
+                    recusa = JalreDexTeste.Clique(tela, "bSalvar", noDialogo: f => { });
+                    Preencha(tela, "txtDescricao", descricao, "txtCodigoConfiguracaoBoleto", "1");
+                    // Enter in the setting's code box reads the setting and its e-mail setting.
+                    JalreDexTeste.Dialogos(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracaoBoleto"), new object[] { new KeyEventArgs(Keys.Return) }), noDialogo: f => { });
+                    foreach (string titulo in new[] { "LEMBRETE", "COBRANCA" })
+                        JalreDexTeste.Clique(tela, "bAdicionar", noDialogo: item =>
+                        {
+                            if (!(item is FormItemNotificacaoCobranca))
+                                return;
+                            Preencha(item, "txtTituloEmail", titulo);
+                            MivoZaTeste.Controle<MSDN.Html.Editor.HtmlEditorControl>(item, "htmlEditorControl").InnerHtml = "<p>VENCE</p>";
+                            JalreDexTeste.Clique(item, "bSalvar", noDialogo: f => { });
+                        });
+                    salva = JalreDexTeste.Clique(tela, "bSalvar", noDialogo: f => { });
+                    // Read back through the screen's search: the notice found by its description.
+                    JalreDexTeste.Clique(tela, "bPesquisar", noDialogo: consulta =>
+                    {
+                        if (!(consulta is FormConsultaCadastros))
+                            return;
+                        MivoZaTeste.Controle<ComboBox>(consulta, "cboCampo").SelectedItem = "Descrição";
+                        Preencha(consulta, "txtCondicao", descricao);
+                        JalreDexTeste.Clique(consulta, "bConsultar", noDialogo: f => { });
+                        DataGridView grade = MivoZaTeste.Controle<DataGridView>(consulta, "gridCadastros");
+                        grade.CurrentCell = grade.Rows[0].Cells[0];
+                        typeof(FormConsultaCadastros).GetMethod("Selecionar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(consulta, null);
+                    });
+                    codigo = MivoZaTeste.Controle<TextBox>(tela, "txtCodigo").Text;
+                    email = MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracaoEmail").Text;
+                    titulos = MivoZaTeste.Controle<DataGridView>(tela, "gridNotificacoes").Rows.Cast<DataGridViewRow>().Select(l => (string)l.Cells[2].Value).ToList();
+                    tela.Dispose();
                 });
-                aberta.Dispose();
-                Assert.Equal(new[] { "Descrição da notificação deve ser informada!" }, avisos);
             }
-
-            ControladorCadNotificacaoCobranca controlador = new ControladorCadNotificacaoCobranca();
-            NotificacaoCobranca notificacao = new NotificacaoCobranca { Descricao = MivoZaTeste.Unico("NOTIFICACAO"), CodigoTipoDocumento = 5 };
-            notificacao.ConfiguracaoBoleto.Codigo = 1;
-            notificacao.ConfiguracaoSMTP.Codigo = 1;
-            notificacao.ItensNotificacaoCobranca.Add(new NotificacaoCobrancaItem { TipoNotificacao = ETipoNotificacao.Lembrete, QuantidadeDias = 3,
-                CondicaoNotificacao = ECondicaoNotificacao.Antes, TipoDataNotificacao = ETipoDataNotificacao.Vencimento, TituloEmail = "LEMBRETE", CorpoEmail = "<p>VENCE</p>" });
-            Assert.True(controlador.Salvar(notificacao).Status);
-            NotificacaoCobranca lida = Consulta.ConsultarNotificacaoCobranca(MivoZaTeste.PorCampo("descricao", notificacao.Descricao)).Registros.Single();
-            Assert.Equal("BOLETO BRADESCO", lida.ConfiguracaoBoleto.Descricao);
-            Assert.Equal("LEMBRETE", lida.ItensNotificacaoCobranca.Single().TituloEmail);
-            Assert.Equal(ECondicaoNotificacao.Antes, lida.ItensNotificacaoCobranca.Single().CondicaoNotificacao);
+            Assert.Equal(new[] { "Descrição da notificação deve ser informada!" }, recusa);
+            Assert.Equal(new[] { "Registro salvo com sucesso!" }, salva);
+            NotificacaoCobranca lida = Consulta.ConsultarNotificacaoCobranca(MivoZaTeste.PorCampo("descricao", descricao)).Registros.Single();
+            Assert.Equal(lida.Codigo.ToString(), codigo);
+            Assert.Equal("1", email);
+            Assert.Equal(new[] { "LEMBRETE", "COBRANCA" }, titulos);
         }
     }
 }

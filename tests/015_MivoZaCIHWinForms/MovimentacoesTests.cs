@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
@@ -69,8 +70,9 @@ namespace EnterpriseApplications.Tests.MivoZa
             Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
             // The slips are saved and their PDF written, then opened by Process.Start; Mono 6.8
             // finds xdg-open but never runs it for a document, so its "Access denied" is the one
-            // message allowed besides success.
-            string mensagem = JalreDexTeste.Clique(tela, "bGerar").Single();
+            // message allowed besides success. The screen then searches again, and tells when no
+            // title is left to bill.
+            string mensagem = JalreDexTeste.Clique(tela, "bGerar").First();
             Assert.Contains(mensagem, new[] { "Boletos gerados com sucesso!", "Access denied" });
             return tela;
         }
@@ -157,9 +159,21 @@ namespace EnterpriseApplications.Tests.MivoZa
                 MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracao").Text = "1";
                 JalreDexTeste.Clique(tela, "bConsultar");
                 Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == codigoRemessa);
-                IList<string> mostrados = JalreDexTeste.Clique(tela, "bImprimir");
-                Assert.Equal(new[] { "RelatorioRemessa.frx DTORelatorioRemessa", "Relatório de remessa gerado!" }, mostrados);
+                // The preview shows a table for the remittances and one for their slips.
+                List<DataTable> tabelas = null;
+                IList<string> mostrados = JalreDexTeste.Clique(tela, "bImprimir", noDialogo: previa =>
+                {
+                    tabelas = JalreDexTeste.Todos<DataGridView>(previa).Select(g => (DataTable)g.DataSource).ToList();
+                    previa.Close();
+                });
+                Assert.Equal(new[] { "Relatório de remessa gerado!" }, mostrados);
                 tela.Close();
+                Assert.Equal(codigoRemessa.ToString(), tabelas.Single(t => t.TableName == "DTORelatorioRemessa.ListaRemessas").Rows[0]["Codigo"]);
+                DataRow boleto = tabelas.Single(t => t.TableName == "DTORelatorioRemessa.ListaRemessas.Boletos").Rows.Cast<DataRow>().Single();
+                Assert.Equal(documento + "-1", boleto["Titulo.NumeroDuplicata"]);
+                Assert.Equal("CLIENTE BOLETO LTDA", boleto["Pagador.RazaoSocial"]);
+                Assert.Equal("61", boleto["ValorDocumento"]);
+                Assert.Equal(DateTime.Today.AddDays(20).ToString(), boleto["DataVencimento"]);
             }
         }
 
@@ -211,8 +225,9 @@ namespace EnterpriseApplications.Tests.MivoZa
                 JalreDexTeste.Clique(tela, "bConsultar");
                 Marque(tela, l => Convert.ToInt64(l.Cells[1].Value) == documento);
                 // The signed slip goes to the bank's service, which the settings (App.config's
-                // proxy) send to this machine, where nothing answers.
-                Assert.Equal(new[] { "Falha no registro online dos boletos! Erro: Error: ConnectFailure (Connection refused)" }, JalreDexTeste.Clique(tela, "bGerar"));
+                // proxy) send to this machine, where nothing answers. The screen then searches
+                // again, and tells when no title is left.
+                Assert.Equal("Falha no registro online dos boletos! Erro: Error: ConnectFailure (Connection refused)", JalreDexTeste.Clique(tela, "bGerar").First());
                 tela.Close();
             }
         }
@@ -257,7 +272,16 @@ namespace EnterpriseApplications.Tests.MivoZa
                 DataGridViewRow linha = MivoZaTeste.Controle<DataGridView>(tela, "gridBoletos").Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal("Pendente", linha.Cells[2].Value);
                 Assert.Equal(true, linha.Cells[1].Value);
-                Assert.Equal("RelatorioRetorno.frx DTORelatorioRetorno", JalreDexTeste.Clique(tela, "bVisualizar").First());
+                // The preview shows the returned slips grouped by occurrence.
+                List<DataTable> tabelas = null;
+                JalreDexTeste.Clique(tela, "bVisualizar", noDialogo: previa =>
+                {
+                    tabelas = JalreDexTeste.Todos<DataGridView>(previa).Select(g => (DataTable)g.DataSource).ToList();
+                    previa.Close();
+                });
+                DataRow retornado = tabelas.Single(t => t.TableName == "DTORelatorioRetorno.ListaRetornoPorOcorrencia.ListaRetorno").Rows.Cast<DataRow>().Single();
+                Assert.Equal(nossoNumero, retornado["Boleto.NossoNumero"]);
+                Assert.Equal("73.25", retornado["ValorPago"]);
 
                 // The settlement that follows reads the workstation's cash desk from an Access file
                 // (MapeadorConexaoMDB, OleDb), which Mono can't open: it is not run here.

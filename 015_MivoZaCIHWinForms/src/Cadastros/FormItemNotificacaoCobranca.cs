@@ -79,13 +79,14 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 NotificacaoCobrancaItem = ObterObjetoTela();
                 // Only reached after ValidaInformacoesNotificacao passes; NotificacaoCobrancaItem
                 // is replaced by the screen copy before closing, so the caller reads the edited
-                // item from this property.
-                Sair(sender, e);    
+                // item from this property. Closed, not disposed (Sair), as under Mono a modal
+                // dialog ended by Dispose leaves its owner disabled.
+                Close();
             }
         }
 
         private void bSair_Click(object sender, EventArgs e)
-        { Sair(sender, e); }
+        { Close(); }
         #endregion
 
         #region Métodos Privados na Tela
