@@ -8,6 +8,11 @@ using GalraRex.CIH_WinForms.Cadastros.BensImobilizados;
 using GalraRex.CIH_WinForms.Cadastros.ContasContabeis;
 using GalraRex.CIH_WinForms.Estoque;
 using GalraRex.CIH_WinForms.Logistica;
+using GalraRex.Controle.Controladores.Cadastros.ContasContabeis;
+using GalraRex.Controle.Controladores.Cadastros.EstruturasResultados;
+using GalraRex.Controle.Controladores.Cadastros.MetasVendas;
+using GalraRex.DominioProblema.Cadastros.EstruturasResultados;
+using GalraRex.DominioProblema.Cadastros.MetasVendas;
 using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
@@ -78,6 +83,30 @@ namespace EnterpriseApplications.Tests.GalraRex
             SalveEncontreExclua("Estruturas de Resultado", t => Texto(t, "txtDescricao", nome), "Código", t => Assert.Equal(nome, Texto(t, "txtDescricao")));
         }
 
+        /// <summary>Two structures, each with a group under its root, entered one after the other in one window.</summary>
+        [Fact]
+        public void Duas_estruturas_com_grupo_salvas_na_mesma_tela()
+        {
+            PrepareContexto();
+            using (TelaPrincipal principal = new TelaPrincipal())
+            {
+                principal.Show();
+                using (FormCadastro tela = Abra<FormCadastro>(principal, "Estruturas de Resultado"))
+                    foreach (string grupo in new[] { Nome("GRUPO"), Nome("GRUPO") })
+                    {
+                        Assert.Empty(Clique(tela, "bInserir"));
+                        Texto(tela, "txtDescricao", Nome("ESTRUTURA"));
+                        Texto(tela, "txtDescricaoGrupo", grupo);
+                        Assert.Empty(Clique(tela, "bAdicionarGrupo"));
+                        Assert.Equal(Salvo, Clique(tela, "bSalvar"));
+                        var controlador = new ControladorCadEstruturasResultados();
+                        long codigo = long.Parse(Texto(tela, "txtCodigo"));
+                        Assert.Contains(((EstruturaResultados)controlador.Obter(codigo)).Grupos.Values, g => g.Descricao == grupo);
+                        Assert.True(controlador.Excluir(codigo).Status);
+                    }
+            }
+        }
+
         [Fact]
         public void Utilizacao_de_bem_salva_encontrada_e_excluida()
         {
@@ -96,6 +125,38 @@ namespace EnterpriseApplications.Tests.GalraRex
                 t => { Assert.Equal(nome, Texto(t, "txtDescricao")); Assert.Equal("MENSAL", Texto(t, "txtDescricaoSazonalidade")); });
         }
 
+        /// <summary>Two goals by product, each with a seller and a product, entered one after the other in one window, which then closes.</summary>
+        [Fact]
+        public void Duas_metas_com_vendedor_e_produto_salvas_na_mesma_tela()
+        {
+            PrepareContexto();
+            using (TelaPrincipal principal = new TelaPrincipal())
+            {
+                principal.Show();
+                FormCadastro tela = Abra<FormCadastro>(principal, "Metas de Vendas");
+                for (int meta = 0; meta < 2; meta++)
+                {
+                    Assert.Empty(Clique(tela, "bInserir"));
+                    Texto(tela, "txtDescricao", Nome("META"));
+                    Texto(tela, "txtCodigoSazonalidade", "1");
+                    Campo<ComboBox>(tela, "cboTipo").SelectedIndex = 1;
+                    Texto(tela, "txtCodigoVendedor", "7001");
+                    Texto(tela, "txtValorItem", "100");
+                    Assert.Empty(Clique(tela, "bAdicionarItem"));
+                    Texto(tela, "txtCodigoReferencia", "7507");
+                    Texto(tela, "txtValorReferencia", "50");
+                    Assert.Empty(Clique(tela, "bAdicionarReferencia"));
+                    Assert.Equal(Salvo, Clique(tela, "bSalvar"));
+                    var controlador = new ControladorCadMetaVendas();
+                    long codigo = long.Parse(Texto(tela, "txtCodigo"));
+                    Assert.Equal("7507", ((MetaVendas)controlador.Obter(codigo)).Itens.Single().MetasFornecedorProduto.Single().CodigoReferencia);
+                    Assert.True(controlador.Excluir(codigo).Status);
+                }
+                Assert.Empty(Clique(tela, "bSair"));
+                Assert.True(tela.IsDisposed);
+            }
+        }
+
         [Fact]
         public void Configuracao_de_impressao_salva_encontrada_e_excluida()
         {
@@ -108,9 +169,17 @@ namespace EnterpriseApplications.Tests.GalraRex
         [Fact]
         public void Conta_contabil_salva_encontrada_e_excluida()
         {
-            string nome = Nome("CONTA"), conta = new Random().Next(100000, 999999).ToString();
-            SalveEncontreExclua("Contas Contábeis", t => { Texto(t, "txtConta", conta); Texto(t, "txtDescricao", nome); }, "Conta",
-                t => Assert.Equal(nome, Texto(t, "txtDescricao")), "txtConta");
+            string nome = Nome("CONTA"), conta = new Random().Next(1000000, 9999999).ToString();
+            string digito = new ControladorContaContabil().ObterDigitoVerificador(long.Parse(conta)).ToString();
+            SalveEncontreExclua("Contas Contábeis",
+                t =>
+                {
+                    Texto(t, "txtConta", conta);
+                    // Leaving the box computes the check digit, as a user tabbing out of it.
+                    typeof(FormCadContasContabeis).GetMethod("txtConta_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, new object[] { t, EventArgs.Empty });
+                    Texto(t, "txtDescricao", nome);
+                }, "Conta",
+                t => { Assert.Equal(conta, Texto(t, "txtConta")); Assert.Equal(digito, Texto(t, "txtDigito")); Assert.Equal(nome, Texto(t, "txtDescricao")); }, "txtConta");
         }
 
         [Fact]
@@ -139,7 +208,7 @@ namespace EnterpriseApplications.Tests.GalraRex
                     Assert.Empty(Clique(tela, "bAlterar"));
                     DataGridView contas = Campo<DataGridView>(tela, "gridContas");
                     foreach (DataGridViewRow linha in contas.Rows)
-                        if ((string)linha.Cells[1].Value == "CMV")
+                        if ((string)linha.Cells[1].Value == "Títulos a Pagar")
                         {
                             // The Delete key on the grid removes the current row, as a user does.
                             contas.CurrentCell = linha.Cells[1];
@@ -147,15 +216,15 @@ namespace EnterpriseApplications.Tests.GalraRex
                                 .Invoke(tela, new object[] { contas, new KeyEventArgs(Keys.Delete) });
                             break;
                         }
-                    Campo<ComboBox>(tela, "cboTipoConta").SelectedItem = "CMV";
+                    Campo<ComboBox>(tela, "cboTipoConta").SelectedItem = "Títulos a Pagar";
                     Assert.True(tela.PreencherContaContabil("10101").Status);
                     Assert.Empty(Clique(tela, "bAdicionarConta"));
                     Assert.Equal(new[] { "Configurações salvas com sucesso!" }, Clique(tela, "bSalvar"));
                 }
                 using (FormConfiguracaoContasPadrao tela = Abra<FormConfiguracaoContasPadrao>(principal, "Configuração de Contas Padrão"))
                 {
-                    DataGridViewRow cmv = Campo<DataGridView>(tela, "gridContas").Rows.Cast<DataGridViewRow>().Single(l => (string)l.Cells[1].Value == "CMV");
-                    Assert.Equal("10101", cmv.Cells[3].Value);
+                    DataGridViewRow titulos = Campo<DataGridView>(tela, "gridContas").Rows.Cast<DataGridViewRow>().Single(l => (string)l.Cells[1].Value == "Títulos a Pagar");
+                    Assert.Equal("10101", titulos.Cells[3].Value);
                 }
             }
         }
@@ -229,10 +298,13 @@ namespace EnterpriseApplications.Tests.GalraRex
                 AbraModal<TelaBalanco>(principal, "Balanço", tela =>
                 {
                     Assert.Empty(Clique(tela, "btnPesquisar", "Código", codigo));
+                    Assert.True(tela.Enabled);
                     Assert.Equal(codigo, Texto(tela, "txtCodigoBalanco"));
                     Assert.Equal(descricao, Texto(tela, "txtDescricaoBalanco"));
                     Assert.Equal("CONTAGEM 1", Campo<DataGridView>(tela, "gridContagens").Rows[0].Cells[3].Value);
+                    Assert.Empty(Clique(tela, "btnSair"));
                 });
+                Assert.True(principal.Enabled);
             }
         }
 

@@ -73,7 +73,8 @@ namespace EnterpriseApplications.Tests.GalraRex
             {
                 try { acao(tela); }
                 catch (Exception falha) { erro = falha; }
-                finally { tela.Close(); }
+                // A window left disabled ignores Close under Mono: enabled first, a failure shows instead of a hang.
+                finally { tela.Enabled = true; tela.Close(); }
             }, Item(principal, item).PerformClick);
             if (erro != null)
                 ExceptionDispatchInfo.Capture(erro).Throw();
@@ -103,7 +104,8 @@ namespace EnterpriseApplications.Tests.GalraRex
                 if (dialogo is FormConsultaCadastros || dialogo is FormConsultaGenericaMovimentacao)
                 {
                     if (campo != null) Consulte(dialogo, campo, valor);
-                    dialogo.Close();
+                    // A pick ends the lookup itself, as for the user; only a lookup still open is closed.
+                    if (dialogo.Visible) dialogo.Close();
                     return;
                 }
                 FieldInfo mensagem = dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);

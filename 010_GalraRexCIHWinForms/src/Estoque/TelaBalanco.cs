@@ -1160,8 +1160,8 @@ namespace GalraRex.CIH_WinForms.Estoque
 
         private void btnSair_Click(object sender, EventArgs e)
         {
-            // Closing goes through Dispose directly, not Close.
-            this.Dispose();
+            // Closing, not Dispose: a modal dialog disposed under Mono leaves its owner disabled.
+            this.Close();
         }
 
         private void btnSalvar_Click(object sender, EventArgs e)

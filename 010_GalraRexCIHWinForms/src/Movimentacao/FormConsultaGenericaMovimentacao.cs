@@ -19,7 +19,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao
     {
         /// <summary>
         /// Search window for one movement kind fixed at construction. The caller reads
-        /// CodigoSelecionado and ObjetoRetorno after the window hides itself on a grid Enter.
+        /// CodigoSelecionado and ObjetoRetorno after the window ends itself on a grid Enter.
         /// </summary>
         private ControladorConsultaGenericaMovimentacao _controlador;
         private readonly ETipoMovimentacao _tipoMovimentacao;
@@ -386,9 +386,9 @@ namespace GalraRex.CIH_WinForms.Movimentacao
                     }
                     
 
-                    // The window hides instead of closing, so the caller can still read the
-                    // selection properties afterwards.
-                    this.Hide();
+                    // Ending by the result keeps the selection readable by the caller (Hide()
+                    // leaves the owner disabled under Mono).
+                    DialogResult = DialogResult.OK;
                 }
             }
         }

@@ -290,6 +290,8 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
         {
             ControladorContaContabil controlador = (ControladorContaContabil)Controlador;
             txtConta.Mask = controlador.ObterMascaraPadrao();
+            // Set again after the mask: Mono drops the designer's format when the mask changes.
+            txtConta.TextMaskFormat = System.Windows.Forms.MaskFormat.ExcludePromptAndLiterals;
         }
 
         private void CalcularDigito()

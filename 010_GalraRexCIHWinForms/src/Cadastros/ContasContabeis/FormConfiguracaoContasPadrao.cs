@@ -508,6 +508,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
             Contas.ContaInicialTransporte = ObterConta("Inicial Transportadoras");
             Contas.ContaInicialFornecedor = ObterConta("Inicial Fornecedores");
             Contas.ContaTituloReceber = ObterConta("Títulos a Receber");
+            Contas.ContaTituloPagar = ObterConta("Títulos a Pagar");
             Contas.ContaConhecimentoFrete = ObterConta("Conhecimento de Frete");
 
             Retorno retorno = Controlador.SalvarContas(Contas);

@@ -293,6 +293,8 @@ namespace GalraRex.CIH_WinForms.Cadastros.EstruturasResultados
             Grupos = new Dictionary<string, GrupoResultados>();
             Alteracoes = new AlteracaoEstruturaDRE();
             treeGrupos.Nodes.Clear();
+            // Under Mono, Clear leaves SelectedNode on the removed node, where new groups would hang.
+            treeGrupos.SelectedNode = null;
             treeGrupos.Nodes.Add(NovoNo(new GrupoResultados() { Descricao = "RESULTADO" }));
         }
 
@@ -332,6 +334,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.EstruturasResultados
             Grupos = objTela.Grupos;
             Alteracoes = new AlteracaoEstruturaDRE();
             treeGrupos.Nodes.Clear();
+            treeGrupos.SelectedNode = null;
 
             if (objTela.Arvore != null)
             {

@@ -126,6 +126,8 @@ namespace GalraRex.CIH_WinForms.Cadastros.MetasVendas
 
         private void PreencherGradeItens()
         {
+            // Under Mono, clearing raises SelectionChanged with the old row still current.
+            gridItens.CurrentCell = null;
             gridItens.Rows.Clear();
 
             foreach (MetaVendasItem item in ItensVisiveis)
@@ -148,7 +150,9 @@ namespace GalraRex.CIH_WinForms.Cadastros.MetasVendas
 
         private void gridItens_SelectionChanged(object sender, EventArgs e)
         {
-            PreencherGradeReferencias();
+            // Under Mono, disposing the form raises it after gridReferencias lost its columns.
+            if (!Disposing)
+                PreencherGradeReferencias();
         }
 
         /// <summary>
