@@ -159,6 +159,8 @@ namespace EnterpriseApplications.Tests.JalreDex
             JalreDexTeste.Controle<DateTimePicker>(painel, "txtDataInicio").Value = new DateTime(2026, 2, 1);
             JalreDexTeste.Controle<DateTimePicker>(painel, "txtDataTermino").Value = new DateTime(2026, 12, 31);
             Assert.Empty(JalreDexTeste.Clique(painel, "_btnSalvar"));
+            // The saved period is shown again as the controller writes it (dd/MM/yyyy), whatever the culture.
+            Assert.Equal(new DateTime(2026, 2, 1), JalreDexTeste.Controle<DateTimePicker>(painel, "txtDataInicio").Value.Date);
             return CriadorFachadaRastreabilidade.CrieFachadaRegistroAviamento().ObtenhaTodosPeriodosRegistrados().Single(p => p.Nome == descricao).Codigo;
         }
 

@@ -33,7 +33,8 @@ namespace JalteTia.Apresentacao.Win.Controles
         public string Nome { get { return Name; } set { Name = value; } }
 
         /// <summary>
-        /// Text that is not a date (in the current or the Brazilian culture) leaves the date as it is.
+        /// Read as a Brazilian date first, as the callers write it (dd/MM/yyyy), then in the current
+        /// culture; text that is neither leaves the date as it is.
         /// </summary>
         public string Valor
         {
@@ -41,8 +42,8 @@ namespace JalteTia.Apresentacao.Win.Controles
             set
             {
                 DateTime data;
-                if (DateTime.TryParse(value, out data) ||
-                    DateTime.TryParse(value, new CultureInfo("pt-BR"), DateTimeStyles.None, out data))
+                if (DateTime.TryParse(value, new CultureInfo("pt-BR"), DateTimeStyles.None, out data) ||
+                    DateTime.TryParse(value, out data))
                     Value = data;
             }
         }
