@@ -26,8 +26,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
         #region Movimento da grade
 
         /// <summary>
-        /// Inserts one movement; the movement code is assigned here when it is still zero, and the
-        /// returned Retorno carries that code.
+        /// Inserts one movement and adds it to its size's stock; the movement code is assigned here
+        /// when it is still zero, and the returned Retorno carries that code.
         /// </summary>
         public Retorno Criar(MovimentoCaracteristicaProduto objeto)
         {
