@@ -243,9 +243,10 @@ INSERT INTO tb_beneficiario_boleto (pk_beneficiario_boleto, fk_conta_corrente, f
   VALUES (1, 1, 1, '1234567', '0', 'EMPRESA TESTE', '00000000000191', '12345678901234567890', '', 1) ON CONFLICT DO NOTHING;
 INSERT INTO tb_configuracao_boleto (pk_configuracao_boleto, fk_beneficiario_boleto, descricao, proximo_nosso_numero,
   inicio_nosso_numero, fim_nosso_numero, carteira, variacao_carteira, especie, aceite, leiaute_remessa, leiaute_retorno,
-  diretorio_arquivo_remessa, diretorio_arquivo_retorno, diretorio_arquivo_boleto, local_pagamento, versao_layout_arquivo_remessa)
+  diretorio_arquivo_remessa, diretorio_arquivo_retorno, diretorio_arquivo_boleto, local_pagamento, versao_layout_arquivo_remessa,
+  codigo_protesto)
   VALUES (1, 1, 'BOLETO BRADESCO', 1, 1, 99999999999, 9, '', 'DM', 'N', 'CNAB400', 'CNAB400',
-  '/tmp', '/tmp', '/tmp', 'PAGAVEL EM QUALQUER BANCO', '') ON CONFLICT DO NOTHING;
+  '/tmp', '/tmp', '/tmp', 'PAGAVEL EM QUALQUER BANCO', '', 3) ON CONFLICT DO NOTHING;
 -- Document kinds: tipo 5 is the slip, the collection notices list those that update the wallet.
 ALTER TABLE tipo_documento
   ADD COLUMN IF NOT EXISTS tipo integer DEFAULT 0,

@@ -77,7 +77,7 @@ ALTER TABLE movimento_nota_fiscal_saida ADD COLUMN IF NOT EXISTS preco_custo num
 
 -- Seed: one supplier with two products in one group, one customer with a 30/60-day term, and
 -- one invoice (December 2016) selling both products to that customer.
-INSERT INTO fornecedor (codigo, razao_social) VALUES (90001, 'Distribuidora Sabre Ltda')
+INSERT INTO fornecedor (codigo, razao_social) VALUES (90001, 'Distribuidora Central Ltda')
   ON CONFLICT DO NOTHING;
 INSERT INTO grupo (codigo, nome, status) VALUES ('90001', 'Sorvetes', 1) ON CONFLICT DO NOTHING;
 INSERT INTO produto (codigo, servico_produto, descricao, preco_varejo, codigo_grupo, codigo_fornecedor) VALUES

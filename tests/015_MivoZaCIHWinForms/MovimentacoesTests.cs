@@ -281,7 +281,7 @@ namespace EnterpriseApplications.Tests.MivoZa
                 });
                 DataRow retornado = tabelas.Single(t => t.TableName == "DTORelatorioRetorno.ListaRetornoPorOcorrencia.ListaRetorno").Rows.Cast<DataRow>().Single();
                 Assert.Equal(nossoNumero, retornado["Boleto.NossoNumero"]);
-                Assert.Equal("73.25", retornado["ValorPago"]);
+                Assert.Equal("73,25", retornado["ValorPago"]);
 
                 // The settlement that follows reads the workstation's cash desk from an Access file
                 // (MapeadorConexaoMDB, OleDb), which Mono can't open: it is not run here.

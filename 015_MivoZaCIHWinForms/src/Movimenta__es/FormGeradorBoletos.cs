@@ -42,7 +42,7 @@ namespace MivoZa.CIH_WinForms.Movimentações
                 return;
             }
             foreach (TituloFinanceiro titulo in titulos.Registros)
-                AdicionarLinha(titulo, titulo.NumeroDocumento, titulo.NumeroDuplicata, titulo.Cliente == null ? "" : titulo.Cliente.RazaoSocial, titulo.DataVencimento.ToShortDateString(), titulo.ValorVencimento.ToString("n2"));
+                AdicionarLinha(titulo, titulo.NumeroDocumento, titulo.NumeroDuplicata, titulo.Cliente == null ? "" : titulo.Cliente.Nome, titulo.DataVencimento.ToShortDateString(), titulo.ValorVencimento.ToString("n2"));
         }
 
         protected GeracaoBoleto ObterGeracao()
