@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using System.Windows.Forms;
 using JalreDex.CIH_WinForms;
 using JalreDex.CIH_WinForms.Relatorios;
@@ -125,6 +126,29 @@ namespace EnterpriseApplications.Tests.JalreDex
                 Assert.Equal(new[] { "ÓCULOS DE LONGE" }, encontradas);
                 Assert.Equal("22001", JalreDexTeste.Controle<TextBox>(tela, "txtNumero").Text);
                 Assert.Contains("ÓCULOS DE LONGE", Celulas(JalreDexTeste.Controle<DataGridView>(tela, "grdOrdensServico"), 1));
+                tela.Close();
+            }
+        }
+
+        [Fact]
+        public void Pesquisa_de_venda_pelo_nome_do_cliente_lista_a_venda_do_periodo()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                CadastroOrdemServicoPrescricao tela = JalreDexTeste.AbraPeloMenu<CadastroOrdemServicoPrescricao>(principal, "Ordem de Serviço");
+                string[] listadas = null;
+                Assert.Empty(JalreDexTeste.Clique(tela, "btnPesquisarVenda", null, pesquisa =>
+                {
+                    JalreDexTeste.Controle<ComboBox>(pesquisa, "cbxFiltro").SelectedItem = EFiltrosPesquisa.NomeCliente;
+                    JalreDexTeste.Controle<TextBox>(pesquisa, "txtValor").Text = "CLIENTE FORCA";
+                    JalreDexTeste.Controle<DateTimePicker>(pesquisa, "dtpInicial").Value = new DateTime(2024, 3, 1);
+                    Assert.Empty(JalreDexTeste.Clique(pesquisa, "btnPesquisar"));
+                    listadas = Celulas(JalreDexTeste.Controle<DataGridView>(pesquisa, "grdVendas"), 0);
+                    pesquisa.Close();
+                }));
+                Assert.Equal(new[] { "220001" }, listadas);
                 tela.Close();
             }
         }
