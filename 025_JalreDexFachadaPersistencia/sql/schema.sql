@@ -246,7 +246,8 @@ ALTER TABLE movimento_nota_fiscal_saida
   ADD COLUMN IF NOT EXISTS valor_do_icms numeric(15,2) DEFAULT 0;
 CREATE TABLE IF NOT EXISTS movimento_cabecalho_nota_fiscal_saida (empresa bigint, sequencia bigint);
 ALTER TABLE movimento_cabecalho_nota_fiscal_saida ADD COLUMN IF NOT EXISTS cgc varchar(20),
-  ADD COLUMN IF NOT EXISTS nome_do_cliente varchar(100), ADD COLUMN IF NOT EXISTS nome_do_vendedor varchar(100);
+  ADD COLUMN IF NOT EXISTS nome_do_cliente varchar(100), ADD COLUMN IF NOT EXISTS nome_do_vendedor varchar(100),
+  ADD COLUMN IF NOT EXISTS total_da_nota numeric(15,2) DEFAULT 0;
 CREATE TABLE IF NOT EXISTS movimento_cabecalho_orcamento (empresa bigint, sequencia bigint, status varchar(2),
   cgc varchar(20), nome_do_cliente varchar(100), nome_do_vendedor varchar(100));
 -- The sales search by client or salesman name lists quotes and invoices together (013's
@@ -268,8 +269,8 @@ INSERT INTO movimento_nota_fiscal_saida (empresa, sequencia, codigo_do_produto, 
   SELECT 0, 220001, '7507', 22001, 'NF', '2024-03-15', 7001, 7001, 'produto teste', 2, 150
   WHERE NOT EXISTS (SELECT 1 FROM movimento_nota_fiscal_saida WHERE empresa = 0 AND sequencia = 220001);
 INSERT INTO movimento_cabecalho_nota_fiscal_saida (empresa, sequencia, cgc, nome_do_cliente, nome_do_vendedor,
-  data_de_emissao, codigo_do_cliente, codigo_do_vendedor, numero_nf)
-  SELECT 0, 220001, '00000000000272', 'CLIENTE FORCA DE VENDAS', 'VENDEDOR FORCA DE VENDAS', '2024-03-15', 7001, 7001, 22001
+  data_de_emissao, codigo_do_cliente, codigo_do_vendedor, numero_nf, total_da_nota)
+  SELECT 0, 220001, '00000000000272', 'CLIENTE FORCA DE VENDAS', 'VENDEDOR FORCA DE VENDAS', '2024-03-15', 7001, 7001, 22001, 300
   WHERE NOT EXISTS (SELECT 1 FROM movimento_cabecalho_nota_fiscal_saida WHERE empresa = 0 AND sequencia = 220001);
 -- Its service order 1 (one unit, to the laboratory), with the patient's prescription by the
 -- prescriber; the technical manager has not judged it yet.
