@@ -26,7 +26,8 @@ namespace JalreDex.CIH_WinForms
         private readonly IControladorCadastroOrdemServicoPrescricao _ctrl;
         private EnumeradorEstadosTela _status = EnumeradorEstadosTela.Neutro;
         private readonly BindingSource bsOrdensServico = new BindingSource();
-        private TextBox txtNumero, txtDataEmissao, txtTipoMovimentacao, txtCliente, txtStatusMovimentacao;
+        private TextBox txtNumero, txtTipoMovimentacao, txtCliente, txtStatusMovimentacao;
+        private MaskedTextBox txtDataEmissao;
         private DataGridView grdOrdensServico;
         private TextBox txtCodigoOS, txtDescricaoOS, txtObservacao;
         private CheckBox chkUtilizaCopia;
@@ -404,24 +405,28 @@ namespace JalreDex.CIH_WinForms
         }
 
         /// <summary>
-        /// Choosing a sale starts a new order of it (the controller creates the order while the
-        /// screen is in insertion).
+        /// Choosing a sale lists its orders (the controller lists them only outside insertion),
+        /// then starts a new order of it.
         /// </summary>
         private void PesquiseVenda()
         {
             PesquisaVenda pesquisa = new PesquisaVenda();
             pesquisa.Apresentar();
             if (pesquisa.ObtemResultado() == null) return;
-            ExibaTelaInsercao();
+            ExibaTelaInicial();
             _ctrl.ConsultarMovimentacao(pesquisa);
             if (_ctrl.MovimentacaoHeNull())
                 ExibaTelaInicial();
+            else
+                _ctrl.CriarOrdemServico();
         }
 
         private void PesquiseOrdemServico()
         {
             PesquisaOrdemServico pesquisa = new PesquisaOrdemServico();
             pesquisa.Apresentar();
+            if (pesquisa.ObtemResultado() == null) return;
+            ExibaTelaInicial();
             _ctrl.ConsultarOrdensServicoFromMovimentacao(pesquisa);
         }
 
@@ -523,7 +528,8 @@ namespace JalreDex.CIH_WinForms
 
             GroupBox grpVenda = new GroupBox { Text = "Venda", Location = new Point(6, 40), Size = new Size(900, 60) };
             this.txtNumero = Campo(grpVenda, "Número", "txtNumero", 8, 14, 90, true);
-            this.txtDataEmissao = Campo(grpVenda, "Emissão", "txtDataEmissao", 104, 14, 130, true);
+            this.txtDataEmissao = Data(grpVenda, "Emissão", "txtDataEmissao", 104, 14, "00/00/0000");
+            this.txtDataEmissao.ReadOnly = true;
             this.txtTipoMovimentacao = Campo(grpVenda, "Tipo", "txtTipoMovimentacao", 240, 14, 120, true);
             this.txtCliente = Campo(grpVenda, "Cliente", "txtCliente", 366, 14, 380, true);
             this.txtStatusMovimentacao = Campo(grpVenda, "Situação", "txtStatusMovimentacao", 752, 14, 140, true);

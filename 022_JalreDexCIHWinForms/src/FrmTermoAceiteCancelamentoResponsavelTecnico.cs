@@ -101,7 +101,7 @@ namespace JalreDex.CIH_WinForms
             btnPesquisaRT.Click += (s, e) => _ctrl.BuscaRT(new PesquisaResponsavelTecnico());
             this.cbxEmpresa = new ComboBox { Name = "cbxEmpresa", Location = new Point(12, 72), Width = 426, DropDownStyle = ComboBoxStyle.DropDownList };
             this.dtpDataTermo = new DateTimePicker { Name = "dtpDataTermo", Location = new Point(12, 116), Width = 110, Format = DateTimePickerFormat.Short };
-            this.rdbAceite = new RadioButton { Name = "rdbAceite", Text = "Aceite", Location = new Point(140, 116), Checked = true, AutoSize = true };
+            this.rdbAceite = new RadioButton { Name = "rdbAceite", Text = "Aceite", Location = new Point(140, 116), Checked = true, Width = 75 };
             this.rdbBaixa = new RadioButton { Name = "rdbBaixa", Text = "Baixa", Location = new Point(220, 116), AutoSize = true };
             Button btnEmitir = new Button { Name = "btnEmitir", Text = "Emitir", Location = new Point(358, 150), Size = new Size(80, 23) };
             btnEmitir.Click += new EventHandler(this.btnEmitir_Click);

@@ -118,8 +118,10 @@ namespace JalreDex.CIH_WinForms
             this.grdResultado.AllowUserToAddRows = false;
             this.grdResultado.ReadOnly = true;
             this.grdResultado.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            // Bound once the controller has set the source's list: Mono draws empty cells otherwise.
-            this.bsResultado.DataSourceChanged += (s, e) => this.grdResultado.DataSource = this.bsResultado.DataSource == null ? null : this.bsResultado;
+            // Bound anew to each list the controller sets: Mono draws empty cells for a grid bound
+            // before its source holds a list, and keeps reading each column at its place among the
+            // first list's properties (an empty list's interface, then the class of the rows found).
+            this.bsResultado.DataSourceChanged += (s, e) => { this.grdResultado.DataSource = null; if (this.bsResultado.DataSource != null) this.grdResultado.DataSource = this.bsResultado; };
             this.grdResultado.Location = new System.Drawing.Point(12, 40);
             this.grdResultado.Name = "grdResultado";
             this.grdResultado.Size = new System.Drawing.Size(522, 284);
