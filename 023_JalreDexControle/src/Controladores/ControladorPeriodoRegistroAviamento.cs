@@ -100,6 +100,9 @@ namespace JalreDex.Controle.Controladores
                 AjudantePreenchimentoModel();
                 
                 fachada.Alterar(_periodo);
+                // The period is changed in place: its list is handed to the grid again, which
+                // then shows it as saved.
+                (_tela as IPainelPeriodoRegistroAviamento).ObtenhaGrade = (_tela as IPainelPeriodoRegistroAviamento).ObtenhaGrade;
                 base.Alterar();
             }
         }
