@@ -139,6 +139,9 @@ namespace JalreDex.Controle.Controladores
             IFachadaOrdemServicoPrescricao Fachada = CriadorFachadaRastreabilidade.CrieFachadaOrdemServico();
 
             Fachada.ExcluirOrdemServico(this._ordemServico);
+            // The deleted order leaves the grid first: under Mono a grid whose current row lies
+            // past the end of the list it is reloaded with throws ("Parameter name: y").
+            this._tela.ObtenhaBSOrdensServico().RemoveCurrent();
             // Clears the form before reloading so that no stale order fields remain after the
             // deletion.
             this.LimparControlesManutencaoOS();
