@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using JalreDex.CIH_WinForms;
+using JalreDex.CIH_WinForms.Relatorios;
 using JalreDex.PrototipoCriador.Criadores.Fachada;
 using JalreDex.PrototipoCriador.Interfaces.Fachada;
 using Xunit;
@@ -44,6 +45,27 @@ namespace EnterpriseApplications.Tests.JalreDex
                     if (fachada.ConsultarOrdemServico(numero) != null)
                         fachada.ExcluirOrdemServico(fachada.ConsultarOrdemServico(numero));
                 }
+            }
+        }
+
+        [Fact]
+        public void Relatorio_por_status_da_venda_traz_o_nome_da_empresa()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                FrmRelatorioOS tela = JalreDexTeste.AbraPeloMenu<FrmRelatorioOS>(principal, "Ordens de Servicos");
+                JalreDexTeste.Controle<DateTimePicker>(tela, "txtDataInicial").Value = new DateTime(2024, 3, 1);
+                JalreDexTeste.Controle<DateTimePicker>(tela, "txtDataFinal").Value = new DateTime(2024, 3, 31);
+                foreach (VisualizadorRelatorio antigo in Application.OpenForms.OfType<VisualizadorRelatorio>().ToList())
+                    antigo.Close();
+                Assert.Empty(JalreDexTeste.Clique(tela, "btnVisualizar"));
+                VisualizadorRelatorio relatorio = Application.OpenForms.OfType<VisualizadorRelatorio>().Single();
+                string[] linhas = relatorio.Conteudo.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                relatorio.Close();
+                tela.Close();
+                Assert.Equal("EMPRESA TESTE", linhas[0]);
             }
         }
     }

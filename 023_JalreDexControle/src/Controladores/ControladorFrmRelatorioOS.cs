@@ -7,6 +7,7 @@ using JalreDex.Controle.Interfaces.Controladores;
 using JalreDex.PrototipoCriador.Criadores.Fachada;
 using JalreDex.PrototipoCriador.Interfaces.Fachada;
 using JalreDex.PrototipoCriador.Uteis.Enumeradores;
+using DradaRix.PrototipoCriador.Criadores.Fachada;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Uteis.Enumeradores;
 
@@ -56,9 +57,17 @@ namespace JalreDex.Controle.Controladores
             _tela.ExibaOrdensServico(ordensServico);
         }
 
+        /// <summary>
+        /// The logged company read again through the facade by the session's code, as the terms
+        /// read it: the session copy holds no name or logo for the report.
+        /// </summary>
         public IEmpresa Empresa
         {
-            get { return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada); }
+            get
+            {
+                return CriadorFachadaEmpresa.CrieFachadaEmpresa().Consultar(
+                    ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+            }
         }
 
         #endregion
