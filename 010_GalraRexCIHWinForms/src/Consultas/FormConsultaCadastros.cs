@@ -130,6 +130,17 @@ namespace SabreCIH.WinForms.Consultas
             }
         }
 
+        /// <summary>
+        /// Under Mono without a window manager no owner is activated again once the dialog is gone,
+        /// and its keys (F8 closing a registration screen) would reach nothing: the owner takes the
+        /// focus back.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            Owner?.Focus();
+        }
+
         #region Windows Form Designer generated code
 
         /// <summary>
