@@ -158,6 +158,14 @@ namespace EnterpriseApplications.Tests.MivoZa
             Assert.Equal(lida.Codigo.ToString(), codigo);
             Assert.Equal("1", email);
             Assert.Equal(new[] { "LEMBRETE", "COBRANCA" }, titulos);
+            // The inclusion is logged under the new notice's key.
+            using (var conexao = new Npgsql.NpgsqlConnection("Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise"))
+            {
+                conexao.Open();
+                var comando = new Npgsql.NpgsqlCommand("SELECT count(*) FROM log_senhas WHERE historico = @h", conexao);
+                comando.Parameters.AddWithValue("h", "Inclusão da Notificação de Cobrança: " + lida.Codigo + " -  " + descricao);
+                Assert.Equal(1L, (long)comando.ExecuteScalar());
+            }
         }
     }
 }

@@ -220,9 +220,9 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Cadastros
             Retorno retorno = CriarRegistro(campos.ToString(), valores.ToString());
             if (retorno.Status)
             {
-                retorno = CriarItensNotificacaoCobranca(objeto.ItensNotificacaoCobranca, retorno.CodigoRegistro);
-                if (!retorno.Status)
-                    return retorno;
+                Retorno itens = CriarItensNotificacaoCobranca(objeto.ItensNotificacaoCobranca, retorno.CodigoRegistro);
+                if (!itens.Status)
+                    return itens;
 
                 // The caller receives the result of the log write, so a logging failure is
                 // reported even though the rule and its items were saved.
