@@ -8,13 +8,11 @@ using GalraRex.CIH_WinForms.Cadastros.BensImobilizados;
 using GalraRex.CIH_WinForms.Cadastros.ContasContabeis;
 using GalraRex.CIH_WinForms.Estoque;
 using GalraRex.CIH_WinForms.Logistica;
-using GalraRex.CIH_WinForms.Movimentacao;
 using GalraRex.Controle.Controladores.Cadastros.ContasContabeis;
 using GalraRex.Controle.Controladores.Cadastros.EstruturasResultados;
 using GalraRex.Controle.Controladores.Cadastros.MetasVendas;
 using GalraRex.DominioProblema.Cadastros.EstruturasResultados;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
-using GalraRex.DominioProblema.Consultas;
 using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
@@ -334,28 +332,6 @@ namespace EnterpriseApplications.Tests.GalraRex
                     Assert.Equal(new[] { "Não existe nenhuma contagem lançada" }, Clique(tela, "btnSalvar"));
                     Assert.Equal("0", Texto(tela, "txtCodigoBalanco"));
                 });
-            }
-        }
-
-        /// <summary>The balance lookup adds a date's slashes itself; a date typed with its slashes keeps one of each.</summary>
-        [Fact]
-        public void Data_digitada_com_barras_na_consulta_de_balanco()
-        {
-            PrepareContexto();
-            using (var consulta = new FormConsultaGenericaMovimentacao(ETipoMovimentacao.Balanco))
-            {
-                consulta.Show();
-                ComboBox campos = Campo<ComboBox>(consulta, "cboCampo");
-                campos.SelectedItem = campos.Items.Cast<DicionarioConsulta>().First(c => c.Rotulo == "Data Inicio");
-                TextBox condicao = Campo<TextBox>(consulta, "txtCondicao");
-                foreach (char letra in "25/11/2026")
-                {
-                    var tecla = new KeyPressEventArgs(letra);
-                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(condicao, new object[] { tecla });
-                    if (!tecla.Handled) condicao.AppendText(letra.ToString());
-                    typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(condicao, new object[] { new KeyEventArgs(Keys.None) });
-                }
-                Assert.Equal("25/11/2026", condicao.Text);
             }
         }
     }

@@ -146,7 +146,6 @@ namespace GalraRex.CIH_WinForms.Movimentacao
             this.txtCondicao.TabIndex = 4;
             this.txtCondicao.Enter += new System.EventHandler(this.txtCondicao_Enter);
             this.txtCondicao.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCondicao_KeyDown);
-            this.txtCondicao.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCondicao_KeyPress);
             this.txtCondicao.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtCondicao_KeyUp);
             // 
             // bConsultar

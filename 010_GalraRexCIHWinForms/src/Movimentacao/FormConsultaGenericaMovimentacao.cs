@@ -513,15 +513,6 @@ namespace GalraRex.CIH_WinForms.Movimentacao
             }
         }
 
-        /// <summary>
-        /// A slash typed right after one the KeyUp handler added is dropped, so a date typed with its
-        /// slashes ("25/11/2026") keeps one of each.
-        /// </summary>
-        private void txtCondicao_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.Handled = e.KeyChar == '/' && _campoSelecionado.TipoDado == ETipoDado.Data && txtCondicao.Text.EndsWith("/");
-        }
-
         private void txtCondicao_Enter(object sender, EventArgs e)
         {
             // Ten characters fits the dd/MM/yyyy form built by the KeyUp handler. Other field
