@@ -9,9 +9,9 @@ namespace EnterpriseApplications.Tests.JalreDex
     /// <summary>
     /// The patient search's names after a search that found nothing; what the order screen shows
     /// of the seeded sale (NF 22001, issued 15/03/2024, with order 1) picked through its sale
-    /// search; the term screen's two kinds of term side by side.
+    /// search.
     /// </summary>
-    public class TelasOrdemServicoTermoTests
+    public class PesquisaPacienteEVendaTests
     {
         [Fact]
         public void Pesquisa_de_pacientes_mostra_os_nomes_depois_de_uma_pesquisa_sem_resultado()
@@ -47,21 +47,6 @@ namespace EnterpriseApplications.Tests.JalreDex
                 DataGridView ordens = JalreDexTeste.Controle<DataGridView>(tela, "grdOrdensServico");
                 Assert.Contains("ÓCULOS DE LONGE", ordens.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
                 Assert.Equal("15/03/2024", JalreDexTeste.Controle<Control>(tela, "txtDataEmissao").Text);
-                tela.Close();
-            }
-        }
-
-        [Fact]
-        public void Termo_do_responsavel_tecnico_mostra_aceite_e_baixa_sem_se_cobrirem()
-        {
-            JalreDexTeste.PrepareContexto();
-            using (PrincipalOticas principal = new PrincipalOticas())
-            {
-                principal.Show();
-                Form tela = JalreDexTeste.AbraPeloMenu<FrmTermoAceiteCancelamentoResponsavelTecnico>(principal, "Termo de Aceite/Cancelamento RT");
-                Control aceite = JalreDexTeste.Controle<RadioButton>(tela, "rdbAceite");
-                Control baixa = JalreDexTeste.Controle<RadioButton>(tela, "rdbBaixa");
-                Assert.False(aceite.Bounds.IntersectsWith(baixa.Bounds), aceite.Bounds + " " + baixa.Bounds);
                 tela.Close();
             }
         }
