@@ -124,6 +124,7 @@ namespace GalraRex.CIH_WinForms
         {
             TelaBalanco t = new TelaBalanco();
             t.ShowDialog();
+            t.Dispose();
         }
 
         private void movimentoGradeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -133,6 +134,7 @@ namespace GalraRex.CIH_WinForms
             // product.
             TelaEntradaSaidaGrade t = new TelaEntradaSaidaGrade("7507", "produto teste", EStatusMovimentoCaracteristica.Entrada,0);
             t.ShowDialog();
+            t.Dispose();
         }
 
         private void manutencaoKitToolStripMenuItem_Click(object sender, EventArgs e)

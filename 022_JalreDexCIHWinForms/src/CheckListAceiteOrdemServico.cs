@@ -141,9 +141,9 @@ namespace JalreDex.CIH_WinForms
             this.txtValor = new TextBox { Name = "txtValor", Location = new Point(168, 28), Width = 250 };
             Button btnPesquisar = new Button { Name = "btnPesquisar", Text = "Pesquisar", Location = new Point(424, 27), Size = new Size(80, 23) };
             btnPesquisar.Click += (s, e) => _ctrl.PesquisaOrdensServico();
-            this.rdbNaoAvaliada = new RadioButton { Name = "rdbNaoAvaliada", Text = "Não avaliadas", Location = new Point(12, 56), AutoSize = true, Checked = true };
-            this.rdbAprovada = new RadioButton { Name = "rdbAprovada", Text = "Aprovadas", Location = new Point(120, 56), AutoSize = true };
-            this.rdbReprovada = new RadioButton { Name = "rdbReprovada", Text = "Reprovadas", Location = new Point(210, 56), AutoSize = true };
+            this.rdbNaoAvaliada = new RadioButton { Name = "rdbNaoAvaliada", Text = "Não avaliadas", Location = new Point(12, 56), Width = 105, Checked = true };
+            this.rdbAprovada = new RadioButton { Name = "rdbAprovada", Text = "Aprovadas", Location = new Point(120, 56), Width = 88 };
+            this.rdbReprovada = new RadioButton { Name = "rdbReprovada", Text = "Reprovadas", Location = new Point(210, 56), Width = 100 };
             this.chkDataEmissao = new CheckBox { Name = "chkDataEmissao", Text = "Emissão de", Location = new Point(12, 84), AutoSize = true };
             this.dtpInicial = new DateTimePicker { Name = "dtpInicial", Format = DateTimePickerFormat.Short, Location = new Point(100, 82), Width = 100 };
             this.dtpFinal = new DateTimePicker { Name = "dtpFinal", Format = DateTimePickerFormat.Short, Location = new Point(220, 82), Width = 100 };

@@ -85,7 +85,7 @@ namespace EnterpriseApplications.Tests.GalraRex
             SalveEncontreExclua("Estruturas de Resultado", t => Texto(t, "txtDescricao", nome), "Código", t => Assert.Equal(nome, Texto(t, "txtDescricao")));
         }
 
-        /// <summary>Two structures, each with a group under its root, entered one after the other in one window.</summary>
+        /// <summary>Two structures, each with a group under its root, entered one after the other in one window and reloaded with no group shown.</summary>
         [Fact]
         public void Duas_estruturas_com_grupo_salvas_na_mesma_tela()
         {
@@ -101,6 +101,8 @@ namespace EnterpriseApplications.Tests.GalraRex
                         Texto(tela, "txtDescricaoGrupo", grupo);
                         Assert.Empty(Clique(tela, "bAdicionarGrupo"));
                         Assert.Equal(Salvo, Clique(tela, "bSalvar"));
+                        // Reloaded with no group selected, so no group is shown.
+                        Assert.Equal("", Texto(tela, "txtDescricaoGrupo"));
                         var controlador = new ControladorCadEstruturasResultados();
                         long codigo = long.Parse(Texto(tela, "txtCodigo"));
                         Assert.Contains(((EstruturaResultados)controlador.Obter(codigo)).Grupos.Values, g => g.Descricao == grupo);

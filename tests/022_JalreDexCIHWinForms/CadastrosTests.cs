@@ -8,6 +8,7 @@ using JalreDex.PrototipoCriador.Interfaces.Fachada;
 using JalreDex.PrototipoCriador.Uteis.Enumeradores;
 using System.Windows.Forms;
 using DradaRix.CIH_WinForms;
+using JalteTia.Apresentacao.Win.Controles;
 using JalreDex.CIH_WinForms;
 using JalreDex.CIH_WinForms.Paineis;
 using Xunit;
@@ -49,6 +50,35 @@ namespace EnterpriseApplications.Tests.JalreDex
                 Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar"));
                 Assert.Equal(nome, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
                 Assert.Equal("52998224725", JalreDexTeste.Controle<MaskedTextBox>(tela, "txtCPF").Text);
+                tela.Close();
+            }
+        }
+
+        /// <summary>A patient with DIABETES loaded, then one without: the second shows it unticked.</summary>
+        [Fact]
+        public void Paciente_carregado_mostra_so_os_proprios_atributos()
+        {
+            JalreDexTeste.PrepareContexto();
+            using (PrincipalOticas principal = new PrincipalOticas())
+            {
+                principal.Show();
+                CadastroPaciente tela = JalreDexTeste.AbraPeloMenu<CadastroPaciente>(principal, "Paciente");
+                SbCheckBox diabetes = JalreDexTeste.Todos<SbCheckBox>(tela).Single(c => c.Text == "DIABETES");
+                var codigos = new List<string>();
+                foreach (bool marcado in new[] { true, false })
+                {
+                    string nome = Nome("PACIENTE");
+                    PreenchaPessoa(tela, nome);
+                    diabetes.Checked = marcado;
+                    Assert.Empty(JalreDexTeste.Clique(tela, "Salvar"));
+                    codigos.Add(CriadorFachadaPaciente.CrieFachadaPaciente().ObtenhaPacientes(nome, EFiltrosPesquisa.Nome).Single().Codigo.ToString());
+                }
+                foreach (string codigo in codigos)
+                {
+                    JalreDexTeste.Controle<TextBox>(tela, "txtCodigoPaciente").Text = codigo;
+                    Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar"));
+                    Assert.Equal(codigo == codigos[0], diabetes.Checked);
+                }
                 tela.Close();
             }
         }

@@ -116,8 +116,15 @@ namespace JalreDex.Controle.Controladores
 
          _tela.TelaPessoa.Limpar();
 
-         // Only the attribute values are cleared; the dynamic controls and their dictionary
-         // entries stay for the next patient.
+         LimparAtributos();
+      }
+
+      /// <summary>
+      /// Only the attribute values are cleared; the dynamic controls and their dictionary
+      /// entries stay for the next patient.
+      /// </summary>
+      private void LimparAtributos()
+      {
          foreach (var item in _dicionarioAtributos)
          {
             // Controls that do not implement ISBControle are not cleared.
@@ -236,6 +243,8 @@ namespace JalreDex.Controle.Controladores
             _tela.CodigoPesquisaPaciente = _paciente.Codigo.ToString();
             _tela.Pessoa = _paciente.Pessoa;
             _tela.Nome = _paciente.Nome;
+            // The previous patient's attributes are unticked before this one's are ticked.
+            LimparAtributos();
             foreach (IAtributoPaciente attPac in _paciente.Atributos)
             {
                // Throws if the patient has an attribute with no control, for example one whose

@@ -330,6 +330,10 @@ namespace GalraRex.CIH_WinForms.Cadastros.EstruturasResultados
                 txtCodigo.Text = objTela.Codigo.ToString();
 
             txtDescricao.Text = objTela.Descricao;
+            // No group is selected in the new tree, so the last structure's group is not shown.
+            txtDescricaoGrupo.Text = "";
+            txtDescricaoTotalizador.Text = "";
+            gridContas.Rows.Clear();
 
             Grupos = objTela.Grupos;
             Alteracoes = new AlteracaoEstruturaDRE();
