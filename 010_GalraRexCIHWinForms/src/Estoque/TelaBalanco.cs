@@ -114,6 +114,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                     //muda o foco para descrição
                     txtDescricao.Focus();
                 }
+                form.Dispose();
             }
             else
             {
@@ -142,6 +143,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                     txtNomeResponsavelBalanco.Text = form.DescricaoSelecionado;
                    
                 }
+                form.Dispose();
             }
             else
             {
@@ -1073,6 +1075,7 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             if (form.CodigoSelecionado > 0)
                 PreencherTela(controlador.ObterBalanco(form.CodigoSelecionado));
+            form.Dispose();
         }
 
         private void PesquisarEndereco()
@@ -1090,6 +1093,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                     txtDescricaoEndereco.Text = form.DescricaoSelecionado;                    
                 }
                    
+                form.Dispose();
             }
             else
             {
