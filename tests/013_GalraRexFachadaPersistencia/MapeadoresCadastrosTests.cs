@@ -121,18 +121,24 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
         }
 
         /// <summary>
-        /// The lookup of Utilizações de Bem searched by its Descrição field, as the screen's lookup
-        /// asks its controller.
+        /// Lookups searched by a field, as a screen's lookup asks its controller: Utilizações de Bem
+        /// by Descrição, and the users (the stock count's responsible) by Código.
         /// </summary>
         [Fact]
-        public void Utilizacao_de_bem_encontrada_pela_descricao()
+        public void Consultas_encontram_pelo_campo_da_tela()
         {
             GalraRexTeste.PrepareContexto();
             var controlador = new ControladorConsultaCadastroevtaLix { TipoCadastro = ETipoCadastro.UtilizacaoBem };
             controlador.ObterListaCriterios("Descrição");
-            var retorno = controlador.ConsultarUtilizacaoBem(controlador.ObterObjetoConsulta("Descrição", "Contem", "ADMINISTRA"));
-            Assert.True(retorno.Retorno.Status, retorno.Retorno.Mensagem);
-            Assert.Contains("ADMINISTRATIVO", retorno.Registros.Select(u => u.Descricao));
+            var utilizacoes = controlador.ConsultarUtilizacaoBem(controlador.ObterObjetoConsulta("Descrição", "Contem", "ADMINISTRA"));
+            Assert.True(utilizacoes.Retorno.Status, utilizacoes.Retorno.Mensagem);
+            Assert.Contains("ADMINISTRATIVO", utilizacoes.Registros.Select(u => u.Descricao));
+
+            controlador.TipoCadastro = ETipoCadastro.Usuario;
+            controlador.ObterListaCriterios("Código");
+            var usuarios = controlador.ConsultarUsuario(controlador.ObterObjetoConsulta("Código", "Igual", "1"));
+            Assert.True(usuarios.Retorno.Status, usuarios.Retorno.Mensagem);
+            Assert.Equal(new[] { "DESENVOLVEDOR" }, usuarios.Registros.Select(u => u.Nome));
         }
 
         [Fact]

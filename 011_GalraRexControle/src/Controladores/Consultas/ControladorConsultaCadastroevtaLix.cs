@@ -360,6 +360,8 @@ namespace GalraRex.Controle.Controladores.Consultas
                            "impressora";
                     break;
 
+                // The user lookup (the stock count's responsible) reads the same table as the operator one.
+                case ETipoCadastro.Usuario:
                 case ETipoCadastro.Operador:
                     nome = campo == "Código" ? "codigo" :
                            "nome";
