@@ -427,9 +427,8 @@ CREATE TABLE IF NOT EXISTS tb_balanco_contagem_item (
   fk_contagem bigint,
   fk_produto varchar(20),
   estoque_anterior double precision DEFAULT 0,
-  quantidade_balanco double precision DEFAULT 0,
-  status integer DEFAULT 0,
-  contagem bigint
+  quantidade_balanco numeric DEFAULT 0,
+  status integer DEFAULT 0
 );
 
 CREATE TABLE IF NOT EXISTS tb_balanco_contagem_item_end_estoque (
@@ -544,3 +543,33 @@ ALTER TABLE produto ADD COLUMN IF NOT EXISTS subcodigo varchar(20);
 ALTER TABLE fornecedor ADD COLUMN IF NOT EXISTS cgc varchar(20);
 ALTER TABLE empresas ADD COLUMN IF NOT EXISTS serie varchar(5);
 ALTER TABLE empresas ADD COLUMN IF NOT EXISTS estado varchar(2);
+
+-- Balanço (010 TelaBalanco): counting a product reprocesses its stock from its movements (013's
+-- MapeadorProcessamentoEstoque.ProcessaEstoqueBalanco) and looks for its open movements
+-- (MapeadorDadosContagem.ObterMovimentacaoProduto). The columns those read; a movement table
+-- that a later part creates starts here with the same first columns.
+ALTER TABLE produto ADD COLUMN IF NOT EXISTS custo_anterior numeric(15,4),
+  ADD COLUMN IF NOT EXISTS custo_medio_anterior numeric(15,4), ADD COLUMN IF NOT EXISTS ultimo_precocompra numeric(15,4),
+  ADD COLUMN IF NOT EXISTS servico_produto varchar(10);
+ALTER TABLE estoque ADD COLUMN IF NOT EXISTS empresa bigint DEFAULT 0;
+ALTER TABLE movimento_orcamento ADD COLUMN IF NOT EXISTS numero_pedido bigint,
+  ADD COLUMN IF NOT EXISTS nome_do_produto varchar(120);
+CREATE TABLE IF NOT EXISTS movimento_industria (codigo_produto varchar(20), codigo_mp varchar(20));
+ALTER TABLE movimento_industria ADD COLUMN IF NOT EXISTS empresa bigint, ADD COLUMN IF NOT EXISTS numero_pedido bigint,
+  ADD COLUMN IF NOT EXISTS nome_cliente varchar(100), ADD COLUMN IF NOT EXISTS quantidade numeric(15,4);
+CREATE TABLE IF NOT EXISTS movimento_cabecalho_servicos (numero_servico bigint, data_abertura date);
+ALTER TABLE movimento_cabecalho_servicos ADD COLUMN IF NOT EXISTS empresa bigint, ADD COLUMN IF NOT EXISTS status varchar(2);
+CREATE TABLE IF NOT EXISTS movimento_ordem_servicos (numero_servico bigint, cod_item varchar(20));
+ALTER TABLE movimento_ordem_servicos ADD COLUMN IF NOT EXISTS empresa bigint, ADD COLUMN IF NOT EXISTS quantidade numeric(15,4),
+  ADD COLUMN IF NOT EXISTS nome_item varchar(120), ADD COLUMN IF NOT EXISTS data date;
+CREATE TABLE IF NOT EXISTS movimento_nota_fiscal_entrada_tmp (codigo_do_produto varchar(20), nome_do_produto varchar(120),
+  quantidade numeric(15,4), numero bigint, data_de_entrada date);
+-- Production orders (chão de fábrica): a pointing (apontamento) of an order moves its products.
+CREATE TABLE IF NOT EXISTS tb_chf_ordem_producao (pk_id bigint PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS tb_chf_apontamento (pk_id bigint PRIMARY KEY, fk_ordemproducao bigint, data_apontamento date);
+CREATE TABLE IF NOT EXISTS tb_chf_apontamento_produto (pk_id bigint PRIMARY KEY, fk_apontamento bigint,
+  fk_produto varchar(20), quantidade numeric(15,4), status_operacao integer);
+CREATE TABLE IF NOT EXISTS tb_chf_apontamento_materia_prima (fk_apontamentoproduto bigint);
+CREATE TABLE IF NOT EXISTS tb_chf_apontamento_produto_intermediario (fk_apontamentoproduto bigint);
+CREATE TABLE IF NOT EXISTS tb_chf_apontamento_refugo (fk_apontamentoproduto bigint);
+CREATE TABLE IF NOT EXISTS tb_chf_apontamento_produto_acabado (fk_apontamentoproduto bigint);

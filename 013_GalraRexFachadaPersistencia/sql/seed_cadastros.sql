@@ -24,3 +24,10 @@ INSERT INTO cadastro_tamanhocaracteristica (id_cadtamanhocaracteristica, codigo_
   VALUES (1, 1, 1, 1), (2, 1, 1, 2) ON CONFLICT DO NOTHING;
 INSERT INTO estoque_tamanho (id_cadtamanhocaracteristica, quantidade) VALUES (1, 0), (2, 0)
   ON CONFLICT DO NOTHING;
+-- Balanço finds a product by its code only with a bar code row and a stock row (7507's in schema.sql).
+INSERT INTO codigo_barras (codigo, codigo_barras)
+  SELECT p, '789000000' || p FROM unnest(ARRAY['7507', '7508']) AS p
+  WHERE NOT EXISTS (SELECT 1 FROM codigo_barras WHERE codigo = p);
+-- Counting a product reprocesses its stock, which reads only products of a group that are no services.
+INSERT INTO grupo (codigo, nome) VALUES (1, 'GERAL') ON CONFLICT DO NOTHING;
+UPDATE produto SET codigo_grupo = 1, servico_produto = 'Produto' WHERE codigo IN ('7507', '7508') AND codigo_grupo IS NULL;

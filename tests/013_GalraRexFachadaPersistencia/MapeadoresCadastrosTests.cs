@@ -6,16 +6,19 @@ using EnterpriseApplications.Tests.JalteTia;
 using System.Linq;
 using GalraRex.Controle.Controladores.Cadastros.MetasVendas;
 using GalraRex.Controle.Controladores.Consultas;
+using GalraRex.Controle.Controladores.Estoque;
 using GalraRex.Controle.Controladores.Logistica;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
 using GalraRex.DominioProblema.Consultas;
 using GalraRex.DominioProblema.Enumeradores;
+using GalraRex.DominioProblema.Estoque;
 using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Fachadas;
 using GalraRex.FachadaPersistencia.Fachadas.Cadastros;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Papel;
+using Npgsql;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
@@ -155,6 +158,84 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
         {
             GalraRexTeste.PrepareContexto();
             Assert.Equal("FORNECEDOR SPED INDUSTRIA SA", new ControladorCadMetaVendas().ObterFornecedor(3501).RazaoSocial);
+        }
+
+        /// <summary>
+        /// Balanço as TelaBalanco joins its controller: user 1's new balance with one count is
+        /// started, 7508 and 7507 are found by their codes and counted 2 and 1,5 (each product's
+        /// stock reprocessed first), and closing sums the count into the stock.
+        /// </summary>
+        [Fact]
+        public void Balanco_contado_e_fechado_ajusta_o_estoque()
+        {
+            GalraRexTeste.PrepareContexto();
+            var controlador = new ControladorBalanco();
+            var balanco = new Balanco { Descricao = GalraRexTeste.Nome("BALANCO"), CodigoResponsavel = 1, DataInicio = DateTime.Today, DataConclusao = DateTime.Today };
+            balanco.Contagens.Add(new BalancoContagem { CodigoResponsavel = 1, Descricao = "CONTAGEM 1", InfluenciaSaldo = 1 });
+            balanco.Codigo = controlador.Salvar(balanco).CodigoRegistro;
+            balanco.Status = 1;
+            Assert.True(controlador.AlterarStatus(balanco).Status);
+            long contagem = controlador.ObterBalanco(balanco.Codigo).Contagens[0].Codigo;
+            var contados = new[] { Tuple.Create("7508", "2"), Tuple.Create("7507", "1,5") };
+            foreach (var contado in contados)
+            {
+                BalancoDadosContagem dados = controlador.ObterProdutoContagem(contado.Item1, 0);
+                Assert.Equal(contado.Item1, dados.CodigoProduto);
+                var item = new BalancoContagemItem { Contagem = contagem, CodigoProduto = dados.CodigoProduto, QuantidadeBalanco = double.Parse(contado.Item2), EstoqueAnterior = controlador.ObterEstoqueAnterior(dados) };
+                Assert.True(controlador.SalvarItens(item).Status);
+            }
+            Balanco fechamento = controlador.ObterBalanco(balanco.Codigo);
+            fechamento.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
+            Assert.Equal("Balanço Fechado com Sucesso!", controlador.IniciarFechamentoBalanco(fechamento).Mensagem);
+
+            Assert.Equal(2, controlador.ObterBalanco(balanco.Codigo).Status);
+            using (var conexao = new NpgsqlConnection("Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise"))
+            {
+                conexao.Open();
+                foreach (var contado in contados)
+                {
+                    double quantidade = double.Parse(contado.Item2);
+                    Assert.Equal(quantidade, controlador.ObterProdutoContagem(contado.Item1, 0).Estoque);
+                    // The last adjustment of the product goes from the stock before to the count.
+                    var comando = new NpgsqlCommand("SELECT quantidade_anterior + quantidade, quantidade_atual FROM conserta_estoque WHERE codigo = @codigo ORDER BY pk_conserta_estoque DESC LIMIT 1", conexao);
+                    comando.Parameters.AddWithValue("codigo", contado.Item1);
+                    using (var ajuste = comando.ExecuteReader())
+                    {
+                        Assert.True(ajuste.Read());
+                        Assert.Equal(new[] { quantidade, quantidade }, new[] { ajuste.GetDouble(0), ajuste.GetDouble(1) });
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// With a chosen count ("Definir Contagem") the closing reads that count's products, and
+        /// "Zerar produtos" zeroes the stocked products it did not count, not the counted ones.
+        /// </summary>
+        [Fact]
+        public void Balanco_com_contagem_definida_nao_zera_os_produtos_contados()
+        {
+            GalraRexTeste.PrepareContexto();
+            var controlador = new ControladorBalanco();
+            var balanco = new Balanco { Descricao = GalraRexTeste.Nome("BALANCO"), CodigoResponsavel = 1, DataInicio = DateTime.Today, DataConclusao = DateTime.Today, TipoSaldo = 1 };
+            balanco.Contagens.Add(new BalancoContagem { CodigoResponsavel = 1, Descricao = "CONTAGEM 1" });
+            balanco.Codigo = controlador.Salvar(balanco).CodigoRegistro;
+            long contagem = controlador.ObterBalanco(balanco.Codigo).Contagens[0].Codigo;
+            Assert.True(controlador.SalvarItens(new BalancoContagemItem { Contagem = contagem, CodigoProduto = "7508", QuantidadeBalanco = 2 }).Status);
+            try
+            {
+                Assert.Equal("7508", controlador.ObterDadosFechamentoBalanco(balanco.Codigo, contagem).Single().Codigo);
+                var zerados = controlador.ObterProdutosZerados(balanco.Codigo, contagem).Select(p => p.Codigo).ToList();
+                Assert.Contains("7507", zerados);
+                Assert.DoesNotContain("7508", zerados);
+            }
+            finally
+            {
+                // Cancelled as the screen's Cancelar does, which frees the counted product again.
+                balanco.Status = 3;
+                balanco.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
+                controlador.AlterarStatus(balanco);
+            }
         }
     }
 }

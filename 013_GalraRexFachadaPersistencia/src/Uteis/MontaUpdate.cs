@@ -92,8 +92,9 @@ namespace GalraRex.FachadaPersistencia.Uteis
         }
 
         /// <summary>
-        /// Renders a value as a SQL literal by type. Data and Numerico parse the text first and
-        /// throw on unparsable input. Any other type is quoted like a string.
+        /// Renders a value as a SQL literal by type. Data, Numerico and Double parse the text first
+        /// (in the current culture) and throw on unparsable input. Any other type is quoted like a
+        /// string.
         /// </summary>
         private String TrataTipoDados(ETipoDado etipodado,String valor)
         {
@@ -101,6 +102,7 @@ namespace GalraRex.FachadaPersistencia.Uteis
             {
                 case ETipoDado.Data:
                     return JalteTia.Persistencia.UtilitarioConstrucaoConsulta.FormatarComoData(DateTime.Parse(valor));
+                case ETipoDado.Double:
                 case ETipoDado.Numerico:
                     return JalteTia.Persistencia.UtilitarioConstrucaoConsulta.Formatar(Convert.ToDecimal(valor));
                 case ETipoDado.String:

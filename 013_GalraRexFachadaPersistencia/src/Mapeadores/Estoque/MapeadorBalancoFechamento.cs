@@ -314,7 +314,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             querySql.Append("inner join tb_balanco_contagem bc on bc.pk_id = bci.fk_contagem ");
             querySql.Append("where bc.fk_balanco = " + balanco.ToString());
             if (contagem > 0)
-                querySql.Append(" and bci.contagem = " + contagem.ToString());
+                querySql.Append(" and bci.fk_contagem = " + contagem.ToString());
             querySql.Append(")");
                        
             try
@@ -452,7 +452,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             querySql.Append("INNER JOIN tb_balanco_contagem_item_end_estoque bcie ON bci.pk_id = bcie.fk_item_contagem ");
             querySql.Append("where bc.fk_balanco = " + balanco.ToString() + " and bcie.fk_endereco_estoque = " + endereco.ToString() );
             if (contagem > 0)
-                querySql.Append(" and bci.contagem = " + contagem.ToString());
+                querySql.Append(" and bci.fk_contagem = " + contagem.ToString());
             querySql.Append(") and e.fk_endereco_estoque = " + endereco.ToString());
 
             try

@@ -125,7 +125,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             // A count of zero or less applies no count filter, so quantities from every count in
             // the stock count are summed together.
             if (contagem > 0)
-                stb.Append(" and bci.contagem = " + contagem);
+                stb.Append(" and bci.fk_contagem = " + contagem);
             // Status is part of the grouping, so a product whose items have different statuses
             // appears once per status.
             stb.Append(" group by fk_produto, p.descricao, unidade, marca, custo, bci.status ");
