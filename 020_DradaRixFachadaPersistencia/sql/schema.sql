@@ -28,3 +28,12 @@ CREATE TABLE IF NOT EXISTS menu (
   nome varchar(100),
   status integer DEFAULT 0
 );
+
+-- Seed: user 1 (DESENVOLVEDOR, password 1) may authorize closing a balance, closing it with
+-- differences and unblocking its products; user 2 (USUARIO, password 1) may not.
+INSERT INTO usuario (codigo, nome, senha, empresa, tipo_de_acesso, inativo)
+  VALUES (2, 'USUARIO', '1', 0, '0', 0) ON CONFLICT DO NOTHING;
+INSERT INTO menu (usuario, nome, status)
+  SELECT 1, p.nome, 1 FROM (VALUES ('Autoriza Fechamento de Balanço'), ('Autoriza Fechamento de Balanço Divergente'),
+    ('Autoriza Desbloquear Produto no Balanço')) AS p(nome)
+  WHERE NOT EXISTS (SELECT 1 FROM menu m WHERE m.usuario = 1 AND m.nome = p.nome);

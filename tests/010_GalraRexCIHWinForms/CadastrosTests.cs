@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using GalraRex.CIH_WinForms;
+using GalraRex.CIH_WinForms.Autenticacao;
 using GalraRex.CIH_WinForms.Cadastros;
 using GalraRex.CIH_WinForms.Cadastros.BensImobilizados;
 using GalraRex.CIH_WinForms.Cadastros.ContasContabeis;
@@ -309,6 +312,33 @@ namespace EnterpriseApplications.Tests.GalraRex
                     Assert.Empty(Clique(tela, "btnSair"));
                 });
                 Assert.True(principal.Enabled);
+            }
+        }
+
+        /// <summary>
+        /// The password screen Finalizar opens for closing a balance: the typed password must be
+        /// the user's, and only a user with the permission in menu is granted it.
+        /// </summary>
+        [Fact]
+        public void Senha_de_fechamento_do_balanco_confere_a_senha_e_a_permissao()
+        {
+            PrepareContexto();
+            using (TelaSenhaNova tela = new TelaSenhaNova(ETipoPermissao.AutorizacaoParaFechamentoBalanco, "TelaBalanco"))
+            {
+                tela.Show();
+                Func<string, string, IList<string>> confirme = (usuario, senha) =>
+                {
+                    Texto(tela, "txtCodigoUsuario", usuario);
+                    typeof(TelaSenhaNova).GetMethod("txtCodigoUsuario_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tela, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    Texto(tela, "txtSenha", senha);
+                    return Clique(tela, "Confirmar");
+                };
+                Assert.Equal(new[] { "Usuário e senha não conferem." }, confirme("1", "2"));
+                Assert.Equal(new[] { "Usuário USUARIO não possui esta permissão." }, confirme("2", "1"));
+                Assert.False(tela.PermissaoConcedida);
+                Assert.Empty(confirme("1", "1"));
+                Assert.True(tela.PermissaoConcedida);
             }
         }
 
