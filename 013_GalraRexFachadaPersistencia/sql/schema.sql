@@ -573,3 +573,37 @@ CREATE TABLE IF NOT EXISTS tb_chf_apontamento_materia_prima (fk_apontamentoprodu
 CREATE TABLE IF NOT EXISTS tb_chf_apontamento_produto_intermediario (fk_apontamentoproduto bigint);
 CREATE TABLE IF NOT EXISTS tb_chf_apontamento_refugo (fk_apontamentoproduto bigint);
 CREATE TABLE IF NOT EXISTS tb_chf_apontamento_produto_acabado (fk_apontamentoproduto bigint);
+
+-- Stock addresses (issue 29), read and written when dados_impressora.utiliza_estoque_deposito = 1:
+-- two addresses with the seeded products' balances in them (Balanço por endereço), and the tables
+-- a balance closed by address writes (MapeadorMovimentoEnderecoEstoque.InserirAcertoEndereco).
+ALTER TABLE tb_endereco_estoque_saldo ADD COLUMN IF NOT EXISTS pk_endereco_estoque_saldo bigserial;
+ALTER TABLE tb_endereco_estoque_saldo ADD COLUMN IF NOT EXISTS fk_empresa bigint;
+CREATE TABLE IF NOT EXISTS tb_acerto_endereco_estoque (
+  pk_acerto_endereco_estoque bigserial PRIMARY KEY,
+  data_hora timestamp,
+  fk_empresa bigint,
+  fk_produto varchar(20),
+  fk_endereco_estoque bigint,
+  quantidade double precision
+);
+CREATE TABLE IF NOT EXISTS tb_movimento_endereco_estoque (
+  pk_movimento_endereco_estoque bigserial PRIMARY KEY,
+  fk_empresa bigint,
+  fk_produto varchar(20),
+  fk_endereco_estoque bigint,
+  fk_acerto_endereco_estoque bigint,
+  tipo_movimentacao varchar(2)
+);
+CREATE TABLE IF NOT EXISTS tb_movimento_endereco_estoque_quantidade (
+  fk_movimento_endereco_estoque bigint,
+  quantidade double precision
+);
+INSERT INTO tb_endereco_estoque (pk_endereco_estoque, descricao) VALUES (1, 'DEPOSITO 1'), (2, 'DEPOSITO 2')
+  ON CONFLICT DO NOTHING;
+DO $$ BEGIN
+  PERFORM setval('tb_endereco_estoque_pk_endereco_estoque_seq', (SELECT max(pk_endereco_estoque) FROM tb_endereco_estoque));
+END $$;
+INSERT INTO tb_endereco_estoque_saldo (fk_empresa, fk_endereco_estoque, fk_produto, quantidade)
+  SELECT 0, e, p, 0 FROM (VALUES (1, '7507'), (1, '7508'), (2, '7508')) AS s(e, p)
+  WHERE NOT EXISTS (SELECT 1 FROM tb_endereco_estoque_saldo WHERE fk_endereco_estoque = e AND fk_produto = p);

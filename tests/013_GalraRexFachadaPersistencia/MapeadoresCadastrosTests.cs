@@ -18,6 +18,8 @@ using GalraRex.FachadaPersistencia.Fachadas.Cadastros;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Papel;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Estoque;
+using JalteTia.Seguranca.Contexto;
 using Npgsql;
 using Xunit;
 
@@ -236,6 +238,66 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
                 balanco.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
                 controlador.AlterarStatus(balanco);
             }
+        }
+
+        /// <summary>
+        /// Balanço "por endereço" with the stock kept by address: 7508 counted in addresses 1 and
+        /// 2 and 7507 in address 1, each one more than the address holds; closing writes each
+        /// address's balance and movement, and the stock gets the counted total.
+        /// </summary>
+        [Fact]
+        public void Balanco_por_endereco_fechado_acerta_os_enderecos_e_o_estoque()
+        {
+            GalraRexTeste.PrepareContexto();
+            ContextoPrincipal.Principal.Sessao.ObtenhaItem<IParametroLegado>("ParametroLegado").UtilizaEnderecoEstoque = true;
+            var controlador = new ControladorBalanco();
+            var balanco = new Balanco { Descricao = GalraRexTeste.Nome("BALANCO"), CodigoResponsavel = 1, DataInicio = DateTime.Today, DataConclusao = DateTime.Today, TipoBalanco = 1 };
+            balanco.Contagens.Add(new BalancoContagem { CodigoResponsavel = 1, Descricao = "CONTAGEM 1", InfluenciaSaldo = 1 });
+            balanco.Codigo = controlador.Salvar(balanco).CodigoRegistro;
+            balanco.Status = 1;
+            Assert.True(controlador.AlterarStatus(balanco).Status);
+            long contagem = controlador.ObterBalanco(balanco.Codigo).Contagens[0].Codigo;
+            var contados = new Dictionary<Tuple<string, long>, double>();
+            foreach (var contado in new[] { Tuple.Create("7508", 1L), Tuple.Create("7508", 2L), Tuple.Create("7507", 1L) })
+            {
+                BalancoDadosContagem dados = controlador.ObterProdutoContagem(contado.Item1, contado.Item2);
+                contados[contado] = dados.EstoqueEndereco + 1;
+                IBalancoContagemItem item = controlador.ObterProdutoBalanco(contado.Item1, contagem);
+                if (item.Codigo == 0)
+                    item = new BalancoContagemItem { Contagem = contagem, CodigoProduto = contado.Item1, EstoqueAnterior = controlador.ObterEstoqueAnterior(dados) };
+                item.QuantidadeBalanco = contados[contado];
+                item.Enderecos.Add(new BalancoContagemItemEndEst { CodigoEndereco = contado.Item2, Quantidade = contados[contado], QuantidadeAnterior = dados.EstoqueEndereco });
+                Assert.True(controlador.SalvarItens(item).Status);
+            }
+            Balanco fechamento = controlador.ObterBalanco(balanco.Codigo);
+            fechamento.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 1);
+            foreach (var endereco in controlador.ObterEnderecoEstoqueBalanco(balanco.Codigo))
+                fechamento.ItensZerados.AddRange(controlador.ObterProdutosZeradosEndEstoque(balanco.Codigo, 0, endereco.Codigo));
+            Assert.Equal("Balanço Fechado com Sucesso!", controlador.IniciarFechamentoBalanco(fechamento).Mensagem);
+
+            foreach (var contado in contados)
+            {
+                BalancoDadosContagem dados = controlador.ObterProdutoContagem(contado.Key.Item1, contado.Key.Item2);
+                Assert.Equal(contado.Value, dados.EstoqueEndereco);
+                Assert.Equal(contados.Where(c => c.Key.Item1 == contado.Key.Item1).Sum(c => c.Value), dados.Estoque);
+            }
+            using (var conexao = new NpgsqlConnection("Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise"))
+            {
+                conexao.Open();
+                // The last three address movements are the closing's, one per counted address, of 1 each.
+                var comando = new NpgsqlCommand("SELECT a.fk_produto, a.fk_endereco_estoque, a.quantidade, q.quantidade FROM tb_acerto_endereco_estoque a " +
+                    "JOIN tb_movimento_endereco_estoque m ON m.fk_acerto_endereco_estoque = a.pk_acerto_endereco_estoque AND m.tipo_movimentacao = 'B' " +
+                    "JOIN tb_movimento_endereco_estoque_quantidade q ON q.fk_movimento_endereco_estoque = m.pk_movimento_endereco_estoque " +
+                    "ORDER BY a.pk_acerto_endereco_estoque DESC LIMIT 3", conexao);
+                using (var movimento = comando.ExecuteReader())
+                    while (movimento.Read())
+                    {
+                        var contado = Tuple.Create(movimento.GetString(0), movimento.GetInt64(1));
+                        Assert.Equal(new[] { 1, contados[contado] }, new[] { movimento.GetDouble(2), movimento.GetDouble(3) });
+                        contados.Remove(contado);
+                    }
+            }
+            Assert.Empty(contados);
         }
     }
 }

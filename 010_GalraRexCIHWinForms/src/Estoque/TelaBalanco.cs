@@ -572,6 +572,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                     {
                         end.CodigoEndereco = long.Parse(txtEnderecoEstoque.Text);
                         end.Quantidade = double.Parse(txtQuantidadeContada.Text);
+                        end.QuantidadeAnterior = dados.EstoqueEndereco;
                         rast.Identificador = dados.Rastreabilidade;
                         rast.QuantidadeAtual = dados.QuantidadeRastreabilidade;
                         rast.QuantidadeBalanco = double.Parse(txtQuantidadeContada.Text);
@@ -803,14 +804,13 @@ namespace GalraRex.CIH_WinForms.Estoque
                             if(ValidarDiferenca(balanco)) 
                                 {
                                     // For address-based balances, zeroed items are fetched per
-                                    // storage address. Each pass assigns ItensZerados, so after
-                                    // the loop it holds the list for the last address.
+                                    // storage address.
                                     if(cboFormaBalanco.SelectedIndex > 0) 
                                     {
                                         balanco.Enderecos = controlador.ObterEnderecoEstoqueBalanco(balanco.Codigo);
                                         foreach (EnderecoEstoque endereco in balanco.Enderecos) 
                                         {
-                                            balanco.ItensZerados = controlador.ObterProdutosZeradosEndEstoque(balanco.Codigo, contagemFechamento.Codigo, endereco.Codigo);
+                                            balanco.ItensZerados.AddRange(controlador.ObterProdutosZeradosEndEstoque(balanco.Codigo, contagemFechamento.Codigo, endereco.Codigo));
                                         }
                                     }
                         // TipoSaldo is sent as 0 in this branch, whatever the combo shows.

@@ -73,12 +73,13 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     endMov.EnderecoEstoque = cursor.ObtenhaLongo("endereco");
                     endMov.Produto = cursor.ObtenhaString("fk_produto");
                     endMov.Quantidade = cursor.ObtenhaDouble("saldo");
+                    endMov.QuantidadeAlterada = balanco.DiferencaEstoque;
                     endMov.TipoMovimento = "B";
                     balanco.Enderecos.Add(endMov);
                 }
                 else
                 {
-                    balanco.Enderecos = ObterFechamentoContagemEnderecoEstoque(balanco);
+                    balanco.Enderecos = ObterFechamentoContagemEndEstoque(balanco);
 
                 }
 
