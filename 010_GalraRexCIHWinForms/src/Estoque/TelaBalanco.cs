@@ -578,6 +578,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                         rast.QuantidadeBalanco = double.Parse(txtQuantidadeContada.Text);
                         end.Rastreabilidades.Add(rast);
                         produto.Enderecos.Add(end);
+                        auxiliar = cboFormaBalanco.SelectedIndex == 0;
                     }
                 }
                 else

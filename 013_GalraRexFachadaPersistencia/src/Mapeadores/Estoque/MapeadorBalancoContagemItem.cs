@@ -331,6 +331,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                         ret.QuantidadeBalanco = cursor.ObtenhaDouble("quantidade");
                         // Batches are read by the location row key taken from ee.pk_id.
                         ret.Rastreabilidades = new MapeadorBalancoContagemItemEndEst().ObterRastreabilidades(ret.CodigoEndereco);
+                        ret.Enderecos = new MapeadorBalancoContagemItemEndEst().ObterContagensBalanco(ret.Codigo);
                         retorno.Add(ret);
                     }
                 }
