@@ -459,7 +459,7 @@ CREATE TABLE IF NOT EXISTS tb_balanco_log (
   identificador varchar(30),
   codigo_erro integer DEFAULT 0,
   descricao varchar(200),
-  status varchar(5),
+  status boolean,
   produto varchar(20)
 );
 
@@ -544,3 +544,23 @@ ALTER TABLE produto ADD COLUMN IF NOT EXISTS subcodigo varchar(20);
 ALTER TABLE fornecedor ADD COLUMN IF NOT EXISTS cgc varchar(20);
 ALTER TABLE empresas ADD COLUMN IF NOT EXISTS serie varchar(5);
 ALTER TABLE empresas ADD COLUMN IF NOT EXISTS estado varchar(2);
+
+-- Movements of a traceability lot and their documents (MapeadorMovimentoRastreabilidade), written
+-- when the closing of a balance corrects a counted lot.
+CREATE TABLE IF NOT EXISTS tb_rastreabilidade_movimento (
+  pk_rastreabilidade_movimento bigserial PRIMARY KEY,
+  fk_rastreabilidade bigint,
+  quantidade numeric,
+  data_movimento date
+);
+CREATE TABLE IF NOT EXISTS tb_rastreabilidade_movimento_documento (
+  tipo_movimentacao varchar(2),
+  fk_rastreabilidade_movimento bigint,
+  fk_empresa bigint,
+  fk_item_saida bigint,
+  fk_item_entrada bigint,
+  fk_item_devolvida bigint,
+  fk_item_cancelada bigint,
+  fk_item_orcamento bigint,
+  fk_apontamento_produto bigint
+);

@@ -24,3 +24,12 @@ INSERT INTO cadastro_tamanhocaracteristica (id_cadtamanhocaracteristica, codigo_
   VALUES (1, 1, 1, 1), (2, 1, 1, 2) ON CONFLICT DO NOTHING;
 INSERT INTO estoque_tamanho (id_cadtamanhocaracteristica, quantidade) VALUES (1, 0), (2, 0)
   ON CONFLICT DO NOTHING;
+-- A tracked product (Balanço): 7509 with its two lots, counted by its code or a lot identifier.
+INSERT INTO produto (codigo, descricao, unidade, codigo_unidade, controlar_rastreabilidade)
+  VALUES ('7509', 'produto rastreado', 'UN', 1, true) ON CONFLICT DO NOTHING;
+INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7509', 5) ON CONFLICT DO NOTHING;
+INSERT INTO codigo_barras (codigo, codigo_barras)
+  SELECT '7509', '7509' WHERE NOT EXISTS (SELECT 1 FROM codigo_barras WHERE codigo = '7509');
+INSERT INTO tb_rastreabilidade (pk_rastreabilidade, identificador, fk_produto, descricao, quantidade_inicial, quantidade_atual, data_entrada)
+  VALUES (1, 'L7509A', '7509', 'LOTE A', 3, 3, '2024-01-01'), (2, 'L7509B', '7509', 'LOTE B', 2, 2, '2024-01-01')
+  ON CONFLICT DO NOTHING;

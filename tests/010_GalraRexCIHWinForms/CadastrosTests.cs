@@ -11,9 +11,11 @@ using GalraRex.CIH_WinForms.Logistica;
 using GalraRex.Controle.Controladores.Cadastros.ContasContabeis;
 using GalraRex.Controle.Controladores.Cadastros.EstruturasResultados;
 using GalraRex.Controle.Controladores.Cadastros.MetasVendas;
+using GalraRex.Controle.Controladores.Estoque;
 using GalraRex.DominioProblema.Cadastros.EstruturasResultados;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
 using GalraRex.DominioProblema.Enumeradores;
+using GalraRex.DominioProblema.Estoque;
 using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
 using Xunit;
@@ -310,6 +312,23 @@ namespace EnterpriseApplications.Tests.GalraRex
                 });
                 Assert.True(principal.Enabled);
             }
+        }
+
+        [Fact]
+        public void Log_pendente_resolvido_na_tela_de_log_nao_bloqueia_o_fechamento()
+        {
+            PrepareContexto();
+            ControladorBalanco controlador = new ControladorBalanco();
+            long balanco = DateTime.Now.Ticks;
+            Assert.True(controlador.CriarBalancoLog(new BalancoLog { Balanco = balanco, Identificador = "999", CodigoErro = 1, Descricao = "Produto não localizado na base de dados", CodigoProduto = "" }).Status);
+            Assert.True(controlador.ExisteLogBalanco(balanco));
+            using (TelaBalancoLog tela = new TelaBalancoLog(controlador.ObterBalancoLogs(balanco)))
+            {
+                tela.Show();
+                Assert.Empty(Clique(tela, "bResolver"));
+            }
+            Assert.False(controlador.ExisteLogBalanco(balanco));
+            Assert.True(controlador.ObterBalancoLogs(balanco).Single().Status);
         }
 
         [Fact]

@@ -1118,7 +1118,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             // Every log is tied to the balance shown, so txtCodigoBalanco must hold a number.
             log.Balanco = long.Parse(txtCodigoBalanco.Text);
             log.Identificador = identificador;
-            log.Codigo = codigo;
+            log.CodigoErro = codigo;
             log.Descricao = descricao;
             log.CodigoProduto = codigoproduto;
 

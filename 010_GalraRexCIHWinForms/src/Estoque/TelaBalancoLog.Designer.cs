@@ -18,6 +18,7 @@ namespace GalraRex.CIH_WinForms.Estoque
         private void InitializeComponent()
         {
             this.gridLogs = new System.Windows.Forms.DataGridView();
+            this.bResolver = new System.Windows.Forms.Button();
             this.bSair = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.gridLogs)).BeginInit();
             this.SuspendLayout();
@@ -38,6 +39,14 @@ namespace GalraRex.CIH_WinForms.Estoque
             this.gridLogs.Columns[2].Width = 330;
             this.gridLogs.Columns[3].HeaderText = "Situação";
             // 
+            // bResolver
+            // 
+            this.bResolver.Location = new System.Drawing.Point(507, 370);
+            this.bResolver.Name = "bResolver";
+            this.bResolver.Size = new System.Drawing.Size(90, 35);
+            this.bResolver.Text = "Resolver";
+            this.bResolver.Click += new System.EventHandler(this.bResolver_Click);
+            // 
             // bSair
             // 
             this.bSair.Location = new System.Drawing.Point(603, 370);
@@ -53,6 +62,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             this.ClientSize = new System.Drawing.Size(700, 420);
             this.ControlBox = false;
             this.Controls.Add(this.bSair);
+            this.Controls.Add(this.bResolver);
             this.Controls.Add(this.gridLogs);
             this.MaximizeBox = false;
             this.Name = "TelaBalancoLog";
@@ -66,6 +76,7 @@ namespace GalraRex.CIH_WinForms.Estoque
         #endregion
 
         private System.Windows.Forms.DataGridView gridLogs;
+        private System.Windows.Forms.Button bResolver;
         private System.Windows.Forms.Button bSair;
     }
 }

@@ -78,8 +78,9 @@ namespace GalraRex.CIH_WinForms.Estoque
                 return;
             }
 
-            IBalancoContagemItemRast rastreabilidade = controlador.ObterRastreabilidadesContagem(item.Codigo, txtIdentificador.Text)
-                ?? new BalancoContagemItemRast() { ItemContagem = item.Codigo, CodigoRastreabilidade = codigoRastreabilidade, Identificador = txtIdentificador.Text };
+            IBalancoContagemItemRast rastreabilidade = controlador.ObterRastreabilidadesContagem(item.Codigo, txtIdentificador.Text);
+            if (rastreabilidade.Codigo == 0)
+                rastreabilidade = new BalancoContagemItemRast() { ItemContagem = item.Codigo, CodigoRastreabilidade = codigoRastreabilidade, Identificador = txtIdentificador.Text };
 
             rastreabilidade.QuantidadeBalanco = quantidade;
             rastreabilidade.CodigoEndereco = codigoEndereco;
