@@ -24,12 +24,19 @@ INSERT INTO cadastro_tamanhocaracteristica (id_cadtamanhocaracteristica, codigo_
   VALUES (1, 1, 1, 1), (2, 1, 1, 2) ON CONFLICT DO NOTHING;
 INSERT INTO estoque_tamanho (id_cadtamanhocaracteristica, quantidade) VALUES (1, 0), (2, 0)
   ON CONFLICT DO NOTHING;
+-- Balanço finds a product by its code only with a bar code row and a stock row (7507's in schema.sql).
+INSERT INTO codigo_barras (codigo, codigo_barras)
+  SELECT p, '789000000' || p FROM unnest(ARRAY['7507', '7508']) AS p
+  WHERE NOT EXISTS (SELECT 1 FROM codigo_barras WHERE codigo = p);
+-- Counting a product reprocesses its stock, which reads only products of a group that are no services.
+INSERT INTO grupo (codigo, nome) VALUES (1, 'GERAL') ON CONFLICT DO NOTHING;
+UPDATE produto SET codigo_grupo = 1, servico_produto = 'Produto' WHERE codigo IN ('7507', '7508') AND codigo_grupo IS NULL;
 -- A tracked product (Balanço): 7509 with its two lots, counted by its code or a lot identifier.
-INSERT INTO produto (codigo, descricao, unidade, codigo_unidade, controlar_rastreabilidade)
-  VALUES ('7509', 'produto rastreado', 'UN', 1, true) ON CONFLICT DO NOTHING;
+INSERT INTO produto (codigo, descricao, unidade, codigo_unidade, controlar_rastreabilidade, codigo_grupo, servico_produto)
+  VALUES ('7509', 'produto rastreado', 'UN', 1, true, 1, 'Produto') ON CONFLICT DO NOTHING;
 INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7509', 5) ON CONFLICT DO NOTHING;
 INSERT INTO codigo_barras (codigo, codigo_barras)
-  SELECT '7509', '7509' WHERE NOT EXISTS (SELECT 1 FROM codigo_barras WHERE codigo = '7509');
+  SELECT '7509', '7890000007509' WHERE NOT EXISTS (SELECT 1 FROM codigo_barras WHERE codigo = '7509');
 INSERT INTO tb_rastreabilidade (pk_rastreabilidade, identificador, fk_produto, descricao, quantidade_inicial, quantidade_atual, data_entrada)
   VALUES (1, 'L7509A', '7509', 'LOTE A', 3, 3, '2024-01-01'), (2, 'L7509B', '7509', 'LOTE B', 2, 2, '2024-01-01')
   ON CONFLICT DO NOTHING;
