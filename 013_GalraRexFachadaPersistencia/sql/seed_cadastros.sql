@@ -34,7 +34,7 @@ UPDATE produto SET codigo_grupo = 1, servico_produto = 'Produto' WHERE codigo IN
 -- A tracked product (Balanço): 7509 with its two lots, counted by its code or a lot identifier.
 INSERT INTO produto (codigo, descricao, unidade, codigo_unidade, controlar_rastreabilidade, codigo_grupo, servico_produto)
   VALUES ('7509', 'produto rastreado', 'UN', 1, true, 1, 'Produto') ON CONFLICT DO NOTHING;
-INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7509', 5) ON CONFLICT DO NOTHING;
+INSERT INTO estoque (codigo_do_produto, quantidade) VALUES ('7509', 0) ON CONFLICT DO NOTHING;
 INSERT INTO codigo_barras (codigo, codigo_barras)
   SELECT '7509', '7890000007509' WHERE NOT EXISTS (SELECT 1 FROM codigo_barras WHERE codigo = '7509');
 INSERT INTO tb_rastreabilidade (pk_rastreabilidade, identificador, fk_produto, descricao, quantidade_inicial, quantidade_atual, data_entrada)
