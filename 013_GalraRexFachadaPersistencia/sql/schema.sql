@@ -458,7 +458,7 @@ CREATE TABLE IF NOT EXISTS tb_balanco_log (
   identificador varchar(30),
   codigo_erro integer DEFAULT 0,
   descricao varchar(200),
-  status varchar(5),
+  status boolean,
   produto varchar(20)
 );
 
@@ -607,3 +607,23 @@ END $$;
 INSERT INTO tb_endereco_estoque_saldo (fk_empresa, fk_endereco_estoque, fk_produto, quantidade)
   SELECT 0, e, p, 0 FROM (VALUES (1, '7507'), (1, '7508'), (2, '7508')) AS s(e, p)
   WHERE NOT EXISTS (SELECT 1 FROM tb_endereco_estoque_saldo WHERE fk_endereco_estoque = e AND fk_produto = p);
+
+-- Movements of a traceability lot and their documents (MapeadorMovimentoRastreabilidade), written
+-- when the closing of a balance corrects a counted lot.
+CREATE TABLE IF NOT EXISTS tb_rastreabilidade_movimento (
+  pk_rastreabilidade_movimento bigserial PRIMARY KEY,
+  fk_rastreabilidade bigint,
+  quantidade numeric,
+  data_movimento date
+);
+CREATE TABLE IF NOT EXISTS tb_rastreabilidade_movimento_documento (
+  tipo_movimentacao varchar(2),
+  fk_rastreabilidade_movimento bigint,
+  fk_empresa bigint,
+  fk_item_saida bigint,
+  fk_item_entrada bigint,
+  fk_item_devolvida bigint,
+  fk_item_cancelada bigint,
+  fk_item_orcamento bigint,
+  fk_apontamento_produto bigint
+);
