@@ -23,6 +23,7 @@ namespace GalraRex.CIH_WinForms.Estoque
         private readonly BalancoContagemItem item;
         private readonly List<IBalancoContagemItemRast> rastreabilidades;
         private readonly double quantidadeBalanco;
+        private readonly long enderecoEstoque;
         private readonly long codigoEndereco;
         private long codigoRastreabilidade;
 
@@ -33,6 +34,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             this.item = item;
             this.rastreabilidades = rastreabilidades ?? new List<IBalancoContagemItemRast>();
             this.quantidadeBalanco = quantidadeBalanco;
+            this.enderecoEstoque = enderecoEstoque;
             this.codigoEndereco = codigoEndereco;
             txtProduto.Text = item.CodigoProduto + " - " + item.DescricaoProduto;
             txtQuantidadeBalanco.Text = quantidadeBalanco.ToString("N2");
@@ -80,7 +82,8 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             IBalancoContagemItemRast rastreabilidade = controlador.ObterRastreabilidadesContagem(item.Codigo, txtIdentificador.Text);
             if (rastreabilidade.Codigo == 0)
-                rastreabilidade = new BalancoContagemItemRast() { ItemContagem = item.Codigo, CodigoRastreabilidade = codigoRastreabilidade, Identificador = txtIdentificador.Text };
+                rastreabilidade = new BalancoContagemItemRast() { ItemContagem = item.Codigo, CodigoRastreabilidade = codigoRastreabilidade, Identificador = txtIdentificador.Text,
+                    QuantidadeAtual = controlador.ObterProdutoContagem(txtIdentificador.Text, enderecoEstoque).QuantidadeRastreabilidade };
 
             rastreabilidade.QuantidadeBalanco = quantidade;
             rastreabilidade.CodigoEndereco = codigoEndereco;
