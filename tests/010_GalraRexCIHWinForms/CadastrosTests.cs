@@ -361,6 +361,40 @@ namespace EnterpriseApplications.Tests.GalraRex
             Assert.True(controlador.ObterBalancoLogs(balanco).Single().Status);
         }
 
+        /// <summary>
+        /// F8 on a product counted by lot L7509A (3): A becomes 1 and L7509B 2 is added. The item
+        /// must stay the sum of its lots, or closing refuses it as a product without lots.
+        /// </summary>
+        [Fact]
+        public void Lote_acrescentado_no_F8_deixa_o_item_igual_a_soma_dos_lotes()
+        {
+            PrepareContexto();
+            ControladorBalanco controlador = new ControladorBalanco();
+            Balanco balanco = new Balanco { Descricao = Nome("BALANCO"), CodigoResponsavel = 1, DataInicio = DateTime.Today, DataConclusao = DateTime.Today };
+            balanco.Contagens.Add(new BalancoContagem { CodigoResponsavel = 1, Descricao = "CONTAGEM 1" });
+            balanco.Codigo = controlador.Salvar(balanco).CodigoRegistro;
+            long contagem = controlador.ObterBalanco(balanco.Codigo).Contagens[0].Codigo;
+            BalancoContagemItem item = new BalancoContagemItem { Contagem = contagem, CodigoProduto = "7509", QuantidadeBalanco = 3, ControlaRastreabilidade = true };
+            item.Rastreabilidades.Add(new BalancoContagemItemRast { Identificador = "L7509A", QuantidadeBalanco = 3 });
+            Assert.True(controlador.SalvarItens(item).Status);
+            item = (BalancoContagemItem)controlador.ObterProdutoBalanco("7509", contagem);
+            using (TelaBalancoRastreabilidade tela = new TelaBalancoRastreabilidade(item, item.Rastreabilidades, 3, 0, 0))
+            {
+                tela.Show();
+                foreach (string[] lote in new[] { new[] { "L7509A", "1" }, new[] { "L7509B", "2" } })
+                {
+                    Texto(tela, "txtIdentificador", lote[0]);
+                    Texto(tela, "txtQuantidade", lote[1]);
+                    Assert.Empty(Clique(tela, "bAdicionar"));
+                }
+                Assert.Empty(Clique(tela, "bConfirmar"));
+            }
+            Assert.True(controlador.ValidaRastreabilidadesBalanco(item.Codigo));
+            balanco.Status = 3;
+            balanco.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
+            controlador.AlterarStatus(balanco);
+        }
+
         [Fact]
         public void Campo_obrigatorio_vazio_e_avisado_pela_tela_e_nada_e_salvo()
         {

@@ -394,7 +394,7 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             // When storage addresses are in use, address 0 is rejected before any lookup. When
             // they are not, PreencherTela forces the field to "0" ("Padrão").
-            if (_utilizaEnderecoEstoque && long.Parse(txtEnderecoEstoque.Text) == 0L)
+            if (_utilizaEnderecoEstoque && (txtEnderecoEstoque.Text == "" || long.Parse(txtEnderecoEstoque.Text) == 0L))
             {
                 MessageBox.Show("É necessário informar um endereço de estoque");
                 return;
@@ -716,11 +716,12 @@ namespace GalraRex.CIH_WinForms.Estoque
         private void IniciarFechamentoBalanco()
         {
             // Closing is refused while any log exists for this balance. The log button is hidden
-            // only once the log check passes.
+            // once the log check passes, and shown again while logs are pending.
             if (!ValidarLogsBalanco())
             {
                 MessageBox.Show("Existem logs a serem verificados!");
                 painelAbado.SelectedIndex = 1;
+                btnLogs.Visible = true;
                 btnLogs.Focus();                
                 return;
             }
@@ -1093,6 +1094,8 @@ namespace GalraRex.CIH_WinForms.Estoque
                     txtEnderecoEstoque.Text = form.CodigoSelecionado.ToString();
                     txtDescricaoEndereco.Text = form.DescricaoSelecionado;                    
                 }
+                else
+                    txtEnderecoEstoque.Text = "0";
                    
                 form.Dispose();
             }

@@ -22,6 +22,7 @@ namespace GalraRex.CIH_WinForms.Estoque
         private readonly ControladorBalanco controlador = new ControladorBalanco();
         private readonly BalancoContagemItem item;
         private readonly List<IBalancoContagemItemRast> rastreabilidades;
+        private readonly List<IBalancoContagemItemRast> alteradas = new List<IBalancoContagemItemRast>();
         private readonly double quantidadeBalanco;
         private readonly long enderecoEstoque;
         private readonly long codigoEndereco;
@@ -89,6 +90,8 @@ namespace GalraRex.CIH_WinForms.Estoque
             rastreabilidade.CodigoEndereco = codigoEndereco;
             rastreabilidades.RemoveAll(r => r.Identificador == rastreabilidade.Identificador);
             rastreabilidades.Add(rastreabilidade);
+            alteradas.RemoveAll(r => r.Identificador == rastreabilidade.Identificador);
+            alteradas.Add(rastreabilidade);
 
             txtIdentificador.Text = "";
             txtQuantidade.Text = "";
@@ -107,6 +110,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                 controlador.DeletarRastreabilidade(rastreabilidade);
 
             rastreabilidades.Remove(rastreabilidade);
+            alteradas.Remove(rastreabilidade);
             PreencherGrade();
         }
 
@@ -118,7 +122,21 @@ namespace GalraRex.CIH_WinForms.Estoque
                 return;
             }
 
-            Retorno retorno = controlador.SalvarRastreabilidade(rastreabilidades);
+            // Only the lots added or changed here are saved. The mapper moves the item's count by
+            // each saved lot's difference, so a lot new to the item is created empty and then
+            // saved with its count: the item stays the sum of its lots.
+            Retorno retorno = new Retorno(true);
+            foreach (IBalancoContagemItemRast alterada in alteradas)
+            {
+                if (alterada.Codigo == 0)
+                {
+                    double contada = alterada.QuantidadeBalanco;
+                    alterada.QuantidadeBalanco = 0;
+                    controlador.SalvarRastreabilidade(new List<IBalancoContagemItemRast> { alterada });
+                    alterada.QuantidadeBalanco = contada;
+                }
+                retorno = controlador.SalvarRastreabilidade(new List<IBalancoContagemItemRast> { alterada });
+            }
 
             if (retorno.Status)
             {
