@@ -574,7 +574,7 @@ CREATE TABLE IF NOT EXISTS tb_chf_apontamento_produto_intermediario (fk_apontame
 CREATE TABLE IF NOT EXISTS tb_chf_apontamento_refugo (fk_apontamentoproduto bigint);
 CREATE TABLE IF NOT EXISTS tb_chf_apontamento_produto_acabado (fk_apontamentoproduto bigint);
 
--- Stock addresses (issue 29), read and written when dados_impressora.utiliza_estoque_deposito = 1:
+-- Stock addresses, read and written when dados_impressora.utiliza_estoque_deposito = 1:
 -- two addresses with the seeded products' balances in them (Balanço por endereço), and the tables
 -- a balance closed by address writes (MapeadorMovimentoEnderecoEstoque.InserirAcertoEndereco).
 ALTER TABLE tb_endereco_estoque_saldo ADD COLUMN IF NOT EXISTS pk_endereco_estoque_saldo bigserial;
