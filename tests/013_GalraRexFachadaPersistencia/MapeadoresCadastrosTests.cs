@@ -4,6 +4,8 @@ using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using EnterpriseApplications.Tests.GalraRex;
 using EnterpriseApplications.Tests.JalteTia;
 using System.Linq;
+using System.Windows.Forms;
+using GalraRex.CIH_WinForms.Estoque;
 using GalraRex.Controle.Controladores.Cadastros.MetasVendas;
 using GalraRex.Controle.Controladores.Consultas;
 using GalraRex.Controle.Controladores.Estoque;
@@ -269,6 +271,19 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
                 item.Enderecos.Add(new BalancoContagemItemEndEst { CodigoEndereco = contado.Item2, Quantidade = contados[contado], QuantidadeAnterior = dados.EstoqueEndereco });
                 Assert.True(controlador.SalvarItens(item).Status);
             }
+            // F9 on 7508: address 2 is removed, then added again with one more. The item must follow.
+            var trocado = Tuple.Create("7508", 2L);
+            using (var tela = new TelaBalancoEnderecoEstoque((BalancoContagemItem)controlador.ObterProdutoBalanco("7508", contagem)))
+            {
+                tela.Show();
+                var grade = GalraRexTeste.Campo<DataGridView>(tela, "gridEnderecos");
+                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == 2).Cells[0];
+                Assert.Empty(GalraRexTeste.Clique(tela, "bRemover"));
+                GalraRexTeste.Texto(tela, "txtCodigoEndereco", "2");
+                GalraRexTeste.Texto(tela, "txtDescricaoEndereco", "DEPOSITO 2");
+                GalraRexTeste.Texto(tela, "txtQuantidade", (++contados[trocado]).ToString());
+                Assert.Empty(GalraRexTeste.Clique(tela, "bAdicionar"));
+            }
             Balanco fechamento = controlador.ObterBalanco(balanco.Codigo);
             fechamento.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 1);
             foreach (var endereco in controlador.ObterEnderecoEstoqueBalanco(balanco.Codigo))
@@ -284,7 +299,8 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
             using (var conexao = new NpgsqlConnection("Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise"))
             {
                 conexao.Open();
-                // The last three address movements are the closing's, one per counted address, of 1 each.
+                // The last three address movements are the closing's, one per counted address, of 1 each
+                // (2 for the address changed through F9).
                 var comando = new NpgsqlCommand("SELECT a.fk_produto, a.fk_endereco_estoque, a.quantidade, q.quantidade FROM tb_acerto_endereco_estoque a " +
                     "JOIN tb_movimento_endereco_estoque m ON m.fk_acerto_endereco_estoque = a.pk_acerto_endereco_estoque AND m.tipo_movimentacao = 'B' " +
                     "JOIN tb_movimento_endereco_estoque_quantidade q ON q.fk_movimento_endereco_estoque = m.pk_movimento_endereco_estoque " +
@@ -293,7 +309,7 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
                     while (movimento.Read())
                     {
                         var contado = Tuple.Create(movimento.GetString(0), movimento.GetInt64(1));
-                        Assert.Equal(new[] { 1, contados[contado] }, new[] { movimento.GetDouble(2), movimento.GetDouble(3) });
+                        Assert.Equal(new[] { contado.Equals(trocado) ? 2 : 1, contados[contado] }, new[] { movimento.GetDouble(2), movimento.GetDouble(3) });
                         contados.Remove(contado);
                     }
             }

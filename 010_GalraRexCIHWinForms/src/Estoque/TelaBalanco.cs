@@ -572,6 +572,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                     {
                         end.CodigoEndereco = long.Parse(txtEnderecoEstoque.Text);
                         end.Quantidade = double.Parse(txtQuantidadeContada.Text);
+                        end.NomeEndereco = txtDescricaoEndereco.Text;
                         end.QuantidadeAnterior = dados.EstoqueEndereco;
                         rast.Identificador = dados.Rastreabilidade;
                         rast.QuantidadeAtual = dados.QuantidadeRastreabilidade;
@@ -596,6 +597,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                 if (!ValidaMovimentacaoProduto()) { return null; }
                 produto.Contagem = contagem.Codigo;
                 produto.CodigoProduto = dados.CodigoProduto;
+                produto.DescricaoProduto = dados.DescricaoProduto;
                 produto.QuantidadeBalanco = double.Parse(txtQuantidadeContada.Text);
                 // The previous stock is captured once, at first insertion, so later additions do
                 // not move the baseline.
@@ -606,6 +608,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                 {
                     end.CodigoEndereco = long.Parse(txtEnderecoEstoque.Text);
                     end.Quantidade = double.Parse(txtQuantidadeContada.Text);
+                    end.NomeEndereco = txtDescricaoEndereco.Text;
                     end.QuantidadeAnterior = dados.EstoqueEndereco;
                     rast.Identificador = dados.Rastreabilidade;
                     rast.QuantidadeAtual = dados.QuantidadeRastreabilidade;
@@ -1095,7 +1098,10 @@ namespace GalraRex.CIH_WinForms.Estoque
                     txtDescricaoEndereco.Text = form.DescricaoSelecionado;                    
                 }
                 else
+                {
                     txtEnderecoEstoque.Text = "0";
+                    txtDescricaoEndereco.Text = "";
+                }
                    
                 form.Dispose();
             }

@@ -14,7 +14,8 @@ namespace GalraRex.CIH_WinForms.Estoque
 {
     /// <summary>
     /// Counts of one counted item by storage address: each address added is saved at once with
-    /// its quantity, and removing one deletes it.
+    /// its quantity, and removing one deletes it. The item's count moves by the same quantity, so
+    /// it stays the sum of its addresses.
     /// </summary>
     public partial class TelaBalancoEnderecoEstoque : MetroForm
     {
@@ -89,6 +90,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             }
 
             endereco.Codigo = retorno.CodigoRegistro;
+            controlador.SalvarItens(new BalancoContagemItem() { Codigo = item.Codigo, QuantidadeBalanco = quantidade });
             item.Enderecos.Add(endereco);
             txtCodigoEndereco.Text = "";
             txtDescricaoEndereco.Text = "";
@@ -106,6 +108,7 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             if (retorno.Status)
             {
+                controlador.SalvarItens(new BalancoContagemItem() { Codigo = item.Codigo, QuantidadeBalanco = -endereco.Quantidade });
                 item.Enderecos.Remove(endereco);
                 PreencherGrade();
             }
