@@ -9,7 +9,7 @@ namespace ForcaDeVendas.DominioProblema.Entidades
     public class PrecoLista : ObjetoPersistente
     {
         /// <summary>
-        /// The getter dereferences this field, so reading TipoPreco before any assignment throws.
+        /// The TipoPreco getter returns null while this field is unset.
         /// </summary>
         private ETipoPrecoLista _tipoPreco;
         public long CodigoListaPreco { get; set; }
@@ -22,7 +22,7 @@ namespace ForcaDeVendas.DominioProblema.Entidades
         /// <summary>
         /// Nullable short wrapper. The value passes through the enumeration lookup.
         /// </summary>
-        public short? TipoPreco { get { return (short)_tipoPreco.Identificador; } set { _tipoPreco = EnumeradorAbstrato<ETipoPrecoLista>.ObtenhaItem(value); } }
+        public short? TipoPreco { get { return (object)_tipoPreco == null ? (short?)null : (short)_tipoPreco.Identificador; } set { _tipoPreco = EnumeradorAbstrato<ETipoPrecoLista>.ObtenhaItem(value); } }
         public ETipoPrecoLista TipoPrecoEnum { get { return _tipoPreco; } set { _tipoPreco = value;} }
     }
 }
