@@ -215,7 +215,21 @@ namespace ForcaDeVendas.CIH_WinForms.Cadastros
         private void bSalvarConfiguracoes_Click(object sender, EventArgs e)
         {
             //Preenche o objeto para salvar
-            var Configuracao = PreencherDominioProblema();
+            Object Configuracao;
+            try
+            {
+                Configuracao = PreencherDominioProblema();
+            }
+            catch (FormatException)
+            {
+                UtilitarioMensagens.MostrarMensagemAlerta(this, "Informe apenas números válidos nos campos de intervalo e de dias!");
+                return;
+            }
+            catch (OverflowException)
+            {
+                UtilitarioMensagens.MostrarMensagemAlerta(this, "Informe apenas números válidos nos campos de intervalo e de dias!");
+                return;
+            }
 
             //Verifica os campos antes de salvar
             var retorno = Controlador.VerificarCampos(Configuracao);
