@@ -71,10 +71,18 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros {
         public Retorno CriarCadClienteMobilidade(ClienteMbl objeto)
         {
             IniciarTransacao();
+            try
+            {
             var codigo = ObtenhaComando("SELECT max(codigo) + 1 as codigo FROM cliente").ObtenhaCursor();
-            codigo.Proximo();
-            objeto.IdRetaguarda = codigo.ObtenhaLongo("codigo");
-            codigo.Dispose();
+            try
+            {
+                codigo.Proximo();
+                objeto.IdRetaguarda = codigo.ObtenhaLongo("codigo");
+            }
+            finally
+            {
+                codigo.Dispose();
+            }
             var obs = "CLIENTE IMPORTADO PELO FORÇA DE VENDAS!" + Environment.NewLine + "Necessita de revisão dos dados/concluir o cadastro.";
             var enderecoPrincipal = objeto.Pessoa.DadosPessoa.FirstOrDefault(d => d.TipoDadosPessoa == ETipoDadosPessoa.Principal.Identificador);
             var enderecoCobranca = objeto.Pessoa.DadosPessoa.FirstOrDefault(d => d.TipoDadosPessoa == ETipoDadosPessoa.Cobranca.Identificador);
@@ -125,8 +133,6 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros {
             valores.Append("'" + UtilitarioTexto.RemoverCaracteresEspeciais(objeto.Pessoa.InscricaoEstadual) + "',");
             valores.Append("'1',");
             valores.Append("'" + obs+ "'");
-            try
-            {
                 var sql = "";
                 sql = "INSERT INTO " + Tabela + " (" + campos + ") VALUES (" + valores + ")";
                 ObtenhaComando(sql).Execute();
@@ -146,6 +152,8 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros {
         public Retorno EditarCadClienteMobilidade(ClienteMbl objeto)
         {
             IniciarTransacao();
+            try
+            {
             var enderecoPrincipal = objeto.Pessoa.DadosPessoa.FirstOrDefault(d => d.TipoDadosPessoa == ETipoDadosPessoa.Principal.Identificador);
             var enderecoCobranca = objeto.Pessoa.DadosPessoa.FirstOrDefault(d => d.TipoDadosPessoa == ETipoDadosPessoa.Cobranca.Identificador);
 
@@ -187,8 +195,6 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros {
             }
             comando.Append("inscricao_estadual = '" + UtilitarioTexto.RemoverCaracteresEspeciais(objeto.Pessoa.InscricaoEstadual) + "'");
 
-            try
-            {
                 var sql = new StringBuilder();
                 sql.Append("UPDATE " + Tabela + " SET ");
                 sql.Append(comando);
