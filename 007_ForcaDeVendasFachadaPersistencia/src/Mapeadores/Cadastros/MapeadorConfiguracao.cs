@@ -139,8 +139,12 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros
                 .Append(" (SELECT data_hora_sincronizacao FROM  tb_dados_sincronizacao_mbl WHERE tipo_sincronizacao = 4)");
             var cursor = ObtenhaComando(sql.ToString()).ObtenhaCursor();
             if (cursor.Proximo())
-                return cursor.ObtenhaBoleano("resultado");
-
+            {
+                bool resultado = cursor.ObtenhaBoleano("resultado");
+                cursor.Dispose();
+                return resultado;
+            }
+            cursor.Dispose();
             return false;
         }
 
