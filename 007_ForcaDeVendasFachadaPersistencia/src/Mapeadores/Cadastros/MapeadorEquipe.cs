@@ -59,6 +59,10 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros
             {
                 throw new Exception("Falha ao obter registros! Erro:" + Ex.Message);
             }
+            finally
+            {
+                _consultaGenerica = false;
+            }
         }
 
         public override Retorno Criar(Equipe objeto)
