@@ -2,6 +2,7 @@ using ForcaDeVendas.DominioProblema.Entidades;
 using JalteTia.Persistencia;
 using JalteTia.Persistencia.ConexaoBancoDados;
 using JalteTia.Persistencia.Interfaces;
+using Npgsql;
 using System;
 using System.Linq;
 using System.Text;
@@ -35,7 +36,14 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros
                 .Append("'A',")
                 .Append("now()")
                 .Append(")");
-            ObtenhaComando(s.ToString()).Execute();
+            // The framework prepares a command before binding its parameters, so :comando is
+            // bound on an Npgsql command, as DradaRix's MapeadorReplicacao does.
+            using (NpgsqlCommand comando = ((NpgsqlConnection)GerenteConexao.ObtenhaConexao().Connection).CreateCommand())
+            {
+                comando.CommandText = s.ToString();
+                comando.Parameters.AddWithValue("comando", sql);
+                comando.ExecuteNonQuery();
+            }
         }
 
         /// <summary>
