@@ -272,10 +272,17 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
             string query = string.Format(sql.ToString(), pk, table);
             
             ICursor cursor = ObtenhaComando(query).ObtenhaCursor();
-            if (cursor.Proximo())
-                return cursor.ObtenhaLongo(pk);
-            else
-                return 1;
+            try
+            {
+                if (cursor.Proximo())
+                    return cursor.ObtenhaLongo(pk);
+                else
+                    return 1;
+            }
+            finally
+            {
+                cursor.Dispose();
+            }
         }
 
         #endregion
