@@ -231,24 +231,33 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
         public bool UtilizaListaPrecoPorItem(long codigoEmpresa)
         {
             ICursor cursorParamentetro = this.ObtenhaComando("SELECT utiliza_tabela_precos FROM dados_impressora WHERE fk_empresa = " + codigoEmpresa).ObtenhaCursor();
-            if (cursorParamentetro.Proximo())
-                return cursorParamentetro.ObtenhaInteiro("utiliza_tabela_precos") == 2;
+            using (cursorParamentetro)
+            {
+                if (cursorParamentetro.Proximo())
+                    return cursorParamentetro.ObtenhaInteiro("utiliza_tabela_precos") == 2;
+            }
             return false;
         }
 
         public bool UtilizaListaPrecoVinculadaEnderecoEstoque(long codigoEmpresa)
         {
             ICursor cursorParamentetro = this.ObtenhaComando("SELECT decimal_lista_preco FROM dados_impressora WHERE fk_empresa = " + codigoEmpresa).ObtenhaCursor();
-            if (cursorParamentetro.Proximo())
-                return cursorParamentetro.ObtenhaInteiro("decimal_lista_preco") == 3; //3- utiliza tabela de preco vinculada ao endereco de estoque;
+            using (cursorParamentetro)
+            {
+                if (cursorParamentetro.Proximo())
+                    return cursorParamentetro.ObtenhaInteiro("decimal_lista_preco") == 3; //3- utiliza tabela de preco vinculada ao endereco de estoque;
+            }
             return false;
         }
 
         public bool TrabalhaComEstoqueNegativo(long codigoEmpresa)
         {
             ICursor cursorParamentetro = this.ObtenhaComando("SELECT estoque_negativo FROM dados_impressora WHERE fk_empresa = " + codigoEmpresa).ObtenhaCursor();
-            if (cursorParamentetro.Proximo())
-                return cursorParamentetro.ObtenhaInteiro("estoque_negativo") == 1;
+            using (cursorParamentetro)
+            {
+                if (cursorParamentetro.Proximo())
+                    return cursorParamentetro.ObtenhaInteiro("estoque_negativo") == 1;
+            }
             return false;
         }
 
@@ -1107,13 +1116,13 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
                 .Append("1 as SITREG ")
                 .Append(" FROM movimento_cabecalho_orcamento MCO ")
                 .Append(" INNER JOIN movimento_orcamento MO ON MO.empresa = MCO.empresa AND MO.sequencia = MCO.sequencia ")
-                .Append(" LEFT JOIN tb_movimentacao_mbl MBL ON MBL.pk_movimentacao_mbl = MCO.cod_cad_pocket ")
-                .Append(" AND " + this.PreencheCondicaoProdutosPorVendedor(codigoVendedor, "MO.codigo_do_produto"));
+                .Append(" LEFT JOIN tb_movimentacao_mbl MBL ON MBL.pk_movimentacao_mbl = MCO.cod_cad_pocket ");
 
             if (this.EnviaApenasProdutoComEstoque())
                 query.Append(this.ConceitosParaFiltraProdutosApenascomEstoque("MO.codigo_do_produto"));
 
             query.Append(" WHERE MCO.status IN ('O','V','RE') ");
+            query.Append(" AND " + this.PreencheCondicaoProdutosPorVendedor(codigoVendedor, "MO.codigo_do_produto"));
             query.Append(condicaoData);
 
             if (!this.UtilizaVariosUsuariosNoMesmoAparelho())
@@ -1174,13 +1183,13 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
                 .Append(" FROM movimento_cabecalho_nota_fiscal_saida MCNFS ")
                 .Append(" INNER JOIN movimento_cabecalho_orcamento MCO ON MCNFS.sequencia = MCO.sequencia ")
                 .Append(" INNER JOIN movimento_nota_fiscal_saida MNFS ON MNFS.empresa = MCNFS.empresa AND MNFS.sequencia = MCNFS.sequencia ")
-                .Append(" LEFT JOIN tb_movimentacao_mbl MBL ON MBL.pk_movimentacao_mbl = MCO.cod_cad_pocket ")
-                .Append(" AND " + this.PreencheCondicaoProdutosPorVendedor(codigoVendedor, "MNFS.codigo_do_produto"));
+                .Append(" LEFT JOIN tb_movimentacao_mbl MBL ON MBL.pk_movimentacao_mbl = MCO.cod_cad_pocket ");
 
             if (this.EnviaApenasProdutoComEstoque())
                 query.Append(this.ConceitosParaFiltraProdutosApenascomEstoque("MNFS.codigo_do_produto"));
 
             query.Append(" WHERE MCNFS.saida_dev = 'S' ");
+            query.Append(" AND " + this.PreencheCondicaoProdutosPorVendedor(codigoVendedor, "MNFS.codigo_do_produto"));
             query.Append(condicaoData);
             if (!this.UtilizaVariosUsuariosNoMesmoAparelho())
                 query.Append(" AND MCNFS.codigo_do_vendedor = " + codigoVendedor + " ");
@@ -1263,7 +1272,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
                 .Append("MO.ordem_item as NumeroOrdem,")
                 .Append("MO.quantidade as Quantidade,")
                 .Append("MO.valor_unitario as ValorVenda, ")
-                .Append("((MO.desconto_produto + MO.desconto_pe) / MO.valor_unitario)*100 as PercentualDesconto, ")
+                .Append("COALESCE(((MO.desconto_produto + MO.desconto_pe) / NULLIF(MO.valor_unitario, 0))*100, 0) as PercentualDesconto, ")
                 .Append("0 as QuantidadeAtendida, ")
                 .Append("MO.valor_ipi as ValorIPI,")
                 .Append("(SELECT un.codigo FROM cadastro_unidades un WHERE un.unidade = MO.unidade LIMIT 1) as CodigoUnidade, ")
@@ -1415,6 +1424,8 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
 
                 credenciais.Add(credencial);
             }
+
+            cursorCredenciais.Dispose();
 
             return credenciais;
         }
@@ -2035,6 +2046,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
             {
                 separaMercadoria = cursor.ObtenhaInteiro("sep_est_obrigatorio") == 1;
             }
+            cursor.Dispose();
 
             return separaMercadoria;
         }
