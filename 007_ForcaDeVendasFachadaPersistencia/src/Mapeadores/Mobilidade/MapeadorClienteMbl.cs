@@ -39,7 +39,8 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
 
                 if (!retorno.Status)
                 {
-                    // This early return leaves the transaction without an accept or reject call.
+                    // The transaction is rejected before this early return.
+                    RejeitarTransacao();
                     return new Retorno(false);
                 }
 
@@ -131,12 +132,12 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                 StringBuilder sqlUpdate = new StringBuilder();
                 sqlUpdate.Append("UPDATE " + Tabela + " SET ");
                 sqlUpdate.Append(values);
-                // The WHERE matches by primary key, or by back-office id, or by mobile id, with
+                // The WHERE matches by primary key, or by back-office id, or by mobile id of the same salesperson, with
                 // zero ids excluded so an unset id never matches other rows; one call can
                 // therefore update several rows that share a non-zero id.
                 sqlUpdate.Append(" WHERE " + CampoIdentificador + " = " + objeto.Codigo.ToString()
                  + " OR (id_retaguarda = " + objeto.IdRetaguarda.ToString() + " AND id_retaguarda <> 0)"
-                 + " OR (id_mobilidade = " + objeto.IdMobilidade.ToString() + " AND id_mobilidade <> 0) ");
+                 + " OR (id_mobilidade = " + objeto.IdMobilidade.ToString() + " AND id_mobilidade <> 0 AND fk_vendedor = " + objeto.Vendedor.Codigo.ToString() + ") ");
 
                 this.ObtenhaComando(sqlUpdate.ToString()).Execute();
 
@@ -204,10 +205,9 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
         {
             StringBuilder sqlSelect = new StringBuilder();
             sqlSelect.Append(ObtenhaSelectClienteMbl()).Append(" WHERE pk_cliente_mbl = ").Append(CodigoSql(codigo));
-            ICursor cursor = this.ObtenhaComando(sqlSelect.ToString()).ObtenhaCursor();
-            // Only the first row is read; the cursor is not disposed here, unlike in the list
-            // methods.
-            return cursor.Proximo() ? PreencherDominioProblema(cursor) : null;
+            // Only the first row is read; the cursor is disposed, as in the list methods.
+            using (ICursor cursor = this.ObtenhaComando(sqlSelect.ToString()).ObtenhaCursor())
+                return cursor.Proximo() ? PreencherDominioProblema(cursor) : null;
         }
 
         public ClienteMbl Localize(long codigo, long codigoVendedor, ETipoCodigo tipoCodigo)
@@ -235,8 +235,8 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                     return Localize(codigo.ToString());
             }
 
-            ICursor cursor = this.ObtenhaComando(sqlSelect.ToString()).ObtenhaCursor();
-            return cursor.Proximo() ? PreencherDominioProblema(cursor) : null;
+            using (ICursor cursor = this.ObtenhaComando(sqlSelect.ToString()).ObtenhaCursor())
+                return cursor.Proximo() ? PreencherDominioProblema(cursor) : null;
         }
 
         public ClienteMbl LocalizeObjetoLazy(string codigo)
@@ -290,26 +290,25 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
             {
                 try
                 {
-                    // Because of the short-circuit, once one customer fails, Criar is not called
-                    // for the rest, although each of them still gets a synchronisation log.
-                    retorno = retorno && Criar(cliente).Status;
+                    // Criar is called for every customer, and its result is combined with the
+                    // running result.
+                    retorno = Criar(cliente).Status && retorno;
                 }
                 catch (Exception e)
                 {
                     // When Criar throws, the same customer is sent to Editar, and the result of
-                    // that edit replaces the running result instead of being combined with it, so
-                    // an earlier failure can be reported as success.
-                    retorno = Editar(cliente).Status;
+                    // that edit is combined with the running result.
+                    retorno = Editar(cliente).Status && retorno;
                 }
                 // A synchronisation record is written for every customer in the batch, marked as
                 // completed, whatever the outcome of the create or edit.
-                retorno = retorno && new MapeadorDadosSincronizacao().Criar(new DadosSincronizacao
+                retorno = new MapeadorDadosSincronizacao().Criar(new DadosSincronizacao
                 {
                     DataHora = DateTime.Now,
                     Empresa = new Empresa { Codigo = cliente.Empresa.Codigo },
                     TipoSincronizacaoEnum = ETipoSincronizacao.SincronizacaoMBLMDW,
                     SituacaoImportacaoEnum = ESituacaoImportacao.Concluido
-                }).Status;
+                }).Status && retorno;
             }
             return retorno;
         }
@@ -438,8 +437,8 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
             // middleware are returned, each flagged as new.
             sqlSelect.Append(" WHERE TC.situacao_integracao = ")
                 .Append(ESituacaoIntegracao.ImportadoMBLMDW.Identificador);
-            ICursor cursor = this.ObtenhaComando(sqlSelect.ToString()).ObtenhaCursor();
             var fonteClientesEnviar = new FonteDados<ClienteMbl>();
+            using (ICursor cursor = this.ObtenhaComando(sqlSelect.ToString()).ObtenhaCursor())
             while (cursor.Proximo())
             {
                 fonteClientesEnviar.Dados.Add(new ItemFonteDados<ClienteMbl>
