@@ -157,17 +157,19 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                 .Append(" FROM tb_motivo_naovenda_cliente_mbl ")
                 .Append(" WHERE situacao_integracao = ")
                 .Append(ESituacaoIntegracao.ImportadoMBLMDW.Identificador);
-            // This cursor is not put in a using block, unlike the other listings, and is left open
+            // This cursor is put in a using block, like the other listings, and is closed
             // when the method returns.
-            ICursor cursor = this.ObtenhaComando(comandoSql.ToString()).ObtenhaCursor();
             IFonteDados<MotivoNaoVendaCliente> fonteDados = new FonteDados<MotivoNaoVendaCliente>();
-            while (cursor.Proximo())
+            using (ICursor cursor = this.ObtenhaComando(comandoSql.ToString()).ObtenhaCursor())
             {
-                fonteDados.Dados.Add(new ItemFonteDados<MotivoNaoVendaCliente>()
+                while (cursor.Proximo())
                 {
-                    Item = PreencherDominioProblema(cursor),
-                    Situacao = ESituacao.Novo
-                });
+                    fonteDados.Dados.Add(new ItemFonteDados<MotivoNaoVendaCliente>()
+                    {
+                        Item = PreencherDominioProblema(cursor),
+                        Situacao = ESituacao.Novo
+                    });
+                }
             }
             return fonteDados;
         }
