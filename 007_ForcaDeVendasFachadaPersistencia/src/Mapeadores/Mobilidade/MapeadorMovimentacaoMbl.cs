@@ -105,6 +105,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                 return new Retorno(false, e.Message);
             }
 
+            RejeitarTransacao();
             return new Retorno(false);
         }
 
@@ -208,6 +209,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                 return new Retorno(false, e.Message);
             }
 
+            RejeiteTransacao();
             return new Retorno(false);
         }
         
@@ -279,7 +281,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
         public MovimentacaoMbl MovimentacaoPorCliente(string codigo)
         {
             StringBuilder sql = new StringBuilder();
-            sql.Append("SELECT * ")
+            sql.Append("SELECT *, coalesce(tipo_frete, 0 ) as tipo_do_frete ")
             .Append("FROM tb_movimentacao_mbl WHERE fk_cliente = '" + EscapeTexto(codigo) + "'");
             ICursor cursor = ObtenhaComando(sql.ToString()).ObtenhaCursor();
 
@@ -349,7 +351,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
             // by Criar.
             sql.Append(" AND TMM.data_pedido = '" + movimentacao.DataCriacao + "'");
             sql.Append(" AND TMM.fk_vendedor = " + movimentacao.Vendedor.Codigo.ToString());
-            sql.Append("LIMIT 1;");
+            sql.Append(" LIMIT 1;");
 
             ICursor cursor = ObtenhaComando(sql.ToString()).ObtenhaCursor();
             using (cursor)
@@ -363,8 +365,8 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
 
         /// <summary>
         /// Creates the back office header and items for one stored order in a single transaction.
-        /// Any exception rolls back and is thrown again. A false result leaves the transaction open
-        /// without a commit.
+        /// Any exception rolls back and is thrown again. A false result rolls back without a
+        /// commit.
         /// </summary>
         public bool CriarOrcamento(MovimentacaoMbl movimentacao, bool importarComoOrcamento, bool separacao)
         {
@@ -405,7 +407,10 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                 // 0 is what ObtenhaProximoNumeroPedido returns when it fails, so the import stops
                 // before any header is written.
                 if (codigoNumeroPedido == 0)
+                {
+                    RejeitarTransacao();
                     return false;
+                }
 
                 string campos = "empresa,data_de_emissao, data_de_entrega,entrega, numero_pedido,tipo_do_documento,codigo_do_cliente,nome_do_cliente,codigo_do_vendedor, tipo_frete,frete,outras_despesas,total_da_nota, numero_orcamento,codigo_transportadora,observacoes, status, influencia_estoque, sequencia, pedido_transferencia, numero_nota_referente, hora,data,cod_cad_pocket, origem";
 
@@ -479,7 +484,10 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                 foreach (ItemMovimentacaoMbl item in movimentacao.Itens)
                 {
                     if (!AdicioneItemMovimentoOrcamento(movimentacao._DataCriacao, item, codigoSequencia, codigoNumeroPedido, movimentacao.Empresa, ordem, tipoMovimentacao, configuracao, listaPrecoPorItem, movimentacao.PercentualDesconto, codigoPkCodigoSeparacao))
+                    {
+                        RejeitarTransacao();
                         return false;
+                    }
 
                     ordem++;
                 }
@@ -488,6 +496,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                 // after all items exist, because it updates them by sequencia.
                 if (!CompletarInformacoesDoPedido(movimentacao.Empresa.Codigo, codigoSequencia, movimentacao.NomeCliente))
                 {
+                    RejeitarTransacao();
                     return false;
                 }
 
