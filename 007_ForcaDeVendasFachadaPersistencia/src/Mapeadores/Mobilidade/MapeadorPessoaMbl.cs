@@ -109,7 +109,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
         {
             StringBuilder valores = new StringBuilder();
             valores.Append("nome_fantasia = '" + TratarAspas(objeto.Nome) + "',");
-            valores.Append("id_pessoa_fisica_juridica = '" + TratarAspas(objeto.CpfCnpj) + "',");
+            valores.Append("id_pessoa_fisica_juridica = '" + TratarAspas(UtilitarioTexto.RemoverCaracteresEspeciais(objeto.CpfCnpj)) + "',");
             valores.Append("inscricao_estadual = '" + TratarAspas(objeto.InscricaoEstadual) + "',");
             valores.Append("numero_identificador = '" + TratarAspas(objeto.NumeroRegistro) + "',");
             valores.Append("razao_social = '" + TratarAspas(objeto.RazaoSocial) + "',");
