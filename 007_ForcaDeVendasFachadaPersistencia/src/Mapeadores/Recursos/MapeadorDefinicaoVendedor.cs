@@ -461,6 +461,8 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Recursos
             StringBuilder sqlDefinicao = new StringBuilder();
             sqlDefinicao.Append("SELECT login,senha FROM tb_definicao_vendedor_mbl WHERE fk_vendedor = " + vendedor.Codigo.ToString());
             ICursor cursor = ObtenhaComando(sqlDefinicao.ToString()).ObtenhaCursor();
+            try
+            {
 
             if (cursor.Proximo())
             {
@@ -475,6 +477,11 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Recursos
             }
             else
                 return null;
+            }
+            finally
+            {
+                cursor.Dispose();
+            }
         }
     }
 }
