@@ -380,11 +380,12 @@ namespace PelsaNex.Servicos
             // Usuario and Senha are all read from this key before it is closed.
             var chave = Registry.CurrentUser.OpenSubKey(@"nfe\Proxy");
 
-            var endereco = "http://" + chave.GetValue("Host").ToString() + ":" + chave.GetValue("Porta").ToString();
-            var login = chave.GetValue("Usuario").ToString();
-            var senha = chave.GetValue("Senha").ToString();
+            var host = chave?.GetValue("Host")?.ToString() ?? string.Empty;
+            var endereco = host == string.Empty ? string.Empty : "http://" + host + ":" + chave.GetValue("Porta")?.ToString();
+            var login = chave?.GetValue("Usuario")?.ToString() ?? string.Empty;
+            var senha = chave?.GetValue("Senha")?.ToString() ?? string.Empty;
 
-            chave.Close();
+            chave?.Close();
 
             WebProxy proxyConfig = new WebProxy();
 
