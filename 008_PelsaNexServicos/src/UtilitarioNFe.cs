@@ -112,6 +112,7 @@ namespace PelsaNex.Servicos
                     nodeCurrent = Fat;
                     wCampo(Cobr.Fat_Interop.nFat, TpcnTipoCampo.tcStr, TpcnResources.nFat.ToString());
                     wCampo(Cobr.Fat_Interop.vOrig, TpcnTipoCampo.tcDec2, TpcnResources.vOrig.ToString(),ObOp.Opcional);
+                    wCampo(Cobr.Fat_Interop.vDesc, TpcnTipoCampo.tcDec2, TpcnResources.vDesc.ToString(),ObOp.Opcional);
                     wCampo(Cobr.Fat_Interop.vLiq, TpcnTipoCampo.tcDec2, TpcnResources.vLiq.ToString(),ObOp.Opcional);
                 }
                 // The dup container is added whenever cobr is written, even if every installment
@@ -624,9 +625,9 @@ namespace PelsaNex.Servicos
             wCampo(imposto.vTotTrib, TpcnTipoCampo.tcDec2, TpcnResources.vTotTrib.ToString(), ObOp.Opcional);
             GerarDetImpostoICMS(nfe, imposto, impost);
             GerarDetImpostoIPI(nfe, imposto.IPI, impost);
-            // The import tax group depends on whether the first item has DI entries, not on the
-            // item being written, and it still requires vII above 0.
-            if (nfe.det[0].Prod_Interop.DI.Count > 0) GerarDetImpostoII(imposto.II, impost);
+            // The import tax group depends on whether the item being written has DI entries, and
+            // it still requires vII above 0.
+            if (nfe.det.Any(d => object.ReferenceEquals(((Det)d).Imposto, imposto) && d.Prod_Interop.DI.Count > 0)) GerarDetImpostoII(imposto.II, impost);
             GerarDetImpostoISSQN(nfe, imposto, impost);
             GerarDetImpostoPIS(nfe, imposto.PIS, impost);
             GerarDetImpostoPISST(nfe, imposto.PISST, impost);
@@ -988,12 +989,11 @@ namespace PelsaNex.Servicos
         {
             if (PISST.vBC > 0 || PISST.pPis > 0 || PISST.qBCProd > 0 || PISST.vAliqProd > 0 || PISST.vPIS > 0)
             {
-                // The PISST element is only created for the rate form. The quantity fields below
-                // go into whatever nodeCurrent holds at that point.
+                // The PISST element is created for both the rate form and the quantity form.
+                nodeCurrent = doc.CreateElement("PISST");
+                nodeImposto.AppendChild(nodeCurrent);
                 if (PISST.vBC + PISST.pPis > 0)
                 {
-                    nodeCurrent = doc.CreateElement("PISST");
-                    nodeImposto.AppendChild(nodeCurrent);
                     wCampo(PISST.vBC, TpcnTipoCampo.tcDec2, "vBC_PIS_ST");
                     wCampo(PISST.pPis, nDecimaisPerc, "pPIS_ST");
                     wCampo(PISST.vPIS, TpcnTipoCampo.tcDec2, "vPIS_ST");
@@ -1002,6 +1002,7 @@ namespace PelsaNex.Servicos
                 {
                     wCampo(PISST.qBCProd, TpcnTipoCampo.tcDec4, "qBCprod_pis_ST");
                     wCampo(PISST.vAliqProd, TpcnTipoCampo.tcDec4, "vAliqProd_pis_ST");
+                    wCampo(PISST.vPIS, TpcnTipoCampo.tcDec2, "vPIS_ST");
                 }
             }
         }
