@@ -50,10 +50,10 @@ namespace nfe.Adapter
             XmlDocument doc = new XmlDocument();
             doc.Load(pathArquivo);
 
-            // The key is inserted into the XPath unquoted, so the match depends on how strChave is
-            // formatted.
-            XmlNode xnode = doc.SelectSingleNode(string.Format("/infNFe [id={0}]", strChave));
-            xnode.SelectSingleNode("./tpEmis").InnerText = tipoEmis.ToString();
+            // The key is matched against the Id attribute of infNFe, with or without the NFe
+            // prefix.
+            XmlNode xnode = doc.SelectSingleNode(string.Format("//*[local-name()='infNFe'][@Id='{0}' or @Id='NFe{0}']", strChave));
+            xnode.SelectSingleNode("./*[local-name()='ide']/*[local-name()='tpEmis']").InnerText = tipoEmis.ToString();
 
             doc.Save(pathArquivo);
 
