@@ -290,10 +290,9 @@ namespace nfe.Adapter.Servicos
                 dados[linha, 1] = item.Prod_Interop.cEAN;                                                                           // CodigoEAN_Fab
                 dados[linha, 2] = item.Prod_Interop.xProd;                                                                          // DescricaoProduto_RO
                 dados[linha, 3] = item.Prod_Interop.NCM;                                                                            // CodigoNCM_SH
-                // This takes two characters starting at index 1, that is, the second and third
-                // characters of NCM, not the first two. An NCM shorter than 3 characters throws
+                // This takes the first two characters of NCM. An NCM shorter than 2 characters throws
                 // ArgumentOutOfRangeException, and a null NCM throws NullReferenceException.
-                dados[linha, 4] = item.Prod_Interop.NCM.Substring(1, 2);                                                            // CapitulosNCM
+                dados[linha, 4] = item.Prod_Interop.NCM.Substring(0, 2);                                                            // CapitulosNCM
                 dados[linha, 5] = item.Prod_Interop.CFOP;                                                                           // CFOP 
                 dados[linha, 6] = item.Prod_Interop.uCom;                                                                           // UnidadeComercialProduto_UNCA
                 // Quantities use 4 decimal places and unit values use 10, while money totals use
@@ -408,17 +407,16 @@ namespace nfe.Adapter.Servicos
                 dados[linha, 102] = UtilitarioNFe.ObtenhaValorEmString(DI.adi.FirstOrDefault().nDraw);                              //DI_LA_nDraw
                 
                 dados[linha, 103] = item.Prod_Interop.CEST;                                                                         // CEST
-                // The DIFAL values in columns 104 to 111 use plain ToString, not the
-                // comma-to-point helpers. Their decimal separator and precision therefore follow
-                // the current culture, unlike the other money columns.
-                dados[linha, 104] = item.Imposto_Interop.ICMSufDest_Interop.vBCUFDest.ToString();                                   // DIFAL vBCUFDest
-                dados[linha, 105] = item.Imposto_Interop.ICMSufDest_Interop.pFCPUFDest.ToString();                                  // DIFAL pFCPUFDest
-                dados[linha, 106] = item.Imposto_Interop.ICMSufDest_Interop.pICMSUFDest.ToString();                                 // DIFAL pICMSUFDest                
-                dados[linha, 107] = item.Imposto_Interop.ICMSufDest_Interop.pICMSInter.ToString();                                  // DIFAL pICMSInter
-                dados[linha, 108] = item.Imposto_Interop.ICMSufDest_Interop.pICMSInterPart.ToString();                              // DIFAL pICMSInterPart
-                dados[linha, 109] = item.Imposto_Interop.ICMSufDest_Interop.vFCPUFDest.ToString();                                  // DIFAL vFCPUFDest
-                dados[linha, 110] = item.Imposto_Interop.ICMSufDest_Interop.vICMSUFDest.ToString();                                 // DIFAL vICMSUFDest
-                dados[linha, 111] = item.Imposto_Interop.ICMSufDest_Interop.vICMSUFRemet.ToString();                                // DIFAL vICMSUFRemet
+                // The DIFAL values in columns 104 to 111 use the comma-to-point helper with two
+                // decimals, like the other money columns.
+                dados[linha, 104] = UtilitarioNFe.TrocaVirgulaPorPonto2Casas(item.Imposto_Interop.ICMSufDest_Interop.vBCUFDest);      // DIFAL vBCUFDest
+                dados[linha, 105] = UtilitarioNFe.TrocaVirgulaPorPonto2Casas(item.Imposto_Interop.ICMSufDest_Interop.pFCPUFDest);     // DIFAL pFCPUFDest
+                dados[linha, 106] = UtilitarioNFe.TrocaVirgulaPorPonto2Casas(item.Imposto_Interop.ICMSufDest_Interop.pICMSUFDest);    // DIFAL pICMSUFDest                
+                dados[linha, 107] = UtilitarioNFe.TrocaVirgulaPorPonto2Casas(item.Imposto_Interop.ICMSufDest_Interop.pICMSInter);     // DIFAL pICMSInter
+                dados[linha, 108] = UtilitarioNFe.TrocaVirgulaPorPonto2Casas(item.Imposto_Interop.ICMSufDest_Interop.pICMSInterPart); // DIFAL pICMSInterPart
+                dados[linha, 109] = UtilitarioNFe.TrocaVirgulaPorPonto2Casas(item.Imposto_Interop.ICMSufDest_Interop.vFCPUFDest);     // DIFAL vFCPUFDest
+                dados[linha, 110] = UtilitarioNFe.TrocaVirgulaPorPonto2Casas(item.Imposto_Interop.ICMSufDest_Interop.vICMSUFDest);    // DIFAL vICMSUFDest
+                dados[linha, 111] = UtilitarioNFe.TrocaVirgulaPorPonto2Casas(item.Imposto_Interop.ICMSufDest_Interop.vICMSUFRemet);   // DIFAL vICMSUFRemet
 
 
                 // Obenha Quantidade de Medicamentos 
