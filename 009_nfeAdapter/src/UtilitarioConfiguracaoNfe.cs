@@ -58,17 +58,17 @@ namespace nfe.Adapter
 
         public void AtualizaWebServicesNoRegistroWindows()
         {
-            // State and process version are required. Without them the method returns before
+            // State, process version and environment are required. Without them the method returns before
             // touching the file or the registry.
             var estado = RetornaDoRegistro("UnidadeFederada", regNfe);
             var verProc = RetornaDoRegistro("VerProc", regNfe);
-            // A missing Ambiente comes back as "", and int.Parse then throws a FormatException
-            // before the early-return check.
-            int ambiente = int.Parse(RetornaDoRegistro("Ambiente", regNfe));
+            // A missing Ambiente comes back as "", and is treated as not configured.
+            var strAmbiente = RetornaDoRegistro("Ambiente", regNfe);
             string strBase;
 
-            if (estado == "" || verProc == "")
+            if (estado == "" || verProc == "" || strAmbiente == "")
                 return;
+            int ambiente = int.Parse(strAmbiente);
 
             // The catalogue path is fixed. If the file is absent, the registry keeps its previous
             // addresses.
@@ -187,7 +187,7 @@ namespace nfe.Adapter
             // stores an empty address.
             var xmlEstadoProtocolo =
             from e in xmlProducaoAdd.DescendantsAndSelf()
-            where e.Attribute("idfuncao").Value == "NfeConsultaProtocol" &&
+            where e.Attribute("idfuncao").Value == "NfeConsultaProtocolo" &&
             e.Attribute("idestado").Value == estado &&
             e.Attribute("idversao").Value == verProc
             select e;
@@ -199,7 +199,7 @@ namespace nfe.Adapter
 
             var xmlEstadoStatusServico =
             from e in xmlProducaoAdd.DescendantsAndSelf()
-            where e.Attribute("idfuncao").Value == "NfeStatusServic" &&
+            where e.Attribute("idfuncao").Value == "NfeStatusServico" &&
             e.Attribute("idestado").Value == estado &&
             e.Attribute("idversao").Value == verProc
             select e;
@@ -211,7 +211,7 @@ namespace nfe.Adapter
 
             var xmlEstadoConsultaCadastro =
             from e in xmlProducaoAdd.DescendantsAndSelf()
-            where e.Attribute("idfuncao").Value == "NfeConsultaCadastr" &&
+            where e.Attribute("idfuncao").Value == "NfeConsultaCadastro" &&
             e.Attribute("idestado").Value == estado &&
             e.Attribute("idversao").Value == verProc
             select e;
