@@ -191,6 +191,8 @@ namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
                 return new Retorno(false, "O código da conta contábil deve ser informado!");
             else if (!UtilitarioNumerico.IsNumeric(txtCodigoContaContabil.Text))
                 return new Retorno(false, "O código da conta contábil deve ser numérico!");
+            else if (!PreencherContaContabil(txtCodigoContaContabil.Text).Status)
+                return new Retorno(false, "Conta contábil não encontrada!");
             else if (txtCodigoUtilizacaoBem.Text == "")
                 return new Retorno(false, "O código da utilização do bem deve ser informado!");
             else if (!UtilitarioNumerico.IsNumeric(txtCodigoUtilizacaoBem.Text))
@@ -224,9 +226,8 @@ namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
             entidade.Tipo = (ETipoBem)(cboTipo.SelectedIndex + 1);
             entidade.CodigoProduto = txtCodigoProduto.Text;
             entidade.Descricao = txtDescricaoProduto.Text;
-            // The ledger account is taken from ContaSelecionada, the last lookup result, not from
-            // the text box. If the user edits txtCodigoContaContabil without pressing Enter, the
-            // saved account can differ from the code on screen.
+            // The ledger account is taken from ContaSelecionada, which VerificarCampos refreshes
+            // from the code in txtCodigoContaContabil before saving.
             entidade.ContaContabil = ContaSelecionada;
             // long.Parse relies on VerificarCampos having already checked that this field is
             // non-empty and numeric; called without that check, empty text throws.
