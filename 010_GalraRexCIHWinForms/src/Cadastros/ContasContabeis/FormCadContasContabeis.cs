@@ -184,10 +184,9 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
 
         protected override Retorno VerificarCampos()
         {
-            // The short code is mandatory and numeric only for Analítico accounts.
-            if (cboSinteticoAnalitico.Text == "Analítico")
-                if (txtContaReduzida.Text == "") return new Retorno(false, "A conta reduzida deve ser informada!");
-                else if (!UtilitarioNumerico.IsNumeric(txtContaReduzida.Text)) return new Retorno(false, "A conta reduzida deve ser numérica!");
+            // The short code is mandatory and numeric for every account type.
+            if (txtContaReduzida.Text == "") return new Retorno(false, "A conta reduzida deve ser informada!");
+            else if (!UtilitarioNumerico.IsNumeric(txtContaReduzida.Text)) return new Retorno(false, "A conta reduzida deve ser numérica!");
             if (txtConta.Text == "") return new Retorno(false, "A conta deve ser informada!");
             object conta = Controlador.Obter(txtConta.Text);
             // The duplicate check applies only to inserts. When editing, the record found is the
@@ -195,10 +194,9 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
             if (!Alteracao && conta != null) return new Retorno(false, "A conta informada já existe!");
             else if (txtDigito.Text == "") return new Retorno(false, "O digito deve ser informado!");
             else if (txtDescricao.Text == "") return new Retorno(false, "A descrição deve ser informada!");
-            if (txtContaReduzidaReferenciada.Text != "")
-                if (!UtilitarioNumerico.IsNumeric(txtContaReduzidaReferenciada.Text)) return new Retorno(false, "A conta reduzida referenciada deve ser numérica!");
-            if (txtNivelReferenciada.Text != "")
-                if (!UtilitarioNumerico.IsNumeric(txtNivelReferenciada.Text)) return new Retorno(false, "O nível deve ser numérico!");
+            if (txtContaReduzidaReferenciada.Text == "" || !UtilitarioNumerico.IsNumeric(txtContaReduzidaReferenciada.Text)) return new Retorno(false, "A conta reduzida referenciada deve ser numérica!");
+            if (txtDigitoReferenciada.Text == "" || !UtilitarioNumerico.IsNumeric(txtDigitoReferenciada.Text)) return new Retorno(false, "O dígito referenciado deve ser numérico!");
+            if (txtNivelReferenciada.Text == "" || !UtilitarioNumerico.IsNumeric(txtNivelReferenciada.Text)) return new Retorno(false, "O nível deve ser numérico!");
             return new Retorno(true);
         }
 
@@ -207,7 +205,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
             ContaContabil conta = new ContaContabil();
 
             // The field is read-only and cleared to "0". Its numeric check in VerificarCampos runs
-            // only for Analítico accounts.
+            // for every account type.
             conta.ContaReduzida = long.Parse(txtContaReduzida.Text);
             if (chkInativo.Checked) conta.Inativo = 1;
             else conta.Inativo = 0;
