@@ -486,6 +486,7 @@ namespace GalraRex.CIH_WinForms.Cadastros
                 else
                 {
                     UtilitarioMensagens.MostrarMensagemErro(this, "Registro não foi salvo! Erro: " + retorno.Mensagem);
+                    return;
                 }
             }
             else
@@ -496,8 +497,7 @@ namespace GalraRex.CIH_WinForms.Cadastros
                 this.Hide();
             }
 
-            // The mode returns to navigation on every path that reaches here, including a save
-            // whose controller result was unsuccessful.
+            // The mode returns to navigation on every path that reaches here.
             ModoTela = EModoTela.Navegacao;
         }
 
