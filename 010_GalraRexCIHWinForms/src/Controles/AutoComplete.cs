@@ -53,6 +53,7 @@ namespace GalraRex.CIH_WinForms.Controles
         public AutoComplete()
         {
             InitializeComponent();
+            BuscarPorCampoIdentificadorQuandoValorNumerico = true;
         }
 
         [Browsable(false)]
@@ -248,9 +249,9 @@ namespace GalraRex.CIH_WinForms.Controles
 
                 Size t = gridAutoComplete.Rows[0].Cells[0].Size;
 
-                // The height fits the rows minus one, plus 10 pixels; a single row gets 15 more so
+                // The height fits all the rows, plus 10 pixels; a single row gets 15 more so
                 // it stays visible.
-                gridAutoComplete.Height = t.Height * (gridAutoComplete.Rows.Count - 1) + 10;
+                gridAutoComplete.Height = t.Height * gridAutoComplete.Rows.Count + 10;
 
                 if (gridAutoComplete.Rows.Count == 1)
                     gridAutoComplete.Height += 15;
@@ -296,6 +297,7 @@ namespace GalraRex.CIH_WinForms.Controles
             txtAutoComplete.ForeColor = Color.Blue;
             gridAutoComplete.Visible = false;
             _desligueAutoComplete = false;
+            ItemFoiSelecionado(this, EventArgs.Empty);
 
         }
 
