@@ -322,6 +322,12 @@ namespace GalraRex.CIH_WinForms.Estoque
         
         private void SalvarBalanco()
         {
+            if (String.IsNullOrEmpty(txtResponsavelBalanco.Text))
+            {
+                MessageBox.Show("Responsável pelo Balanço não informado!", "Atenção!");
+                return;
+            }
+
             // The user is told the result before the screen is reloaded from storage.
             Retorno ret = controlador.Salvar(PreencheObjetoTela());
             MessageBoxIcon icone;
@@ -377,9 +383,9 @@ namespace GalraRex.CIH_WinForms.Estoque
             balanco.TipoBalanco = cboFormaBalanco.SelectedIndex;
 
             // Any status text other than these two maps to 0.
-            if (txtStatus.Text == "Iniciado")
+            if (txtStatus.Text == "INICIADO")
                 balanco.Status = 1;
-            else if (txtStatus.Text == "Finalizado")
+            else if (txtStatus.Text == "FINALIZADO")
                 balanco.Status = 2;
             else
                 balanco.Status = 0;
@@ -1237,9 +1243,9 @@ namespace GalraRex.CIH_WinForms.Estoque
 
         private void cboContagem_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 0 is skipped. Reloading the grid when choosing a count applies only to the
+            // Any selected count is loaded. Reloading the grid when choosing a count applies only to the
             // per-count form.
-            if (cboContagem.SelectedIndex > 0 && cboFormaBalanco.SelectedIndex == 0)
+            if (cboContagem.SelectedIndex >= 0 && cboFormaBalanco.SelectedIndex == 0)
                 this.PreencherGridProdutoContagem();
         }
 
