@@ -153,8 +153,8 @@ namespace GalraRex.CIH_WinForms.Estoque
 
         private void cboTipoImpressao_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 1 is the detailed layout; the item filters are enabled only for it, yet their
-            // checked state is still read by Imprimir when disabled.
+            // Index 1 is the detailed layout; the item filters are enabled only for it, and are
+            // cleared when disabled, since Imprimir reads their checked state.
             if (cboTipoImpressao.SelectedIndex == 1)
             {
                 chkItensFinalizados.Enabled = true;
@@ -162,6 +162,8 @@ namespace GalraRex.CIH_WinForms.Estoque
             }
             else
             {
+                chkItensFinalizados.Checked = false;
+                chkItensEmContagem.Checked = false;
                 chkItensFinalizados.Enabled = false;
                 chkItensEmContagem.Enabled = false;                
             }
