@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -527,19 +528,19 @@ namespace GalraRex.CIH_WinForms.Financeiro
         {
             // Empty text reads as 0. Any other text is parsed with the current culture. The same
             // rule applies to TotalTitulos and Sobras.
-            get { return !String.IsNullOrEmpty(txtFaltas.Text) ? Decimal.Parse(txtFaltas.Text) : 0m; }
+            get { return !String.IsNullOrEmpty(txtFaltas.Text) ? Decimal.Parse(txtFaltas.Text, NumberStyles.Currency) : 0m; }
             set { this.txtFaltas.Text = value.ToString(); }
         }
 
         public decimal TotalTitulos
         {
-            get { return !String.IsNullOrEmpty(txtTotalTitulos.Text) ? Decimal.Parse(txtTotalTitulos.Text) : 0m; }
+            get { return !String.IsNullOrEmpty(txtTotalTitulos.Text) ? Decimal.Parse(txtTotalTitulos.Text, NumberStyles.Currency) : 0m; }
             set { this.txtTotalTitulos.Text = value.ToString(); }
         }
 
         public decimal Sobras
         {
-            get { return !String.IsNullOrEmpty(txtSobras.Text) ? Decimal.Parse(txtSobras.Text) : 0m; }
+            get { return !String.IsNullOrEmpty(txtSobras.Text) ? Decimal.Parse(txtSobras.Text, NumberStyles.Currency) : 0m; }
             set { this.txtSobras.Text = value.ToString(); }
         }
 
