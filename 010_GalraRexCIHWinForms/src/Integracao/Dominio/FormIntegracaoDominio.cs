@@ -83,8 +83,8 @@ namespace GalraRex.CIH_WinForms.Integracao.Dominio
             // record. A Codigo of 0 comes from a record with no saved configuration.
             _IntegracaoDominio.Codigo = this._IntegracaoDominio.Codigo;
             _IntegracaoDominio.Empresa = this._codigoEmpresa;
-            // int.Parse throws FormatException on an empty or non-numeric box, and nothing here
-            // catches it. The 7-character MaxLength keeps the value within int range, though, so
+            // int.Parse throws FormatException on an empty or non-numeric box; the callers catch
+            // it and warn the user. The 7-character MaxLength keeps the value within int range, so
             // it cannot overflow.
             _IntegracaoDominio.CodigoDominio = int.Parse(this.txtCodigoDominio.Text);
             _IntegracaoDominio.CodigoFilialMatriz = int.Parse(this.txtCodigoFilialOuMatriz.Text);
@@ -113,7 +113,17 @@ namespace GalraRex.CIH_WinForms.Integracao.Dominio
 
         private void SalvarConfiguracoes()
         {
-            IntegracaoDominio idIntegracaoDominio = this.PreencherDominioProblemaIntegracao();
+            IntegracaoDominio idIntegracaoDominio;
+
+            try
+            {
+                idIntegracaoDominio = this.PreencherDominioProblemaIntegracao();
+            }
+            catch (FormatException)
+            {
+                UtilitarioMensagens.MostrarMensagemAlerta(this, "Informe apenas números nos campos numéricos!");
+                return;
+            }
 
             // Fields are validated before saving. A failed validation only shows its message and
             // stops there, so nothing is saved.
@@ -146,7 +156,17 @@ namespace GalraRex.CIH_WinForms.Integracao.Dominio
         {
             // The date pickers are passed as they are, time part included. Nothing here checks
             // that the start date comes before the end date.
-            DTOGeracaoArquivoDominio dtoDominioProblema = this.PreencherDominioProblema();
+            DTOGeracaoArquivoDominio dtoDominioProblema;
+
+            try
+            {
+                dtoDominioProblema = this.PreencherDominioProblema();
+            }
+            catch (FormatException)
+            {
+                UtilitarioMensagens.MostrarMensagemAlerta(this, "Informe apenas números nos campos numéricos!");
+                return;
+            }
 
             Retorno retorno = this.Controlador.GerarArquivo(dtoDominioProblema);
 
