@@ -149,7 +149,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao
         public Retorno PreencherGradeNFe(List<Object> items)
         {
             List<NFe> Lista = items.Cast<NFe>().ToList();
-            gridRegistros.ColumnCount = 9;
+            gridRegistros.ColumnCount = 1;
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
@@ -208,7 +208,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao
         public Retorno PreencherGradeMDFe(List<Object> items)
         {
             List<MDFe> Lista = items.Cast<MDFe>().ToList();
-            gridRegistros.ColumnCount = 8;
+            gridRegistros.ColumnCount = 1;
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
@@ -287,7 +287,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao
         public Retorno PreencherGradeBalanco(List<Object> items)
         {
             List<Balanco> Lista = items.Cast<Balanco>().ToList();
-            gridRegistros.ColumnCount = 8;
+            gridRegistros.ColumnCount = 1;
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
             gridRegistros.Columns.Add(new DataGridViewTextBoxColumn());
