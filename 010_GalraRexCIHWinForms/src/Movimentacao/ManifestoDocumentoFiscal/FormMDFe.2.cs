@@ -111,9 +111,16 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
             // 11 or 14 minimum; only the stripped digits are stored.
             string cpfCnpj = RemoverCaractersMascara(txtCPFouCNPJResponsavelCIOT.Text);
 
-            // long.Parse throws on an empty box or a number beyond the long range; the key filter
-            // only blocks typed non-digits, not pasted text or an empty value.
-            PreencherDadosCIOT(0, long.Parse(txtNumeroCIOT.Text), cpfCnpj);
+            // The key filter only blocks typed non-digits, so pasted text or a number beyond the
+            // long range is rejected here.
+            long numeroCIOT;
+            if (!long.TryParse(txtNumeroCIOT.Text, out numeroCIOT))
+            {
+                UtilitarioMensagens.MostrarMensagemAlerta(this, "Número do CIOT inválido!");
+                return;
+            }
+
+            PreencherDadosCIOT(0, numeroCIOT, cpfCnpj);
 
             // Fields are cleared only after a successful insert, so a rejected entry stays on
             // screen for correction.
@@ -154,9 +161,10 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
 
         private void cboUFFim_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Parses the vehicle code on every index change, so an empty or non-numeric code
-            // throws, including when SelectedIndex is reset below.
-            if (VeiculoEmTransito(long.Parse(txtCodigoVeiculo.Text), cboUFFim.Text))
+            // Parses the vehicle code on every index change; an empty or non-numeric code
+            // skips the check, including when SelectedIndex is reset below.
+            long codigoVeiculo;
+            if (long.TryParse(txtCodigoVeiculo.Text, out codigoVeiculo) && VeiculoEmTransito(codigoVeiculo, cboUFFim.Text))
             {
                 // Resetting the index raises this handler again, which checks the UF at index 0.
                 cboUFFim.SelectedIndex = 0;
