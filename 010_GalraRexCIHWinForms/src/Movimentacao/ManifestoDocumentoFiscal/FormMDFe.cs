@@ -230,8 +230,16 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
                                 cidadeDescarregamento.Uf = notaFiscal.Destinatario.Cidade.Estado.Sigla;
                                 // long.Parse throws when the recipient's IBGE code is empty or not
                                 // numeric. The caller's catch reports it, and the row already
-                                // added stays in the grid with only its first cells filled.
-                                cidadeDescarregamento.CodigoMunicipio = long.Parse(notaFiscal.Destinatario.Cidade.CodigoMunicipioIbge);
+                                // added is removed again before the exception goes on.
+                                try
+                                {
+                                    cidadeDescarregamento.CodigoMunicipio = long.Parse(notaFiscal.Destinatario.Cidade.CodigoMunicipioIbge);
+                                }
+                                catch
+                                {
+                                    gridNotasFiscaisEletronica.Rows.RemoveAt(indiceLinha);
+                                    throw;
+                                }
                                 // For the company's own invoice, goods load at the company's city.
                                 // Later invoices do not add loading cities automatically.
                                 if (indiceLinha == 0)
@@ -482,25 +490,33 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
             }
         }
         /// <summary>
-        /// Unlike the other actions, this has no try/catch. An exception from the controller
-        /// propagates and leaves the status panel visible.
+        /// Like the other actions, an exception from the controller is reported and the status
+        /// panel is hidden again.
         /// </summary>
         private void ConsultarSituacaoMDFe()
         {
-            GalraRex.DominioProblema.Movimentacao.ManifestoDocumentoFiscal.MDFe mdfe = PreencherDominioProblema();
-            ExibirTelaComunicacaoSefaz(true);
-
-            JalteTia.DominioProblema.Retorno retorno = Controlador.ConsultarSituacaoMDFe(mdfe);
-            ExibirTelaComunicacaoSefaz(false);
-
-            if (retorno.Status)
+            try
             {
-                JalteTia.Utilitarios.UtilitarioMensagens.MostrarMensagemInformativa(this, retorno.Mensagem);
-                //carrega os dados do mdfe
-                PreencherTela(Controlador.Pesquisar(mdfe.Auditoria.CodigoMDFe));
+                GalraRex.DominioProblema.Movimentacao.ManifestoDocumentoFiscal.MDFe mdfe = PreencherDominioProblema();
+                ExibirTelaComunicacaoSefaz(true);
+
+                JalteTia.DominioProblema.Retorno retorno = Controlador.ConsultarSituacaoMDFe(mdfe);
+                ExibirTelaComunicacaoSefaz(false);
+
+                if (retorno.Status)
+                {
+                    JalteTia.Utilitarios.UtilitarioMensagens.MostrarMensagemInformativa(this, retorno.Mensagem);
+                    //carrega os dados do mdfe
+                    PreencherTela(Controlador.Pesquisar(mdfe.Auditoria.CodigoMDFe));
+                }
+                else
+                    JalteTia.Utilitarios.UtilitarioMensagens.MostrarMensagemErro(this, retorno.Mensagem);
             }
-            else
-                JalteTia.Utilitarios.UtilitarioMensagens.MostrarMensagemErro(this, retorno.Mensagem);
+            catch (Exception ex)
+            {
+                ExibirTelaComunicacaoSefaz(false);
+                JalteTia.Utilitarios.UtilitarioMensagens.MostrarMensagemErro(this, "Falha ao consultar a situação do MDF-e!" + Environment.NewLine + "Erro:" + ex.Message);
+            }
         }
         private void ExibirTelaComunicacaoSefaz(bool valor)
         {
