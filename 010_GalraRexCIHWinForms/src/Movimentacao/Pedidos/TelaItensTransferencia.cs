@@ -263,7 +263,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
             // colCodigoItem
             // 
             colCodigoItem.Caption = "Código do produto";
-            colCodigoItem.FieldName = "ItemEntradaEstoque.Produto.Codigo";
+            colCodigoItem.FieldName = "ItemOrigem.Produto.Codigo";
             colCodigoItem.Name = "colCodigoItem";
             colCodigoItem.OptionsColumn.AllowEdit = false;
             colCodigoItem.Visible = true;
