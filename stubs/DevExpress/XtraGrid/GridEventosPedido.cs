@@ -108,6 +108,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event InitNewRowEventHandler InitNewRow;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
 
+        /// <summary>The rows in their data source's order; the stand-in's rows keep that order, so a
+        /// list source index is the row's index.</summary>
+        public GridView DataController { get { return this; } }
+        public object GetListSourceRow(int linha) { return GetRow(linha); }
+        public object GetListSourceRowCellValue(int linha, string fieldName) { return GetRowCellValue(linha, fieldName); }
+
         internal GridColumn Coluna(int indice)
         {
             if (GridControl == null || indice < 0 || indice >= GridControl.Columns.Count) return null;

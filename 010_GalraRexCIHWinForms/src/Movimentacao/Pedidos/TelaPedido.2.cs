@@ -80,12 +80,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
             GridView view = sender as GridView;
             // Rows with no object behind them are left to the default filter, because reading the
             // Inativo cell would fail on them.
-            if (view.GetRow(e.ListSourceRow) == null)
+            if (view.DataController.GetListSourceRow(e.ListSourceRow) == null)
                 return;
 
             // The cast assumes every product row carries a non-null bool in Inativo; a null value
             // would throw here.
-            bool inativo = (bool)view.GetRowCellValue(e.ListSourceRow, "Inativo");
+            bool inativo = (bool)view.GetListSourceRowCellValue(e.ListSourceRow, "Inativo");
 
             // Inactive products are hidden from the lookup popup. Active rows are not marked
             // handled, so the grid's own filter still applies to them.
