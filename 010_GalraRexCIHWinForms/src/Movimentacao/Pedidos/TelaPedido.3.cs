@@ -58,9 +58,9 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
             txtCodigoCliente.ReadOnly = true;
             txtCodigoVendedor.ReadOnly = true;
             z.ReadOnly = true;
-            // This passes true, which allows editing on every grid column, so the grid itself is
-            // not locked here; item edits are still gated by ShowingEditor.
-            AlterarStatusEdicaoColunasGrid(true);
+            // This passes false, which disallows editing on every grid column, so the grid itself
+            // is locked here; item edits are also gated by ShowingEditor.
+            AlterarStatusEdicaoColunasGrid(false);
             cleAcrescimo.Enabled = false;
             cboTipoAcrescimo.Enabled = false;
             cleDesconto.Enabled = false;
