@@ -549,7 +549,10 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         /// </summary>
         private IList<DTOTransferencia> ModificarSelecaoTodosPedidos(bool marcar)
         {
-            IList<DTOTransferencia> listaPedido = (IList<DTOTransferencia>)bsEstornoDeItens.DataSource;
+            IList<DTOTransferencia> listaPedido = bsEstornoDeItens.DataSource as IList<DTOTransferencia>;
+
+            if (listaPedido == null)
+                return new List<DTOTransferencia>();
 
             foreach (DTOTransferencia pedido in listaPedido)
             {
