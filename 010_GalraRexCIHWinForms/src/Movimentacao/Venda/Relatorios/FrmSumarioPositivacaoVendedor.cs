@@ -50,8 +50,13 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Venda.Relatorios
 			dadosFiltragem.AdicioneItemFiltragem(EIdentificadorItemFiltragem.Regiao.Descricao, txtRegiao.ValorObjeto);
 			dadosFiltragem.AdicioneItemFiltragem(EIdentificadorItemFiltragem.Cliente.Descricao, txtCliente.ValorObjeto);
 			dadosFiltragem.AdicioneItemFiltragem(EIdentificadorItemFiltragem.Cidade.Descricao, txtCidade.ValorObjeto);
-			// Both date fields are cast to DateTime here and again on line 59. If ValorObjeto
-			// holds null or a non-date, the click throws before any report is built.
+			// Both date fields are cast to DateTime here and again further below. If ValorObjeto
+			// holds null or a non-date, the user is warned and no report is built.
+			if (!(txtDataInicial.ValorObjeto is DateTime) || !(txtDataFinal.ValorObjeto is DateTime))
+			{
+				MessageBox.Show(this, "Informe a data inicial e a data final.");
+				return;
+			}
 			dadosFiltragem.AdicioneItemFiltragem("Intervalo de datas", ((DateTime) txtDataInicial.ValorObjeto).ToShortDateString() + " - " + ((DateTime) txtDataFinal.ValorObjeto).ToShortDateString());
 
 			UtilitarioLogger.EscrevaLogDebug("Instanciando relatório", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
