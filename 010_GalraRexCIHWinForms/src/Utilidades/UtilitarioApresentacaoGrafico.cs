@@ -59,8 +59,8 @@ namespace GalraRex.CIH_WinForms.Utilidades
                     _chart.Legends.Clear();
                     
                 int cont = 0;
-                // Dados stays null when PrepareChart got no Valores, and then this loop throws.
-                foreach (var dados in serie.Dados)
+                // Dados stays null when PrepareChart got no Valores, and then no points are added.
+                foreach (var dados in serie.Dados ?? new List<DadosSerie>())
                 {
                     var customLabel = new CustomLabel();
 
