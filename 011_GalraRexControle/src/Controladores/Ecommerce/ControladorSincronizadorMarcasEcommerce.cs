@@ -82,8 +82,10 @@ public class ControladorSincronizadorMarcasEcommerce : ControladorAbstratoAprese
     {
         // Only brands that were already synced are queued for deletion; unsynced ones are just
         // dropped from the grid.
-        if (_atuais.Contains(Marca))
+        if (_sincronizadas.Contains(Marca))
             _excluidas.Add(Marca);
+        else
+            _inseridas.Remove(Marca);
 
         IList<IMarca> objetos = ((IFormularioSicrinizadorMarcasEcommerce)_tela).ObtenhaMarcas();
         objetos.Remove(_marca);
@@ -112,9 +114,8 @@ public class ControladorSincronizadorMarcasEcommerce : ControladorAbstratoAprese
         if (_excluidas.Contains(Marca))
             _excluidas.Remove(Marca);
 
-        // Only brands missing from the last synced set are queued as inserts, so a brand added
-        // twice can be queued twice.
-        if (!_sincronizadas.Contains(Marca))
+        // Only brands missing from the last synced set are queued as inserts, and each only once.
+        if (!_sincronizadas.Contains(Marca) && !_inseridas.Contains(Marca))
             _inseridas.Add(Marca);
     }
 
