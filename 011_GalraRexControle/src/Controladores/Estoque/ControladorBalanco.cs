@@ -231,8 +231,9 @@ namespace GalraRex.Controle.Controladores.Estoque
             return new FachadaBalanco().ObterRastreabilidadeContagem(item, identificador);
         }
         /// <summary>
-        /// Each row is created or updated according to its Codigo, but only the last Retorno is
-        /// returned, so earlier failures are hidden; an empty list returns a default Retorno.
+        /// Each row is created or updated according to its Codigo; saving stops at the first failed
+        /// row and returns its Retorno, otherwise the last Retorno is returned; an empty list returns
+        /// a default Retorno.
         /// </summary>
         public Retorno SalvarRastreabilidade(List<IBalancoContagemItemRast> rasts)
         {
@@ -243,6 +244,8 @@ namespace GalraRex.Controle.Controladores.Estoque
                     retorno = new FachadaBalanco().CriarBalancoContagemItemRast(rast);
                 else
                     retorno = new FachadaBalanco().AlterarBalancoContagemItemRast(rast);
+                if (!retorno.Status)
+                    return retorno;
             }
             return retorno;
         }
