@@ -16,7 +16,10 @@ namespace GalraRex.Controle.Controladores.Financeiro
     public class ControladorSimuladorMediaFinanceira : JalteTia.Apresentacao.ControladorAbstratoApresentacao, IControladorSimuladorMediaFinanceira
     {
         #region STARTUP
-        public ControladorSimuladorMediaFinanceira(ITela tela) : base(tela) { }
+        public ControladorSimuladorMediaFinanceira(ITela tela) : base(tela)
+        {
+            _tela = (ITelaSimuladorMediaFinanceira)tela;
+        }
 
         public ControladorSimuladorMediaFinanceira(ITela tela, Boolean EhControladorPadrao) : base(tela, EhControladorPadrao)
         {
@@ -542,7 +545,7 @@ namespace GalraRex.Controle.Controladores.Financeiro
             {
                 _tela.IdentificadorSimulacao = _mediaFinanceira.Identificador.ToString();
                 _tela.DataSimulacao = _mediaFinanceira.DataSimualacaoMediaFinanceira.ToString();
-                _tela.JurosSimulacao = _mediaFinanceira.Juros.ToString(CultureInfo.InvariantCulture);
+                _tela.JurosSimulacao = _mediaFinanceira.Juros.ToString(CultureInfo.CurrentCulture);
                 _tela.DescricaoSimulacao = _mediaFinanceira.Decricao;
                 _tela.ItensPagamento = _mediaFinanceira.ItensPagamento;
                 _tela.ItensVencimento = _mediaFinanceira.ItensVencimento;
