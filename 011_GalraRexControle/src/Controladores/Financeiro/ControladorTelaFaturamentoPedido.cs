@@ -62,6 +62,7 @@ namespace GalraRex.Controle.Controladores.Financeiro
                 // An empty result list leaves the previous order and screen state untouched.
                 if (_pedidos.MoveNext())
                 {
+                    _tela.HabilitarBotaoProximo(true);
                     PrepararProximoPedido();
                 }
                 else
@@ -173,7 +174,7 @@ namespace GalraRex.Controle.Controladores.Financeiro
         public void AssociarTodosTitulos()
         {
             IList<dtoTituloFaturamento> disponiveis = _tela.TitulosDisponives;
-            IList<IConta> associados = new List<IConta>();
+            IList<IConta> associados = new List<IConta>(_tela.TitulosAssociados ?? new List<IConta>());
 
             foreach (var disponivel in disponiveis)
             {
@@ -470,6 +471,8 @@ namespace GalraRex.Controle.Controladores.Financeiro
             AtualizarPedido();
 
             _tela.TitulosDisponives = CarregarTitulos();
+            _tela.TitulosAssociados = new List<IConta>();
+            CalculeSobreFaltas();
             HabilitarFaturamento(true);
 
             // Advancing here moves the enumerator ahead for the next call. When nothing is left,
