@@ -120,7 +120,7 @@ namespace GalraRex.Controle.Controladores.Integracao
 
         /// <summary>
         /// The name carries the time to the minute, so two exports within the same minute resolve
-        /// to the same path, and the append mode below adds to that file.
+        /// to the same path, and the later export replaces that file.
         /// </summary>
         private String DefineNomeArquivo(String Identificacao, DTOGeracaoArquivoDominio dtoGeracaoArquivo)
         {
@@ -140,9 +140,9 @@ namespace GalraRex.Controle.Controladores.Integracao
 
             foreach (MovimentoContabil contaContabil in dtoGeracaoArquivo.LancamentosContabeis)
             {
-                // The file is reopened in append mode for each entry; _cabecalho keeps the header
-                // from being written more than once.
-                using (System.IO.StreamWriter arquivo = new StreamWriter(_nomeArquivo, true))
+                // The first entry creates the file anew and later entries reopen it in append
+                // mode; _cabecalho keeps the header from being written more than once.
+                using (System.IO.StreamWriter arquivo = new StreamWriter(_nomeArquivo, _cabecalho))
                 {
                     if (!_cabecalho)
                     {
