@@ -28,7 +28,7 @@ namespace GalraRex.Controle.Controladores.Interopabilidade
                 lancamento.dataFabricacao = Convert.ToDateTime(InteropabilidadeLancamento.DataFabricacao);
                 // The hour is taken from this machine's clock at save time. The HoraEmissao sent
                 // by the caller is ignored.
-                lancamento.horaEmissao = string.Format(DateTime.Now.ToString("hh:mm:ss"));
+                lancamento.horaEmissao = string.Format(DateTime.Now.ToString("HH:mm:ss"));
                 // Reads IdentificadorLote and SequenciReferencia, the auto-properties, not
                 // Identificadorlote or SequenciaReferencia, which are backed by fields.
                 lancamento.identificadorLote = Convert.ToInt32(InteropabilidadeLancamento.IdentificadorLote);
