@@ -135,6 +135,7 @@ namespace GalraRex.Controle.Controladores.Logistica
             if (tarv1.SelectedNode != null)
             {
                 Categoria = ((SbTreeNode)tarv1.SelectedNode).Valor as ICategoriaProduto;
+                _categoriaUndo = Categoria;
                 ToView(Categoria);
             }
         }
@@ -362,6 +363,7 @@ namespace GalraRex.Controle.Controladores.Logistica
                     // attached.
                     EncontreNoArvore( tarvPrd2.Nodes, (((ICadastroCategoriaProduto)_tela).NoSelecionado)).Remove();
                     ((ICadastroCategoriaProduto)_tela).NoSelecionado.Remove();
+                    _dicionario.Remove(((ICadastroCategoriaProduto)_tela).NoSelecionado.Valor as ICategoriaProduto);
                 }
                 else
                 {
@@ -394,10 +396,17 @@ namespace GalraRex.Controle.Controladores.Logistica
         public override void Alterar()
         {
             base.Alterar();
+            var categoriaAnterior = ((ICadastroCategoriaProduto)_tela).NoSelecionado.Valor as ICategoriaProduto;
             ToModel();
             var fachada = CriadorFachadasLogistica.CrieFachadaLogistica();         
             Categoria = fachada.AtualizarcategoriaProduto(Categoria);
             AlterarGrupoTreeView(Categoria);
+            // The first read of ListaProdutos loads the stored list, and a list set before it
+            // would be replaced; so it is read once, then the earlier instance's list is kept.
+            _ = Categoria.ListaProdutos;
+            Categoria.ListaProdutos = categoriaAnterior.ListaProdutos;
+            _dicionario.Remove(categoriaAnterior);
+            _dicionario[Categoria] = Categoria.ListaProdutos;
         }
 
         private void ToView(ICategoriaProduto grupo)
