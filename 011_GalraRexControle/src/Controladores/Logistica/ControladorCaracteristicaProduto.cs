@@ -18,6 +18,7 @@ namespace GalraRex.Controle.Controladores.Logistica
         {
             long codigoPai = 0;
             Retorno retorno = new Retorno();
+            Retorno falha = null;
 
             foreach (MovimentoCaracteristicaProduto item in movimento)
             {
@@ -34,12 +35,17 @@ namespace GalraRex.Controle.Controladores.Logistica
                 }
                 else
                     retorno = new FachadaMovimentoCaracteristica().Alterar(item);
+
+                if (!retorno.Status && falha == null)
+                    falha = retorno;
                 
 
             }
 
-            // Only the result of the last entry decides the message. An earlier failure is hidden
-            // if a later entry succeeds, and an empty list reports the status of a new Retorno.
+            // The first failed entry, if any, decides the message; otherwise the result of the last
+            // entry does. An empty list reports the status of a new Retorno.
+            if (falha != null)
+                retorno = falha;
             if (retorno.Status)
                 retorno.Mensagem = "Movimento grade salvo com sucesso!";
             else
