@@ -39,6 +39,11 @@ namespace GalraRex.Controle.Controladores.Movimentacao
             long identificadorNotaFiscalPesquisa = long.Parse(_tela.Identificador);
             IFachadaNotaFiscal fachada = CriadorFachadaNotaFiscal.Crie();
             INotaFiscal notaFiscalPesquisa = fachada.ObtenhaNotaFiscal(identificadorNotaFiscalPesquisa);
+            if (notaFiscalPesquisa == null)
+            {
+                MessageBox.Show(null, "Nota fiscal não encontrada.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             // A lookup result with null Frete would throw in the fill step, which reads Frete
             // members without a check.
             PreenchaNotaFiscalComResultadosPesquisa(notaFiscalPesquisa);
