@@ -53,9 +53,10 @@ namespace GalraRex.Controle.Controladores.Movimentacao
             // A 10000 ms interval means the list should refresh every 10 seconds.
             System.Timers.Timer timer = new System.Timers.Timer(10000);
             timer.Enabled = true;
-            // AtualizeLista runs here immediately and returns null, so it refreshes the list once
-            // and adds no handler to Elapsed.
-            timer.Elapsed += AtualizeLista(null, null);
+            // AtualizeLista is subscribed to Elapsed, so the list is refreshed on every interval,
+            // on the screen's thread, where the screen and the logged-in session can be read.
+            timer.SynchronizingObject = _tela as System.ComponentModel.ISynchronizeInvoke;
+            timer.Elapsed += (sender, e) => AtualizeLista(sender, e);
         }
 
         private ElapsedEventHandler AtualizeLista(object sender, ElapsedEventArgs e)
@@ -90,7 +91,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
                     {
                         CreateNoWindow = false,
                         UseShellExecute = true,
-                        FileName = "D:\\Desenvolvimento\\publicopontonet\\Bibliotecas\\SabreNFSe.Adapter.exe",
+                        FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SabreNFSe.Adapter.exe"),
                         RedirectStandardOutput = false,
                         Arguments = centralNfse.CodMovimentCabecalhoNotaFiscalSaida.ToString()+","+centralNfse.Empresa.Codigo.ToString()
                     };
