@@ -41,8 +41,8 @@ namespace GalraRex.Controle.Controladores.Movimentacao
                     // Digits only, at least one; signs, spaces and separators are refused.
                     return Regex.IsMatch(valorFiltro, @"^[0-9]+$");
                 case ETipoDado.PALAVRA:
-                    // Text filters must be exactly one character long.
-                    return valorFiltro.Length == 1;
+                    // Text filters must be at least one character long.
+                    return valorFiltro.Length >= 1;
                 case ETipoDado.DATA:
                     // Takes dd/MM/yyyy with years 1000 to 2999; only the ranges are checked, so
                     // 31/02/2020 passes.
