@@ -18,23 +18,25 @@ namespace GalraRex.Controle.Controladores.Movimentacao
     public class ControladorRelatorioOrdemColeta : IControladorRelatorioOrdemColeta
     {
         /// <summary>
-        /// Static, so the first company loaded is kept for every instance for the rest of the
-        /// process.
+        /// Static; holds the last company loaded and is reloaded when the logged-in company
+        /// differs.
         /// </summary>
         private static IEmpresa _empresa;
 
         public IEmpresa ObtemEmpresa()
         {
-            if (_empresa == null)
+            IEmpresa empresaLogada = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
+            IEmpresa empresa = _empresa;
+            if (empresa == null || !Equals(empresa.Codigo, empresaLogada.Codigo))
             {
                 // The session company gives only the code; the full record is then loaded through
                 // the company facade.
-                _empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
                 IFachadaEmpresa fachadaEmpresa = CriadorFachadaEmpresa.CrieFachadaEmpresa();
-                _empresa = fachadaEmpresa.Consultar(_empresa.Codigo);
+                empresa = fachadaEmpresa.Consultar(empresaLogada.Codigo);
+                _empresa = empresa;
             }
 
-            return _empresa;
+            return empresa;
         }
 
         /// <summary>
