@@ -692,6 +692,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao
             if (pedido != null)
             {
                 _pedido = pedido;
+                _itensExcluidos.Clear();
                 PreenchaTelaComDadosPedido();
                 return true;
             }
@@ -750,6 +751,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao
             var fachada = CriadorFachadaPedido.Crie();
             IPedido pedido = fachada.ObtenhaPedido(identificador);
             _pedido = pedido;
+            _itensExcluidos.Clear();
             PreenchaTelaComDadosPedido();
         }
 
@@ -827,8 +829,10 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao
             if (ConcretizarPersistenciaPedido())
             {
                 _tela.Avisar("Pedido salvo com sucesso!");
+                return true;
             }
-            return true;
+            _tela.Avisar("Não foi possível salvar o pedido.");
+            return false;
         }
 
         private bool ConcretizarPersistenciaPedido()
@@ -987,6 +991,8 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao
         {
             IFachadaPedido fachada = CriadorFachadaPedido.Crie();
             bool alterou = fachada.AlterarPedido(_pedido, _itensExcluidos);
+            if (alterou)
+                _itensExcluidos.Clear();
             return alterou;
         }
 
@@ -1042,6 +1048,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao
         public void Limpar()
         {
             _pedido = CriadorConceitosPedido.CriePedido();
+            _itensExcluidos.Clear();
             _tela.LimparCampos();
             _pedido.ResponsavelAcompanhamento = ContextoPrincipal.Principal.Credencial;
             _tela.NomeResponsavel = _pedido.ResponsavelAcompanhamento != null ? _pedido.ResponsavelAcompanhamento.Login : string.Empty;
