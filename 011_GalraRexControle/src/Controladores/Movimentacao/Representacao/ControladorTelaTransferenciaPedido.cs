@@ -231,11 +231,11 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao
             }
 
             // A proxy has its identifier cleared on the copy itself; otherwise the identifier is
-            // set to zero on the origin order object, which the clone may share.
+            // set to zero directly on the copy.
             if (_novoPedido is IPedidoVirtualProxy)
                 (_novoPedido as IPedidoVirtualProxy).ZerarID();
             else
-                _pedidoPesquisaOrigem.Identificador = 0;
+                _novoPedido.Identificador = 0;
 
             foreach (IItemPedido itemPedido in _novoPedido.Itens)
             {
