@@ -374,7 +374,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao.Pesquisa
 		{
 			IList<IRepresentacaoPedidoNaPesquisaPedido> listaRepr = new List<IRepresentacaoPedidoNaPesquisaPedido>();
 
-			foreach (var item in pedidos)
+			foreach (var item in pedidos ?? Enumerable.Empty<IPedido>())
 			{
 				IRepresentacaoPedidoNaPesquisaPedido adaptadorPedido = CriadorControladorPesquisa.CrieAdaptadorPedido(item);
 				listaRepr.Add(adaptadorPedido);
