@@ -97,12 +97,13 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao.Relatorios
         }
 
         /// <summary>
-        /// Compares sizes numerically when the first description is all digits, so "9" sorts before
+        /// Compares sizes numerically when both descriptions are all digits, so "9" sorts before
         /// "10". Otherwise it compares ordinally, where "10" sorts before "9".
         /// </summary>
         private int CompareValores(string vlr1, string vlr2)
         {
-            if (System.Text.RegularExpressions.Regex.IsMatch(vlr1, "^[0-9]+$"))
+            if (System.Text.RegularExpressions.Regex.IsMatch(vlr1, "^[0-9]+$")
+                && System.Text.RegularExpressions.Regex.IsMatch(vlr2, "^[0-9]+$"))
             {
                 int vlint1 = int.Parse(vlr1);
                 int vlint2 = int.Parse(vlr2);
