@@ -99,6 +99,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Vendas
             {
                 var fachadaCliente = CriadorFachadaCliente.Crie();
                 _cliente = fachadaCliente.ObtenhaClienteLegado(codigoCliente);
+                _formaFaturamento = null;
             }
         }
 
@@ -186,10 +187,11 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Vendas
 
         private void LimpeInformacoesTributacao()
         {
-            // Clearing replaces the property with a freshly created one rather than null. After a
-            // clear, ValidarTelaServico's null check on it does not fire.
+            // Clearing shows a freshly created property's blank rates, then sets the property to
+            // null so ValidarTelaServico's null check fires.
             _propriedadeTributacao = CriadorConceitosTributacao.CriePropriedadeTributacao();
             PreenchaInformacoesTributacao();
+            _propriedadeTributacao = null;
         }
 
         public String GetNumeroNotaFiscalServico()
