@@ -26,18 +26,20 @@ namespace GalraRex.Controle.Controladores.Papel
         /// <returns>Retorna a referência do objeto.</returns>
         public IEmpresa ObtemEmpresa()
         {
-            // The company is loaded once and kept in a static field, so every instance in the
-            // process shares it and later calls never query the facade again, even if the
-            // logged-in company in the session changes.
-            if (_empresa == null)
+            // The company is kept in a static field and read again through the facade whenever
+            // the logged-in company in the current session has a different code.
+            var codigo = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada").Codigo;
+            IEmpresa empresa = _empresa;
+            if (empresa == null || !Equals(empresa.Codigo, codigo))
             {
                 IFachadaEmpresa fachadaEmpresa = CriadorFachadaEmpresa.CrieFachadaEmpresa();
                 // The session item "EmpresaLogada" supplies only the code; the full record is then
                 // read through the company facade.
-                _empresa = fachadaEmpresa.Consultar(ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada").Codigo);               
+                empresa = fachadaEmpresa.Consultar(codigo);
+                _empresa = empresa;
             }         
 
-            return _empresa;
+            return empresa;
         }
     }
 }
