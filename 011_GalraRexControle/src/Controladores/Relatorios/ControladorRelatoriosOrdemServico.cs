@@ -10,7 +10,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
 {
     /// <summary>
     /// Thermal printouts of service orders and their separations. Each method catches every
-    /// exception, so callers get neither an exception nor a result back.
+    /// exception and rethrows it with a readable message, so callers see any failure.
     /// </summary>
     public class ControladorRelatoriosOrdemServico : IControladorRelatoriosOrdemServico
     {
@@ -38,6 +38,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
             {
 
                 Retorno ret = new Retorno(false, "Falha ao gerar impressão do OS!" + Environment.NewLine + "Erro:" + ex.Message);
+                throw new InvalidOperationException("Falha ao gerar impressão do OS!" + Environment.NewLine + "Erro:" + ex.Message, ex);
             }
         }
 
@@ -63,6 +64,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
             catch (Exception ex)
             {
                 Retorno ret = new Retorno(false, "Falha ao gerar impressão da Separacao!" + Environment.NewLine + "Erro:" + ex.Message);
+                throw new InvalidOperationException("Falha ao gerar impressão da Separacao!" + Environment.NewLine + "Erro:" + ex.Message, ex);
             }
         }
 
@@ -88,6 +90,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
             catch (Exception ex)
             {
                 Retorno ret = new Retorno(false, "Falha ao gerar impressão da Separacao!" + Environment.NewLine + "Erro:" + ex.Message);
+                throw new InvalidOperationException("Falha ao gerar impressão da Separacao!" + Environment.NewLine + "Erro:" + ex.Message, ex);
             }
         }
 
@@ -113,6 +116,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
             catch (Exception ex)
             {
                 Retorno ret = new Retorno(false, "Falha ao gerar impressão da Separacao!" + Environment.NewLine + "Erro:" + ex.Message);
+                throw new InvalidOperationException("Falha ao gerar impressão da Separacao!" + Environment.NewLine + "Erro:" + ex.Message, ex);
             }
         }
     }
