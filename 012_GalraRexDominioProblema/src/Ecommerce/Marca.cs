@@ -81,9 +81,9 @@ namespace GalraRex.DominioProblema.Ecommerce
         {
             int hash = 7;
 
-            // Throws NullReferenceException when Codigo is null, while Equals accepts a null code.
+            // A null Codigo contributes 0, consistent with Equals, which accepts a null code.
             // Example: code "A" gives 469 plus the string hash.
-            hash = 67 * hash + this.Codigo.GetHashCode();
+            hash = 67 * hash + (this.Codigo == null ? 0 : this.Codigo.GetHashCode());
 
             return hash;
         }
