@@ -46,8 +46,7 @@ namespace GalraRex.DominioProblema.Financeiro
             get
             {
                 // Installments are (re)generated when none exist or their total is below the
-                // items' value; a full new set is appended, so a partial list ends up holding old
-                // and new installments together.
+                // items' value; only the part not yet covered is split and appended.
                 if (_contas == null || ValorContas() < (Valor()))
                 {
                     foreach (GalraRex.PrototipoCriador.Interfaces.DominioProblema.Financeiro.IConta atual in GerarContas())
@@ -65,9 +64,9 @@ namespace GalraRex.DominioProblema.Financeiro
         }
 
         /// <summary>
-        /// Splits Valor() evenly over the due dates from the payment terms, starting at the
-        /// invoice's issue date. Example: 300.00 over 3 dates gives three payables of 100.00. No
-        /// date list means a division by zero.
+        /// Splits the part of Valor() not yet covered by existing installments evenly over the
+        /// due dates from the payment terms, starting at the invoice's issue date. Example: 300.00
+        /// over 3 dates gives three payables of 100.00. No date list means a division by zero.
         /// </summary>
         private IList<IConta> GerarContas()
         {
@@ -76,9 +75,10 @@ namespace GalraRex.DominioProblema.Financeiro
             int parcela = 0;
             decimal totalParcela = 0;
 
-            // Decimal division can leave a remainder, e.g. 100.00 / 3 gives 33.33...; the parcels'
-            // sum may then differ slightly from Valor().
-            totalParcela = Valor() / numParcelas;
+            // Decimal division can leave a remainder, e.g. 100.00 / 3 gives 33.33...; the last
+            // parcel takes the difference so the installments' total matches Valor().
+            decimal totalRestante = Valor() - ValorContas();
+            totalParcela = totalRestante / numParcelas;
             IList<IConta> contas = new List<IConta>();
 
             foreach (DateTime data in datasVencimento)
@@ -94,8 +94,9 @@ namespace GalraRex.DominioProblema.Financeiro
                 conta.DataEmissao = NotaFiscal.Frete.DataDespacho;
                 conta.DataVencimento = data;
                 conta.DataProrrogacao = data;
-                conta.Valor = totalParcela;
-                conta.ValorRestante = totalParcela;
+                decimal valorParcela = parcela == numParcelas ? totalRestante - totalParcela * (numParcelas - 1) : totalParcela;
+                conta.Valor = valorParcela;
+                conta.ValorRestante = valorParcela;
                 conta.Portador = NotaFiscal.FormaPagamento.Rede;
                 conta.NumeroNotaFiscal = NotaFiscal.Numero.ToString();
                 conta.Usuario = Faturamento.Usuario;
