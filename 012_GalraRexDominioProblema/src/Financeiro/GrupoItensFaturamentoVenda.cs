@@ -81,7 +81,8 @@ namespace GalraRex.DominioProblema.Financeiro
             // due, 300.00 already booked, 3 dates gives three receivables of 200.00.
             totalParcela = ValorComDescontoProporcional() - ValorContas();
 
-            totalParcela = totalParcela / numParcelas;
+            decimal totalRestante = totalParcela;
+            totalParcela = Math.Round(totalParcela / numParcelas, 2);
             IList<IConta> contas = new List<IConta>();
 
 
@@ -100,8 +101,9 @@ namespace GalraRex.DominioProblema.Financeiro
                 conta.DataVencimento = data;
                 conta.DataProrrogacao = data;
                 
-                conta.Valor = totalParcela;
-                conta.Saldo = totalParcela;
+                decimal valorParcela = parcela == numParcelas ? totalRestante - totalParcela * (numParcelas - 1) : totalParcela;
+                conta.Valor = valorParcela;
+                conta.Saldo = valorParcela;
                 conta.NumeroNotaFiscal = NotaFiscal.Numero.ToString();
                 conta.Vendedor = this.Faturamento.Pedido.Vendedor;
                 conta.Usuario = Faturamento.Usuario;
