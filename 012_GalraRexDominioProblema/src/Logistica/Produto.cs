@@ -133,9 +133,9 @@ namespace GalraRex.DominioProblema.Logistica
 			// of 4 leaves 2.
 			if (Estoque.Quantidade % Embalagem > 0)
 			{
-				// Without efetuapergunta the user is asked first; with it the quantity is replaced
+				// With efetuapergunta the user is asked first; without it the quantity is replaced
 				// without asking.
-				if (!efetuapergunta)
+				if (efetuapergunta)
 				{
 					if (GerenciadorMensagem.Instancia.PubliqueMensagem("Embalagem!", "\n\r\n\r\n\r\n\rQuantidade inválida conforme o controle de embalagens - Deseja que o sistema lance a quantidade correta?", EnumeradorTipoMensagem.INTERROGATIVA).Equals(EnumeradorResultadoDialogo.RESULTADO_OK))
 						Estoque.Quantidade = Embalagem;
