@@ -72,12 +72,11 @@ namespace GalraRex.DominioProblema.Movimentacao.Representacao
 
 
         /// <summary>
-        /// The hash comes from the origin item's code while Equals compares the transfer order. Two
-        /// transfers that are equal can therefore give different hashes.
+        /// The hash comes from the transfer order, the same value that Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return ItemOrigem.Codigo.GetHashCode();
+            return PedidoTransferencia?.GetHashCode() ?? 0;
         }
 
         public override bool Equals(object obj)
