@@ -19,7 +19,12 @@ namespace GalraRex.DominioProblema.Papel
 		public static bool operator ==(Fabricante obj1, object obj2)
 		{
 
-			// Returns false when the right side is null, even when obj1 is also null.
+			// Two nulls are equal; a null and a non-null are not.
+			if (ReferenceEquals(obj1, null) || ReferenceEquals(obj2, null))
+			{
+				return ReferenceEquals(obj1, null) && ReferenceEquals(obj2, null);
+			}
+
 			if (!(obj2 is IFabricante))
 			{
 				return false;
@@ -27,7 +32,7 @@ namespace GalraRex.DominioProblema.Papel
 
 			IFabricante p = (IFabricante)obj2;
 
-            // Throws NullReferenceException when obj1 is null.
+            // Both operands are non-null here.
             if (p.Codigo == obj1.Codigo)
 			{
 				return true;
