@@ -36,10 +36,10 @@ namespace GalraRex.DominioProblema.Papel
 
         public static bool operator ==(Funcionario obj1, object obj2)
         {
-            // Right side null or of another type gives false, even when obj1 is also null.
+            // Right side null or of another type gives false, unless obj1 is also null.
             if (!(obj2 is Funcionario))
             {
-                return false;
+                return ReferenceEquals(obj1, obj2);
             }
 
             Funcionario p = (Funcionario)obj2;
