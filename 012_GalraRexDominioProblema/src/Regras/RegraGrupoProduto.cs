@@ -12,7 +12,7 @@ namespace GalraRex.DominioProblema.Regras
     /// documentação: categoria Dominio Problema-> Definições sobre Regras
     /// </summary>
     [Serializable()]
-    [ObjetoRegra(typeof(CategoriaProduto))]
+    [ObjetoRegra(typeof(global::GalraRex.DominioProblema.Logistica.CategoriaProduto))]
     public class RegraGrupoProduto : IObjetoRegra
     {
         /// <summary>
