@@ -74,7 +74,7 @@ namespace GalraRex.FachadaPersistencia.Fachadas.Movimentacao
             else
             {
                 // Testa quando apuracao de outros meses ao período do bem
-                if (movimentacao.DataMovimentacao.Month == DateTime.Now.Month)
+                if (movimentacao.DataMovimentacao.Month == DateTime.Now.Month && movimentacao.DataMovimentacao.Year == DateTime.Now.Year)
                 {
                     if (CriadorGenerico.ObtenhaInstancia<IFachadaApropriacaoBem>().ExisteParcelaApropriadaDoBem(movimentacao.NumeroParcela, movimentacao))
                     {
