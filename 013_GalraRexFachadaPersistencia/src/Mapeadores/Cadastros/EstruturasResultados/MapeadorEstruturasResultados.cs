@@ -79,7 +79,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.EstruturasResultados
 
         ObtenhaComando("INSERT INTO " + "tb_grupo_resultados(" + campos + ")" + " VALUES(" + valores + ")").Execute();
 
-        ICursor cursor = ObtenhaComando("SELECT MAX(pk_grupo_resultados) AS ultimocodigo FROM tb_grupo_resultados").ObtenhaCursor();
+        ICursor cursor = ObtenhaComando("SELECT MAX(pk_grupo_resultados) AS ultimocodigo FROM tb_grupo_resultados WHERE fk_estrutura_resultados = " + grupo.CodigoEstrutura.ToString()).ObtenhaCursor();
         if (cursor.Proximo())
         {
           Retorno retorno = InserirRelacaoContaContabil(grupo.Contas, cursor.ObtenhaLongo("ultimocodigo"));
@@ -139,6 +139,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.EstruturasResultados
         if (retorno.Status)
         {
           retorno = PercorrerNivel(estrutura.Grupos, estrutura.Arvore, estrutura.Codigo, retorno.CodigoRegistro);
+          if (!retorno.Status)
+            return retorno;
         }
         else
         {
