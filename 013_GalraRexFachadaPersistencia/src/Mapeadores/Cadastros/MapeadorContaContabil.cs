@@ -332,6 +332,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros
 
                 esquemas.Add(esquema);
             }
+            cursor.Dispose();
 
             return esquemas;
         }
@@ -507,9 +508,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros
             }
             else
             {
+                cursor.Dispose();
                 retorno.Status = true;
                 return retorno;
             }
+            cursor.Dispose();
 
             // Mensagem is set only when a reference is found, so null here means the account is
             // free.
