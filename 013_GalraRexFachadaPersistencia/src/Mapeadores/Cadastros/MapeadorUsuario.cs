@@ -44,11 +44,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros
             StringBuilder sql = new StringBuilder();
 
             sql.Append("select * from usuario where codigo = " + codigo);
+            ICursor cursor = null;
             try
             {
-                ICursor cursor = ObtenhaComando(sql.ToString()).ObtenhaCursor();
-                // ExisteProximo is checked before Proximo moves to the row. The cursor is not
-                // disposed here.
+                cursor = ObtenhaComando(sql.ToString()).ObtenhaCursor();
+                // ExisteProximo is checked before Proximo moves to the row. The cursor is
+                // disposed in the finally block.
                 if (cursor.ExisteProximo())
                 {
                     cursor.Proximo();
@@ -58,6 +59,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros
             catch 
             {
                 return usuario;
+            }
+            finally
+            {
+                if (cursor != null) cursor.Dispose();
             }
 
             return usuario;
