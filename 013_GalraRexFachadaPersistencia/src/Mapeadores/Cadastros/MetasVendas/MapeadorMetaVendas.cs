@@ -86,7 +86,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.MetasVendas
                 ObtenhaComando(sql.ToString()).Execute();
 
                 // Obtem o ultimo código inserido
-                ICursor cursor = ObtenhaComando("SELECT MAX(pk_meta_vendas_item) AS ultimocodigo FROM tb_meta_vendas_item").ObtenhaCursor();
+                ICursor cursor = ObtenhaComando("SELECT MAX(pk_meta_vendas_item) AS ultimocodigo FROM tb_meta_vendas_item WHERE fk_meta_vendas = " + codigo.ToString() + " AND fk_funcionario = " + item.Vendedor.Codigo.ToString()).ObtenhaCursor();
                 
                 cursor.Proximo();
 
