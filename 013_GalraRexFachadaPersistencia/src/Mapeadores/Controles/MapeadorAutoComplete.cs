@@ -91,6 +91,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Controles
         private void ObtenhaValoresClausulaSelect(bool buscarPorCampoAutoComplete, bool buscarPorCampoIdentificador)
         {
             string clausulaExtra = "";
+            this._clausulaWhereSelect.Length = 0;
+            this._camposClausulaSelect = "";
             foreach (var campoAuto in this._camposAutoComplete)
             {
                 if (campoAuto.CampoBuscaAutoComplete && buscarPorCampoAutoComplete || campoAuto.CampoIdentificador && buscarPorCampoIdentificador)
