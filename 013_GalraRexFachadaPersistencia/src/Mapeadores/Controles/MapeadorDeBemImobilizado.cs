@@ -22,14 +22,14 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Controles
         {
             string comandoSQL = @"insert into tb_bem_imobilizado (tipomercadoria,descricao_bem,fk_bem_principal,
                                                             numero_parcelas,fk_produto,conta_contabil)  
-                                                            VALUES ({0},'{1}',{2},{3},{4},'{5}')";
+                                                            VALUES ({0},'{1}',{2},{3},'{4}','{5}')";
 
             this.ObtenhaComando(string.Format(comandoSQL,
                                               IBemImobilizado.ETipoMercadoria.Id,
                                               EscapeAspas(IBemImobilizado.Nome),
                                               IBemImobilizado.BemPrincipal != null ? IBemImobilizado.BemPrincipal.Codigo.ToString() : "NULL",
                                               IBemImobilizado.NumeroParcelas,
-                                              IBemImobilizado.Produto.Codigo,
+                                              EscapeAspas(IBemImobilizado.Produto.Codigo),
                                               IBemImobilizado.CodigoContaContabil)).Execute();
         }
 
@@ -44,7 +44,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Controles
                                               IBemImobilizado.BemPrincipal != null ? IBemImobilizado.BemPrincipal.Codigo.ToString() : "NULL",
                                               IBemImobilizado.CodigoContaContabil,
                                               IBemImobilizado.NumeroParcelas,
-                                              IBemImobilizado.Produto.Codigo,
+                                              EscapeAspas(IBemImobilizado.Produto.Codigo),
                                               IBemImobilizado.Codigo)).Execute();
         }
 
@@ -67,7 +67,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Controles
 	                       bem_principal.fk_produto as bem_produto    
                            from tb_bem_imobilizado imobilizado
                            inner join produto p on p.codigo = imobilizado.fk_produto
-                           left join tb_bem_imobilizado bem_principal on bem_principal.fk_bem_principal = imobilizado.pk_bem_imobilizado  " + Filtro;
+                           left join tb_bem_imobilizado bem_principal on bem_principal.pk_bem_imobilizado = imobilizado.fk_bem_principal  " + Filtro;
 
             IList<IBemImobilizado> lista = new List<IBemImobilizado>();
             using (var comando = this.ObtenhaComando(comandoSQL))
@@ -94,10 +94,14 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Controles
             bemImobilizado.NumeroParcelas = cursor.ObtenhaInteiro("numero_parcelas");
             bemImobilizado.CodigoContaContabil= cursor.ObtenhaInteiro("conta_contabil");
 
-            bemImobilizado.BemPrincipal = CriadorGenerico.ObtenhaInstancia<IBemImobilizado>();
-            bemImobilizado.BemPrincipal.Codigo = cursor.ObtenhaInteiro("bemprincipal");
-            bemImobilizado.BemPrincipal.Nome = cursor.ObtenhaString("bem_descricao");
-            bemImobilizado.BemPrincipal.ETipoMercadoria = ETipoMercadoria.ObtenhaItem(cursor.ObtenhaInteiro("bem_tipo_mercadoria"));
+            int codigoBemPrincipal = cursor.ObtenhaInteiro("bemprincipal");
+            if (codigoBemPrincipal != 0)
+            {
+                bemImobilizado.BemPrincipal = CriadorGenerico.ObtenhaInstancia<IBemImobilizado>();
+                bemImobilizado.BemPrincipal.Codigo = codigoBemPrincipal;
+                bemImobilizado.BemPrincipal.Nome = cursor.ObtenhaString("bem_descricao");
+                bemImobilizado.BemPrincipal.ETipoMercadoria = ETipoMercadoria.ObtenhaItem(cursor.ObtenhaInteiro("bem_tipo_mercadoria"));
+            }
             return bemImobilizado;
         }
 
