@@ -150,9 +150,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception)
             {
-                // Any query failure yields an empty or partly filled list instead of an error, so
-                // callers cannot tell a failure from an audit with no counts.
-                return lista;
+                // Any query failure is passed on to the caller, so callers can tell a failure from
+                // an audit with no counts.
+                throw;
             }
 
             return lista;
