@@ -154,14 +154,16 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     balanco.ItemContagem = item.Codigo;
                     if (balanco.Identificador != "")
                     {
+                        Retorno retVinculo;
                         if (balanco.Codigo > 0)
                         {
-                            mapeador.Editar(balanco);
+                            retVinculo = mapeador.Editar(balanco);
                         }
                         else
                         {
-                            mapeador.Criar(balanco);
+                            retVinculo = mapeador.Criar(balanco);
                         }
+                        if (!retVinculo.Status) { throw new Exception(retVinculo.Mensagem); }
                     }
                 }
             }
@@ -176,18 +178,20 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     end.CodigoItem = item.Codigo;
                     // An existing location row is updated only when Alterar is set; an existing
                     // row without Alterar is left as it is.
+                    Retorno retVinculo = new Retorno(true);
                     if (end.Codigo > 0 & end.Alterar)
                     {
-                        mapeador.Editar(end);
+                        retVinculo = mapeador.Editar(end);
                     }
                     else
                     {
                         if (end.Codigo == 0)
                         {
 
-                            mapeador.Criar(end);
+                            retVinculo = mapeador.Criar(end);
                         }
                     }
+                    if (!retVinculo.Status) { throw new Exception(retVinculo.Mensagem); }
                 }
 
             }
