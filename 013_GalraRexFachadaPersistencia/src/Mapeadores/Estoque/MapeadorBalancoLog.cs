@@ -18,6 +18,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             this.CampoIdentificador = "pk_id";
         }
 
+        private static void Liberar(IDisposable recurso)
+        {
+            if (recurso != null)
+                recurso.Dispose();
+        }
+
         private static string EscaparTexto(string valor)
         {
             return valor == null ? null : valor.Replace("'", "''");
@@ -117,9 +123,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             querySql.Append("select * from tb_balanco_log ");
             querySql.Append("where fk_balanco = " + balanco.ToString());
 
+            IComando comando = null;
+            ICursor cursor = null;
             try
             {
-                ICursor cursor = this.ObtenhaComando(querySql.ToString()).ObtenhaCursor();
+                comando = this.ObtenhaComando(querySql.ToString());
+                cursor = comando.ObtenhaCursor();
 
                 if (cursor.ExisteProximo())
                 {
@@ -132,6 +141,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             catch(Exception ex)
             {
                 return logs;
+            }
+            finally
+            {
+                Liberar(cursor);
+                Liberar(comando);
             }
         }
 
@@ -147,15 +161,23 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             querySql.Append(" where fk_balanco = " + balanco.ToString());
             querySql.Append(" and status = 'false' ");
 
+            IComando comando = null;
+            ICursor cursor = null;
             try
             {
-                ICursor cursor = this.ObtenhaComando(querySql.ToString()).ObtenhaCursor();
+                comando = this.ObtenhaComando(querySql.ToString());
+                cursor = comando.ObtenhaCursor();
 
                 return cursor.ExisteProximo();
             }
             catch
             {
                 return false;
+            }
+            finally
+            {
+                Liberar(cursor);
+                Liberar(comando);
             }
         }
 
