@@ -40,7 +40,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             dadosProduto.DescricaoRastreabilidade = cursor.ObtenhaString("descricao_rastreabilidade");
             dadosProduto.QuantidadeRastreabilidade = cursor.ObtenhaDouble("quantidade_atual");
             dadosProduto.CodigoEndereco = cursor.ObtenhaInteiro("pk_endereco_estoque");
-            dadosProduto.DescricaoRastreabilidade = cursor.ObtenhaString("descricao_endereco");
+            dadosProduto.DescricaoEndereco = cursor.ObtenhaString("descricao_endereco");
             dadosProduto.EstoqueEndereco = cursor.ObtenhaDouble("quantidade_endereco");
             dadosProduto.ControlaRastreabilidade = cursor.ObtenhaBoleano("controlar_rastreabilidade");
 
