@@ -49,6 +49,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             {
                 linhaAtual += NumeroGets;
                 NumeroGets = filtros.Count < linhaAtual + 5000 ? filtros.Count - linhaAtual : 5000;
+                if (NumeroGets == 0)
+                    break;
                 var listaFiltro = ((List<string>)(object)filtros).GetRange(linhaAtual, NumeroGets);
                 pesquisa.ValordaPesquisa = string.Join(",", listaFiltro.Select(valor => "'" + Escape(valor) + "'"));
                 var lista = ObtemItensBalanco(pesquisa, balanco);
@@ -123,13 +125,13 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             {
                 joinConsulta.Append("INNER JOIN fabricante_produtos FA ON FA.codigo_produto = PD.codigo ");
                 joinConsulta.Append("INNER JOIN cadastro_fabricante CF ON CF.codigo = FA.codigo_fabricante ");
-                whereDaConsulta.Append(" AND (FA.nome_fabricante LIKE '%" + Escape(dadosPesquisa.ValordaPesquisa.ToUpper()) + "')");
+                whereDaConsulta.Append(" AND (FA.nome_fabricante LIKE '%" + Escape(dadosPesquisa.ValordaPesquisa.ToUpper()) + "%')");
             }
             else if (dadosPesquisa.Entidade.Equals("fornecedor"))
             {
                 joinConsulta.Append("INNER JOIN fornecedor_produtos FP ON FP.codigo_produto = PD.codigo ");
                 joinConsulta.Append("INNER JOIN fornecedor FO ON FO.codigo = FP.codigo_fornecedor ");
-                whereDaConsulta.Append(" AND (FO.razao_social LIKE '%" + Escape(dadosPesquisa.ValordaPesquisa.ToUpper()) + "' OR FO.nome_fantasia LIKE '%" + Escape(dadosPesquisa.ValordaPesquisa.ToUpper()) + "')");
+                whereDaConsulta.Append(" AND (FO.razao_social LIKE '%" + Escape(dadosPesquisa.ValordaPesquisa.ToUpper()) + "%' OR FO.nome_fantasia LIKE '%" + Escape(dadosPesquisa.ValordaPesquisa.ToUpper()) + "%')");
             }
             else
             {
