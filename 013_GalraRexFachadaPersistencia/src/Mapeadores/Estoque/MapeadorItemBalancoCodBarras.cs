@@ -45,7 +45,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     sql.Append("(" + item.Identificador + "," + item.ContagemBalanco.BalancoEstoque.Empresa.Codigo + ",'");
                     // Concatenating with "" turns a null barcode into an empty string. Single
                     // quotes are doubled so the value stays inside the SQL literal.
-                    sql.Append((item.Itembalanco.Produto.CodigoBarras + "").Replace("'", "''") + "',");
+                    sql.Append((item.CodigoBarras.Codigobarras + "").Replace("'", "''") + "',");
                     sql.Append(item.ContagemBalanco.Identificador + ",");
                     sql.Append(UtilitarioConstrucaoConsulta.Formatar(item.QuantidadeContada) + ",");
                     sql.Append(item.Itembalanco.Identificador + ")");
