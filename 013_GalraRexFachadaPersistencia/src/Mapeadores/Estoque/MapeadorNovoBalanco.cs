@@ -65,6 +65,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception ex)
             {
+                RejeitarTransacao();
                 retorno.Mensagem = ex.Message;
                 retorno.Status = false;
                 return retorno;
@@ -221,25 +222,35 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
         {
             Retorno retorno = new Retorno();
             IniciarTransacao();
-            foreach (BalancoFechamento item in balanco.ItensFechamento)
-            {                
-                retorno = AtualizaEstoqueProduto(item);
-                if (!retorno.Status)
-                {
-                    RejeitarTransacao();
-                    return retorno;
-                }                
-            }
-            foreach (BalancoFechamento item in balanco.ItensZerados)
-            {                
-                retorno = AtualizaEstoqueProduto(item);
-                if (!retorno.Status)
-                {
-                    RejeitarTransacao();
-                    return retorno;
+            try
+            {
+                foreach (BalancoFechamento item in balanco.ItensFechamento)
+                {                
+                    retorno = AtualizaEstoqueProduto(item);
+                    if (!retorno.Status)
+                    {
+                        RejeitarTransacao();
+                        return retorno;
+                    }                
                 }
-                //Mantêm vínculo entre balanço e itens gerados de saldo 0
-                ManterVinculoBalancoItensGerados(item);
+                foreach (BalancoFechamento item in balanco.ItensZerados)
+                {                
+                    retorno = AtualizaEstoqueProduto(item);
+                    if (!retorno.Status)
+                    {
+                        RejeitarTransacao();
+                        return retorno;
+                    }
+                    //Mantêm vínculo entre balanço e itens gerados de saldo 0
+                    ManterVinculoBalancoItensGerados(item);
+                }
+            }
+            catch
+            {
+                RejeitarTransacao();
+                retorno.Status = false;
+                retorno.Mensagem = "Ocorreu um erro ao finalizar o Balanço!";
+                return retorno;
             }
             
 
