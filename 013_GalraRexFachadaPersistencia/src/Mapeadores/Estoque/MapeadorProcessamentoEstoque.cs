@@ -52,8 +52,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
 
                     if (ValidaSaldoInicialLocalizado(inventario.DataInventario, DateTime.Parse(dtoProcEstoque.DataInicial.ToString())))
                     {
-                        dtoProcEstoque.DataInicial = inventario.DataInventario.AddMonths(1);
-                        dtoProcEstoque.DataInicial = dtoProcEstoque.DataInicial.AddDays(-inventario.DataInventario.Day + 1);
+                        dtoProcEstoque.DataInicial = inventario.DataInventario.AddDays(-inventario.DataInventario.Day + 1);
+                        dtoProcEstoque.DataInicial = dtoProcEstoque.DataInicial.AddMonths(1);
                     }
                 }
                 else
@@ -795,8 +795,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
 
                     if (ValidaSaldoInicialLocalizado(inventario.DataInventario, DateTime.Parse(dtoProcEstoque.DataInicial.ToString())))
                     {
-                        dtoProcEstoque.DataInicial = inventario.DataInventario.AddMonths(1);
-                        dtoProcEstoque.DataInicial = dtoProcEstoque.DataInicial.AddDays(-inventario.DataInventario.Day + 1);
+                        dtoProcEstoque.DataInicial = inventario.DataInventario.AddDays(-inventario.DataInventario.Day + 1);
+                        dtoProcEstoque.DataInicial = dtoProcEstoque.DataInicial.AddMonths(1);
                     }
                 }
                 else
