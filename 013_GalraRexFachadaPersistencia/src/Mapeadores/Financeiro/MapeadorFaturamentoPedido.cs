@@ -32,11 +32,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             // The order identifier is formatted straight into the SQL text.
             ICursor cursor = this.ObtenhaComando(string.Format(query, pedido.Identificador)).ObtenhaCursor();
             IList<IFaturamentoPedido> faturamentosPedido = new List<IFaturamentoPedido>();
-            while (cursor.Proximo())
-            {
-                IFaturamentoPedido faturamento = MonteFaturamento(pedido, cursor);
-                faturamentosPedido.Add(faturamento);
-            }
+            using (cursor)
+                while (cursor.Proximo())
+                {
+                    IFaturamentoPedido faturamento = MonteFaturamento(pedido, cursor);
+                    faturamentosPedido.Add(faturamento);
+                }
             return faturamentosPedido;
         }
 
@@ -125,9 +126,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             // receivables table.
             String nomeTabela = itemFaturamento.Faturamento.Pedido.Tipo.Equals(ETipoPedido.Compra) ? "grupo_itens_faturamento_contas_a_pagar" : "grupo_itens_faturamento_contas_a_receber";
 
-            // Returns false when no link rows exist, which also stops the group's deletion in the
-            // caller.
-            Boolean retorno = this.ObtenhaComando(string.Format(query, nomeTabela, itemFaturamento.Codigo)).Execute() > 0;
+            // A group with no link rows is not a failure, so the caller goes on to delete the
+            // group.
+            Boolean retorno = this.ObtenhaComando(string.Format(query, nomeTabela, itemFaturamento.Codigo)).Execute() >= 0;
             CriadorMapeadorLog.CrieMapeadorLogSenha().GravarLog("Excluindo " + itemFaturamento, this.GetType().Name);
             return retorno;
         }
