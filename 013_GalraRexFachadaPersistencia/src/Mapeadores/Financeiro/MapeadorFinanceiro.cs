@@ -168,7 +168,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
                 InicieTransacao();
 
                 foreach (var p in pedidos)
-                    estornou = MapeadorFaturamentoPedido().ExcluirFaturamento(p.Pedido);
+                    estornou &= MapeadorFaturamentoPedido().ExcluirFaturamento(p.Pedido);
 
                 //Separa os titulos a pagar e a receber.
                 IList<long> idTitulosApagar = new List<long>();
@@ -189,6 +189,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
                 {
                     estornou &= EstornarPedidos(pedidos, ESituacao.EmAberto);
                     if (estornou) AceiteTransacao();
+                    else
+                    {
+                        RejeiteTransacao();
+                        return false;
+                    }
                 }
                 else throw new EstornoException("Erro ao estornar títulos. Existem títulos associados a esse pedido envolvidos \nem outras transações. Verifique no financeiro esses títulos antes de fazer o estorno.");
                 return true;
@@ -979,11 +984,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
                     itemMediaFinanceira = CriadorConceitosFinanceiro.CrieItemMediaFinanceira();
                     itemMediaFinanceira.Identificador = cursor.ObtenhaLongo("pk_titulo");
                     itemMediaFinanceira.Numero = cursor.ObtenhaLongo("numero");
-                    itemMediaFinanceira.Valor = cursor.ObtenhaLongo("valor");
+                    itemMediaFinanceira.Valor = cursor.ObtenhaDecimal("valor");
                     itemMediaFinanceira.DataVencimento = cursor.ObtenhaData("data_vencimento");
                     itemMediaFinanceira.MediaDias = cursor.ObtenhaLongo("media_dias");
                     itemMediaFinanceira.MediaVencimento = cursor.ObtenhaData("media_vencimento");
-                    itemMediaFinanceira.ValorTotal = cursor.ObtenhaLongo("valor_total");
+                    itemMediaFinanceira.ValorTotal = cursor.ObtenhaDecimal("valor_total");
                     itemMediaFinanceira.EhDoFinanceiro = cursor.ObtenhaBoleano("oriundo_do_financeiro");
                     itemMediaFinanceira.Dias = cursor.ObtenhaLongo("prazo_dias");
                     itemMediaFinanceira.Descricao = cursor.ObtenhaString("descricao");
