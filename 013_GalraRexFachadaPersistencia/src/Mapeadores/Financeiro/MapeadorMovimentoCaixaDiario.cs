@@ -14,6 +14,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
         public MapeadorMovimentoCaixaDiario()
         {
             Tabela = "movimento_caixa";
+            CampoIdentificador = "numero_identificador";
         }
 
         private static string EscapeTexto(string texto)
@@ -65,7 +66,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             valores.Append("'" + EscapeTexto(objeto.CaixaFechado) + "',");
             valores.Append("'" + EscapeTexto(objeto.Observacoes) + "',");
             valores.Append(objeto.RelacaoPagarReceber + ",");
-            valores.Append(objeto.CodigoAberturaCaixa + ",");
+            valores.Append(objeto.CodigoAberturaCaixa);
 
             return CriarRegistro(campos.ToString(),valores.ToString());
         }
