@@ -56,14 +56,14 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             valores.Append("'" + EscaparTexto(objeto.NomeEmitido) + "',");
             valores.Append(objeto.CodigoPortador.ToString() + ",");
             valores.Append("'" + EscaparTexto(objeto.NomePortador) + "',");
-            valores.Append("'" + objeto.DataEntrada.ToShortDateString() + "',");
-            valores.Append("'" + objeto.DataEmissao.ToShortDateString() + "',");
+            valores.Append("'" + objeto.DataEntrada.ToString("yyyy-MM-dd") + "',");
+            valores.Append("'" + objeto.DataEmissao.ToString("yyyy-MM-dd") + "',");
             valores.Append("'" + EscaparTexto(objeto.NumeroDuplicata) + "',");
             valores.Append("'" + EscaparTexto(objeto.Agencia) + "',");
             valores.Append("'" + EscaparTexto(objeto.Banco) + "',");
-            valores.Append("'" + objeto.DataVencimento.ToShortDateString() + "',");
-            valores.Append("'" + objeto.DataProrrogado.ToShortDateString() + "',");
-            valores.Append("'" + objeto.DataPrevisao.ToShortDateString() + "',");                                   
+            valores.Append("'" + objeto.DataVencimento.ToString("yyyy-MM-dd") + "',");
+            valores.Append("'" + objeto.DataProrrogado.ToString("yyyy-MM-dd") + "',");
+            valores.Append("'" + objeto.DataPrevisao.ToString("yyyy-MM-dd") + "',");
             // A comma decimal separator becomes a dot for the SQL literal, e.g. 1234,5 becomes
             // 1234.5.
             valores.Append(objeto.ValorVencimento.ToString().Replace(",", ".") + ",");
@@ -76,20 +76,20 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             valores.Append("'" + EscaparTexto(objeto.Observacoes) + "',");
             valores.Append(objeto.CodigoFornecedor.ToString() + ",");
             valores.Append("'" + EscaparTexto(objeto.NomeFornecedor) + "',");
-            valores.Append("'" + objeto.DataRemessa.ToShortDateString() + "',");
+            valores.Append("'" + objeto.DataRemessa.ToString("yyyy-MM-dd") + "',");
             valores.Append(objeto.Descontados.ToString() + ",");
             valores.Append(objeto.CodigoUsuario.ToString() + ",");
             valores.Append("'" + EscaparTexto(objeto.NomeUsuario) + "',");
             // DataAtualizacao fills two columns: the date part goes to data and the short time
             // goes to time.
-            valores.Append("'" + objeto.DataAtualizacao.ToShortDateString() + "',");
+            valores.Append("'" + objeto.DataAtualizacao.ToString("yyyy-MM-dd") + "',");
             valores.Append("'" + objeto.DataAtualizacao.ToShortTimeString() + "',");
             valores.Append(objeto.LiquidacaoTitulos.ToString() + ",");
             valores.Append("'" + EscaparTexto(objeto.CgcTerceiro) + "',");
             valores.Append(objeto.CodigoConveniado.ToString() + ",");
             valores.Append("'" + EscaparTexto(objeto.NomeConveniado) + "',");
             valores.Append("'" + EscaparTexto(objeto.Comissao) + "',");
-            valores.Append("'" + objeto.DataPagamentoComissao.ToShortDateString() + "',");
+            valores.Append("'" + objeto.DataPagamentoComissao.ToString("yyyy-MM-dd") + "',");
             valores.Append("'" + EscaparTexto(objeto.Impresso) + "',");
             valores.Append(objeto.NumeroPedido.ToString() + ",");
             valores.Append("'" + EscaparTexto(objeto.NossoNumero) + "',");  
@@ -117,14 +117,14 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             campos.Append("nome_emitido = '" + EscaparTexto(objeto.NomeEmitido) + "',");
             campos.Append("codigo_portador = " + objeto.CodigoPortador.ToString() + ",");
             campos.Append("nome_portador = '" + EscaparTexto(objeto.NomePortador) + "',");
-            campos.Append("data_de_entrada = '" + objeto.DataEntrada.ToShortDateString() + "',");
-            campos.Append("data_de_emissao = '" + objeto.DataEmissao.ToShortDateString() + "',");
+            campos.Append("data_de_entrada = '" + objeto.DataEntrada.ToString("yyyy-MM-dd") + "',");
+            campos.Append("data_de_emissao = '" + objeto.DataEmissao.ToString("yyyy-MM-dd") + "',");
             campos.Append("numero_da_duplicata = '" + EscaparTexto(objeto.NumeroDuplicata) + "',");
             campos.Append("agencia = '" + EscaparTexto(objeto.Agencia) + "',");
             campos.Append("banco = '" + EscaparTexto(objeto.Banco) + "',");
-            campos.Append("data_do_vencimento = '" + objeto.DataVencimento.ToShortDateString() + "',");
-            campos.Append("data_prorrogado = '" + objeto.DataProrrogado.ToShortDateString() + "',");
-            campos.Append("data_previsao = '" + objeto.DataPrevisao.ToShortDateString() + "',");
+            campos.Append("data_do_vencimento = '" + objeto.DataVencimento.ToString("yyyy-MM-dd") + "',");
+            campos.Append("data_prorrogado = '" + objeto.DataProrrogado.ToString("yyyy-MM-dd") + "',");
+            campos.Append("data_previsao = '" + objeto.DataPrevisao.ToString("yyyy-MM-dd") + "',");
             campos.Append("valor_do_vencimento = " + objeto.ValorVencimento.ToString().Replace(",", ".") + ",");
             campos.Append("saldo = " + objeto.Saldo.ToString().Replace(",", ".") + ",");
             campos.Append("valor_juros = " + objeto.ValorJuros.ToString().Replace(",", ".") + ",");
@@ -135,11 +135,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             campos.Append("observacoes = '" + EscaparTexto(objeto.Observacoes) + "',");
             campos.Append("codigo_fornecedor = " + objeto.CodigoFornecedor.ToString() + ",");
             campos.Append("nome_fornecedor = '" + EscaparTexto(objeto.NomeFornecedor) + "',");
-            campos.Append("data_remessa = '" + objeto.DataRemessa.ToShortDateString() + "',");
+            campos.Append("data_remessa = '" + objeto.DataRemessa.ToString("yyyy-MM-dd") + "',");
             campos.Append("descontados = " + objeto.Descontados.ToString() + ",");
             campos.Append("codigo_usuario = " + objeto.CodigoUsuario.ToString() + ",");
             campos.Append("nome_usuario = '" + EscaparTexto(objeto.NomeUsuario) + "',");
-            campos.Append("data = '" + objeto.DataAtualizacao.ToShortDateString() + "',");
+            campos.Append("data = '" + objeto.DataAtualizacao.ToString("yyyy-MM-dd") + "',");
             // The time column takes only the short time, so seconds are dropped.
             campos.Append("time = '" + objeto.DataAtualizacao.ToShortTimeString() + "',");
             campos.Append("liquidacao_titulos = " + objeto.LiquidacaoTitulos.ToString() + ",");
@@ -147,7 +147,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             campos.Append("codigo_conveniado = " + objeto.CodigoConveniado.ToString() + ",");
             campos.Append("nome_conveniado = '" + EscaparTexto(objeto.NomeConveniado) + "',");
             campos.Append("comissao = '" + EscaparTexto(objeto.Comissao) + "',");
-            campos.Append("data_pgto_comissao = '" + objeto.DataPagamentoComissao.ToShortDateString() + "',");
+            campos.Append("data_pgto_comissao = '" + objeto.DataPagamentoComissao.ToString("yyyy-MM-dd") + "',");
             campos.Append("impresso = '" + EscaparTexto(objeto.Impresso) + "',");
             campos.Append("numero_pedido = " + objeto.NumeroPedido.ToString() + ",");
             campos.Append("nosso_numero = '" + EscaparTexto(objeto.NossoNumero) + "',");
