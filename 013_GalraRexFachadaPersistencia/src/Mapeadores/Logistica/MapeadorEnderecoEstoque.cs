@@ -45,10 +45,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
 
             sql.Append("select * from tb_endereco_estoque order by pk_endereco_estoque asc ");
 
+            ICursor cursor = null;
             try
             {
                 //Executar comando SQL
-                var cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor();
+                cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor();
 
                 //Processar retorno no caso do resultado possuir registros
                 if (cursor.ExisteProximo())
@@ -68,6 +69,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
             {
                 return lista;
             }
+            finally
+            {
+                var descartavel = cursor as System.IDisposable;
+                if (descartavel != null) descartavel.Dispose();
+            }
         }
 
         /// <summary>
@@ -83,10 +89,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
             // The code is a long, so concatenating it into the SQL text adds only digits.
             sql.Append("select * from tb_endereco_estoque where pk_endereco_estoque = " + codigo.ToString());
 
+            ICursor cursor = null;
             try
             {
                 //Executar comando SQL
-                var cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor();
+                cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor();
 
                 //Processar retorno no caso do resultado possuir registros
                 if (cursor.ExisteProximo())
@@ -101,6 +108,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
             catch
             {
                 return enderecoEstoque;
+            }
+            finally
+            {
+                var descartavel = cursor as System.IDisposable;
+                if (descartavel != null) descartavel.Dispose();
             }
         }
     }
