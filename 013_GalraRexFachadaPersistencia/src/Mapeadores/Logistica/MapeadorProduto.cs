@@ -73,7 +73,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
             produto.Codigo = cursor.ObtenhaString("codigo");
             produto.Nome = cursor.ObtenhaString("descricao");
             produto.PrecoVarejo = cursor.ObtenhaDecimal("preco_varejo");
-            produto.PrecoAtacado = cursor.ObtenhaDecimal("preco_varejo");
+            produto.PrecoAtacado = cursor.ObtenhaDecimal("preco_atacado");
             produto.Marca = cursor.ObtenhaString("MarcaProduto");
             return produto;
         }
@@ -125,11 +125,13 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
 
             try
             {
-                ICursor dr = ObtenhaComando(sql.ToString()).ObtenhaCursor();
-                if (dr.ExisteProximo())
+                using (ICursor dr = ObtenhaComando(sql.ToString()).ObtenhaCursor())
                 {
-                    dr.Proximo();
-                    return PreencherDominioProblemaComUnidades(dr);
+                    if (dr.ExisteProximo())
+                    {
+                        dr.Proximo();
+                        return PreencherDominioProblemaComUnidades(dr);
+                    }
                 }
             }
             catch
@@ -238,22 +240,23 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
                 StringBuilder sql = new StringBuilder();
                 sql = ConcatenaDadospesquisa(valor, filtro);
 
-                ICursor dr = ObtenhaComando(sql.ToString()).ObtenhaCursor();
-
-                IList<IProduto> lista = new List<IProduto>();
-                IProduto produto = null;
-                while (dr.Proximo())
+                using (ICursor dr = ObtenhaComando(sql.ToString()).ObtenhaCursor())
                 {
-                    produto = CriadorConceitosProduto.CrieProduto();
-                    produto.Codigo = dr.ObtenhaString("codigo");
-                    produto.Nome = dr.ObtenhaString("descricao");
-                    produto.PrecoVarejo = dr.ObtenhaDecimal("preco_varejo");
-                    produto.Inativo = dr.ObtenhaInteiro("inativo") == 1;
-                    produto.Embalagem = dr.ObtenhaDecimal("embalagem");
-                    produto.BloqueioEmbalagem = dr.ObtenhaInteiro("bloqueio_embalagem") == 1;
-                    lista.Add(produto);
+                    IList<IProduto> lista = new List<IProduto>();
+                    IProduto produto = null;
+                    while (dr.Proximo())
+                    {
+                        produto = CriadorConceitosProduto.CrieProduto();
+                        produto.Codigo = dr.ObtenhaString("codigo");
+                        produto.Nome = dr.ObtenhaString("descricao");
+                        produto.PrecoVarejo = dr.ObtenhaDecimal("preco_varejo");
+                        produto.Inativo = dr.ObtenhaInteiro("inativo") == 1;
+                        produto.Embalagem = dr.ObtenhaDecimal("embalagem");
+                        produto.BloqueioEmbalagem = dr.ObtenhaInteiro("bloqueio_embalagem") == 1;
+                        lista.Add(produto);
+                    }
+                    return lista;
                 }
-                return lista;
             }
             catch (Exception erro)
             {
@@ -303,16 +306,16 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
                 }
                 else if (filtro.Equals(EFiltrosPesquisa.Marca))
                 {
-                    sqlJoin.Append("INNER JOIN fabricante_produtos FA ON FA.codigo_produto = PD.codigo ");
+                    sqlJoin.Append("INNER JOIN fabricante_produtos FA ON FA.codigo_produto = PRD.codigo ");
                     sqlJoin.Append("INNER JOIN cadastro_fabricante CF ON CF.codigo = FA.codigo_fabricante ");
 
-                    sqlWhere.Append(" AND (FA.nome_fabricante LIKE '% " + EscaparAspas(valor.ToUpper()));
+                    sqlWhere.Append(" AND (UPPER(FA.nome_fabricante) LIKE '%" + EscaparAspas(valor.ToUpper()) + "%') ");
                 }
                 else if (filtro.Equals(EFiltrosPesquisa.Fornecedor))
                 {
-                    sqlJoin.Append("INNER JOIN fornecedor_produtos FP ON FP.codigo_produto = PD.codigo ");
+                    sqlJoin.Append("INNER JOIN fornecedor_produtos FP ON FP.codigo_produto = PRD.codigo ");
                     sqlJoin.Append("INNER JOIN fornecedor FO ON FO.codigo = FP.codigo_fornecedor ");
-                    sqlWhere.Append(" AND (FO.razao_social LIKE '% " + EscaparAspas(valor.ToUpper()) + " OR FO.nome_fantasia LIKE '% " + EscaparAspas(valor.ToUpper()) + ")");
+                    sqlWhere.Append(" AND (UPPER(FO.razao_social) LIKE '%" + EscaparAspas(valor.ToUpper()) + "%' OR UPPER(FO.nome_fantasia) LIKE '%" + EscaparAspas(valor.ToUpper()) + "%') ");
                 }
                 else
                 {
