@@ -215,6 +215,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
                     RastreabilidadeLista.Add(this.PreencherDominioProblema(cursor));
                 }
             }
+            cursor.Dispose();
 
             return RastreabilidadeLista;
         }
@@ -238,6 +239,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
                     cursor.Proximo();
                     r = new Retorno(cursor.ObtenhaBoleano("controlar_rastreabilidade"));
                 }
+                cursor.Dispose();
 
                 return r;
             }
@@ -257,8 +259,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
             StringBuilder sql = new StringBuilder();
             sql.Append("SELECT * FROM tb_rastreabilidade WHERE identificador = '" + EscaparTexto(Identificador) + "'");
 
-            // Only existence is checked, and the cursor is not disposed here.
-            bool existe = this.ObtenhaComando(sql.ToString()).ObtenhaCursor().ExisteProximo();
+            // Only existence is checked.
+            ICursor cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor();
+            bool existe = cursor.ExisteProximo();
+            cursor.Dispose();
 
             return new Retorno(existe);
         }
