@@ -21,15 +21,17 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
         public IList<IServicoGrade> ObtenhaServicos(string valor, EFiltrosPesquisa filtro)
         {
             string textoSql = "SELECT codigo,descricao,preco_varejo FROM produto WHERE servico_produto = 'Serviço'" + ObtenhaClausulaWherePorFiltro(filtro, valor);
-            ICursor cursor = base.ObtenhaComando(textoSql).ObtenhaCursor();
-            List<IServicoGrade> lista = new List<IServicoGrade>();
-            
-            while (cursor.Proximo()) 
+            using (ICursor cursor = base.ObtenhaComando(textoSql).ObtenhaCursor())
             {
-                lista.Add(PreenchaServicoGrade(cursor));
+                List<IServicoGrade> lista = new List<IServicoGrade>();
+                
+                while (cursor.Proximo()) 
+                {
+                    lista.Add(PreenchaServicoGrade(cursor));
+                }
+                
+                return lista;
             }
-            
-            return lista;
         }
 
         private string ObtenhaClausulaWherePorFiltro(EFiltrosPesquisa filtro, string valor)
