@@ -195,7 +195,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores
                 if (replicaoCadastro)
                 {
                     Retorno retornoReplicao = UtilitarioReplicacao.RegistrarReplicacao(update.ToString());
-                    if (!retornoReplicao.Status) return retornoReplicao;
+                    if (!retornoReplicao.Status) { if (transacao) RejeiteTransacao(); return retornoReplicao; }
 
                 }
 
@@ -339,7 +339,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores
             else
             {
                 
-                    return " LIMIT 100 ";
+                    return where.ToString() + " LIMIT 100 ";
             }
         }
 
