@@ -29,6 +29,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores
                 }
                 else
                 {
+                    leitor.Close();
+                    conexao.Close();
                     return "";
                 }
             }
