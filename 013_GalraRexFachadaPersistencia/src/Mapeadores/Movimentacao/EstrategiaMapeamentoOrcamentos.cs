@@ -131,7 +131,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             stbSql.Append("SELECT codigo_do_produto, quantidade, desconto_produto, valor_unitario, pis as preco_pis, cofins as preco_cofins, '0' as valor_do_icms, '0' as base_calculo_icms, ");
             stbSql.Append("(quantidade * valor_unitario) AS valor_total FROM movimento_orcamento ");
             stbSql.Append("WHERE empresa = " + movimentacao.Empresa.Codigo.ToString() + " AND sequencia = ");
-            stbSql.Append(movimentacao.Sequencia.ToString() + " GROUP BY codigo_do_produto, quantidade, valor_unitario, desconto_produto, valor_unitario, preco_pis, preco_cofins, valor_do_icms, base_calculo_icms ");
+            stbSql.Append(movimentacao.Sequencia.ToString() + " ");
 
             ICursor cursor = ObtenhaComando(stbSql.ToString()).ObtenhaCursor();
 
