@@ -181,38 +181,38 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.ManifestoDocument
                 foreach (MunicipioCarregamentoMDFe item in objeto.MunicipioCarregamento)
                 {
                     Retorno retorno = this.AdicioneMunicipioCarregamento(objeto.CodigoMovimentacao, item);
-                    if (!retorno.Status) return retorno;
+                    if (!retorno.Status) { this.RejeitarTransacao(); return retorno; }
                 }
 
                 foreach (CIOTMDFe item in objeto.ModalRodoviario.CIOT)
                 {
                     Retorno retorno = this.AdicioneCIOT(objeto.CodigoMovimentacao, item);
-                    if (!retorno.Status) return retorno;
+                    if (!retorno.Status) { this.RejeitarTransacao(); return retorno; }
                 }
 
                 var retornoVeiculo = this.AdicioneVeiculo(objeto.CodigoMovimentacao, objeto.ModalRodoviario);
-                if (!retornoVeiculo.Status) return retornoVeiculo;
+                if (!retornoVeiculo.Status) { this.RejeitarTransacao(); return retornoVeiculo; }
 
                 foreach (MunicipioDescargaMDFe item in objeto.MunicipioDescarga)
                 {
                     Retorno retorno = this.AdicioneMunicipioDescarga(objeto.CodigoMovimentacao, item);
-                    if (!retorno.Status) return retorno;
+                    if (!retorno.Status) { this.RejeitarTransacao(); return retorno; }
                 }
 
                 if (!string.IsNullOrEmpty(objeto.Seguro.NomeSeguradora))
                 {
                     Retorno retorno = this.AdicioneValoresSeguro(objeto.CodigoMovimentacao, objeto.Seguro);
-                    if (!retorno.Status) return retorno;
+                    if (!retorno.Status) { this.RejeitarTransacao(); return retorno; }
                 }
 
                 if (objeto.Percurso.Count > 0)
                 {
                     Retorno retorno = this.AdicionePercurso(objeto.CodigoMovimentacao, objeto.Percurso);
-                    if (!retorno.Status) return retorno;
+                    if (!retorno.Status) { this.RejeitarTransacao(); return retorno; }
                 }
 
                 Retorno retornoAuditoria = this.AdicioneAuditoria(objeto.CodigoMovimentacao, objeto.Auditoria);
-                if (!retornoAuditoria.Status) return retornoAuditoria;
+                if (!retornoAuditoria.Status) { this.RejeitarTransacao(); return retornoAuditoria; }
 
                 this.AceitarTransacao();
                 return new Retorno(true, objeto.CodigoMovimentacao);
