@@ -9,14 +9,22 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
     {
         /// <summary>
         /// Returns true if this installment is already linked to the movement, meaning an
-        /// apropriation row with the same fk_movimentacao_bem and parcela exists. The cursor is not
+        /// apropriation row with the same fk_movimentacao_bem and parcela exists. The cursor is
         /// disposed here.
         /// </summary>
         public bool ExisteParcelaApropriadaDoBem(int parcela, IMovimentacaoBemImobilizado movimentacao)
         {
             String sql = "select * from tb_movimentacao_apropriacao_bem where fk_movimentacao_bem = {0} and parcela = {1}";
             var cursor = ObtenhaComando(String.Format(sql, movimentacao.Codigo, parcela)).ObtenhaCursor();
-            return cursor.ExisteProximo();
+            try
+            {
+                return cursor.ExisteProximo();
+            }
+            finally
+            {
+                var descartavel = (object)cursor as IDisposable;
+                if (descartavel != null) descartavel.Dispose();
+            }
         }
 
 
