@@ -175,14 +175,14 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
         }
 
         /// <summary>
-        /// The company argument is never used here, so this returns the 30 most recent rows across
-        /// all companies.
+        /// Returns the 30 most recent rows of the given company.
         /// </summary>
         public IList<ICentralNfse> ObtenhaUltimas30Transacoes(long empresa)
         {
             StringBuilder sql = new StringBuilder();
             sql.Append("SELECT * FROM tb_central_nfse ct ");
             sql.Append("INNER JOIN movimento_cabecalho_nota_fiscal_saida mov on mov.sequencia = ct.fk_movimento_cabecalho_nota_fiscal_saida ");
+            sql.Append("WHERE mov.empresa = " + empresa + " ");
             sql.Append("ORDER BY data_de_emissao DESC LIMIT 30");
             return ObtenhaListaDoResultado(sql);
         }
@@ -196,18 +196,20 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             StringBuilder sql = new StringBuilder();
             sql.Append("SELECT * FROM tb_central_nfse ct ");
             sql.Append("INNER JOIN movimento_cabecalho_nota_fiscal_saida mov on mov.sequencia = ct.fk_movimento_cabecalho_nota_fiscal_saida ");
-            sql.Append("WHERE data_de_emissao = '" + DateTime.Now.ToString("yyyy-MM-dd") + "'");
+            sql.Append("WHERE data_de_emissao = '" + DateTime.Now.ToString("yyyy-MM-dd") + "' ");
+            sql.Append("AND mov.empresa = " + empresa);
             return ObtenhaListaDoResultado(sql);
         }
 
         /// <summary>
-        /// The company argument is not used; pending rows from every company are returned.
+        /// Returns the pending rows of the given company.
         /// </summary>
         public IList<ICentralNfse> ObtenhaTransacoesPendentes(long empresa)
         {
             StringBuilder sql = new StringBuilder();
             sql.Append("SELECT * FROM tb_central_nfse ");
-            sql.Append("WHERE status_envio = " + ((EnumeradorAbstrato<EStatusEnvioNfse>)EStatusEnvioNfse.Pendente).Id);
+            sql.Append("WHERE status_envio = " + ((EnumeradorAbstrato<EStatusEnvioNfse>)EStatusEnvioNfse.Pendente).Id + " ");
+            sql.Append("AND fk_empresa = " + empresa);
             return ObtenhaListaDoResultado(sql);
         }
 
