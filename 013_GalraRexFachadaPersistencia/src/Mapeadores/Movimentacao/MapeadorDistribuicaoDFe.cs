@@ -36,7 +36,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 Distribuicao.Operacao = cursor.ObtenhaInteiro("operacao");
                 // Only XML holding "nfeproc" is kept; any other XML is replaced with an empty
                 // string.
-                Distribuicao.ArquivoXML = cursor.ObtenhaString("xml").Contains("nfeproc") ? cursor.ObtenhaString("xml") : "";
+                Distribuicao.ArquivoXML = cursor.ObtenhaString("xml").IndexOf("nfeproc", StringComparison.OrdinalIgnoreCase) >= 0 ? cursor.ObtenhaString("xml") : "";
             }
 
             return Distribuicao;
@@ -57,14 +57,19 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             sb.Append(" WHERE dfe.codigo = " + Codigo.ToString());
             sb.Append(" ORDER BY dfe.data_emissao asc,dfe.chave_nfe, dfe.tipo_documento desc ");
 
+            ICursor dr = null;
             try
             {
-                ICursor dr = ObtenhaComando(sb.ToString()).ObtenhaCursor();
+                dr = ObtenhaComando(sb.ToString()).ObtenhaCursor();
                 resporta = PreencherDominioProblema(dr);
             }
             catch(Exception)
             {
                 resporta = new DistribuicaoDFe();
+            }
+            finally
+            {
+                (dr as IDisposable)?.Dispose();
             }
 
             return resporta;
@@ -78,9 +83,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             sb.Append(" FROM public.tb_distribuicao_dfe dfe ");
             sb.Append(" WHERE dfe.pk_codigo = " + Codigo.ToString());
 
+            ICursor dr = null;
             try
             {
-                ICursor dr = ObtenhaComando(sb.ToString()).ObtenhaCursor();
+                dr = ObtenhaComando(sb.ToString()).ObtenhaCursor();
 
                 if (dr.Proximo())
                     return dr.ObtenhaString("xml");
@@ -90,6 +96,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             catch (Exception)
             {
                 return "";
+            }
+            finally
+            {
+                (dr as IDisposable)?.Dispose();
             }
         }
     }
