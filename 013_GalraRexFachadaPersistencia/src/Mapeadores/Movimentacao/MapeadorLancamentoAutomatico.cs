@@ -1,6 +1,7 @@
 using JalteTia.Persistencia.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Movimentacao;
@@ -61,7 +62,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                         lancamentoAutomatico.seqControle = lancamento.seqControle;
 
                         // Each entry becomes one "(...)," tuple. Text values go through
-                        // LiteralTexto, while numbers are written with ToString in the current
+                        // LiteralTexto, while numbers are written in the invariant
                         // culture.
                         sql.Append("(" + lancamentoAutomatico.Empresa.ToString()
                                         + ", " + lancamentoAutomatico.codigoFornecedor.ToString()
@@ -71,31 +72,30 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                                         + "', " + lancamentoAutomatico.sequencia.ToString()
                                         + ", " + lancamentoAutomatico.codigoProduto
                                         + ", " + lancamentoAutomatico.numeroLote
-                                        + ", '" + String.Format(lancamentoAutomatico.dataVencimento.ToString("2050-12-01"))
-                                        + "', " + lancamentoAutomatico.quantidadeEntrada.ToString()
-                                        + ", " + lancamentoAutomatico.quantidadeSaida.ToString()
-                                        + ", " + lancamentoAutomatico.quantidadeAtual.ToString()
+                                        + ", '" + String.Format(lancamentoAutomatico.dataVencimento.ToString("yyyy-MM-dd"))
+                                        + "', " + Convert.ToString(lancamentoAutomatico.quantidadeEntrada, CultureInfo.InvariantCulture)
+                                        + ", " + Convert.ToString(lancamentoAutomatico.quantidadeSaida, CultureInfo.InvariantCulture)
+                                        + ", " + Convert.ToString(lancamentoAutomatico.quantidadeAtual, CultureInfo.InvariantCulture)
                                         + ", " + lancamentoAutomatico.codigoUsuario.ToString()
                                         + ", '" + (String.Format(lancamentoAutomatico.dataEmissao.ToString("yyyy-MM-dd")))
                                         + "', '" + LiteralTexto(lancamentoAutomatico.horaEmissao)
                                         + "', '" + LiteralTexto(lancamentoAutomatico.status)
-                                        + "', " + lancamentoAutomatico.quantidadeDaNota
+                                        + "', " + Convert.ToString(lancamentoAutomatico.quantidadeDaNota, CultureInfo.InvariantCulture)
                                         + ", " + lancamentoAutomatico.loteSequencia.ToString()
                                         + ", " + lancamentoAutomatico.sequenciReferencia.ToString()
                                         + ", " + lancamentoAutomatico.seqControle.ToString()
-                                        + ", '" + (String.Format(lancamentoAutomatico.dataFabricacao.ToString("2050-01-01")))
-                                        + "', " + lancamentoAutomatico.precoConsumidor.ToString() + "),");
+                                        + ", '" + (String.Format(lancamentoAutomatico.dataFabricacao.ToString("yyyy-MM-dd")))
+                                        + "', " + Convert.ToString(lancamentoAutomatico.precoConsumidor, CultureInfo.InvariantCulture) + "),");
                     }
 
                     // Removes the comma after the last tuple, so "(a),(b)," becomes "(a),(b);".
                     sql.Remove(sql.Length - 1, 1);
                     sql.Append(";");
 
+                    ObtenhaComando(sql.ToString()).Execute();
                 }
 
                 AceiteTransacao();
-
-                ObtenhaComando(sql.ToString()).Execute();
             } 
             catch(Exception excessao)
             {
@@ -124,7 +124,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
         public int ObtenhaSequenciaReferencia()
         {
             StringBuilder sql = new StringBuilder();
-            sql.Append("(SELECT MAX(seq_referencia) FROM  movimento_lote);");
+            sql.Append("(SELECT COALESCE(MAX(seq_referencia), 0) AS seq_referencia FROM  movimento_lote);");
             ILancamentoAutomatico lancamentoAutomatico = CriadorDominioDoProblemaLancamentoAutomatico.CrieLancamentoAutomatico();
             ICursor cursor = ObtenhaComando(sql.ToString()).ObtenhaCursor();
             using (cursor)
