@@ -174,8 +174,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             .Append(MonteFiltroSumarioPositivacaoVendedor(filtragem))
             .Append(" GROUP BY f.codigo, f.nome");
 
-            // The cursor is not wrapped in using here, unlike ObtenhaTodos.
-            ICursor cursor = ObtenhaComando(string.Format(SQL.ToString(), dtInicio.ToString("yyyy-MM-dd"), dtFim.ToString("yyyy-MM-dd"))).ObtenhaCursor();
+            // The command is wrapped in using here, as in ObtenhaTodos.
+            using (IComando comando = ObtenhaComando(string.Format(SQL.ToString(), dtInicio.ToString("yyyy-MM-dd"), dtFim.ToString("yyyy-MM-dd"))))
+            {
+            ICursor cursor = comando.ObtenhaCursor();
             IList<ISumarioPositivacaoVendedor> lista = new List<ISumarioPositivacaoVendedor>();
             while (cursor.Proximo())
             {
@@ -194,6 +196,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 lista.Add(item);
             }
             return lista;
+            }
         }
 
         /// <summary>
@@ -217,7 +220,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                .Append(regiao != null ? " AND cli.codigo_regiao = " + regiao.Codigo.ToString() : "")
                .Append(" AND mnvc.fk_funcionario = ").Append(funcionario.Codigo);
 
-            ICursor cursor = ObtenhaComando(string.Format(SQL.ToString(), dtInicio.ToString("yyyy-MM-dd"), dtFim.ToString("yyyy-MM-dd"))).ObtenhaCursor();
+            using (IComando comando = ObtenhaComando(string.Format(SQL.ToString(), dtInicio.ToString("yyyy-MM-dd"), dtFim.ToString("yyyy-MM-dd"))))
+            {
+            ICursor cursor = comando.ObtenhaCursor();
             List<IMotivoNaoVendaCliente> lista = new List<IMotivoNaoVendaCliente>();
             while (cursor.Proximo())
             {
@@ -237,6 +242,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             }
 
             return lista;
+            }
         }
 
         private IMapeadorCliente ObtenhaMapeadorCliente()
