@@ -22,10 +22,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
         /// </summary>
         public void Insira(IMovimentacaoBemImobilizado IMovimentacaoBemImobilizado)
         {
-            // Takes the tb_documento_fiscal sequence value minus one, so the movement points at
-            // the most recently issued fiscal document key. The document must therefore be
+            // Uses the session's current tb_documento_fiscal sequence value, so the movement points at
+            // the fiscal document key last issued on this connection. The document must therefore be
             // inserted before this call.
-            long PkDocumentoFiscal = ObtenhaProximoCodigo("tb_documento_fiscal_pk_documentofiscal_seq") - 1;
+            string PkDocumentoFiscal = "currval('tb_documento_fiscal_pk_documentofiscal_seq')";
 
             string sql = @"insert into tb_movimentacao_bem_imobilizado (data_mov,tipo_mov,fk_documento_fiscal,valor_icms_operacao_propria,
                                                             valor_icms_subst_tributaria,valor_icms_frete,valor_icms_diferencial_aliquota,numero_parcela_icms,
