@@ -246,7 +246,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             {
                 ICursor cursor = ObtenhaComando(lstQuery.ToString()).ObtenhaCursor();
 
-                while (cursor.ExisteProximo())
+                while (cursor.Proximo())
                 {
                     IEnderecoEstoqueMovimentacao objMovimento = new EnderecoEstoqueMovimentacao();
                     objMovimento.EnderecoEstoque = cursor.ObtenhaLongo("endereco");
@@ -280,6 +280,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
 
                 if (cursor.ExisteProximo())
                 {
+                    cursor.Proximo();
                     objMovimento.EnderecoEstoque = cursor.ObtenhaLongo("endereco_estoque");
                     objMovimento.DescricaoEndereco = cursor.ObtenhaString("descricao_endereco");
                     objMovimento.Quantidade = cursor.ObtenhaDouble("quantidade");
