@@ -582,6 +582,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                         ret.Mensagem = "Rastreabilidade - Inconsistência do lançamento: " + rast.Identificador + " Qtde: " + rast.QuantidadeAtual.ToString() + " Item: " + Item.ToString();
                         return rastsComRetorno; 
                     }
+                    rast.Codigo = ret.CodigoRegistro;
                     ret = LancarMovimento(rast, Item, eTipo);
                     if (!ret.Status)
                     {
@@ -1728,7 +1729,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                                 if(curQuantidadeAtual.ExisteProximo())
                                 {
                                     curQuantidadeAtual.Proximo();
-                                    int i = ObtenhaComando("UPDATE tb_rastreabilidade SET quantidade_atual = " + curQuantidadeAtual.ObtenhaDecimal("quantidade").ToString("N8").Replace(",",".") + " WHERE pk_rastreabilidade = " + curRastreabilidade.ObtenhaLongo("pk_rastreabilidade").ToString()).Execute();
+                                    int i = ObtenhaComando("UPDATE tb_rastreabilidade SET quantidade_atual = " + curQuantidadeAtual.ObtenhaDecimal("quantidade").ToString("F8").Replace(",",".") + " WHERE pk_rastreabilidade = " + curRastreabilidade.ObtenhaLongo("pk_rastreabilidade").ToString()).Execute();
                                 }
                             }
                         }
