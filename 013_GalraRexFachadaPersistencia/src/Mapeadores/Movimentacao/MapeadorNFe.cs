@@ -101,6 +101,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             string pesoCampo = "MNF.peso_bruto";
             string tabelaRelacao = "cliente";
             string emissaoPropria = " (true) as EmissaoPropria ";
+            string condicaoSaida = tipoNFe == 1 ? " AND MNF.saida_dev = 'S' " : tipoNFe == 3 ? " AND MNF.saida_dev = 'D' " : "";
 
             // Return invoices carry no gross weight, so 0 is selected. Own emission comes from
             // emissao_dev instead of always true.
@@ -122,7 +123,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             " (PS.codigo) as CodigoDestinatario,(PS.razao_social) as NomeDestinatario,(PS.cgc) as CPFouCNPJDestinatario, " +
             " (CC.codigo) as CodigoCidadeDestinatario,(CC.cidade) as CidadeDestinatario,(CC.estado) as EstadoDestinatario,(CC.codigo_municipio) as CodigoMunicipio " +
             " FROM "+tabela+" MNF " +
-            " INNER JOIN movimento_nfe MN ON MN.id_nfe = MNF.id_nfe "+
+            " INNER JOIN movimento_nfe MN ON MN.id_nfe = MNF.id_nfe " + condicaoSaida +
             " INNER JOIN "+ tabelaRelacao + " PS ON PS.codigo = MNF.codigo_do_cliente "+
             " INNER JOIN cadastro_cidades CC ON CC.codigo = PS.codigo_cidade ");
             return builderSql.ToString();
