@@ -367,10 +367,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                     sqlItens.Append("SELECT codigo_cnae,codigo_lista_servico ");
                     sqlItens.Append("FROM produto AS p INNER JOIN ");
                     sqlItens.Append("     tb_cnae_servico AS cs ON p.fk_cnae_servico = cs.pk_cnae_servico ");
-                    // The lookup uses Itens[0] rather than the current loop item, so every item
-                    // gets the first item's CNAE and service-list code. An empty Itens list skips
-                    // the loop and the method returns null.
-                    sqlItens.Append("WHERE p.codigo = '" + Escapar(movimentacao.Itens[0].CodigoServico) + "'");
+                    // The lookup uses the current loop item, so each item gets its own CNAE and
+                    // service-list code. An empty Itens list skips the loop and the method returns
+                    // an empty list.
+                    sqlItens.Append("WHERE p.codigo = '" + Escapar(itemMovimentacao.CodigoServico) + "'");
 
                     ICursor cursorCnae = base.ObtenhaComando(sqlItens.ToString()).ObtenhaCursor();
 
@@ -457,15 +457,14 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                         item.ItemDescCondicionado = 0;
 
                         itens.Add(item);
+                        sequencia++;
 
                         cursorCnae.Dispose();
                     }
-                    cursorCodTributMunic.Dispose();
-
-                    // This return sits inside the foreach, so only the first movement item is
-                    // processed, and the list never holds more than one entry.
-                    return itens;
                 }
+                cursorCodTributMunic.Dispose();
+
+                return itens;
             }
 
 
@@ -578,9 +577,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             IMovimentacaoNfseItem item = itens[0];
 
             valores.ValDeducoes = 0;
-            // InfValPis is reset to 0 further down, so this first assignment has no effect on the
-            // result.
-            valores.InfValPis = item.ValorPis;
+            // The PIS amount goes to ValPis, while InfValPis is reset to 0 further down.
+            valores.ValPis = item.ValorPis;
             valores.ValCofins = item.ValorCofins;
             valores.ValInss = item.ValorInss;
             valores.ValIr = item.ValorIr;
@@ -1016,7 +1014,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 sql.Append(UtilitarioDouble.ToBd(item.ItemvIss) + ",");
                 sql.Append(UtilitarioDouble.ToBd(item.ItemAliquota) + ",");
                 sql.Append(UtilitarioDouble.ToBd(item.ItemBaseCalculo) + ",");
-                sql.Append(Inteiro(item.ItemIssRetido) + ",");
+                sql.Append(UtilitarioDouble.ToBd(item.ItemvlrIssRetido) + ",");
                 // ItemDedValor fills both valor_deducao and valor_nota_referencia_deducao.
                 sql.Append(UtilitarioDouble.ToBd(item.ItemDedValor) + ",");
                 sql.Append(UtilitarioDouble.ToBd(item.ItemValAliqInss) + ",");
