@@ -61,9 +61,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             bmo.CaminhoXml = cursor.ObtenhaString("endereco_arquivo_xml");
             bmo.XMLbase64 = cursor.ObtenhaString("xml_base64");
             bmo.PDFbase64 = cursor.ObtenhaString("pdf_base64");
-            // arquivo_xml is decoded as ASCII, so non-ASCII bytes become '?' before parsing.
+            // arquivo_xml is decoded as UTF-8 before parsing.
             // Malformed XML makes LoadXml throw.
-            ASCIIEncoding enc = new ASCIIEncoding();
+            UTF8Encoding enc = new UTF8Encoding();
             if (!cursor.EhNulo("arquivo_xml"))
             {
                 string xml = enc.GetString((byte[])cursor.ObtenhaValor("arquivo_xml"));
@@ -83,8 +83,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
         public bool Exclua(INotaFiscalEletronica nota)
         {
         
-            // This deletes by column id, while every read and insert in this class keys on id_nfe.
-            string sql = string.Format(" DELETE FROM movimento_nfe WHERE id = {0} ", nota.Identificador);
+            // This deletes by id_nfe, the key every read and insert in this class uses.
+            string sql = string.Format(" DELETE FROM movimento_nfe WHERE id_nfe = {0} ", nota.Identificador);
             int linhasAfetadas = ObtenhaComando(sql).Execute();
 
             // The log is written even when no row was deleted. The text relies on the note's
