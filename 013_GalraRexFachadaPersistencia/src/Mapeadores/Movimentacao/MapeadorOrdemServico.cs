@@ -211,8 +211,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 OS.DescricaoStatus = ObterDescricaoStatus(OS.Status);
                 OS.TipoGarantia = cursor.ObtenhaLongo("tipo_garantia");
                 OS.DescricaoTipoGarantia = ObterDescricaoTipoGarantia(OS.TipoGarantia);
-                OS.PrazoGarantia = cursor.ObtenhaLongo("prazo_entrega");
-                OS.PrazoEntrega = cursor.ObtenhaLongo("prazo_garantia");
+                OS.PrazoGarantia = cursor.ObtenhaLongo("prazo_garantia");
+                OS.PrazoEntrega = cursor.ObtenhaLongo("prazo_entrega");
                     
                 // The item loads use OS.Numero, so they must come after it is read above. They run
                 // while the header cursor is still open and before the remaining header columns
@@ -385,8 +385,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 OS.DescricaoStatus = ObterDescricaoStatus(OS.Status);
                 OS.TipoGarantia = cursor.ObtenhaLongo("tipo_garantia");
                 OS.DescricaoTipoGarantia = ObterDescricaoTipoGarantia(OS.TipoGarantia);
-                OS.PrazoGarantia = cursor.ObtenhaLongo("prazo_entrega");
-                OS.PrazoEntrega = cursor.ObtenhaLongo("prazo_garantia");
+                OS.PrazoGarantia = cursor.ObtenhaLongo("prazo_garantia");
+                OS.PrazoEntrega = cursor.ObtenhaLongo("prazo_entrega");
 
                 // Only products use the separation query. Services, goods, defects and reasons are
                 // listed in full, as in the normal order.
@@ -476,8 +476,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 OS.DescricaoStatus = ObterDescricaoStatus(OS.Status);
                 OS.TipoGarantia = cursor.ObtenhaLongo("tipo_garantia");
                 OS.DescricaoTipoGarantia = ObterDescricaoTipoGarantia(OS.TipoGarantia);
-                OS.PrazoGarantia = cursor.ObtenhaLongo("prazo_entrega");
-                OS.PrazoEntrega  = cursor.ObtenhaLongo("prazo_garantia");
+                OS.PrazoGarantia = cursor.ObtenhaLongo("prazo_garantia");
+                OS.PrazoEntrega  = cursor.ObtenhaLongo("prazo_entrega");
 
                 // Products are loaded here and then replaced below by the reversed lines. The
                 // other item kinds stay as recorded.
@@ -611,8 +611,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 OS.DescricaoStatus = ObterDescricaoStatus(OS.Status);
                 OS.TipoGarantia = cursor.ObtenhaLongo("tipo_garantia");
                 OS.DescricaoTipoGarantia = ObterDescricaoTipoGarantia(OS.TipoGarantia);
-                OS.PrazoGarantia = cursor.ObtenhaLongo("prazo_entrega");
-                OS.PrazoEntrega = cursor.ObtenhaLongo("prazo_garantia");
+                OS.PrazoGarantia = cursor.ObtenhaLongo("prazo_garantia");
+                OS.PrazoEntrega = cursor.ObtenhaLongo("prazo_entrega");
 
                 // Products are not loaded here, because the product region below builds them from
                 // the altered quantities.
