@@ -321,7 +321,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
         public IList<IPedido> ObtenhaPedidosPorVendedorMarcaFornecedor(IFuncionario vendedor, IFabricante marca, IFornecedor fornecedor)
         {
             var sql = new StringBuilder();
-            sql.Append(" SELECT PED.* ");
+            sql.Append(" SELECT DISTINCT PED.* ");
             sql.Append(" FROM itens_de_pedido ITP ");
             sql.Append(" INNER JOIN pedidos PED ");
             sql.Append(" 	ON ITP.id_pedido = PED.id ");
@@ -343,7 +343,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
         public IList<IPedido> ObtenhaPedidosPorCliente(IClienteLegado cliente)
         {
             var sql = new StringBuilder();
-            sql.Append(" SELECT PED.* ");
+            sql.Append(" SELECT DISTINCT PED.* ");
             sql.Append(" FROM itens_de_pedido ITP ");
             sql.Append(" INNER JOIN pedidos PED ");
             sql.Append(" 	ON ITP.id_pedido = PED.id ");
@@ -840,10 +840,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
             sql.Append(" LEFT JOIN notas_fiscais NFC ");
             sql.Append(" ON ITM.id_nota_fiscal = NFC.id ");
             
-            sql.Append(" INNER JOIN produto PRD ");
+            sql.Append(" LEFT JOIN produto PRD ");
             sql.Append(" ON ITM.codigo_produto = PRD.codigo ");
             
-            sql.Append(" INNER JOIN cadastro_caracteristica CDC ");
+            sql.Append(" LEFT JOIN cadastro_caracteristica CDC ");
             sql.Append(" ON CDC.codigo_produto = PRD.codigo ");
 
             sql.Append(" LEFT JOIN cadastro_fabricante FAB ");
