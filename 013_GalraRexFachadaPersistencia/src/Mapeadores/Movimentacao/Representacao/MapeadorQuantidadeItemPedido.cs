@@ -154,8 +154,19 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
 
         public void ExcluirQuantidadesEliminadas(IPedido pedido)
         {
-            // With an empty item list this call passes no codes into the IN clause.
-            ExcluirQuantidadesEliminadas(pedido, new List<IItemPedido>());
+            // Removes the size rows of this order's items that are no longer in pedido.Itens.
+            IList<long> codigos = ObtenhaListaCodigosItens(pedido);
+            StringBuilder consultaBase = new StringBuilder();
+            consultaBase.Append(" DELETE FROM tamanhos_itens_de_pedido ");
+            consultaBase.Append(" WHERE codigo_item_de_pedido IN ( SELECT codigo ");
+            consultaBase.Append("                                  FROM itens_de_pedido ");
+            consultaBase.Append(string.Format("                    WHERE id_pedido = {0} ", pedido.Identificador));
+            if (codigos.Count > 0)
+                consultaBase.Append(string.Format("                AND codigo NOT IN ({0}) ", UtilitarioGeral.ObtenhaValoresSeparadosPorVirgula(codigos)));
+            consultaBase.Append(" ); ");
+            ObtenhaComando(consultaBase.ToString()).Execute();
+
+            CriadorMapeadorLog.CrieMapeadorLogSenha().GravarLog("Exlcuindo quantidades eliminadas do pedido " + pedido, GetType().Name);
         }
 
         /// <summary>
