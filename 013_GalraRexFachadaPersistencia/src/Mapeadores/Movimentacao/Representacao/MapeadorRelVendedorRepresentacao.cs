@@ -169,6 +169,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
                 primeiro = false;
             }
 
+            if (codsids == "")
+                return new List<IDadosVendedorRelatorioEstoque>();
+
             // Order statuses accepted by the query. Rows with other statuses never reach
             // Considerar.
             string sids = 
@@ -178,7 +181,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
                 ESituacao.ParcialmenteFaturado.Identificador.ToString();
 
             // Item statuses accepted by the query.
-            string sitens = ESituacao.Despachado.Identificador.ToString() + "," +
+            string sitens = ESituacao.EmAberto.Identificador.ToString() + "," +
+                ESituacao.Despachado.Identificador.ToString() + "," +
                 ESituacao.Entregue.Identificador.ToString() + "," +
                 ESituacao.Devolvido.Identificador.ToString() + "," +
                 ESituacao.Faturado.Identificador.ToString();
@@ -445,6 +449,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
             IList<IGradeRelatorioEstoquePorVendedor> grades = new List<IGradeRelatorioEstoquePorVendedor>();
             foreach (IItemPedido itemPedido in pedido.Itens)
             {
+                    if (itemPedido.Produto.Fabricante.Codigo != marca.Codigo)
+                        continue;
                     IGradeRelatorioEstoquePorVendedor gradeRelatorio = CriadorRelatorioEstoquePorVendedor.CrieGradeRelatorioEstoquePorVendedor();
                     gradeRelatorio.Grade = itemPedido.Produto.Grade;
                     gradeRelatorio.Referencias = ObtemReferenciasPorGrade(pedidos, itemPedido.Produto.Grade) as List<IItemReferenciaRelatorio>;
@@ -467,8 +473,6 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
             IList<IItemPedido> itensPorGrade = mapeadorItemPedido.ObterItensPorGrade(pedidos, grade);
             IMapeadorQuantidadeItemPedido mapeadorQuantidadeItemPedido = CriadorMapeadoresPedido.CrieMapeadorQuantidadeItemPedido();
 
-            IList<long> codigosItensPedido = itensPorGrade.Select(item => item.Codigo).ToList();
-
             foreach (IItemPedido itemPedido in itensPorGrade)
             {
                 if (!JaEstahNaLista(referencias, itemPedido))
@@ -480,9 +484,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
                     referenciaRelatorio.ValorUnitario = itemPedido.PrecoUnitarioVenda;
                     referenciaRelatorio.Pares = itemPedido.TotalPares();
 
-                    // The codes list covers every item of the grid, so each new reference receives
-                    // the quantities of all of them.
-                    string codigos = ManipuladorDeLista.ObtemValoresSeparadosPorVirgula(codigosItensPedido);
+                    // The codes list holds only the current item, so each new reference receives
+                    // its own quantities.
+                    string codigos = ManipuladorDeLista.ObtemValoresSeparadosPorVirgula(new List<long> { itemPedido.Codigo });
                     referenciaRelatorio.Quantidades = ObtemQuantidades(mapeadorQuantidadeItemPedido.ObterQuantidades(codigos));
 
                     referencias.Add(referenciaRelatorio);
