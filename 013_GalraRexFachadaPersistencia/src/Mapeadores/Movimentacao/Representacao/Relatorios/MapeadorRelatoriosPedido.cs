@@ -62,7 +62,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
             StringBuilder sqlConsulta = new StringBuilder();
             // DISTINCT collapses the outer join to one row per supplier. Without it, each order
             // item would repeat the same supplier and the same subquery results.
-            sqlConsulta.Append(" SELECT DISTINCT FRN1.nome_fantasia as fornecedor, FRN1.telefone as fone, ");
+            sqlConsulta.Append(" SELECT DISTINCT FRN1.nome_fantasia as fornecedor, FRN1.telefone as fone, FRN1.email as email_fornecedor, ");
             // Counts distinct order ids, not items. An order with three items from one supplier
             // counts once.
             sqlConsulta.Append("                (SELECT count(*) ");
@@ -906,7 +906,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
 
             StringBuilder sqlConsulta = new StringBuilder();
             sqlConsulta.Append(" SELECT DISTINCT PRD.produto_fornecedor as referencia, ");
-            sqlConsulta.Append(" GRD.grade_id as grade, CFA.nome_fabricante    ");
+            sqlConsulta.Append(" GRD.grade_id as grade, CFA.nome_fabricante, CDC.codigo_fornecedor    ");
             sqlConsulta.Append(" FROM itens_de_pedido ITP ");
             sqlConsulta.Append(" INNER JOIN produto PRD ");
             sqlConsulta.Append(" ON ITP.codigo_produto = PRD.codigo ");
@@ -925,7 +925,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
 
             ICursor cursor = ObtenhaComando(sqlConsulta.ToString()).ObtenhaCursor(1200);
 
-            // The brand code is passed where the per-item query expects a supplier code.
+            // Each reference row carries its own supplier code for the per-item queries.
             return MontaListaReferenciasRelatorioPorMarca(cursor, pedidos, codigoMarca);
         }
 
@@ -1017,7 +1017,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
                     referenciaRelatorio.Grade.Tamanhos = ObtenhaTamanhosGrade(referenciaRelatorio.Grade.Codigo);
                     referenciaRelatorio.NomeFabricante = cursor.ObtenhaString("nome_fabricante");
 
-                    referenciaRelatorio.Itens = ObterItensReferencia(pedidos, codigoFornecedor, referenciaRelatorio);
+                    referenciaRelatorio.Itens = ObterItensReferencia(pedidos, cursor.ObtenhaLongo("codigo_fornecedor"), referenciaRelatorio);
 
                     referencias.Add(referenciaRelatorio);
                 }
@@ -1141,7 +1141,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
         /// Per-size net quantity for one reference, color, supplier and grade. Order types 1 and 3
         /// add to entrada, types 2 and 4 add to saida, and each size shows entrada minus saida. For
         /// example, 10 pairs of a size under type 1 and 3 under type 2 gives 7. Sizes with no items
-        /// are missing from the result rather than returned as zero.
+        /// are returned as zero.
         /// </summary>
         private IList<decimal> ObtenhaQuantidades(IList<IPedido> pedidos, long codigoFornecedor,
             IReferenciaRelatorio referencia, long codigoCor)
@@ -1151,7 +1151,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
             string strPedidosSelecionados = UtilitarioGeral.ObtenhaValoresSeparadosPorVirgula(pedidosSelecionados);
 
             StringBuilder sqlConsulta = new StringBuilder();
-            sqlConsulta.Append(" SELECT SUM(entrada - saida) AS QUANTIDADE,referencia,cor,tamanho FROM ");
+            sqlConsulta.Append(" SELECT COALESCE(SUM(TABELA.entrada - TABELA.saida), 0) AS QUANTIDADE, MVGG.movg_tamanho as tamanho FROM movimento_grade MVGG LEFT JOIN ");
             // Each branch first groups by order type and then filters on it, so only the listed
             // types reach each side of the UNION.
             sqlConsulta.Append(" 	(SELECT SUM(quantidade) as entrada,(0) as saida,referencia,cor,tamanho from  ");
@@ -1203,9 +1203,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
             sqlConsulta.Append(" 		GROUP BY PRD.produto_fornecedor, ITP.codigo_cor, MVG.movg_tamanho  , PED.codigo_tipo_de_pedido)  ");
             sqlConsulta.Append(" 	as tabela WHERE codigo_tipo_de_pedido IN (2,4) GROUP BY referencia,cor,tamanho) ");
             sqlConsulta.Append(" AS TABELA  ");
-            // The rows come back in whatever order the database returns. The caller lines the
+            sqlConsulta.Append(" ON TABELA.tamanho = MVGG.movg_tamanho ");
+            sqlConsulta.Append(string.Format(" WHERE MVGG.movg_cadg_id = {0} ", referencia.Grade.Codigo));
+            // One row per size of the grade, sorted as in ObtenhaTamanhosGrade. The caller lines the
             // values up with the grade's sizes by position, so the two orders must agree.
-            sqlConsulta.Append(" GROUP BY referencia,cor,tamanho  ");
+            sqlConsulta.Append(" GROUP BY MVGG.movg_tamanho  ");
+            sqlConsulta.Append(" ORDER BY MVGG.movg_tamanho ");
             ICursor cursor = ObtenhaComando(sqlConsulta.ToString()).ObtenhaCursor(1200);
 
             return MontaListaQuantidades(cursor);
@@ -1264,8 +1267,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
 
         /// <summary>
         /// References for the vendor report, restricted to the logged-in company and to the given
-        /// salesperson. The salesperson must not be null here, because vendedor.Codigo is read
-        /// directly.
+        /// salesperson. A null salesperson means no restriction on that field.
         /// </summary>
         private List<IReferenciaRelatorio> ObtenhaItensPedidoResumoPorMarca(IFuncionario vendedor, IList<IPedido> pedidos, IFornecedor fornecedor)
         {
@@ -1276,7 +1278,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
             StringBuilder sqlConsulta = new StringBuilder();
             // Text after the -- marker, up to the end of this appended piece, is an SQL comment.
             // The lines appended next start with a space and continue the statement.
-            sqlConsulta.Append(" SELECT DISTINCT  TIP.quantidade as pares,  (TIP.quantidade/ CX.unidades) AS caixas,  ITP. codigo as cosigo_pedido,   GRD.grade_descricao, GRD.grade_id, ITP.codigo_produto as codigo, FAB.nome_fabricante --FAB.codigo, FAB.nome_fabricante as descricao, FUN.nome as nome_vendedor, FAB.telefone as fone   ");
+            sqlConsulta.Append(" SELECT DISTINCT  TIP.quantidade as pares,  (TIP.quantidade/ CX.unidades) AS caixas,  ITP. codigo as cosigo_pedido,   GRD.grade_descricao, GRD.grade_id as grade, PROD.produto_fornecedor as referencia, ITP.codigo_produto as codigo, FAB.nome_fabricante --FAB.codigo, FAB.nome_fabricante as descricao, FUN.nome as nome_vendedor, FAB.telefone as fone   \n");
             sqlConsulta.Append(" FROM  pedidos PED     ");
             sqlConsulta.Append(" INNER JOIN itens_de_pedido ITP           ");
             sqlConsulta.Append(" 	ON  PED.id = ITP.id_pedido      ");
@@ -1297,7 +1299,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
             sqlConsulta.Append(" INNER JOIN cadastro_caixas CX ");
             sqlConsulta.Append(" 	ON  CX.codigo = ITP.codigo_caixa ");
             sqlConsulta.Append(string.Format(" WHERE PED.empresa = {0} ", ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada").Codigo));
-            sqlConsulta.Append(string.Format(" AND PED.codigo_vendedor =({0})", vendedor.Codigo));
+            if (vendedor != null) sqlConsulta.Append(string.Format(" AND PED.codigo_vendedor =({0})", vendedor.Codigo));
 
 
             ICursor cursor = ObtenhaComando(sqlConsulta.ToString()).ObtenhaCursor(1200);
