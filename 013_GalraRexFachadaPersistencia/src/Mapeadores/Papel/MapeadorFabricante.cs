@@ -68,6 +68,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Papel
         public IList<IFabricante> ObtenhaMarcasPorPedido(IList<IPedido> pedidos)
         {
             IList<IFabricante> fabricantes = new List<IFabricante>();
+            if (pedidos.Count == 0)
+                return fabricantes;
             IFabricante f = null;
             GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Movimentacao.Representacao.IMapeadorPedido mapeadorPedido =
                 GalraRex.FachadaPersistencia.Mapeadores.Criadores.Movimentacao.CriadorMapeadoresPedido.CrieMapeadorPedido();
@@ -89,8 +91,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Papel
                                  ContextoPrincipal.
                                     Principal.Sessao.
                                     ObtenhaItem<IEmpresa>("EmpresaLogada").Codigo));
-            // The IN list text comes from the order mapper; an empty list gives "in()", which the
-            // database may reject.
+            // The IN list text comes from the order mapper; an empty order list returns early
+            // above, so the list is never empty here.
             sb.Append(string.Format(" AND PED.Id in({0}) ", mapeadorPedido.ObtemListaCodigosDePedidos(pedidos)));
             sb.Append(" ORDER BY FAB.nome_fabricante ASC ");
         
