@@ -283,12 +283,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Papel
         }
         public IList<IFornecedor> ObtenhaFornecedores(string valor)
         {
-            string comEntrada = @" where nome_fantasia like '%{0}%'";
+            string comEntrada = @" where UPPER(nome_fantasia) like '%{0}%' and empresa = {1}";
             if (string.IsNullOrEmpty(valor))
-                comEntrada = @"select codigo, razao_social, nome_fantasia from fornecedor ";
+                comEntrada = string.Format(@"select codigo, razao_social, nome_fantasia from fornecedor where empresa = {0} ", JalteTia.Seguranca.Contexto.ContextoPrincipal.Principal.Sessao.ObtenhaItem<DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa>("EmpresaLogada").Codigo);
             else
             {
-                comEntrada = string.Format(@"select codigo, razao_social, nome_fantasia from fornecedor " + comEntrada, valor.ToUpper().Replace("'", "''"));
+                comEntrada = string.Format(@"select codigo, razao_social, nome_fantasia from fornecedor " + comEntrada, valor.ToUpper().Replace("'", "''"), JalteTia.Seguranca.Contexto.ContextoPrincipal.Principal.Sessao.ObtenhaItem<DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa>("EmpresaLogada").Codigo);
             }
             ICursor cursor = ObtenhaComando(comEntrada).ObtenhaCursor(500);
             IList<IFornecedor> fornecedores = new List<IFornecedor>();
