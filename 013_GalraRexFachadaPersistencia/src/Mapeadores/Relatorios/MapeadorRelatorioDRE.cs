@@ -316,7 +316,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
         /// <summary>
         /// Variant for the extended tree. For cash sales, term sales, returns and stock it returns
         /// one total row with an average per document, not per-month rows. For cost of goods sold
-        /// it keeps the per-month shape, and that query has no media column, unlike the others. The
+        /// it also returns one total row, with the average taken over its monthly rows. The
         /// caller reads only the first row.
         /// </summary>
         private string ObterSQLMovimentacoesNotasEstendido(long conta, DateTime dataInicial, DateTime dataFinal, GeracaoDRE geracao)
@@ -345,7 +345,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
             //Conta de custo de mercadorias vendidas
             else if (conta == this.ContaCMV)
             {
-                sql.Append(" SELECT SUM(creditos) AS creditos, SUM(debitos) AS debitos, mes, ano ");
+                sql.Append(" SELECT SUM(creditos) AS creditos, SUM(debitos) AS debitos, AVG(creditos - debitos) AS media ");
                 sql.Append(" FROM( ");
                 sql.Append("       SELECT 0 AS creditos, SUM(MC.total_custo) AS debitos, date_part('month', MC.data) AS mes, date_part('year', MC.data) AS ano ");
                 sql.Append("       FROM movimento_cabecalho_nota_fiscal_saida AS MC ");
@@ -364,7 +364,6 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                     sql.Append(this.ObterFiltroVendedor(geracao.Funcionarios));
                 sql.Append("       GROUP BY mes, ano ");
                 sql.Append("      ) AS movimentacoes ");
-                sql.Append(" GROUP BY mes, ano ");
             }
             //Conta de devolucoes de vendas
             else if (conta == this.ContaDevolucao)
@@ -373,6 +372,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                 sql.Append("    SELECT 0 AS creditos, SUM(MC.total_da_nota) AS debitos,AVG(0-MC.total_da_nota) AS media  ");
                 sql.Append("    FROM movimento_cabecalho_nota_fiscal_devolvida AS MC ");
                 sql.Append(" WHERE MC.data_emissao_devolvida BETWEEN '" + dataInicial.ToString("yyyy-MM-dd") + "' AND '" + dataFinal.ToString("yyyy-MM-dd") + "' and MC.venda <> 'O' ");
+                if (geracao.Funcionarios.Count > 0)
+                    sql.Append(this.ObterFiltroVendedor(geracao.Funcionarios));
             }
             //Estoque
             else
