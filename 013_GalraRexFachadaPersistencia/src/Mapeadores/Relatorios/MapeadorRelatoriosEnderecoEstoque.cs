@@ -57,8 +57,8 @@ public class MapeadorRelatoriosEnderecoEstoque : MapeadorAbstrato
         comandoSql.Append("WHERE MNFS.data_de_emissao BETWEEN '" + Texto(impressao.DataInicial) + "' AND '" + Texto(impressao.DataFinal) + "' AND MNFS.codigo_do_produto = '" + Texto(produto) + "' AND MNFS.unidade = '" + Texto(unidade) + "' ");
 
         // Each filter applies only when its field differs from the empty string; these three
-        // checks must stay the same as in the outer query so the breakdown sums match the product
-        // totals.
+        // checks must select the same items as the outer query so the breakdown sums match the
+        // product totals.
         if (impressao.CodigoCliente != "")
             comandoSql.Append(" AND MCNFS.codigo_do_cliente =" + Numero(impressao.CodigoCliente) + " ");
         if (impressao.CodigoProduto != "")
@@ -100,7 +100,7 @@ public class MapeadorRelatoriosEnderecoEstoque : MapeadorAbstrato
         comandoSql.Append("SELECT MNFS.codigo_do_produto,PRO.descricao,MNFS.unidade,SUM(MNFS.quantidade/MNFS.fator_conversao) AS quantidade,SUM(MNFS.valor_unitario) AS valor_unitario,SUM(MNFS.desconto_produto) AS desconto_produto,SUM(MNFS.valor_total) AS valor_total ");
         comandoSql.Append("FROM movimento_cabecalho_nota_fiscal_saida AS MCNFS INNER JOIN ");
         comandoSql.Append("     movimento_nota_fiscal_saida AS MNFS ON MCNFS.sequencia = MNFS.sequencia INNER JOIN ");
-        comandoSql.Append("     tb_movimento_endereco_estoque AS MEE ON MNFS.pk_codigo = MEE.fk_item_saida INNER JOIN ");
+        comandoSql.Append("     (SELECT DISTINCT fk_item_saida FROM tb_movimento_endereco_estoque) AS MEE ON MNFS.pk_codigo = MEE.fk_item_saida INNER JOIN ");
         comandoSql.Append("     produto AS PRO ON PRO.codigo = MNFS.codigo_do_produto ");
         comandoSql.Append("WHERE MNFS.data_de_emissao BETWEEN '" + Texto(impressao.DataInicial) + "' AND '" + Texto(impressao.DataFinal) + "' ");
 
@@ -109,7 +109,7 @@ public class MapeadorRelatoriosEnderecoEstoque : MapeadorAbstrato
         if (impressao.CodigoProduto != "")
             comandoSql.Append(" AND MNFS.codigo_do_produto = '" + Texto(impressao.CodigoProduto) + "' ");
         if (impressao.CodigoEnderecoEstoque != "")
-            comandoSql.Append(" AND MEE.fk_endereco_estoque = " + Numero(impressao.CodigoEnderecoEstoque) + " ");
+            comandoSql.Append(" AND EXISTS (SELECT 1 FROM tb_movimento_endereco_estoque AS MEEF WHERE MEEF.fk_item_saida = MNFS.pk_codigo AND MEEF.fk_endereco_estoque = " + Numero(impressao.CodigoEnderecoEstoque) + ") ");
 
         // Description and unit are grouped as well, so one product sold in two units yields two
         // rows, each with its own breakdown.
