@@ -275,12 +275,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
             if (dtoParametrosRelatorio.ExibirSaldoAnterior)
             {
                 // The opening balance comes from the latest closed, non-replaced closing that
-                // started before DataInicial. Stock accounts count as zero, and so do accounts
+                // ended before DataInicial. Stock accounts count as zero, and so do accounts
                 // starting with '3' unless result balances are accumulated.
                 sbsql.Append(" (select (pl.conta) as fk_conta_contabil,pl.nome as descricaocontacontabil, sum(CASE WHEN fci.fk_conta_contabil IN('" + this.EscaparAspas(contaEstoqueInicial) + "','" + this.EscaparAspas(contaEstoqueFinal) + "') THEN 0 " + substituiContaResultado + " ELSE fci.saldo_final END) as saldo_inicial, (0) as credito, (0) as debito from tb_fechamento_contabil_item fci ");
                 sbsql.Append(" inner join tb_fechamento_contabil fc on fci.fk_fechamento_contabil = fc.pk_fechamento_contabil ");
                 sbsql.Append(" inner join plano_conta pl on fk_conta_contabil like pl.conta ||'%' ");
-                sbsql.Append(" where fc.pk_fechamento_contabil = (select pk_fechamento_contabil from tb_fechamento_contabil where data_inicial < '" + UtilitarioDateTime.ToBdData(DateTime.Parse(dtoParametrosRelatorio.DataInicial)) + "' AND fechado = true and substituido = false ");
+                sbsql.Append(" where fc.pk_fechamento_contabil = (select pk_fechamento_contabil from tb_fechamento_contabil where data_final < '" + UtilitarioDateTime.ToBdData(DateTime.Parse(dtoParametrosRelatorio.DataInicial)) + "' AND fechado = true and substituido = false ");
                 sbsql.Append(" order by pk_fechamento_contabil desc limit 1) ");
                 sbsql.Append(" group by pl.conta,pl.nome) ");
                 sbsql.Append(" union all ");
@@ -356,7 +356,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
         private double ObtenhaSaldoInicialRelatorioMovimentoContabil(string contaContabil, string dataInicial, string dataFinal)
         {
             // Computes an account's opening balance for the entries report. It takes the balance
-            // from the latest closed, non-replaced closing that started before dataInicial, then
+            // from the latest closed, non-replaced closing that ended before dataInicial, then
             // adds the entries between the end of that closing and the day before dataInicial.
             // With no such closing the result is 0.
             bool buscaSaldoPorDiferenca = false;
@@ -372,7 +372,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
 				// sum below.
 				sbSaldoAnteriorTxt.Append(" (select (fci.saldo_final * (-1))  as saldo_inicial,data_final from tb_fechamento_contabil_item fci ");
 				sbSaldoAnteriorTxt.Append(" inner join tb_fechamento_contabil fc on fci.fk_fechamento_contabil = fc.pk_fechamento_contabil ");
-				sbSaldoAnteriorTxt.Append(" where fci.fk_conta_contabil = '" + this.EscaparAspas(contaContabil) + "' AND pk_fechamento_contabil = (select pk_fechamento_contabil from tb_fechamento_contabil where data_inicial < '" + UtilitarioDateTime.ToBdData(DateTime.Parse(dataInicial)) + "' AND fechado = true and substituido = false ");
+				sbSaldoAnteriorTxt.Append(" where fci.fk_conta_contabil = '" + this.EscaparAspas(contaContabil) + "' AND pk_fechamento_contabil = (select pk_fechamento_contabil from tb_fechamento_contabil where data_final < '" + UtilitarioDateTime.ToBdData(DateTime.Parse(dataInicial)) + "' AND fechado = true and substituido = false ");
 				sbSaldoAnteriorTxt.Append(" order by pk_fechamento_contabil desc limit 1) ) ");
 
 				ICursor cursorSaldoAnterior = this.ObtenhaComando(sbSaldoAnteriorTxt.ToString()).ObtenhaCursor();
