@@ -19,8 +19,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
         }
 
         /// <summary>
-        /// The caller gets an open cursor and must dispose it; the callers here leave it
-        /// undisposed.
+        /// The caller gets an open cursor and must dispose it; the callers here dispose it
+        /// with a using block.
         /// </summary>
         private ICursor ObtenhaCursorBuscaFormaFaturamento(long codigo)
         {
@@ -35,10 +35,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
 
         public IFormaFaturamento ObtenhaFormaFaturamento(long codigo)
         {
-            ICursor cursor = this.ObtenhaCursorBuscaFormaFaturamento(codigo);
-            
-            if(cursor.Proximo())
-                return this.ObtenhaBMOFormaFaturamento(cursor);
+            using (ICursor cursor = this.ObtenhaCursorBuscaFormaFaturamento(codigo))
+            {
+                if(cursor.Proximo())
+                    return this.ObtenhaBMOFormaFaturamento(cursor);
+            }
             
             return null;
         }
@@ -63,11 +64,13 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
                 // method.
                 sql.Append("descricao LIKE '%" + EscapeTexto(valor) + "%'");
             }
-            ICursor cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor();
             List<IFormaFaturamentoGrade> formasFaturamento = new List<IFormaFaturamentoGrade>();
-            while (cursor.Proximo())
+            using (ICursor cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor())
             {
-                formasFaturamento.Add(this.ObtenhaBMOFormaFaturamentoGrade(cursor));
+                while (cursor.Proximo())
+                {
+                    formasFaturamento.Add(this.ObtenhaBMOFormaFaturamentoGrade(cursor));
+                }
             }
 
             return formasFaturamento;
@@ -75,9 +78,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
 
         public IFormaFaturamento ObtenhaFormaFaturamentoComPropriedadesDoEstado(long codigo, string uf)
         {
-            ICursor cursor = this.ObtenhaCursorBuscaFormaFaturamento(codigo);
-            if (cursor.Proximo())
-                return this.ObtenhaBMOFormaFaturamento(cursor, uf);
+            using (ICursor cursor = this.ObtenhaCursorBuscaFormaFaturamento(codigo))
+            {
+                if (cursor.Proximo())
+                    return this.ObtenhaBMOFormaFaturamento(cursor, uf);
+            }
             
             return null;
         }
