@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.SQLite;
 using System.Text;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Tributacao;
@@ -106,11 +107,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
                 // item that would pass the cap takes only the remainder.
                 if (itensRetencaoServico[i].ValorNaoRetido + valorRetido > valorMaximoDeRetencao)
                 {
-                    // valorRetido is raised to the cap first, so the two following differences are
-                    // computed against the new total and evaluate to zero.
-                    valorRetido += (valorMaximoDeRetencao - valorRetido);
+                    // The remainder up to the cap moves from pending to retained before valorRetido
+                    // is raised to the cap.
                     itensRetencaoServico[i].ValorRetido += (valorMaximoDeRetencao - valorRetido);
-                    itensRetencaoServico[i].ValorNaoRetido = -(valorMaximoDeRetencao - valorRetido);
+                    itensRetencaoServico[i].ValorNaoRetido -= (valorMaximoDeRetencao - valorRetido);
+                    valorRetido += (valorMaximoDeRetencao - valorRetido);
                     this.AtualizeItemRetencao(itensRetencaoServico[i]);
                 }
                 else
@@ -119,7 +120,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
                     // with 50 already retained and a cap of 100 gives retained 30, pending 0,
                     // running total 80.
                     valorRetido += itensRetencaoServico[i].ValorNaoRetido;
-                    itensRetencaoServico[i].ValorRetido = itensRetencaoServico[i].ValorNaoRetido;
+                    itensRetencaoServico[i].ValorRetido += itensRetencaoServico[i].ValorNaoRetido;
                     itensRetencaoServico[i].ValorNaoRetido = 0;
                     this.AtualizeItemRetencao(itensRetencaoServico[i]);
                 }
@@ -136,10 +137,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
         {
             StringBuilder sql = new StringBuilder();
             sql.Append("UPDATE tb_item_retencao_servico SET ");
-            // Doubles are concatenated with the current culture's format, so the decimal separator
-            // depends on the thread culture.
-            sql.Append("valor_retido = " + itemRetencaoServico.ValorRetido + ", ");
-            sql.Append("valor_pendente_retencao = " + itemRetencaoServico.ValorNaoRetido + " ");
+            // Doubles are concatenated with the invariant culture's format, so the decimal separator
+            // is always a point.
+            sql.Append("valor_retido = " + itemRetencaoServico.ValorRetido.ToString(CultureInfo.InvariantCulture) + ", ");
+            sql.Append("valor_pendente_retencao = " + itemRetencaoServico.ValorNaoRetido.ToString(CultureInfo.InvariantCulture) + " ");
             sql.Append("WHERE pk_item_retencao_servico = " + itemRetencaoServico.Codigo);
             this.ObtenhaComando(sql.ToString()).Execute();
         }
@@ -178,7 +179,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
                 sql.Append("VALUES (" + item.TipoTributo.Id + ",");
                 sql.Append(codigoRetencao + ",");
                 sql.Append(sequencia + ",");
-                sql.Append(item.ValorNaoRetido + ")");
+                sql.Append(item.ValorNaoRetido.ToString(CultureInfo.InvariantCulture) + ")");
                 this.ObtenhaComando(sql.ToString()).Execute();
             }
         }
