@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using GalraRex.FachadaPersistencia.Mapeadores.Interfaces.Tributacao;
 using GalraRex.PrototipoCriador.Criadores.Metadados;
@@ -90,12 +91,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
             sql.Append("SELECT * FROM tb_retencao_servico WHERE ");
             sql.Append("fk_cliente = " + codigoCliente);
             sql.Append(" AND ");
-            sql.Append("periodo_retencao BETWEEN '");
-            // The bounds use MM-dd-yyyy while Insira stores periodo_retencao as dd-MM-yyyy; both
-            // are compared as text.
-            sql.Append(UtilitarioDateTime.FormateDataParaPrimeiroDiaDoMes(periodo, "MM-dd-yyyy") + "' ");
-            sql.Append(" AND ");
-            sql.Append("'" + UtilitarioDateTime.FormateDataParaUltimoDiaDoMes(periodo, "MM-dd-yyyy") + "'");
+            sql.Append("periodo_retencao LIKE '%-");
+            // Insira stores periodo_retencao as dd-MM-yyyy text, so the month is matched by the
+            // MM-yyyy suffix.
+            sql.Append(periodo.ToString("MM-yyyy", CultureInfo.InvariantCulture) + "'");
             using (ICursor cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor())
             {
                 if (!cursor.Proximo()) return null;
@@ -136,7 +135,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
             sql.Append("INSERT INTO tb_retencao_servico (fk_cliente,periodo_retencao,valor_acumulado) ");
             sql.Append("VALUES (" + retencaoServico.Cliente.Codigo + ",");
             sql.Append("'" + retencaoServico.Periodo.ToString("dd-MM-yyyy") + "',");
-            sql.Append(retencaoServico.ValorAcumulado + ")");
+            sql.Append(retencaoServico.ValorAcumulado.ToString(CultureInfo.InvariantCulture) + ")");
             this.ObtenhaComando(sql.ToString()).Execute();
             return this.ObtenhaUltimoCodigo();
         }
@@ -145,12 +144,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
         {
             StringBuilder sql = new StringBuilder();
             sql.Append("UPDATE tb_retencao_servico SET ");
-            sql.Append("valor_acumulado = " + retencaoServico.ValorAcumulado + " ");
+            sql.Append("valor_acumulado = " + retencaoServico.ValorAcumulado.ToString(CultureInfo.InvariantCulture) + " ");
             sql.Append("WHERE pk_retencao_servico = " + retencaoServico.Codigo);
             this.ObtenhaComando(sql.ToString()).Execute();
-            // The code is replaced by the highest key in the table, not necessarily this record's
-            // own key.
-            retencaoServico.Codigo = this.ObtenhaUltimoCodigo();
+            // The record keeps its own key.
             this.GetMapeadorItemRetencaoServico().InsiraItensRetencao(retencaoServico.ItensRetencaoServico, retencaoServico.Codigo, sequencia);
             return retencaoServico.Codigo;
         }
