@@ -26,9 +26,8 @@ namespace GalraRex.FachadaPersistencia.Metadados.Logistica
             this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.Codigo, new MapaPropriedade(new MapaDeColuna("pk_utilizacao_bem", false)));
             this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.FuncaoBem, new MapaPropriedade(new MapaDeColuna("descricao", true)));
             this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.VidaUtil, new MapaPropriedade(new MapaDeColuna("vida_util", false)));
-            // The asset link reads pk_utilizacao_bem, the same column as Codigo, and matches it
-            // against pk_bem_imobilizado.
-            this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.BemImobilizado, new MapaPropriedade(new MapaDeColuna("pk_utilizacao_bem", false), new Constraint(new MapaDeColuna("pk_bem_imobilizado", "tb_bem_imobilizado", false), CriadorMetadados.CrieMetadadoBemImobilizado(), EPropriedadeBemImobilizado.Codigo)));
+            // The asset link matches pk_utilizacao_bem against the asset's fk_utilizacao_bem.
+            this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.BemImobilizado, new MapaPropriedade(new MapaDeColuna("pk_utilizacao_bem", false), new Constraint(new MapaDeColuna("fk_utilizacao_bem", "tb_bem_imobilizado", false), CriadorMetadados.CrieMetadadoBemImobilizado(), EPropriedadeBemImobilizado.Codigo)));
             // The cost center link joins fk_centro_custo to the codigo column of
             // cadastro_centro_custo.
             this.AdicioneMapeamento(EPropriedadeUtilizacaoBem.CentroCusto, new MapaPropriedade(new MapaDeColuna("fk_centro_custo", false), new Constraint(new MapaDeColuna("codigo", "cadastro_centro_custo", false), CriadorMetadados.CrieMetadadoCentroCusto(), EPropriedadeCentroCusto.Codigo)));
