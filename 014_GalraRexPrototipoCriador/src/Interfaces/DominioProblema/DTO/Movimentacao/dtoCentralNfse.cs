@@ -18,6 +18,9 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao
 
         public string Mensagem { get; set; }
 
+        [NonSerialized]
+        private Image _imagemPendente;
+
 
         /// <summary>
         /// Pendente maps to the red tag icon, and every other status maps to the accept icon. If
@@ -29,7 +32,7 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao
             {
                 try
                 {
-                    if (Status.Equals(EStatusEnvioNfse.Pendente)) return Resources._1401321278_Red_tag;
+                    if (Status.Equals(EStatusEnvioNfse.Pendente)) return _imagemPendente ?? (_imagemPendente = Resources._1401321278_Red_tag);
                     return Resources._1400604443_accept;
                 }
                 catch (Exception)
@@ -39,9 +42,9 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao
             }
             set
             {
-                // Maps back by Equals against the red tag resource. Any other image sets
+                // Maps back by Equals against the red tag image returned by the getter. Any other image sets
                 // EnviadoComSucesso, and a null value throws.
-                if (value.Equals(Resources._1401321278_Red_tag)) Status = EStatusEnvioNfse.Pendente;
+                if (value.Equals(_imagemPendente)) Status = EStatusEnvioNfse.Pendente;
                 else
                 {
                     Status = EStatusEnvioNfse.EnviadoComSucesso;
