@@ -2,7 +2,7 @@ using JalteTia.Enumeradores;
 
 namespace GalraRex.PrototipoCriador.Uteis.Enumeradores
 {
-    public class EFiltroRelatorioProdutosEcommerce : EnumeradorAbstrato<EAvisoItemPedido>
+    public class EFiltroRelatorioProdutosEcommerce : EnumeradorAbstrato<EFiltroRelatorioProdutosEcommerce>
     {
         protected EFiltroRelatorioProdutosEcommerce(object codigo, string nome) : base(codigo, nome) { }
 
