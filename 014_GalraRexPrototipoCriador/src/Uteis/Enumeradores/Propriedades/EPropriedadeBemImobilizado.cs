@@ -43,7 +43,7 @@ namespace GalraRex.PrototipoCriador.Uteis.Enumeradores.Propriedades
         {
             get
             {
-                return new EPropriedadeBemImobilizado(1, "Nome", new JalteTia.Apresentacao.Pesquisa.TiposDados.TipoDeDadosPadrao(new JalteTia.Apresentacao.Pesquisa.TiposControle.TipoControleTextBox(100), false));
+                return new EPropriedadeBemImobilizado(3, "Nome", new JalteTia.Apresentacao.Pesquisa.TiposDados.TipoDeDadosPadrao(new JalteTia.Apresentacao.Pesquisa.TiposControle.TipoControleTextBox(100), false));
             }
         }
 
