@@ -73,7 +73,7 @@ namespace GalraRex.PrototipoCriador.Uteis.Enumeradores.Propriedades
         {
             get
             {
-                return new EPropriedadeUtilizacaoBem(4, "VidaUtil", new JalteTia.Apresentacao.Pesquisa.TiposDados.TipoDeDadosPadrao(new JalteTia.Apresentacao.Pesquisa.TiposControle.TipoControleTextBox(100), false));
+                return new EPropriedadeUtilizacaoBem(5, "VidaUtil", new JalteTia.Apresentacao.Pesquisa.TiposDados.TipoDeDadosPadrao(new JalteTia.Apresentacao.Pesquisa.TiposControle.TipoControleTextBox(100), false));
             }
         }
     }
