@@ -52,7 +52,7 @@ namespace GalraRex.PrototipoCriador.Uteis.Utilitários
                 case ETipoDado.Data:
                     return UtilitarioConstrucaoConsulta.FormatarComoData(System.DateTime.Parse(this.ValordaPesquisa));
                 case ETipoDado.Decimal:
-                    return UtilitarioConstrucaoConsulta.Formatar(System.Convert.ToInt64(this.ValordaPesquisa));
+                    return UtilitarioConstrucaoConsulta.Formatar(System.Convert.ToDecimal(this.ValordaPesquisa));
                 default:
                     return UtilitarioConstrucaoConsulta.Formatar(this.ValordaPesquisa);
             }
