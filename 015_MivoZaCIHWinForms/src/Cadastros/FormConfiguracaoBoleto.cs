@@ -339,6 +339,9 @@ namespace MivoZa.CIH_WinForms.Cadastros
             txtDiasNegativar.Text = "0";
             cboAmbiente.SelectedIndex = 0;
             txtCertificado.Text = "";
+            cboStatusRegistroOnline.SelectedIndex = 0;
+            txtClienteID.Text = "";
+            txtSecretPass.Text = "";
             // Cleared together with the text box so no serial from a previous record is saved with
             // a new one.
             Certificado = "";
@@ -358,6 +361,8 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 return new Retorno(false, "Código do Beneficiário deve ser informado!");
             else if (!UtilitarioNumerico.IsNumeric(txtCodigoBeneficiario.Text))
                 return new Retorno(false, "O código do Beneficiário deve ser numérico!");
+            else if (((ControladorCadConfiguracaoBoleto)Controlador).ObterBeneficiario(long.Parse(txtCodigoBeneficiario.Text)) == null)
+                return new Retorno(false, "Beneficiário não encontrado!");
             else if (txtDescricao.Text == "")
                 return new Retorno(false, "Descrição deve ser informada!");
             else
@@ -642,9 +647,11 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 cboCarteira.DataSource = UtilitarioBanco.ObterCarteiras(beneficiario.ContaCorrente.Banco.CodigoBanco);
                 // Rebinding resets the choice, so the first wallet and protest code are selected
                 // to avoid a null SelectedItem on save.
-                cboCarteira.SelectedIndex = 0;
+                if (cboCarteira.Items.Count > 0)
+                    cboCarteira.SelectedIndex = 0;
                 cboCodigoProtesto.DataSource = UtilitarioBanco.ObterCodigosProtesto(beneficiario.ContaCorrente.Banco.CodigoBanco);
-                cboCodigoProtesto.SelectedIndex = 0;
+                if (cboCodigoProtesto.Items.Count > 0)
+                    cboCodigoProtesto.SelectedIndex = 0;
                 if (beneficiario.ContaCorrente.Banco.CodigoBanco == 1)
                 {
                     lblVariacaoCarteira.Visible = true;
