@@ -303,6 +303,12 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 txtDias.Focus();
                 return false;
             }
+            else if (cboCondicao.SelectedIndex < 0)
+            {
+                UtilitarioMensagens.MostrarMensagemAlerta(this, "Informe a condição da notificação!");
+                cboCondicao.Focus();
+                return false;
+            }
             else if (txtTituloEmail.Text == "")
             {
                 UtilitarioMensagens.MostrarMensagemAlerta(this, "Informe o título do e-mail!");
