@@ -18,6 +18,7 @@ using JalteTia.Utilitarios;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -525,7 +526,7 @@ namespace MivoZa.Controle.Movimentações
             // positions 10 and 11.
             b.nuCPFCNPJ = configuracao.Beneficiario.CpfCnpj.Substring(0, 8);
             b.filialCPFCNPJ = configuracao.Beneficiario.CpfCnpj.Length == 14 ? configuracao.Beneficiario.CpfCnpj.Substring(8, 4) : "0";
-            b.ctrlCPFCNPJ = configuracao.Beneficiario.CpfCnpj.Length == 14 ? configuracao.Beneficiario.CpfCnpj.Substring(12, 2) : configuracao.Beneficiario.CpfCnpj.Substring(10, 2);
+            b.ctrlCPFCNPJ = configuracao.Beneficiario.CpfCnpj.Length == 14 ? configuracao.Beneficiario.CpfCnpj.Substring(12, 2) : configuracao.Beneficiario.CpfCnpj.Substring(9, 2);
             b.cdTipoAcesso = "2";
             b.clubBanco = "2269651";
             b.cdTipoContrato = "48";
@@ -544,8 +545,8 @@ namespace MivoZa.Controle.Movimentações
             b.dtVencimentoTitulo = boleto.DataVencimento.ToString("dd/MM/yyyy");
             b.tpVencimento = "0";
             // The value is expected in cents without a separator. For example, 150.75 formats as
-            // "150,75" and becomes "15075".
-            b.vlNominalTitulo = boleto.ValorDocumento.ToString("n2").Replace(",", "");
+            // "150.75" and becomes "15075".
+            b.vlNominalTitulo = boleto.ValorDocumento.ToString("F2", CultureInfo.InvariantCulture).Replace(".", "");
             b.cdProduto = "0";
             b.cdEspecieTitulo = ObterCodigoEspecie(boleto.Especie);
             b.tpProtestoAutomaticoNegativacao = "0";
@@ -741,7 +742,7 @@ namespace MivoZa.Controle.Movimentações
                 geracao.NomeArquivo = "CARNÊ " + UtilitarioTexto.RemoverCaracteresEspeciais(DateTime.Now.ToString()) + ".pdf";
                 retornoWebService.Retorno = BoletoConector.Utilitarios.UtilitarioBoleto.EmitirBoletos(lista, UtilitarioAdaptacao.ConverterConfiguracaoParaAdapter(geracao.Configuracao), BoletoConector.Utilitarios.ETipoGeracaoBoleto.SalvarPC, geracao.NomeArquivo, true);
             }
-            retornoWebService.Retorno = new Retorno(true);
+            retornoWebService.Retorno = retornoWebService.Retorno.Status ? new Retorno(true) : retornoWebService.Retorno;
             return retornoWebService;
         }
 
@@ -778,7 +779,7 @@ namespace MivoZa.Controle.Movimentações
                 retornoWebService.Retorno = BoletoConector.Utilitarios.UtilitarioBoleto.EmitirBoletos(lista, UtilitarioAdaptacao.ConverterConfiguracaoParaAdapter(geracao.Configuracao), BoletoConector.Utilitarios.ETipoGeracaoBoleto.SalvarPC, geracao.NomeArquivo, true);
             }
 
-            retornoWebService.Retorno = new Retorno(true);
+            retornoWebService.Retorno = retornoWebService.Retorno.Status ? new Retorno(true) : retornoWebService.Retorno;
             return retornoWebService.Retorno;
         }
 
@@ -831,7 +832,7 @@ namespace MivoZa.Controle.Movimentações
                 ret = BoletoConector.Utilitarios.UtilitarioBoleto.EmitirBoletos(lista, UtilitarioAdaptacao.ConverterConfiguracaoParaAdapter(geracao.Configuracao), BoletoConector.Utilitarios.ETipoGeracaoBoleto.SalvarPC, geracao.NomeArquivo, true);
             }
 
-            ret = new Retorno(true);
+            ret = ret.Status ? new Retorno(true) : ret;
             return ret;
         }
     }
