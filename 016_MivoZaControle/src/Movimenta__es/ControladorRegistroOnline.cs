@@ -756,6 +756,8 @@ namespace MivoZa.Controle.Movimentações
             // the loop stay registered with the service.
             foreach (Boleto boleto in boletos)
             {
+                if (!boleto.Retorno.Status)
+                    return boleto.Retorno;
                 BoletoOnline boletoOnline = AdaptarBoleto(geracao.Configuracao, boleto, geracao.QtdDiasMulta, geracao.QtdDiasJuros);
                 Retorno retorno = ValidarBoleto(boletoOnline);
                 if (!retorno.Status)
@@ -797,6 +799,8 @@ namespace MivoZa.Controle.Movimentações
             // again for each token request and each registration.
             foreach (Boleto boleto in boletos)
             {
+                if (!boleto.Retorno.Status)
+                    return boleto.Retorno;
                 BoletoOnlineBB boletoOnlineBB = AdaptarBoletoBB(geracao.Configuracao, boleto);
                 ret = ValidarBoletoOnlineBB(boletoOnlineBB);
                 if (!ret.Status)

@@ -332,11 +332,13 @@ namespace MivoZa.Controle.Processos
                 foreach (TituloBoleto tituloBoleto in geracaoBoleto.Titulos)
                 {
                     // Each number is checked before use, so the batch stops at the first title
-                    // whose number is taken or out of range. Titles processed before it have
-                    // already been written.
+                    // whose number is taken or out of range. Titles processed before it
+                    // are rolled back.
                     existeNossoNumero = VerificarNossoNumero(fachada, geracaoBoleto.Configuracao, nossoNumero);
                     if (!existeNossoNumero.Status)
                     {
+                        if (nossoNumero != geracaoBoleto.Configuracao.ProximoNossoNumero)
+                            fachada.RejeitarTransacao();
                         return existeNossoNumero;
                     }
 
@@ -567,6 +569,9 @@ namespace MivoZa.Controle.Processos
                 {
                     UtilitarioLogSimples.CriarLog(new Log(retornoSequencia.Mensagem, "ProcessoBoletos", "GerarMovimentacoesBoletos - Atualizar nosso numero!", ""));
                     fachada.RejeitarTransacao();
+
+                    boleto.Retorno = retornoSequencia;
+                    return boleto;
                 }
 
                 boleto.Retorno = new JalteTia.DominioProblema.Retorno(true);
@@ -598,16 +603,15 @@ namespace MivoZa.Controle.Processos
                 Retorno existeNossoNumero;
                 Retorno retorno;
 
-                // The nosso número is checked only once, against the first number, before the
-                // loop.
-                existeNossoNumero = VerificarNossoNumero(fachada, geracaoBoleto.Configuracao, nossoNumero);
-
+                // The nosso número is checked for each title inside the loop.
                 foreach (TituloBoleto tituloBoleto in geracaoBoleto.Titulos)
                 {
                     // On a failure the list ends with the failing slip, whose Retorno holds the
                     // error. Slips before it carry a successful Retorno.
+                    existeNossoNumero = VerificarNossoNumero(fachada, geracaoBoleto.Configuracao, nossoNumero);
                     if (!existeNossoNumero.Status)
                     {
+                        boleto = new Boleto();
                         boleto.Retorno = existeNossoNumero;
                         boletos.Add(boleto);
                         return boletos;
@@ -657,6 +661,10 @@ namespace MivoZa.Controle.Processos
                     {
                         UtilitarioLogSimples.CriarLog(new Log(retornoSequencia.Mensagem, "ProcessoBoletos", "GerarMovimentacoesBoletos - Atualizar nosso numero!", ""));
                         fachada.RejeitarTransacao();
+
+                        boleto.Retorno = retornoSequencia;
+                        boletos.Add(boleto);
+                        return boletos;
                     }
 
                     boleto.Retorno = new JalteTia.DominioProblema.Retorno(true);
@@ -731,7 +739,6 @@ namespace MivoZa.Controle.Processos
                 if (arquivoGerado.Status)
                 {
                     emailEnviado = EnviarEmailReimpressao(configuracao, boletos);
-                    emailEnviado = new Retorno(true);
 
                     if (emailEnviado.Status)
                     {
