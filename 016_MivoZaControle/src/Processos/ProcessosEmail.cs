@@ -66,7 +66,7 @@ namespace MivoZa.Controle.Processos
             mail.Anexos.Add(configuracao.diretorio + "\\Danfe\\" + numeroNota.ToString() + ".pdf");
 
             Retorno retorno;
-            if (boletos.Registros != null)
+            if (boletos.Registros != null && boletos.Registros.Count > 0)
             {
                 // The storage folder is taken from the first slip's configuration and applied to
                 // every slip of this invoice.
