@@ -106,8 +106,8 @@ namespace MivoZa.DominioProblema.RegistroOnline
         public int codigoTipoInscricaoPagador { get; set; }
 
         /// <summary>
-        /// Declared as long because a registration number can exceed the int range. Note that
-        /// numeroInscricaoAvalista is only an int.
+        /// Declared as long because a registration number can exceed the int range. The same
+        /// applies to numeroInscricaoAvalista.
         /// </summary>
         [XmlElement(Namespace = "http://www.tibco.com/schemas/bws_registro_cbr/Recursos/XSD/Schema.xsd")]
         public long numeroInscricaoPagador { get; set; }
@@ -140,7 +140,7 @@ namespace MivoZa.DominioProblema.RegistroOnline
         public int codigoTipoInscricaoAvalista { get; set; }
 
         [XmlElement(Namespace = "http://www.tibco.com/schemas/bws_registro_cbr/Recursos/XSD/Schema.xsd")]
-        public int numeroInscricaoAvalista { get; set; }
+        public long numeroInscricaoAvalista { get; set; }
 
         [XmlElement(Namespace = "http://www.tibco.com/schemas/bws_registro_cbr/Recursos/XSD/Schema.xsd")]
         public string nomeAvalistaTitulo { get; set; }
