@@ -412,7 +412,9 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentações {
                 ret.CodigoRegistro = codigoRegistroBaixado;
                 if(!ret.Status)
                     return ret;
-                return base.GravarLogSenha(new LogSenha(DateTime.Now, "Baixa de título não encontrado  " + titulo.NumeroDuplicata, "Baixa pelo retorno bancário"));
+                ret = base.GravarLogSenha(new LogSenha(DateTime.Now, "Baixa de título não encontrado  " + titulo.NumeroDuplicata, "Baixa pelo retorno bancário"));
+                ret.CodigoRegistro = codigoRegistroBaixado;
+                return ret;
             }
             catch(Exception ex) {
                 return new Retorno(false, ex.Message);
@@ -745,14 +747,13 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentações {
                     if(contaMovimento == null || contaMovimento.Conta == "")
                         return new Retorno(false, "Conta do Cliente padrão não definida!");
 
-                    // Amount debited to the cash or bearer account: the amount paid, less bank
-                    // fees and discount, plus interest. For example, ValorPago 100, Taxas 2,
-                    // Desconto 5 and ValorJuros 3 give 100 - 2 - 5 + 3 = 96.
-                    valorDebitar = ((titulo.ValorPago - titulo.Taxas) - titulo.Desconto) + titulo.ValorJuros;
+                    // Amount debited to the cash or bearer account: the amount paid. For example,
+                    // ValorPago 100, Taxas 2, Desconto 5 and ValorJuros 3 give a debit of 100.
+                    valorDebitar = titulo.ValorPago;
                     // The history text uses the current culture's grouping and decimal separators
                     // through the "0,0.00" format. Only this text is culture formatted; the stored
                     // amounts swap a comma for a dot.
-                    this.ObtenhaComando(String.Format(sqlMovimentoContabil,titulo.DataPagamento,String.Format("{0:0,0.00}", valorDebitar),titulo.DataPagamento.ToString("dd/MM/yyyy"))).Execute();
+                    this.ObtenhaComando(String.Format(sqlMovimentoContabil,titulo.DataPagamento.ToString("yyyy-MM-dd"),String.Format("{0:0,0.00}", valorDebitar),titulo.DataPagamento.ToString("dd/MM/yyyy"))).Execute();
 
                     // Daily cash debits the default daily-cash account. Any other cash type debits
                     // the ledger account of the bearer given in baixa.
