@@ -237,7 +237,7 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentacoes
             campos.Append(" quantidade_moeda = "+objeto.QuantidadeMoeda.ToString()+",");
             campos.Append(" especie = '"+EscaparTexto(objeto.Especie)+"',");
             campos.Append(" aceite = '"+EscaparTexto(objeto.Aceite)+"',");
-            campos.Append(" valor_vencimento = "+objeto.ValorDocumento.ToString().Replace(",", ".")+",");
+            campos.Append(" valor_documento = "+objeto.ValorDocumento.ToString().Replace(",", ".")+",");
             campos.Append(" desconto = "+objeto.Desconto.ToString().Replace(",", ".")+",");
             campos.Append(" multa = "+objeto.Multa.ToString().Replace(",", ".")+",");
             campos.Append(" juros = "+objeto.Juros.ToString().Replace(",", ".")+",");
