@@ -121,9 +121,8 @@ namespace DradaRix.Controle.Controladores
 				_tela.Codigo = _endereco.Codigo;
 				_tela.CEP = _endereco.CEP;
 				_bairro = _endereco.Bairro;
-				// The address's Bairro is dereferenced without a check, so an address without a
-				// neighbourhood throws here.
-				_tela.Bairro = _endereco.Bairro.Descricao;
+				// An address without a neighbourhood shows an empty neighbourhood field.
+				_tela.Bairro = _endereco.Bairro != null ? _endereco.Bairro.Descricao : "";
 				_tela.Complemento = _endereco.Complemento;
 				_tela.Logradouro = _endereco.Logradouro;
 				_tela.Numero = _endereco.Numero.HasValue ? _endereco.Numero.ToString() : "";
