@@ -1365,7 +1365,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
                 .Append("MNFS.quantidade as QuantidadeAtendida,")
                 .Append("MNFS.valor_unitario as ValorVenda,")
                 .Append("(MNFS.desconto_produto + MNFS.desconto_pe) as Desconto,")
-                .Append("((MNFS.desconto_produto + MNFS.desconto_pe) / MNFS.valor_unitario) * 100  as PercentualDesconto, ")
+                .Append("COALESCE(((MNFS.desconto_produto + MNFS.desconto_pe) / NULLIF(MNFS.valor_unitario, 0)) * 100, 0)  as PercentualDesconto, ")
                 .Append("(SELECT un.codigo FROM cadastro_unidades un WHERE un.unidade = MNFS.unidade LIMIT 1) as CodigoUnidade, ")
                 .Append(" MNFS.preco_ipi as ValorIPI,")
                 .Append(" 1 as SITREG,(TME.fk_endereco_estoque) as CodigoEnderecoEstoque,(MNFS.fator_conversao) as FatorConversao,")
