@@ -50,7 +50,14 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Recursos
         public List<DefinicaoVendedor> EfetuaConsultaGenerica(ConsultaGenerica parametros)
         {
             ConsultaGenerica = true;
-            return ObterRegistros(parametros);
+            try
+            {
+                return ObterRegistros(parametros);
+            }
+            finally
+            {
+                ConsultaGenerica = false;
+            }
         }
 
         public override Retorno Criar(DefinicaoVendedor objeto)
