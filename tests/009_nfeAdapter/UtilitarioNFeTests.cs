@@ -64,6 +64,22 @@ namespace EnterpriseApplications.Tests.NfeAdapter
         }
 
         [Fact]
+        public void AlterarTipoEmissao_troca_o_tpEmis_da_NFe_pela_chave()
+        {
+            string arquivo = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(arquivo, "<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe Id=\"NFe3516\" versao=\"4.00\"><ide><tpEmis>1</tpEmis></ide></infNFe></NFe>");
+            try
+            {
+                Assert.True(new NFeNuvem().AlterarTipoEmissao(9, arquivo, "3516"));
+                Assert.Contains("<tpEmis>9</tpEmis>", System.IO.File.ReadAllText(arquivo));
+            }
+            finally
+            {
+                System.IO.File.Delete(arquivo);
+            }
+        }
+
+        [Fact]
         public void FabricaEmissorDFe_da_o_emissor_de_NFSe()
         {
             Assert.IsType<NFSe>(FabricaEmissorDFe.CriarEmissor(TipoDocumentoFiscalEletronico.NFSe));
