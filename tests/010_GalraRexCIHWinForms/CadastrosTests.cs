@@ -413,6 +413,7 @@ namespace EnterpriseApplications.Tests.GalraRex
                 AbraModal<TelaBalanco>(principal, "Balanço", tela =>
                 {
                     Texto(tela, "txtDescricaoBalanco", Nome("BALANCO"));
+                    Assert.Equal(new[] { "Responsável pelo Balanço não informado!" }, Clique(tela, "btnSalvar"));
                     Texto(tela, "txtResponsavelBalanco", "1");
                     Assert.Equal(new[] { "Não existe nenhuma contagem lançada" }, Clique(tela, "btnSalvar"));
                     Assert.Equal("0", Texto(tela, "txtCodigoBalanco"));
