@@ -200,12 +200,12 @@ namespace GalraRex.Controle.Controladores.Estoque
 
 
         /// <summary>
-        /// Reads the logged-in company from the session item "EmpresaLogada" only while the static
-        /// cache is null.
+        /// Reads the logged-in company from the session item "EmpresaLogada" on every call, so
+        /// the static field holds the current session's company.
         /// </summary>
         public IEmpresa ObtemEmpresa()
         {
-            return _empresa ?? (_empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada"));
+            return _empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
         }
 
         /// <summary>
