@@ -11,7 +11,8 @@ using ZalroTro.Relatorios.Vendas;
 namespace GalraRex.Controle.Controladores.Relatorios
 {
     /// <summary>
-    /// Sales printouts. Each method catches every exception, so callers receive no exception.
+    /// Sales printouts. Each method catches every exception and rethrows it with a readable
+    /// message, so callers see any failure.
     /// </summary>
     public class ControladorRelatoriosVenda : IControladorRelatoriosVenda
     {
@@ -28,13 +29,14 @@ namespace GalraRex.Controle.Controladores.Relatorios
                 pedido.CasasDecimaisVenda = "{0:" + pedido.CasasDecimaisVenda + "}";
                 pedido.CasasDecimaisEstoque = "{0:" + pedido.CasasDecimaisEstoque + "}";
                 // The cast needs the concrete DTOPedido; any other IDTOPedido implementation
-                // throws InvalidCastException, which the catch absorbs.
+                // throws InvalidCastException, which the catch reports.
                 rel.ImpressaoPedidoTermica((GalraRex.DominioProblema.DTO.DTOPedido)pedido, impressora, imprimirDireto);
             }
             catch (Exception ex)
             {
 
                 Retorno ret = new Retorno(false, "Falha ao gerar impressão do pedido!" + Environment.NewLine + "Erro:" + ex.Message);
+                throw new InvalidOperationException("Falha ao gerar impressão do pedido!" + Environment.NewLine + "Erro:" + ex.Message, ex);
             }
         }
         
@@ -55,6 +57,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
             {
 
                 Retorno ret = new Retorno(false, "Falha ao gerar impressão da separação!" + Environment.NewLine + "Erro:" + ex.Message);
+                throw new InvalidOperationException("Falha ao gerar impressão da separação!" + Environment.NewLine + "Erro:" + ex.Message, ex);
             }
         }
 
@@ -77,6 +80,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
             catch (Exception ex)
             {
                 Retorno ret = new Retorno(false, "Falha ao gerar impressão de vendas por endereço de estoque!" + Environment.NewLine + "Erro:" + ex.Message);
+                throw new InvalidOperationException("Falha ao gerar impressão de vendas por endereço de estoque!" + Environment.NewLine + "Erro:" + ex.Message, ex);
             }
         }
     }
