@@ -136,6 +136,8 @@ namespace GalraRex.CIH_WinForms.Estoque
                     alterada.QuantidadeBalanco = contada;
                 }
                 retorno = controlador.SalvarRastreabilidade(new List<IBalancoContagemItemRast> { alterada });
+                if (!retorno.Status)
+                    break;
             }
 
             if (retorno.Status)
