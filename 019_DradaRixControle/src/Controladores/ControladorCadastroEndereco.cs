@@ -183,7 +183,7 @@ namespace DradaRix.Controle.Controladores
 			// conversion returns "".
 			_tela.Numero = endereco.Numero.ToString();
 			_tela.Complemento = endereco.Complemento;
-			_tela.Bairro = endereco.Bairro.Descricao;
+			_tela.Bairro = endereco.Bairro != null ? endereco.Bairro.Descricao : "";
 			_bairro = endereco.Bairro;
 			_tela.TipoEndereco = endereco.TipoEndereco;
 		}
