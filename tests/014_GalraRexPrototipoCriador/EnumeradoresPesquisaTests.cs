@@ -31,6 +31,10 @@ namespace EnterpriseApplications.Tests.GalraRexPrototipoCriador
             pesquisa.criteriopesquisa = ECriterioPesquisa.MaiorQue;
             pesquisa.ValordaPesquisa = "10";
             Assert.Equal("PD.descricao > 10", pesquisa.ValidaCriterioPesquisa());
+
+            pesquisa.TipodeDados = ETipoDado.Decimal;
+            pesquisa.ValordaPesquisa = "10,5";
+            Assert.Equal("PD.descricao > 10.5", pesquisa.ValidaCriterioPesquisa());
         }
 
         [Fact]

@@ -96,7 +96,10 @@ namespace EnterpriseApplications.Tests.MivoZa
                 typeof(FormConfiguracaoBoleto).GetMethod("BuscarBeneficiario", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tela, null);
                 Assert.Equal(new[] { "Diretório do arquivo de boleto deve ser informado!" }, JalreDexTeste.Clique(tela, "bSalvar"));
 
-                Preencha(tela, "txtDiretorioArquivoBoleto", "/tmp");
+                Preencha(tela, "txtDiretorioArquivoBoleto", "/tmp", "txtCodigoBeneficiario", "999999");
+                Assert.Equal(new[] { "Beneficiário não encontrado!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+
+                Preencha(tela, "txtCodigoBeneficiario", "1");
                 Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
                 ConfiguracaoBoleto salva = Consulta.ConsultarConfiguracoesBoleto(MivoZaTeste.PorCampo("descricao", descricao)).Registros.Single();
                 Assert.Equal(10, salva.ProximoNossoNumero);
