@@ -197,14 +197,16 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     balanco.CodigoEndereco = item.Codigo;
                     if (balanco.Identificador != "")
                     {
+                        Retorno retVinculo;
                         if (balanco.Codigo > 0)
                         {
-                            mapeador.Editar(balanco);
+                            retVinculo = mapeador.Editar(balanco);
                         }
                         else
                         {
-                            mapeador.Criar(balanco);
+                            retVinculo = mapeador.Criar(balanco);
                         }
+                        if (!retVinculo.Status) { throw new Exception(retVinculo.Mensagem); }
                     }
 
                 }
