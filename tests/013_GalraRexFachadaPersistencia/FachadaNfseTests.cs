@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.DominioProblema;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces;
 using BRIREVAN.Utilidades.DocumentoFiscalEletronico.Interfaces.NFSe;
@@ -58,6 +59,19 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
             Assert.Equal("JVBERi0=", lida.DocPDFBase64);
             Assert.Equal("Nota autorizada", lida.SitDescricao);
             Assert.True(fachada.AlterarStatusNfse(codigo, 1));
+
+            // Two items: each reaches the RPS in sequence, and the PIS amount reaches its values.
+            movimentacao = new MovimentacaoNfse
+            {
+                Numero = "2", DataEmissao = DateTime.Now, DataCompetencia = DateTime.Today, LocalPrestacao = 1,
+                NaturezaOperacao = "1", OperacaoTributacao = "A", CodigoPrestador = "0", CodigoTomador = "8001",
+                Itens = new List<IMovimentacaoNfseItem> {
+                    new MovimentacaoNfseItem { CodigoServico = "8001", DescricaoServico = "SUPORTE", Unidade = "UN", Quantidade = 1, ValorUnitario = 100, ValorTotal = 100, ValorLiquido = 100, ValorPis = 1.65 },
+                    new MovimentacaoNfseItem { CodigoServico = "8001", DescricaoServico = "TREINAMENTO", Unidade = "UN", Quantidade = 2, ValorUnitario = 50, ValorTotal = 100, ValorLiquido = 100 } }
+            };
+            rps = fachada.ObterNfSe(movimentacao).Rps;
+            Assert.Equal(new[] { 1, 2 }, rps.ListaItens.Select(i => i.ItemSeq));
+            Assert.Equal(1.65, rps.Servico.Valores.ValPis);
         }
     }
 }
