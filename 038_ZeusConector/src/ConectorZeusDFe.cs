@@ -63,9 +63,11 @@ namespace ZeusConector
 
             if (configuracaoProxy != null)
             {
-                string host = "http://" + configuracaoProxy.GetValue("Host").ToString() + ":" + configuracaoProxy.GetValue("Porta").ToString();
-                string usuario = configuracaoProxy.GetValue("Usuario").ToString();
-                string senha = configuracaoProxy.GetValue("Senha").ToString();
+                // A missing value reads as empty, so no proxy is set instead of the constructor failing.
+                string host = Convert.ToString(configuracaoProxy.GetValue("Host"));
+                if (host != string.Empty) host = "http://" + host + ":" + Convert.ToString(configuracaoProxy.GetValue("Porta"));
+                string usuario = Convert.ToString(configuracaoProxy.GetValue("Usuario"));
+                string senha = Convert.ToString(configuracaoProxy.GetValue("Senha"));
 
                 configuracaoProxy.Close();
 
