@@ -129,8 +129,7 @@ namespace DradaRix.Controle.Controladores
 			{
 				var pessoaFisica = CriadorConceitosPessoa.CriePessoaFisica();
 				long cpf;
-				// Unparsable or empty ids become 0, and an invalid date becomes DateTime.MinValue,
-				// not null.
+				// Unparsable or empty ids become 0, and an invalid or empty date becomes null.
 				long.TryParse(_tela.CPF, out cpf);
 				pessoaFisica.CPF = cpf;
 				pessoaFisica.Sexo = _tela.Sexo;
@@ -147,11 +146,13 @@ namespace DradaRix.Controle.Controladores
 			}
 
 			DateTime dataNascimento;
-			DateTime.TryParse(_tela.DataNascimento, out dataNascimento);
+			bool dataInformada = DateTime.TryParse(_tela.DataNascimento, out dataNascimento);
 
-			// A new object is always built, so an empty or non-numeric Id throws here.
-			_pessoa.Codigo = long.Parse(_tela.Id);
-			_pessoa.DataNascimento = dataNascimento;
+			// A new object is always built; an empty or non-numeric Id becomes 0.
+			long codigo;
+			long.TryParse(_tela.Id, out codigo);
+			_pessoa.Codigo = codigo;
+			_pessoa.DataNascimento = dataInformada ? dataNascimento : (DateTime?)null;
 			_pessoa.EMail = _tela.Email;
 			_pessoa.Nome = _tela.Nome;
 			_pessoa.TipoPessoa = _tela.TipoPessoa;
