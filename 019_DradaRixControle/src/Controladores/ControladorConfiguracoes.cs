@@ -390,7 +390,7 @@ namespace DradaRix.Controle.Controladores
         public void PreencherWebServicesPadroes()
         {
             ObtenhaComponente("txtWsNfeRecepcao").Valor = "https://nfe.sefaz.go.gov.br/nfe/services/NfeRecepcao";
-            ObtenhaComponente("txtWsNfeRetRecepcao").Valor = "https://nfe.sefaz.go.gov.br/nfe/services/NfeRetRecepcao";
+            ObtenhaComponente("txtWsNfeRetornoRecepcao").Valor = "https://nfe.sefaz.go.gov.br/nfe/services/NfeRetRecepcao";
             ObtenhaComponente("txtWsNfeCancelamento").Valor = "https://nfe.sefaz.go.gov.br/nfe/services/NfeCancelamento";
             ObtenhaComponente("txtWsNfeInutilizacao").Valor = "https://nfe.sefaz.go.gov.br/nfe/services/NfeInutilizacao";
             ObtenhaComponente("txtWsNfeConsultaProtocolo").Valor = "https://nfe.sefaz.go.gov.br/nfe/services/NfeConsulta";
