@@ -36,9 +36,9 @@ namespace DradaRix.Controle.Controladores
         {
             List<IMunicipioSetec> resultadoBusca = new List<IMunicipioSetec>();
 
-            // The search text is lowered and trimmed but keeps its accents. A ValorDeBusca of null
+            // The search text is lowered, trimmed and stripped of accents. A ValorDeBusca of null
             // throws before the coalesce is reached.
-            string textoBusca = _tela.ValorDeBusca.ToLower().Trim() ?? String.Empty;
+            string textoBusca = UtilitarioTexto.RemoverAcentos(_tela.ValorDeBusca.ToLower().Trim()) ?? String.Empty;
             foreach (IMunicipioSetec AmunicipioSetec in _municipios)
                 if (UtilitarioTexto.RemoverAcentos(AmunicipioSetec.Municipio.ToLower().Trim()).Contains(textoBusca))
                     resultadoBusca.Add(AmunicipioSetec);
