@@ -83,11 +83,23 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
             StringBuilder select = new StringBuilder();
             select.Append("SELECT nota_servico FROM empresas WHERE codigo = " + codigoEmpresa.ToString());
 
-            // This cursor is never disposed in this method.
+            // The cursor is disposed before the update runs.
             var cursor = base.ObtenhaComando(select.ToString()).ObtenhaCursor();
-            if (cursor.Proximo())
+            bool encontrou = false;
+            long numeroNfse = 0;
+            try
             {
-                long numeroNfse = cursor.ObtenhaLongo("nota_servico");
+                encontrou = cursor.Proximo();
+                if (encontrou)
+                    numeroNfse = cursor.ObtenhaLongo("nota_servico");
+            }
+            finally
+            {
+                using (cursor) { }
+            }
+
+            if (encontrou)
+            {
                 numeroNfse--;
 
                 select = new StringBuilder();
