@@ -56,9 +56,9 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
 
         public IEndereco AlterarEndereco(IEndereco endereco)
         {
-            // This guard only returns when both conditions hold, and with a null address the
-            // second check dereferences null; a non-null address always goes on to the update.
-            if (endereco == null && endereco.Bairro == null)
+            // This guard only returns for a null address; a non-null address always goes on to
+            // the update.
+            if (endereco == null)
                 return endereco;
 
             StringBuilder _sqlcmd = new StringBuilder();
