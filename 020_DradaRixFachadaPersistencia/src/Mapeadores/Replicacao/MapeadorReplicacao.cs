@@ -86,7 +86,14 @@ namespace DradaRix.FachadaPersistencia.Mapeadores.Replicacao
             StringBuilder cmd = new StringBuilder();
             cmd.Append("SELECT nome FROM replicacao_libera_cadastro WHERE nome = '").Append(cadastro == null ? null : cadastro.Replace("'", "''")).Append("' ");
             ICursor csr = ObtenhaComando(cmd.ToString()).ObtenhaCursor();
-            return csr.ExisteProximo();
+            try
+            {
+                return csr.ExisteProximo();
+            }
+            finally
+            {
+                csr.Dispose();
+            }
         }
 
         public void ContextualizeDadosReplicacao()
