@@ -41,7 +41,7 @@ namespace JalteTia.Apresentacao.Dinamica
             FormularioBaseApresentacaoDinamica tela = this.Construtor.ObtenhaFormulario(this._controlador);
 
             // MdiPai must be a Form or null, because the cast throws for other types.
-            tela.MdiParent = (Form)MdiPai;
+            tela.MdiParent = _controlador.Estrutura.Forma.Identificador == 1 ? null : (Form)MdiPai;
             switch (_controlador.Estrutura.Forma.Identificador)
             {
                 // Forma identifier 1 opens the form as a modal dialog, which blocks until it
