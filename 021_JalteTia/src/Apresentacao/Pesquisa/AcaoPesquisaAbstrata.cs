@@ -48,8 +48,8 @@ namespace JalteTia.Apresentacao.Pesquisa
 
         public AcaoPesquisaAbstrata(string cabecalho)
         {
-            // This constructor leaves ListaFiltrosBase null, so AdicioneExpressaoFiltro throws
-            // after it. The field initialiser still supplies ListaObjetosPesquisa.
+            // This constructor leaves ListaFiltrosBase null until AdicioneExpressaoFiltro creates
+            // it. The field initialiser still supplies ListaObjetosPesquisa.
             _Cabecalho = cabecalho;
         }
 
@@ -107,6 +107,8 @@ namespace JalteTia.Apresentacao.Pesquisa
         /// </summary>
         public void AdicioneExpressaoFiltro(string expressao, object[] valores) {
             Filtro filtro = new Filtro(expressao, valores);
+            if (ListaFiltrosBase == null)
+                ListaFiltrosBase = new List<Filtro>();
             ListaFiltrosBase.Add(filtro);
         }
 
