@@ -37,16 +37,16 @@ namespace JalteTia.Apresentacao.Pesquisa
 
         public static AcaoPesquisaAbstrata AcaoAtual
         {
-            // A non-empty dictionary does not mean the current owner has an entry. If ObtenhaChave
-            // returns a key that is not present, the indexer throws KeyNotFoundException.
-            get { return DicionarioAcoesPagina.Count > 0 ?  DicionarioAcoesPagina[ObtenhaChave()].Pilha.Peek() : null; }
+            // A non-empty dictionary does not mean the current owner has an entry, so the key
+            // returned by ObtenhaChave is looked up before the indexer is used.
+            get { return DicionarioAcoesPagina.ContainsKey(ObtenhaChave()) ?  DicionarioAcoesPagina[ObtenhaChave()].Pilha.Peek() : null; }
         }
 
         private static IPainelPesquisa _container;
 
         public static IPainelPesquisa Container
         {
-            get { return DicionarioAcoesPagina.Count > 0 ? DicionarioAcoesPagina[ObtenhaChave()].Container : null ; }
+            get { return DicionarioAcoesPagina.ContainsKey(ObtenhaChave()) ? DicionarioAcoesPagina[ObtenhaChave()].Container : null ; }
             // The setter writes only the field, and the getter never reads it back.
             set { _container = value; }
         }
