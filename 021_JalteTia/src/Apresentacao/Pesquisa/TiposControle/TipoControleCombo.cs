@@ -27,7 +27,8 @@ namespace JalteTia.Apresentacao.Pesquisa.TiposControle
         public override ISBControle ObtenhaComponente()
         {
             SbComboBox objRtn = new SbComboBox();
-            objRtn.Text = this._dataTextField;
+            objRtn.DisplayMember = this._dataTextField;
+            objRtn.ValueMember = this._dataValueField;
             // The delegate is called each time a control is built, so the list is fetched anew
             // each time.
             objRtn.DataSource = this._ponteiroMetodo();
