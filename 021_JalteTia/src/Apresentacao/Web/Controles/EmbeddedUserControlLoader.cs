@@ -91,8 +91,9 @@ namespace JalteTia.Apresentacao.Web.Controles
 
         protected override void OnInit(EventArgs e)
         {
-            // The loaded control is kept in a field but is not added to Controls.
+            // The loaded control is kept in a field and is added to Controls.
             c = Page.LoadControl(Path);
+            Controls.Add(c);
             base.OnInit(e);
         }
 
