@@ -92,6 +92,8 @@ namespace JalteTia.Apresentacao.Web.Controles
         protected override void CreateChildControls()
         {
             base.CreateChildControls();
+            Controls.Add(ValorTextBox);
+            Controls.Add(ValorButton);
         }
 
         /// <summary>
