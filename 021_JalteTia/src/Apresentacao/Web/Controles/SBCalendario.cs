@@ -65,10 +65,12 @@ namespace JalteTia.Apresentacao.Web.Controles
         {
             get
             {
+                EnsureChildControls();
                 return _textbox.Text;
             }
             set
             {
+                EnsureChildControls();
                 _textbox.Text = value;
             }
         }
