@@ -43,16 +43,15 @@ namespace JalteTia.Apresentacao.Web.Controles
             get
             {
                 EnsureChildControls();
-                // SelectedItem is null when the list has no items or no selection, so this throws
-                // in that case.
-                return _cbx.SelectedItem.Text;
+                // SelectedItem is null when the list has no items or no selection; an empty
+                // string is returned in that case.
+                return _cbx.SelectedItem == null ? string.Empty : _cbx.SelectedItem.Text;
             }
             set
             {
                 EnsureChildControls();
-                // Renames the caption of the selected item rather than selecting the item with
-                // this text.
-                _cbx.SelectedItem.Text = value;
+                // Selects the item with this text; clears the selection when none matches.
+                _cbx.SelectedIndex = _cbx.Items.IndexOf(_cbx.Items.FindByText(value));
                 SaveControlState();
             }
         }
