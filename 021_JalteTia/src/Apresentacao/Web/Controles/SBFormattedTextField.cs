@@ -83,7 +83,7 @@ namespace JalteTia.Apresentacao.Web.Controles
         {
             // The onkeypress attribute is added to the writer before the inner box renders, so it
             // lands on that input tag.
-            output.AddAttribute("onkeypress", "digitaData(this)");
+            output.AddAttribute("onkeypress", "return digitaData(this)");
             this.txt.Attributes.AddAttributes(output);
             this.txt.RenderControl(output);
         }
