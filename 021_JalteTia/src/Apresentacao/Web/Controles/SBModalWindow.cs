@@ -170,7 +170,7 @@ namespace JalteTia.Apresentacao.Web.Controles
             }
             set
             {
-                this.Visible = true;
+                this.Visible = value;
             }
         }
 
@@ -182,7 +182,7 @@ namespace JalteTia.Apresentacao.Web.Controles
             }
             set
             {
-                this.Enabled = false; ;
+                this.Enabled = value;
             }
         }
 
