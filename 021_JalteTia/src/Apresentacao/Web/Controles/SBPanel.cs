@@ -45,6 +45,16 @@ namespace JalteTia.Apresentacao.Web.Controles
         /// </summary>
         protected override void AddedControl(Control control, int index)
         {
+            if (control == _painel)
+            {
+                base.AddedControl(control, index);
+                return;
+            }
+            if (!Controls.Contains(_painel))
+            {
+                Controls.Add(_painel);
+            }
+            Controls.Remove(control);
             _painel.Controls.Add(control);
         }
 
