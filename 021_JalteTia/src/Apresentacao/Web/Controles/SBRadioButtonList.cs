@@ -252,6 +252,9 @@ namespace JalteTia.Apresentacao.Web.Controles
             // For example, ClientID "form_lista" and index 2 give "form_lista_2".
             r.ID = this.ClientID + "_" + repeatIndex.ToString();
 
+            // The posted value is the item's Value, which LoadPostData compares against.
+            r.Attributes["value"] = Items[repeatIndex].Value;
+
             r.TextAlign = TextAlign;
 
             // Grouping by UniqueID makes the buttons mutually exclusive. It also makes the group
@@ -282,6 +285,9 @@ namespace JalteTia.Apresentacao.Web.Controles
         protected virtual bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
         {
             string val = postCollection[postDataKey];
+            // Buttons declared in markup become Items only at render, after view state is saved,
+            // so Items are rebuilt from them before the posted value is matched.
+            transfereLista();
             ListItemCollection items = Items;
             int count = items.Count;
             int old = SelectedIndex;
@@ -298,6 +304,8 @@ namespace JalteTia.Apresentacao.Web.Controles
                     SelectedIndex = i;
                     need_raise = true;
                 }
+                for (int j = 0; j < _rbtList.Count; j++)
+                    _rbtList[j].Checked = (j == i);
                 return true;
             }
 
@@ -354,11 +362,11 @@ namespace JalteTia.Apresentacao.Web.Controles
 
                 li.Value = rbt.Indice;
                 li.Selected = rbt.Checked;
-                if (rbt.Checked) SelectedIndex = ind;
                 li.Enabled=rbt.Enabled;
                 
 
                 Items.Add(li);
+                if (rbt.Checked) SelectedIndex = ind;
                 ind++;
             }
         }
