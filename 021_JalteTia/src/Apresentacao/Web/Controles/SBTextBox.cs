@@ -348,9 +348,9 @@ namespace JalteTia.Apresentacao.Web.Controles
                 _txt.Attributes.Add("postback", "true");
             }
 
-            if (!((bool?)CallContext.GetData("SBTextBox_Mascara") ?? false))
+            if (!((bool?)this.Page.Items["SBTextBox_Mascara"] ?? false))
             {
-                CallContext.SetData("SBTextBox_Mascara", true);
+                this.Page.Items["SBTextBox_Mascara"] = true;
                 SBScriptManager.RegisterStartupScript(this.Page, "SBTextBox_Mascara", "maskManager.init();");
             }
         }
