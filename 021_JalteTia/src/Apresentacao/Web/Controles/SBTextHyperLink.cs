@@ -30,8 +30,8 @@ namespace JalteTia.Apresentacao.Web.Controles
         /// </summary>
         public override String Text
         {
-            get { return this.text == null ? string.Empty : this.text; }
-            set { this.text = value; }
+            get { return ViewState["Text"] == null ? string.Empty : (string)ViewState["Text"]; }
+            set { ViewState["Text"] = value; }
         }
 
         [
