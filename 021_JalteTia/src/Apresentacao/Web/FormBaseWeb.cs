@@ -21,14 +21,15 @@ namespace JalteTia.Apresentacao.Web
 
         /// <summary>
         /// The dictionary is rebuilt on every read and holds only the top-level controls. Two
-        /// controls with the same ID, or a null ID, make Add throw.
+        /// controls with the same ID make Add throw; controls without an ID are skipped.
         /// </summary>
         public System.Collections.Generic.IDictionary<string, object> Controles {
             get
             {
                 IDictionary<string, object> lista = new Dictionary<string, object>();
                 foreach (Control c in this.Controls)
-                    lista.Add(c.ID, c);
+                    if (c.ID != null)
+                        lista.Add(c.ID, c);
                 return lista;
             }
         }
