@@ -31,20 +31,20 @@ namespace JalteTia.Apresentacao.Win.Controles.Agrupadores
         {
             get
             {
-                // Starts true, so with no ISBControle among the direct children the group reports
-                // as checked.
+                // Starts true, so with no ISBControle among the flow panel's controls the group
+                // reports as checked.
                 bool acc = true;
 
-                // Only direct children of this control are visited, not controls nested inside
-                // them.
-                foreach (object obj in this.Controls)
+                // Only controls directly inside the flow panel are visited, not controls nested
+                // inside them.
+                foreach (object obj in flowLayoutPanel1.Controls)
                     if (obj is ISBControle)
                         acc &= (obj as ISBControle).Marcado;
                 return acc;
             }
             set
             {
-                foreach (object obj in this.Controls)
+                foreach (object obj in flowLayoutPanel1.Controls)
                 {
                     if (obj is ISBControle)
                         (obj as ISBControle).Marcado = value;
@@ -175,7 +175,7 @@ namespace JalteTia.Apresentacao.Win.Controles.Agrupadores
                 return;
             // Children are unchecked before each ISBControleColecao child clears its own contents.
             Marcado = false;
-            foreach (object obj in this.Controls)
+            foreach (object obj in flowLayoutPanel1.Controls)
             {
                 if (obj is ISBControleColecao)
                     (obj as ISBControleColecao).Limpar();
