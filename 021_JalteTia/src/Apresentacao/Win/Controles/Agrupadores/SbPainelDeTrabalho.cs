@@ -435,7 +435,7 @@ namespace JalteTia.Apresentacao.Win.Controles.Agrupadores
         }
         [System.ComponentModel.DefaultValue(true)]
         public bool Limpavel { get; set; }
-        string ISBControle.Nome { get; set; }
+        string ISBControle.Nome { get => this.Name; set => this.Name = value; }
         public string Valor
         {
             get { return Text; }
