@@ -52,15 +52,15 @@ namespace JalteTia.Apresentacao.Win.Controles.Agrupadores
 
     private void ApliqueValorSBControls(Control control, bool value)
     {
-      // A grouping child that is Bloqueavel receives the value itself; the inner else belongs to
-      // the inner if, so only a grouping child that is not Bloqueavel is checked against
-      // Habilitavel and design mode, and a plain ISBControle field directly in a panel is never
-      // reached.
+      // A grouping child that is Bloqueavel receives the value itself; any other ISBControle
+      // field is checked against Habilitavel and design mode before receiving it.
       if (control is IAgrupador)
+      {
         if (((IAgrupador)control).Bloqueavel)
           ((IAgrupador)control).Habilitado = value;
-        else if ((control is ISBControle) && ((ISBControle)control).Habilitavel && (!DesignMode))
-          ((ISBControle)control).Habilitado = value;
+      }
+      else if ((control is ISBControle) && ((ISBControle)control).Habilitavel && (!DesignMode))
+        ((ISBControle)control).Habilitado = value;
     }
 
     public bool Habilitavel { get { return _habilitavel; } set { _habilitavel = value; } }
