@@ -193,12 +193,12 @@ namespace JalteTia.Apresentacao.Win.Controles.AutoComplete
       IList<string> filtros = new List<string>();
       List<ObjetoRetorno> listaObjetoRetorno = new List<ObjetoRetorno>();
 
-      // One filter and one value are sent together, so they stay paired by position.
-      filtros.Add(obtenhaFiltroAutoComplete());
-      valores.Add(txtAutoComplete.Text.Trim());
-
       try
       {
+        // One filter and one value are sent together, so they stay paired by position.
+        filtros.Add(obtenhaFiltroAutoComplete());
+        valores.Add(txtAutoComplete.Text.Trim());
+
         IFachadaPesquisa _fachadaPesquisa = CriadorServicoPesquisa.ObtenhaInstancia().ObtenhaServicoPesquisa(AcaoPesquisa.FachadaPesquisa);
         var listaDominios = (_fachadaPesquisa as FachadaAbstrataPesquisa).ObtenhaObjetos(AcaoPesquisa.ObtenhaMetadado(), AcaoPesquisa.ObtenhaOrdenador(), AcaoPesquisa.ObtenhaFiltrosBase()
                                      , filtros, valores, ObtenhaPropriedades(), NumeroRegistrosListadosAutoComplete, listaObjetoRetorno);
@@ -235,9 +235,8 @@ namespace JalteTia.Apresentacao.Win.Controles.AutoComplete
 
     private void gridAutoComplete_CellClick(object sender, DataGridViewCellEventArgs e)
     {
-      // The column index is the same metadata index, so the grid must have at least that many
-      // columns.
-      txtAutoComplete.Text = this.gridAutoComplete[IndicePropriedadeAutoCompleteMetadado, e.RowIndex].Value.ToString();
+      // Each row holds its item in the first column only.
+      txtAutoComplete.Text = this.gridAutoComplete[0, e.RowIndex].Value.ToString();
       txtAutoComplete.ForeColor = Color.Blue;
 
       gridAutoComplete.Visible = false;
