@@ -679,7 +679,7 @@ namespace JalteTia.Apresentacao.Win.Controles
         [DefaultValue(true)]
         public bool Limpavel { get; set; }
 
-        string ISBControle.Nome { get; set; }
+        string ISBControle.Nome { get { return Nome; } set { Nome = value; } }
 
         public string Valor
         {
@@ -792,7 +792,7 @@ namespace JalteTia.Apresentacao.Win.Controles
         [DefaultValue(true)]
         public bool Limpavel { get; set; }
 
-        string ISBControle.Nome { get; set; }
+        string ISBControle.Nome { get { return Nome; } set { Nome = value; } }
 
         public string Valor
         {
