@@ -123,7 +123,7 @@ namespace JalteTia.Apresentacao.Win.Controles
             }
         }
 
-        string ISBControle.Nome { get; set; }
+        string ISBControle.Nome { get { return Nome; } set { Nome = value; } }
 
         public string Valor
         {
