@@ -25,11 +25,12 @@ namespace JalteTia.Apresentacao.Win.Controles
 
         [Browsable(false)]
         public bool Marcado {
-            // Combines the Marcado of every child control that implements ISBControle; with no
-            // such child the result stays true.
+            // Combines the Marcado of every child control that implements ISBControle and the check
+            // state of every item; with no such child or item the result stays true.
             get
             {
                 bool b = true;
+                for (int i = 0; i < Items.Count; i++) b &= GetItemChecked(i);
                 foreach (Control c in Controls)
                 {
                     if (c is ISBControle) b &= (c as ISBControle).Marcado;    
@@ -39,8 +40,8 @@ namespace JalteTia.Apresentacao.Win.Controles
 
             set
             {
-                // Reaches only ISBControle children; the check states of the list's own items are
-                // not touched here.
+                // Reaches ISBControle children and the check states of the list's own items.
+                for (int i = 0; i < Items.Count; i++) SetItemChecked(i, value);
                 foreach (Control c in Controls)
                 {
                     if (c is ISBControle) (c as ISBControle).Marcado = value;
