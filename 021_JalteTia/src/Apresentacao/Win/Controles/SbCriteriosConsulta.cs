@@ -102,6 +102,7 @@ namespace JalteTia.Apresentacao.Win.Controles
             // show scroll bars.
             sbLayoutPainelTabela1.AutoScroll = false;
             //Adiciona o componente de eição
+            RemovaEditores();
             sbLayoutPainelTabela1.Controls.Add(txtAlfanumerico, 2, 0);
             txtAlfanumerico.Conteudo = null;
             txtAlfanumerico.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -121,6 +122,7 @@ namespace JalteTia.Apresentacao.Win.Controles
         {
             sbLayoutPainelTabela1.AutoScroll = false;
             //Adiciona o componente de eição
+            RemovaEditores();
             sbLayoutPainelTabela1.Controls.Add(txtNumerico, 2, 0);
             txtNumerico.Dock = System.Windows.Forms.DockStyle.Fill;
             txtNumerico.ID = null;
@@ -143,6 +145,7 @@ namespace JalteTia.Apresentacao.Win.Controles
         {
             sbLayoutPainelTabela1.AutoScroll = false;
             //Adiciona o componente de eição
+            RemovaEditores();
             sbLayoutPainelTabela1.Controls.Add(txtDataHora, 2, 0);
             txtDataHora.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             txtDataHora.Habilitado = true;
@@ -161,6 +164,7 @@ namespace JalteTia.Apresentacao.Win.Controles
         {
             // Column 2 is the 50% column kept for the value editor; columns 0 and 1 hold the field
             // and operator combos.
+            RemovaEditores();
             sbLayoutPainelTabela1.Controls.Add(painelIntevaloDatas, 2, 0);
             painelIntevaloDatas.Bloqueavel = true;
             painelIntevaloDatas.ColumnCount = 2;
@@ -214,6 +218,16 @@ namespace JalteTia.Apresentacao.Win.Controles
             txtDataTermino.ValorInteiro = 0;
             txtDataTermino.ValorObjeto = new System.DateTime(2015, 3, 4, 0, 0, 0, 0);
 
+        }
+        /// <summary>
+        /// Takes the value editors out of the layout so only one occupies column 2.
+        /// </summary>
+        private void RemovaEditores()
+        {
+            sbLayoutPainelTabela1.Controls.Remove(txtAlfanumerico);
+            sbLayoutPainelTabela1.Controls.Remove(txtNumerico);
+            sbLayoutPainelTabela1.Controls.Remove(txtDataHora);
+            sbLayoutPainelTabela1.Controls.Remove(painelIntevaloDatas);
         }
         #endregion
         #region EventosDeTela
