@@ -18,6 +18,7 @@ namespace JalteTia.Apresentacao.Win
         private IDictionary<Control, Control> dicionarioFocusControles = new Dictionary<Control, Control>();
         private IDictionary<Control, IDictionary<Keys, TratarFocusControle>> dicionarioEventosFocusControles = new Dictionary<Control, IDictionary<Keys, TratarFocusControle>>();
         private bool _enter2tab = true;
+        private bool _tabEnviadoPeloGatilho = false;
 
         #region Construtores
         public FormBaseWin()
@@ -47,14 +48,15 @@ namespace JalteTia.Apresentacao.Win
         }
 
         /// <summary>
-        /// Enter from the keyboard hook turns into Tab without marking anything handled, so it may
-        /// also be converted by the KeyPress handler below.
+        /// Enter from the keyboard hook turns into Tab without marking anything handled; the KeyPress
+        /// handler below then only marks that Enter handled.
         /// </summary>
         protected void TratarEventoBase_KeyPressed(object sender, KeyPressedEventArgs e)
         {
             if (e.Key == Keys.Return
                  &&  Enter2Tab)
             {
+                _tabEnviadoPeloGatilho = true;
                 SendKeys.Send("{tab}");
             }
         }
@@ -64,7 +66,10 @@ namespace JalteTia.Apresentacao.Win
             if (e.KeyChar == '\r' && Enter2Tab)
             {
                 e.Handled = true;
-                SendKeys.Send("{tab}");
+                if (_tabEnviadoPeloGatilho)
+                    _tabEnviadoPeloGatilho = false;
+                else
+                    SendKeys.Send("{tab}");
             }
         }
 
@@ -80,7 +85,10 @@ namespace JalteTia.Apresentacao.Win
                     dicionarioEventosFocusControles[this.ActiveControl][e.KeyCode].Invoke();
 
             if (this.ActiveControl != null && dicionarioFocusControles.ContainsKey(this.ActiveControl) && e.KeyCode == Keys.Return)
+            {
                 dicionarioFocusControles[this.ActiveControl].Focus();
+                e.SuppressKeyPress = true;
+            }
 
         }
 
