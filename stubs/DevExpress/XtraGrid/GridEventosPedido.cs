@@ -113,6 +113,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView DataController { get { return this; } }
         public object GetListSourceRow(int linha) { return GetRow(linha); }
         public object GetListSourceRowCellValue(int linha, string fieldName) { return GetRowCellValue(linha, fieldName); }
+        public int GetDataSourceRowIndex(int linha) { return linha; }
 
         internal GridColumn Coluna(int indice)
         {

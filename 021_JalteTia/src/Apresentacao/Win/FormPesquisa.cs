@@ -151,7 +151,7 @@ namespace JalteTia.Apresentacao.Win
             {
                 foreach (var @interface in interfaces)
                 {
-                    listaPropriedades = listaPropriedades.Concat(@interface.GetProperties().ToList()).ToList();
+                    listaPropriedades = listaPropriedades.Concat(@interface.GetProperties().Where(p => listaPropriedades.All(l => l.Name != p.Name))).ToList();
                 }
             }
             foreach (var prop in listaPropriedades)
@@ -195,6 +195,10 @@ namespace JalteTia.Apresentacao.Win
             _acao = acao;
             SetEstrategiaParaObtencaoDeDados();
             IdControle = _acao.IdControleRetorno;
+            // A new dialog starts with no selection; while it is open the selection of a related
+            // search is kept for the filters of the action shown again (PainelPesquisa).
+            if (!Visible)
+                SelecaoAtual = null;
             bsPesquisa.DataSource = new ArrayList();
         }
 
@@ -334,7 +338,7 @@ namespace JalteTia.Apresentacao.Win
             if (gridView1.FocusedRowHandle >= 0)
             {
                 SelecaoAtual = GerenciadorPesquisa.ObtenhaObjetoSelecionado(Tela);
-                SelecaoAtual.IndiceObjetoSelecionado = gridView1.FocusedRowHandle;
+                SelecaoAtual.IndiceObjetoSelecionado = gridView1.GetDataSourceRowIndex(gridView1.FocusedRowHandle);
 
                 bool ehParaVoltarParaControlador;
                 var objRet = new ObjetoRetorno
@@ -367,13 +371,14 @@ namespace JalteTia.Apresentacao.Win
         #region Metodos de Apoio
         /// <summary>
         /// Numeric text becomes an int so the query receives a typed value, e.g. "42" becomes 42
-        /// while "42a" stays a string. int.Parse throws if the numeric text is beyond the int
-        /// range.
+        /// while "42a" stays a string. Numeric text beyond the int range also stays a
+        /// string.
         /// </summary>
         private object ObtenhaValor(string valor)
         {
-            if (UtilitarioGeral.EhNumero(valor))
-                return int.Parse(valor);
+            int numero;
+            if (UtilitarioGeral.EhNumero(valor) && int.TryParse(valor, out numero))
+                return numero;
             return valor;
         }
 
