@@ -142,9 +142,9 @@ namespace JalteTia.Apresentacao.Win.Gerenciador
         {
             foreach (Control c in container.Controls)
             {
-                // Nested controls match only on exact runtime type, so subclasses of tipo are not
-                // listed.
-                if (c.GetType().Equals(tipo))
+                // Nested controls match on exact runtime type or, like top-level controls, on the
+                // interface tipo names. Subclasses of a class tipo are not listed.
+                if (c.GetType().Equals(tipo) || EhComponenteProcurado(c, tipo))
                     lista.Add(c as ISBControle);
 
                 if (c.Controls.Count > 0)
