@@ -64,7 +64,7 @@ namespace JalteTia.DominioProblema.AjudanteConsulta
         /// </summary>
         public static EOperadorCriterio EntreDoisValores
         {
-            get { return new EOperadorCriterio(6, "ENTRE DOIS VALORES", "ENTRE"); }
+            get { return new EOperadorCriterio(6, "ENTRE DOIS VALORES", "BETWEEN"); }
         }
 
         /// <summary>
