@@ -44,16 +44,18 @@ namespace JalteTia.DominioProblema.LigacaoObjetos
         /// <returns>Retorna o Valor da Propriedade Informada, será tratado como String</returns>
         public static string ObtenhaValorDaPropriedade(object objPrincipal, string propriedade)
         {
-            // Sets the shared root object. The public setter and the existence check take the lock
-            // around this, but a direct call does not.
-            _ObjetoPrincipal = objPrincipal;
+            // Sets the shared root object under the lock.
+            lock (objSinc)
+            {
+                _ObjetoPrincipal = objPrincipal;
 
-            ObjetoLigacao objBind = ObtenhaObjetoParaBind(propriedade);               //esta função carrega o objeto pertinente ao bind
+                ObjetoLigacao objBind = ObtenhaObjetoParaBind(propriedade);               //esta função carrega o objeto pertinente ao bind
 
-            // Returns null rather than "" when the property value is null.
-            object obj = objBind.Objeto.GetType().InvokeMember(objBind.NomeDaPropriedade, BindingFlags.GetProperty, Type.DefaultBinder, objBind.Objeto, null);
-            if (obj == null) return null;
-            return obj.ToString();
+                // Returns null rather than "" when the property value is null.
+                object obj = objBind.Objeto.GetType().InvokeMember(objBind.NomeDaPropriedade, BindingFlags.GetProperty, Type.DefaultBinder, objBind.Objeto, null);
+                if (obj == null) return null;
+                return obj.ToString();
+            }
         }
 
         /// <summary>
@@ -108,7 +110,7 @@ namespace JalteTia.DominioProblema.LigacaoObjetos
 
         /// <summary>
         /// Default values used when an empty string is assigned; SabreData's default is 31/12/9999.
-        /// A null entry makes the later ToString throw, which is reported as a missing property.
+        /// With a null or missing entry the empty string is passed to the type's converter as it is.
         /// </summary>
         private static void CarregueDicionarioDeTipos()
         {
@@ -174,9 +176,13 @@ namespace JalteTia.DominioProblema.LigacaoObjetos
                 Type tipo = propriedade.PropertyType;
 
                 // An empty string is replaced by the text of the target type's default, e.g. "0"
-                // for Int32, before conversion.
+                // for Int32, before conversion, when the type has a known default.
                 if (Valor.ToString() == string.Empty)
-                    Valor = ObtenhaValorPadraoDoTipo(tipo.FullName).ToString();
+                {
+                    object valorPadrao = ObtenhaValorPadraoDoTipo(tipo.FullName);
+                    if (valorPadrao != null)
+                        Valor = valorPadrao.ToString();
+                }
 
                 NomeClasseAux = tipo.Name;
 
