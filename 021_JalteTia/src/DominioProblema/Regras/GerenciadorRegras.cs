@@ -34,7 +34,7 @@ namespace JalteTia.DominioProblema.Regras
                         string strMensagemErro = string.Format("O tipo {0} deve implementar a interface {1}", implementacao.FullName, typeof(IObjetoRegra).FullName);
                         throw new ApplicationException(strMensagemErro);
                     }
-                    dicionarioDeRegras.Add(atributoObjetoRegra.Alvo.GetType().FullName, implementacao);
+                    dicionarioDeRegras.Add(((Type)atributoObjetoRegra.Alvo).FullName, implementacao);
                 }                              
             }
         }
