@@ -61,7 +61,7 @@ namespace JalteTia.DominioProblema.Sistema
         }
 
         /// <summary>
-        /// Compares each part as text and needs every part to be greater than or equal. Equal
+        /// Compares the parts as text in order; the first part that differs decides. Equal
         /// versions therefore count as "greater", and &lt; is its plain negation.
         /// </summary>
         public static bool operator >(IVersao versao, Versao numero)
@@ -69,8 +69,13 @@ namespace JalteTia.DominioProblema.Sistema
             string[] myParts = versao.Numero.Split('.');
             string[] parts2 = numero.Numero.Split('.');
 
-            int partStep = 0;
-            return myParts.All(part => part.CompareTo(parts2[partStep++]) >= 0);
+            for (int i = 0; i < myParts.Length && i < parts2.Length; i++)
+            {
+                int cmp = myParts[i].CompareTo(parts2[i]);
+                if (cmp != 0)
+                    return cmp > 0;
+            }
+            return true;
         }
 
         public static bool operator <(IVersao versao, Versao numero)
