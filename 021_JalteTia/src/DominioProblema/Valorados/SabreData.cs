@@ -195,17 +195,21 @@ namespace JalteTia.DominioProblema.Valorados
         }
 
         /// <summary>
-        /// Equality compares the DateTime values, not the references; a null operand throws when
-        /// DateTime is read.
+        /// Equality compares the DateTime values, not the references; a null operand equals only
+        /// another null.
         /// </summary>
         public static bool operator ==(SabreData data1, SabreData data2)
         {
+            if (ReferenceEquals(data1, data2))
+                return true;
+            if (ReferenceEquals(data1, null) || ReferenceEquals(data2, null))
+                return false;
             return data1.DateTime == data2.DateTime;
         }
 
         public static bool operator !=(SabreData data1, SabreData data2)
         {
-            return data1.DateTime != data2.DateTime;
+            return !(data1 == data2);
         }
 
         public string ToInterface()
