@@ -28,7 +28,7 @@ namespace JalteTia.Enumeradores.Apresentacao
 
         public static EnumeradorNegocioApresentacao OUTRA
         {
-            get { return new EnumeradorNegocioApresentacao(2, "OUTRA"); }
+            get { return new EnumeradorNegocioApresentacao(3, "OUTRA"); }
         }
     }
 }
