@@ -22,7 +22,7 @@ namespace JalteTia.Enumeradores.Apresentacao
         /// display through AceiteVisita.
         /// </summary>
         public static MensagemAdvertencia ADVERTENCIA = new MensagemAdvertencia(1, "Advertência", ETipoMensagem.ADVERTENCIA);
-        public static MensagemFalha FALHA = new MensagemFalha(1, "Advertência", ETipoMensagem.ADVERTENCIA);
+        public static MensagemFalha FALHA = new MensagemFalha(2, "Falha", ETipoMensagem.FALHA);
         public static MensagemInformativa INFORMATIVA = new MensagemInformativa(3, "Informativa", ETipoMensagem.INFORMATIVA);
         public static MensagemInterrogativa INTERROGATIVA = new MensagemInterrogativa(4, "Interrogativa", ETipoMensagem.INTERROGATIVA);
 
