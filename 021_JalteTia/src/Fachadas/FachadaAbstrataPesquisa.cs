@@ -38,6 +38,7 @@ namespace JalteTia.Fachadas
                         // Clauses are joined with AND, e.g. ["a=?","b=?"] with both values set
                         // gives "a=? AND b=? AND ", trimmed below.
                         filtroCompleto += filtros[i] + STR_AND;
+                        valoresFiltro.Add(valores[i]);
                     }
 
                 }
@@ -45,9 +46,8 @@ namespace JalteTia.Fachadas
                 if (!string.IsNullOrEmpty(filtroCompleto))
                 {
                     filtroCompleto = filtroCompleto.Substring(0, filtroCompleto.Length - STR_AND.Length);
-                    // Passes every value, empty ones included, while the text holds only clauses
-                    // for non-empty values; valores must be an ArrayList here.
-                    Metadado.AdicioneFiltro(new Filtro(filtroCompleto, (valores as ArrayList).ToArray()));
+                    // Passes only the non-empty values, matching the clauses held in the text.
+                    Metadado.AdicioneFiltro(new Filtro(filtroCompleto, valoresFiltro.ToArray()));
                 }
                 var gerador = new GeradorDeObjetosConcreto<object>(campos, Metadado, quantidade, objetoRetornos);
 
