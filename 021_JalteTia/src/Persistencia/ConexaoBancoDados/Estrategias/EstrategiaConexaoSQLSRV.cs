@@ -73,9 +73,8 @@ namespace JalteTia.Persistencia.ConexaoBancoDados.Estrategias
             SqlConnectionStringBuilder connectionStringBuilder = new SqlConnectionStringBuilder();
             // Values are passed as stored, without the decryption the Npgsql strategy applies.
             connectionStringBuilder.DataSource = Banco.Servidor;
-            // The stored database name is set as ApplicationName, so no database or catalog key is
-            // written.
-            connectionStringBuilder.ApplicationName = Banco.NomeBaseDados;
+            // The stored database name is set as InitialCatalog.
+            connectionStringBuilder.InitialCatalog = Banco.NomeBaseDados;
             connectionStringBuilder.UserID = Banco.Usuario;
             connectionStringBuilder.Password = Banco.Senha;
             return connectionStringBuilder.ConnectionString;
