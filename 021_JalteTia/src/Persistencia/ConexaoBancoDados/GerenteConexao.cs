@@ -42,6 +42,8 @@ namespace JalteTia.Persistencia.ConexaoBancoDados
                 // Read before the lookup so a missing entry can be created from the catalogue
                 // without a second context call.
                 IdentificadorDadosConexao identificadorDadosConexao =JalteTia.Integracao.Contexto.GerenteContexto.Instancia.ObtenhaIdentificadorConexaoWeb();
+                lock (_dicionarioConexoesWeb)
+                {
                 if (_dicionarioConexoesWeb.ContainsKey(Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID))
                 {
                     IConexao conexaoExistente = _dicionarioConexoesWeb[Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID];
@@ -55,6 +57,7 @@ namespace JalteTia.Persistencia.ConexaoBancoDados
                 IConexao conexao = _dicionarioConexoesWeb[Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID];
                 conexao.Conectar();
                 return conexao;
+                }
 
 
             }
@@ -121,7 +124,7 @@ namespace JalteTia.Persistencia.ConexaoBancoDados
 
         /// <summary>
         /// Connections with an open transaction are skipped so a pending commit or rollback is not
-        /// lost; disposed entries stay in the maps.
+        /// lost; disposed desktop entries stay in the map, disposed web entries are removed from theirs.
         /// </summary>
         public static void FecharConexoes(ContextoModulo modulo)
         {
@@ -139,12 +142,18 @@ namespace JalteTia.Persistencia.ConexaoBancoDados
             else
             {
                 //Conexões Web
-                foreach (string key in _dicionarioConexoesWeb.Keys)
+                lock (_dicionarioConexoesWeb)
+                {
+                foreach (string key in _dicionarioConexoesWeb.Keys.ToList())
                 {
                     IConexao conexaoFechada = _dicionarioConexoesWeb[key];
 
                     if (conexaoFechada.TransacaoAtiva == null)
+                    {
                         _dicionarioConexoesWeb[key].Dispose();
+                        _dicionarioConexoesWeb.Remove(key);
+                    }
+                }
                 }
                 
             
@@ -155,22 +164,25 @@ namespace JalteTia.Persistencia.ConexaoBancoDados
 
         /// <summary>
         /// Disposes only the current session's connection, and only when it holds no active
-        /// transaction; the entry is kept in the map.
+        /// transaction; the entry is then removed from the map.
         /// </summary>
         public static void FecharConexaoWeb()
         {
             
                 //Conexões Web
                 IConexao conexaoFechada;
+                lock (_dicionarioConexoesWeb)
+                {
                 _dicionarioConexoesWeb.TryGetValue(Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID, out conexaoFechada);
                 if (conexaoFechada != null)
                     {
                       if (conexaoFechada.TransacaoAtiva == null)
                          {
                             _dicionarioConexoesWeb[Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID].Dispose();
-
+                            _dicionarioConexoesWeb.Remove(Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID);
                          }
                     }
+                }
 
         }
 
