@@ -82,14 +82,14 @@ namespace JalteTia.Persistencia.Entidades.AjustadoresComando
             cmd.Parameters.Clear();
             foreach (IParametro Param in PrepareParametros())
             {
-                // This needs _DbProviderFactory to be set by the subclass. Only the PostgreSQL
-                // subclass here sets it.
-                DbParameter p = _DbProviderFactory.CreateParameter();
+                // Uses _DbProviderFactory when the subclass sets it, otherwise the command itself
+                // creates the parameter.
+                DbParameter p = _DbProviderFactory != null ? _DbProviderFactory.CreateParameter() : cmd.CreateParameter();
                 p.ParameterName = Param.Nome;
                 p.Value         = TrateValor(Param.Valor);
                 p.DbType        =  Param.Tipo;
-                // Every parameter gets a size of 255.
-                p.Size = 255;
+                // Every parameter gets a size of 255, or the length of a longer string value.
+                p.Size = (p.Value is String && ((String)p.Value).Length > 255) ? ((String)p.Value).Length : 255;
                 cmd.Parameters.Add(p);
             }
         }
