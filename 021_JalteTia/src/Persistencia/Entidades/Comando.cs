@@ -122,9 +122,10 @@ namespace JalteTia.Persistencia.Entidades
             try
             {
                 object retorno = comando.ExecuteScalar();
-                // The cached command is disposed but still referenced, so a later call on this
-                // object reuses a disposed command.
+                // The cached command is disposed and released, so a later call on this object
+                // builds a new command.
                 comando.Dispose();
+                _comando = null;
                 return retorno;
             }
             catch (Exception ex)
@@ -175,16 +176,24 @@ namespace JalteTia.Persistencia.Entidades
                     if (!_executandoAcao)
                     {
                         _executandoAcao = true;
-                        GerenteAcaoPersistencia.ExecuteAgentes(EnumeradorGatilhoAcaoPersistencia.ExecuteComando, new object[] { comando.CommandText });
-                        // If an agent throws, this reset is skipped and the flag stays set, so no
-                        // later command runs the agents.
-                        _executandoAcao = false;
+                        try
+                        {
+                            GerenteAcaoPersistencia.ExecuteAgentes(EnumeradorGatilhoAcaoPersistencia.ExecuteComando, new object[] { comando.CommandText });
+                        }
+                        finally
+                        {
+                            // The flag is reset even when an agent throws.
+                            _executandoAcao = false;
+                        }
                     }
                 }
 
                 // Without disposal the command stays cached for reuse with new parameter values.
                 if (dispensarComando)
+                {
                     comando.Dispose();
+                    _comando = null;
+                }
                 return retorno;
             }
             catch (Exception ex)
@@ -193,6 +202,7 @@ namespace JalteTia.Persistencia.Entidades
                 string commandText = comando.CommandText;
 
                 comando.Dispose();
+                _comando = null;
                 throw new ComandoException(commandText, ex);
             }
         }
