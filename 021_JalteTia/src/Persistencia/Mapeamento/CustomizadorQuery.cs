@@ -219,6 +219,7 @@ namespace JalteTia.Persistencia.Mapeamento
                     }
 
                     string QueryExpression = _queryLang.Substring(indice1 + 1, indice2 - indice1 - 1);
+                    _queryLang = _queryLang.Remove(indice1 + 1, indice2 - indice1 - 1).Insert(indice1 + 1, QueryExpression.Trim());
                     SubstituaExpressao(QueryExpression.Trim());
                 }
             }
