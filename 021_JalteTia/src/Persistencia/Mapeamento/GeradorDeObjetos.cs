@@ -15,13 +15,15 @@ namespace JalteTia.Persistencia.Mapeamento
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static List<T> ObtenhaObjetos(IList<string> listaProp, MetadadoAbstrato objetoMetadado, int qtd) 
         {
-            return new GeradorDeObjetosConcreto<T>(listaProp, objetoMetadado, qtd).ObtenhaObjetos();
+            using (GeradorDeObjetosConcreto<T> gerador = new GeradorDeObjetosConcreto<T>(listaProp, objetoMetadado, qtd))
+                return gerador.ObtenhaObjetos();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static List<T> ObtenhaObjetos(IList<string> listaProp, MetadadoAbstrato objetoMetadado, string query, int qtd) 
         {
-            return new GeradorDeObjetosConcreto<T>(listaProp, objetoMetadado, query, qtd).ObtenhaObjetos();
+            using (GeradorDeObjetosConcreto<T> gerador = new GeradorDeObjetosConcreto<T>(listaProp, objetoMetadado, query, qtd))
+                return gerador.ObtenhaObjetos();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -223,7 +225,8 @@ namespace JalteTia.Persistencia.Mapeamento
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void Dispose()
         {
-            _cursor.Dispose();
+            if (_cursor != null)
+                _cursor.Dispose();
         }
     }
 
