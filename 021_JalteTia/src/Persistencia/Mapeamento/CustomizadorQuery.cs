@@ -62,6 +62,12 @@ namespace JalteTia.Persistencia.Mapeamento
                 _dicionarioValoresCompostos.Add(nomemetadado, new ObjetoConsultaComposto(obj, propredadeObjeto));
         }
 
+        // A filter built from another keeps that filter's composite values.
+        internal void RecebaValoresCompostos(CustomizadorQuery origem)
+        {
+            _dicionarioValoresCompostos = origem._dicionarioValoresCompostos;
+        }
+
         [MethodImpl(MethodImplOptions.Synchronized)]
         public string SubstituaPropriedades(ObjetoQuery objQueryPrincipal)
         {

@@ -210,9 +210,10 @@ namespace JalteTia.Persistencia.Mapeamento
             // the order of the two clauses joined by AND.
             ArrayList valores = new ArrayList(_filtro.Valores);
             valores.AddRange(new ArrayList(_filtroBase.Valores));
-            _filtro.Valores = valores.ToArray();
-            _filtro.QueryLanguage = _filtro.QueryLanguage + " AND " + _filtroBase.QueryLanguage;
-            return _filtro;
+            Filtro filtroCombinado = new Filtro(_filtro.QueryLanguage + " AND " + _filtroBase.QueryLanguage, valores.ToArray());
+            filtroCombinado.RecebaMetaDado(this);
+            filtroCombinado.RecebaValoresCompostos(_filtro);
+            return filtroCombinado;
         }
 
         private void SubstituaInterrogacoesNosValores(Filtro _filtro)
@@ -326,9 +327,11 @@ namespace JalteTia.Persistencia.Mapeamento
                     objQuery.AddTabela(MapaProp.ObtenhaConstraint.MapaDeColuna().Tabela);
                     objQuery.AddJuncao(MapaProp + "=" + MapaProp.ObtenhaConstraint?.ToString());
                     // Follows nested constraints without a cycle check, so two metadata that
-                    // constrain each other would recurse without end. This line also needs
-                    // MetaDado to be non-null.
-                    MapaProp.ObtenhaConstraint.MetaDado.IncluirMetadadosQuery(objQuery);
+                    // constrain each other would recurse without end. A constraint without
+                    // metadata falls back to its own column.
+                    if (MapaProp.ObtenhaConstraint.ExisteMetadado())
+                        MapaProp.ObtenhaConstraint.MetaDado.IncluirMetadadosQuery(objQuery);
+                    else AdicioneTabelaECampo(MapaProp, objQuery);
                 }
             }
         }
