@@ -71,9 +71,9 @@ namespace JalteTia.Persistencia.Mapeamento
 
         private void AdicioneElementoQuery(string elemento, ref string stringDoElemento, string palavraChave)
         {                        
-            // The duplicate check works on substrings, so an element that appears inside a longer
-            // one already present is skipped.
-            if (stringDoElemento.Contains(elemento)) return;
+            // The duplicate check compares whole elements, so an element that is already present
+            // is skipped.
+            if (stringDoElemento.Split(new string[] { palavraChave }, StringSplitOptions.None).Contains(elemento)) return;
             if (string.IsNullOrEmpty(stringDoElemento))
             {
                 stringDoElemento = elemento;
@@ -115,7 +115,7 @@ namespace JalteTia.Persistencia.Mapeamento
             for (int i = 0; i < ListaDeJuncoes.Length; i++)
             {
                 string juncaoAtual = ListaDeJuncoes[i].Trim();
-                if(_listaDeJoins == null || !_listaDeJoins.Contains(juncaoAtual))
+                if(_listaDeJoins == null || !_listaDeJoins.Split(new string[] { " AND " }, StringSplitOptions.None).Contains(juncaoAtual))
                 {
                     AdicioneElementoQuery(juncaoAtual,ref _listaDeJoins," AND ");
                 }
@@ -148,7 +148,7 @@ namespace JalteTia.Persistencia.Mapeamento
                     _listaDeTabelas = tabelaAtual + ",";
 
                 }
-                else _listaDeTabelas += (_listaDeTabelas.Contains(tabelaAtual + ",") ? "" : tabelaAtual + ",").ToString();
+                else _listaDeTabelas += (_listaDeTabelas.Split(',').Contains(tabelaAtual) ? "" : tabelaAtual + ",").ToString();
             }
 
         }
