@@ -25,12 +25,13 @@ namespace JalteTia.Persistencia.ParserSQL.Implementacao
         }
 
         /// <summary>
-        /// Both children are visited without null checks, so each must be non-null.
+        /// The optional restriction is visited only when present; the column list must be non-null.
         /// </summary>
         public void Aceite(IVisitorExpressaoSQL Visitante)
         {
             Visitante.Visite(this);
-            _ExpressaoRestricao.Aceite(Visitante);
+            if (_ExpressaoRestricao != null)
+                _ExpressaoRestricao.Aceite(Visitante);
             _ExpressaoListaColunas.Aceite(Visitante);
         }
     }
