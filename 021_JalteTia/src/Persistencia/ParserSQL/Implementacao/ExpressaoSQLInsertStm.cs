@@ -101,8 +101,9 @@ namespace JalteTia.Persistencia.ParserSQL.Implementacao
             _ExpressaoInsert.Aceite(Visitante);
             _ExpressaoInto.Aceite(Visitante);
             _ExpressaoId.Aceite(Visitante);
-            // The column list is visited without a null test in every form of the statement.
-            _ExpressaoInsertStmIdList.Aceite(Visitante);
+            // The column list is visited only when the statement form sets it.
+            if (_ExpressaoInsertStmIdList != null)
+                _ExpressaoInsertStmIdList.Aceite(Visitante);
             // The body and VALUES are exclusive. A non-null body wins, and the VALUES parts are
             // then skipped.
             if (_ExpressaoInsertStmBody != null)
