@@ -35,19 +35,28 @@ namespace JalteTia.Persistencia.Schema
         public bool IsPrimaryKey
         {
             get { return ConstraintAssociada == EnumeradorTipoConstraint.PrimaryKey; }
-            // Any assignment, even false, marks the column as primary key.
+            // Assigning true marks the column as primary key; false clears that mark.
             set
             {
-                ConstraintAssociada = EnumeradorTipoConstraint.PrimaryKey;
+                if (value)
+                    ConstraintAssociada = EnumeradorTipoConstraint.PrimaryKey;
+                else if (ConstraintAssociada == EnumeradorTipoConstraint.PrimaryKey)
+                    ConstraintAssociada = EnumeradorTipoConstraint.Nenhuma;
             }
         }
 
         public bool IsForeignKey
         {
             get { return ConstraintAssociada == EnumeradorTipoConstraint.ForeingKey; }
-            // Any assignment, even false, marks the column as foreign key, replacing a primary key
-            // mark.
-            set { ConstraintAssociada = EnumeradorTipoConstraint.ForeingKey; }
+            // Assigning true marks the column as foreign key, replacing a primary key mark; false
+            // clears only a foreign key mark.
+            set
+            {
+                if (value)
+                    ConstraintAssociada = EnumeradorTipoConstraint.ForeingKey;
+                else if (ConstraintAssociada == EnumeradorTipoConstraint.ForeingKey)
+                    ConstraintAssociada = EnumeradorTipoConstraint.Nenhuma;
+            }
         }
 
         public bool Obrigatorio
@@ -108,8 +117,10 @@ namespace JalteTia.Persistencia.Schema
 
         public static bool operator !=(object obj1, BaseMetaColumn obj2)
         {
-            // Throws when obj2 is null or the left column's Nome is null; anything that is not a
+            // Throws when the left column's Nome is null; anything that is not a
             // BaseMetaColumn is unequal.
+            if (ReferenceEquals(obj2, null))
+                return !ReferenceEquals(obj1, null);
             return obj1 is BaseMetaColumn ? !((obj1 as BaseMetaColumn).Nome.Equals(obj2.Nome)) : true;
         }
 
