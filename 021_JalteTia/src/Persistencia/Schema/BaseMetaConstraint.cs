@@ -62,7 +62,9 @@ namespace JalteTia.Persistencia.Schema
 
         public static bool operator !=(object obj1, BaseMetaConstraint obj2)
         {
-            // Throws when obj2 is null or the left constraint's Nome is null.
+            // Throws when the left constraint's Nome is null.
+            if (ReferenceEquals(obj2, null))
+                return !ReferenceEquals(obj1, null);
             return obj1 is BaseMetaConstraint ? !((obj1 as BaseMetaConstraint).Nome.Equals(obj2.Nome)) : true;
         }
 
