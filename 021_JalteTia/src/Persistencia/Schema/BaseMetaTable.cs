@@ -98,7 +98,9 @@ namespace JalteTia.Persistencia.Schema
         //Não precisei implementar IEquatable<IConstraint> pois <c>GetHashCode</c> e <c>Equals</c> estão implementados.
         public static bool operator !=(object obj1, BaseMetaTable obj2)
         {
-            // Throws when obj2 is null or the left table's Nome is null.
+            // Throws when the left table's Nome is null.
+            if (ReferenceEquals(obj2, null))
+                return !ReferenceEquals(obj1, null);
             return obj1 is BaseMetaTable ? !((obj1 as BaseMetaTable).Nome.Equals(obj2.Nome)) : true;
         }
 
