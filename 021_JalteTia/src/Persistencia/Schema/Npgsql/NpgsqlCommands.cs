@@ -175,7 +175,7 @@ namespace JalteTia.Persistencia.Schema.Npgsql
             // generate_series, giving one row per column pair. For a two-column key, i runs 1 and
             // 2.
             string query = new StringBuilder()
-            .Append("SELECT DISTINCT ON ({4}) ss2.conname AS {3},")
+            .Append("SELECT DISTINCT ss2.conname AS {3},")
             .Append("CASE ss2.contype WHEN 'c' THEN 'CHECK' WHEN 'f' THEN 'FOREIGN KEY' WHEN 'p' THEN 'PRIMARY KEY' WHEN 'u' THEN 'UNIQUE' END AS {2},")
             .Append("pgc.relname AS {0},a.attname AS {1},pgf.relname AS {4},af.attname AS  {5} ")
             .Append("FROM pg_attribute af,")
