@@ -131,10 +131,10 @@ namespace JalteTia.Persistencia.Schema.Npgsql
         {
             column.IsPrimaryKey = this.RelationConstraints.Any(c => c.TipoConstraint.Equals(ConstraintType.PRIMARY_KEY)
                 && column.Equals(c.Coluna));
-            // A column counts as foreign key when it is the referenced side of a foreign key, not
-            // the referencing side.
+            // A column counts as foreign key when it is the referencing side of a foreign key, not
+            // the referenced side.
             column.IsForeignKey = this.RelationConstraints.Any(c => c.TipoConstraint.Equals(ConstraintType.FOREIGN_KEY)
-                && column.Equals(c.ColunaReferencia));
+                && column.Equals(c.Coluna));
         }
 
         private void CarregueConstraints(IEntidade table)
