@@ -112,12 +112,12 @@ namespace JalteTia.Persistencia.Schema
             _odbcDataTypes.Add(OdbcType.Double, DbType.Double);
             _odbcDataTypes.Add(OdbcType.Image, DbType.Binary);
             _odbcDataTypes.Add(OdbcType.Int, DbType.Int32);
-            _odbcDataTypes.Add(OdbcType.Numeric, DbType.Currency);
+            _odbcDataTypes.Add(OdbcType.Numeric, DbType.Decimal);
             _odbcDataTypes.Add(OdbcType.NChar, DbType.StringFixedLength);
             _odbcDataTypes.Add(OdbcType.NText, DbType.String);
             _odbcDataTypes.Add(OdbcType.NVarChar, DbType.String);
             _odbcDataTypes.Add(OdbcType.Real, DbType.Single);
-            _odbcDataTypes.Add(OdbcType.SmallDateTime, DbType.Int64);
+            _odbcDataTypes.Add(OdbcType.SmallDateTime, DbType.DateTime);
             _odbcDataTypes.Add(OdbcType.SmallInt, DbType.Int16);
             _odbcDataTypes.Add(OdbcType.Text, DbType.String);
             _odbcDataTypes.Add(OdbcType.Timestamp, DbType.Time);
@@ -147,7 +147,7 @@ namespace JalteTia.Persistencia.Schema
             _sqlDataTypes.Add(SqlDbType.NText, DbType.String);
             _sqlDataTypes.Add(SqlDbType.NVarChar, DbType.String);
             _sqlDataTypes.Add(SqlDbType.Real, DbType.Single);
-            _sqlDataTypes.Add(SqlDbType.SmallDateTime, DbType.Int64);
+            _sqlDataTypes.Add(SqlDbType.SmallDateTime, DbType.DateTime);
             _sqlDataTypes.Add(SqlDbType.SmallInt, DbType.Int16);
             _sqlDataTypes.Add(SqlDbType.SmallMoney, DbType.Currency);
             _sqlDataTypes.Add(SqlDbType.Text, DbType.String);
