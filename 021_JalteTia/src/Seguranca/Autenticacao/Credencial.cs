@@ -96,7 +96,6 @@ namespace JalteTia.Seguranca.Autenticacao
             info.AddValue("Codigo", _codigo);
             info.AddValue("Login", _login);
             info.AddValue("@@@", UtilitarioCriptografia.encryptText(_senha));
-            info.AddValue("Senha", _senha);
             info.AddValue("TipoUsuario", TipoUsuario.Identificador);
         }
         public string SessaoID { get; set; }
