@@ -42,9 +42,9 @@ namespace JalteTia.Seguranca.Contexto
 			}
 			set
 			{
-                // The setter checks only HttpContext, not Session, so setting with no session
-                // state throws NullReferenceException.
-                if (HttpContext.Current != null)
+                // Without session state the principal is kept in the call context, as the getter
+                // reads it.
+                if (HttpContext.Current != null && HttpContext.Current.Session != null)
                     HttpContext.Current.Session[CONTEXTOPRINCIPAL] = value;
 				else
 					CallContext.SetData(CONTEXTOPRINCIPAL, value);
