@@ -62,8 +62,11 @@ namespace JalteTia.Seguranca.Contexto
         /// </summary>
         public void InsiraCredencialAtiva(ICredencial credencial)
         {
-            if(!_credenciaisAtivas.ContainsKey(credencial.Codigo))
-                _credenciaisAtivas.Add(credencial.Codigo,credencial);
+            lock (_credenciaisAtivas)
+            {
+                if(!_credenciaisAtivas.ContainsKey(credencial.Codigo))
+                    _credenciaisAtivas.Add(credencial.Codigo,credencial);
+            }
         }
 
         /// <summary>
@@ -87,8 +90,11 @@ namespace JalteTia.Seguranca.Contexto
         {
 
             if (credencial == null) return;
-            if (_credenciaisAtivas.ContainsKey(credencial.Codigo))
-                _credenciaisAtivas.Remove(credencial.Codigo);
+            lock (_credenciaisAtivas)
+            {
+                if (_credenciaisAtivas.ContainsKey(credencial.Codigo))
+                    _credenciaisAtivas.Remove(credencial.Codigo);
+            }
         }
 
         /// <summary>
