@@ -57,13 +57,15 @@ namespace JalteTia.Utilitarios.Email.SMTP
 
         public override void enviar(IList<LantaTra> emails)
         {
-            // The whole batch uses one message, created here and disposed once at the end. The
-            // first email that throws stops the rest.
+            // Each email gets its own message; the previous one is disposed before the next is
+            // created, and the last in finally. The first email that throws stops the rest.
             mail = new MailMessage(); 
             try
             {
                 foreach (LantaTra email in emails)
                 {
+                    mail.Dispose();
+                    mail = new MailMessage();
                     enviaEmail(email);
                 }
             }
