@@ -149,9 +149,9 @@ namespace JalteTia.Utilitarios.GoldParser.commons
 
         public int IndexOf(int value, int startIndex, int count)
         {
-            // On an empty list every startIndex fails here, so IndexOf(value) throws
-            // ArgumentOutOfRangeException instead of returning -1.
-            if (startIndex < 0 || !(startIndex < list.Count)) 
+            // startIndex may equal Count, so on an empty list IndexOf(value) searches an empty
+            // window and returns -1.
+            if (startIndex < 0 || startIndex > list.Count) 
                 throw new ArgumentOutOfRangeException();
 
             if (count < 0) throw new ArgumentOutOfRangeException();
