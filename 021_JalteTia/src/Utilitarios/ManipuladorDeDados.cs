@@ -62,7 +62,7 @@ namespace JalteTia.Utilitarios
 
         public static string FormataDadoValorSemSeparadorDecimal(object obj, EnumeradorTipoCampo tipoCampo, EnumeradorPreenchimento obrigatorio, int tamanho, string separador)
         {
-            string tmp = FormataDado(obj, tipoCampo, obrigatorio, tamanho, separador).Replace(".", "");
+            string tmp = FormataDado(obj, tipoCampo, obrigatorio, tamanho, string.Empty).Replace(".", "");
             
             return tmp.PadRight(tamanho) + separador;
         }
