@@ -29,6 +29,20 @@ namespace JalteTia.Utilitarios.PdfConvert
         public string FooterRight { get; set; }
         public object State { get; set; }
 
+        private readonly StringBuilder _saidaErro = new StringBuilder();
+
+        /// <summary>
+        /// What the tool wrote to its redirected error stream, once it has exited.
+        /// </summary>
+        public string SaidaErro
+        {
+            get
+            {
+                Process.WaitForExit();
+                lock (_saidaErro) return _saidaErro.ToString();
+            }
+        }
+
         public virtual bool EhNulo()
         {
             return false;
@@ -62,13 +76,19 @@ namespace JalteTia.Utilitarios.PdfConvert
         {
             Process.StartInfo = ObtenhaProcessStartInfo();
             Process.Start();
+            if (Process.StartInfo.RedirectStandardError)
+            {
+                // The error stream is drained while the tool runs and kept for SaidaErro.
+                Process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (_saidaErro) _saidaErro.AppendLine(e.Data); };
+                Process.BeginErrorReadLine();
+            }
 
             // Write html to standard input
             using (var sw = Process.StandardInput)
             {
                 // The bytes are written to the base stream so the tool receives UTF-8 whatever the
-                // writer's encoding. A null Html throws ArgumentNullException.
-                var buf = System.Text.Encoding.UTF8.GetBytes(Html);
+                // writer's encoding. A null Html is written as an empty string.
+                var buf = System.Text.Encoding.UTF8.GetBytes(Html ?? string.Empty);
                 sw.BaseStream.Write(buf, 0, buf.Length);
                 sw.WriteLine();
             }

@@ -33,7 +33,7 @@ namespace JalteTia.Utilitarios.PdfConvert
                     // A new ProcessStartInfo is built, so this reflects the Debug setting at this
                     // moment.
                     string processOutput = document.ObtenhaProcessStartInfo().RedirectStandardError
-                                               ? document.Process.StandardError.ReadToEnd()
+                                               ? document.SaidaErro
                                                : string.Format("Process exited with code {0}.", document.Process.ExitCode);
 
                     throw new PdfConvertException(
