@@ -48,9 +48,10 @@ namespace JalteTia.Utilitarios.PdfConvert
             }
 
             // Readout generate PDF file to our output stream
+            if (Saida.OutputStream != null)
             using (Stream fs = new FileStream(CaminhoSaida, FileMode.Open))
             {
-                // The file is copied in 32768-byte chunks. Saida.OutputStream must be non-null.
+                // The file is copied in 32768-byte chunks when Saida.OutputStream is set.
                 byte[] buf = new byte[32768];
                 int bytesRead;
                 while ((bytesRead = fs.Read(buf, 0, buf.Length)) > 0)
