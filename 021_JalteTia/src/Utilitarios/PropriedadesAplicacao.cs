@@ -178,7 +178,7 @@ namespace JalteTia.Utilitarios
             {
                 SO.IdentificadorDadosConexao id = new SO.IdentificadorDadosConexao();
                 id.EhPadrao = (!primeiro);
-                primeiro = (!primeiro);
+                primeiro = true;
                 id.Identificador = node.InnerXml;
 
                 identificadores.Add(id);
