@@ -31,7 +31,7 @@ namespace JalteTia.Utilitarios.UnitOfWork
         public void Atualizar(T entity)
         {
             // Only replaces an item that already exists. Otherwise nothing changes.
-            if (_repositorio.ContainsKey(typeof(T)))
+            if (_repositorio != null && _repositorio.ContainsKey(typeof(T)))
             {
                 _repositorio[typeof(T)] = entity;
             }
@@ -55,6 +55,9 @@ namespace JalteTia.Utilitarios.UnitOfWork
 
         public void Excluir(T entity)
         {
+            if (_repositorio == null)
+                return;
+
             _repositorio.Remove(typeof(T));
 
         }
