@@ -62,7 +62,6 @@ namespace JalteTia.Utilitarios
             string resultado = "";
 
             j = valor.Length;
-            valor = valor.ToUpper();
 
             for (i = 0; i < j; i++)
             {
