@@ -35,7 +35,7 @@ namespace JalteTia.Utilitarios
             string compressedFileName = file.FullName + ".gz";
 
             FileStream inFile = new FileStream(file.FullName, FileMode.Open);
-            MemoryStream outFile = new MemoryStream();
+            FileStream outFile = new FileStream(compressedFileName, FileMode.Create);
 
             GZipStream compStream = new GZipStream(outFile, CompressionMode.Compress);
 
@@ -47,8 +47,7 @@ namespace JalteTia.Utilitarios
                 compStream.Write(bart, 0, rdlen);
             }
 
-            outFile.Position = 0;
-            NomeArquivo =  new StreamReader(outFile).ReadToEnd();
+            NomeArquivo = compressedFileName;
 
             inFile.Close();
             compStream.Close();
