@@ -131,7 +131,7 @@ namespace JalteTia.Utilitarios
             
             processo.Start();
 
-            Sleep(1000);
+            processo.WaitForExit();
 
             FileStream fs = File.OpenRead(caminhoTemporario);
             StreamReader sr = new StreamReader(fs);
