@@ -39,18 +39,19 @@ namespace JalteTia.Utilitarios
 
 
         /// <summary>
-        /// These paths are computed once, when the type initializes. If SABRE_PATH is unset then,
-        /// any static field access, EhProcessoCliente included, throws TypeInitializationException
-        /// for the rest of the process. A later set of PastaConfiguracao does not change them.
+        /// These paths are computed from PastaConfiguracao on every get, so each get throws
+        /// ApplicationException while SABRE_PATH is unset, and a later set of PastaConfiguracao is reflected.
         /// </summary>
-        public static readonly string PathArquivoIdentificacaoPAFECF =
-            PastaConfiguracao + "\\IdentificacaoPAFECF.xml";
+        public static string PathArquivoIdentificacaoPAFECF
+        {
+            get { return PastaConfiguracao + "\\IdentificacaoPAFECF.xml"; }
+        }
 
-        public static readonly string PathCatalogoECFAutorizado = PastaConfiguracao + "\\CatalogoECFAutorizado.xml";
+        public static string PathCatalogoECFAutorizado { get { return PastaConfiguracao + "\\CatalogoECFAutorizado.xml"; } }
 
-        public static readonly string PathCatalogoBancoDados = PastaConfiguracao + "\\CatalogoBancoDados.xml";
+        public static string PathCatalogoBancoDados { get { return PastaConfiguracao + "\\CatalogoBancoDados.xml"; } }
 
-        public static readonly string PathCatalogoAtualizacao = PastaConfiguracao + "\\CatalogoAtualizacao.xml";
+        public static string PathCatalogoAtualizacao { get { return PastaConfiguracao + "\\CatalogoAtualizacao.xml"; } }
 
         /// <summary>
         /// True when the current process is devenv, as when a form is opened in the designer.
