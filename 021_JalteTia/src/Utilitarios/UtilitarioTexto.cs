@@ -57,9 +57,9 @@ namespace JalteTia.Utilitarios
         public static bool ContemApenasNumeros(string text)
         {
             int texto;
-            // Accepts a leading sign and surrounding spaces, and fails past the int range. So "-5"
-            // is true and any 11-digit number is false.
-            return int.TryParse(text, out texto);
+            // True only when the text is non-empty and made of the digits 0-9, of any length. So "-5"
+            // is false and an 11-digit number is true.
+            return text != null && Regex.IsMatch(text, @"^[0-9]+\z");
 
         }
         

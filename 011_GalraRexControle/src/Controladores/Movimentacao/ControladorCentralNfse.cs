@@ -225,9 +225,9 @@ namespace GalraRex.Controle.Controladores.Movimentacao
 
         private bool ValideNumeroNf()
         {
-            // int.Parse throws on a number longer than int can hold, even though the facade takes
-            // a long.
-            return UtilitarioTexto.ContemApenasNumeros(_tela.NumeroNf) && int.Parse(_tela.NumeroNf) > 0;
+            // Parsed as the long the facade takes; a number longer than a long is refused.
+            long numero;
+            return UtilitarioTexto.ContemApenasNumeros(_tela.NumeroNf) && long.TryParse(_tela.NumeroNf, out numero) && numero > 0;
         }
 
         private IList<dtoCentralNfse> ObtenhaListaDoResultado(IList<ICentralNfse> lista)
