@@ -138,6 +138,10 @@ public class XmlTokenizer
                 {
                     chars.Add(';');
                 }
+                else
+                {
+                    --i;
+                }
                 tipoEscape.Text = new string(chars.ToArray());
                 chars.Clear();
                 tokens.Add(tipoEscape);
