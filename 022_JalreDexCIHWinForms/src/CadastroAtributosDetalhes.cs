@@ -88,6 +88,8 @@ namespace JalreDex.CIH_WinForms
             _ctrl.ApresentaCategoria();
 
             _ctrl.CarregaListaAtributos();          
+            _ctrl.LimparAtributos();
+            _ctrl.AtributoAtual = null;
             // Selecting a group rebuilds the attribute list, so this call refreshes the attribute
             // fields from the new list; it returns early when the list has nothing selected.
             lstAtributos_SelectedIndexChanged(lstAtributos, new EventArgs());
