@@ -162,7 +162,10 @@ namespace JalreDex.CIH_WinForms
             }
             set
             {
-                this.Containers = value;
+                this.pnlAtributos.Controls.Clear();
+
+                foreach (ContainerDinamico container in value)
+                    this.pnlAtributos.Controls.Add(container);
             }
         }
 
