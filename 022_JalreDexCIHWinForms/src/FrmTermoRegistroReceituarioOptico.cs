@@ -142,13 +142,13 @@ namespace JalreDex.CIH_WinForms
 
         private void ExecutaPesquisaPeriodo()
         {
-            // With no code typed, the period picker opens instead. Otherwise the typed text goes
-            // to long.Parse, which throws if it is longer than a long can hold, since this box has
-            // no length limit shown.
+            // With no code typed, the period picker opens instead. Otherwise the typed text is
+            // searched only when it reads as a whole number that fits in a long.
+            long codigoPeriodo;
             if (string.IsNullOrEmpty(txtCodPeriodo.Text))
                 psqPeriodo.PerformClick();
-            else
-                _ctrl.BuscaPeriodo(long.Parse(txtCodPeriodo.Text));
+            else if (long.TryParse(txtCodPeriodo.Text, out codigoPeriodo))
+                _ctrl.BuscaPeriodo(codigoPeriodo);
         }
         #endregion
 
