@@ -48,25 +48,27 @@ namespace JalreDex.Controle.Controladores
       {
          // A typed code takes priority over the search form; long.Parse throws on non-numeric
          // text, so the field is assumed to hold digits only.
+         PrototipoCriador.Interfaces.DominioProblema.ILaboratorio laboratorio;
          if (!string.IsNullOrEmpty(_tela.CodigoPesquisaLaboratorio))
          {
-            _laboratorio = CriadorPapeisPessoa.CrieLaboratorio();
-            _laboratorio.Codigo = long.Parse(_tela.CodigoPesquisaLaboratorio);
+            laboratorio = CriadorPapeisPessoa.CrieLaboratorio();
+            laboratorio.Codigo = long.Parse(_tela.CodigoPesquisaLaboratorio);
             IFachadaLaboratorio fachadaLaboratorio = CriadorFachadaLaboratorio.CrieFachadaLaboratorio();
             // The facade result replaces the probe object, so a code with no record leaves
-            // _laboratorio null and the screen is not filled.
-            _laboratorio = fachadaLaboratorio.ObtenhaLaboratorio(_laboratorio);
+            // the result null and the screen is not filled.
+            laboratorio = fachadaLaboratorio.ObtenhaLaboratorio(laboratorio);
          }
          else
          {
             formPesquisa.Apresentar();
-            _laboratorio = formPesquisa.ObtemResultado();
+            laboratorio = formPesquisa.ObtemResultado();
          }
 
          // A null here means either no record for the code or the search form closed without a
          // choice; in both cases the screen keeps its current content.
-         if (_laboratorio != null)
+         if (laboratorio != null)
          {
+            _laboratorio = laboratorio;
             AjudanteCaracterizacaoCIH();
          }
 
@@ -158,6 +160,7 @@ namespace JalreDex.Controle.Controladores
       public void LimparTela()
       {
          _tela.CodigoPesquisaLaboratorio = string.Empty;
+         _tela.CodigoLaboratorio = 0;
          _tela.RamoAtividade = string.Empty;
          _tela.TelaPessoa.Limpar();
          _tela.CodigoResponsavel = string.Empty;
