@@ -704,8 +704,8 @@ namespace JalreDex.Controle.Controladores
             // Seta os valores da caracterizacao na BPO.
             this._ordemServico.Descricao = this._tela.DescricaoOS;
             DateTime Data;
-            // A failed parse leaves DateTime.MinValue, so blank optional date fields are stored as
-            // that value rather than as no value. DadosTelaOK should run first to reject text that
+            // A failed parse leaves DateTime.MinValue, while blank forecast, return and delivery
+            // dates are stored as no value. DadosTelaOK should run first to reject text that
             // cannot be parsed.
             DateTime.TryParse(this._tela.DataOS, out Data);
             this._ordemServico.Data = Data;
@@ -713,17 +713,14 @@ namespace JalreDex.Controle.Controladores
             DateTime.TryParse(this._tela.DataEnvio, out DataEnv);
             this._ordemServico.DataEnvio = DataEnv;
             DateTime DataPrev;
-            DateTime.TryParse(this._tela.DataPrevisao, out DataPrev);
-            this._ordemServico.DataPrevisao = DataPrev;
+            this._ordemServico.DataPrevisao = DateTime.TryParse(this._tela.DataPrevisao, out DataPrev) ? DataPrev : (DateTime?)null;
             DateTime HoraPrev;
             DateTime.TryParse(this._tela.HoraPrevisao, out HoraPrev);
             this._ordemServico.HoraPrevisao = HoraPrev;
             DateTime DataRet;
-            DateTime.TryParse(this._tela.DataRetorno, out DataRet);
-            this._ordemServico.DataRetorno = DataRet;
+            this._ordemServico.DataRetorno = DateTime.TryParse(this._tela.DataRetorno, out DataRet) ? DataRet : (DateTime?)null;
             DateTime DataEnt;
-            DateTime.TryParse(this._tela.DataEntrega, out DataEnt);
-            this._ordemServico.DataEntrega = DataEnt;
+            this._ordemServico.DataEntrega = DateTime.TryParse(this._tela.DataEntrega, out DataEnt) ? DataEnt : (DateTime?)null;
             this._ordemServico.Status = this._tela.Status;
             this._ordemServico.Observacao = this._tela.Observacao;
             this._ordemServico.Movimentacao = this._movimentacao;
