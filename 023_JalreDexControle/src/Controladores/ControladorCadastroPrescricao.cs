@@ -35,6 +35,13 @@ namespace JalreDex.Controle.Controladores
 			// The record is dropped and the screen returns to an ophthalmic, monofocal near
 			// prescription with every value field empty.
 			_receita = null;
+			_tela.Codigo = CriadorPrescricao.CriePrescricao().Codigo;
+			IDefinicaoOcular definicaoVazia = CriadorPrescricao.CrieDefinicaoOcular();
+			_tela.CodigoLongeOD = definicaoVazia.Codigo;
+			_tela.CodigoLongeOE = definicaoVazia.Codigo;
+			_tela.CodigoPertoOD = definicaoVazia.Codigo;
+			_tela.CodigoPertoOE = definicaoVazia.Codigo;
+			_tela.CodigoAcuidade = CriadorPrescricao.CrieAcuidadeVisual().Codigo;
 			_tela.Data = string.Empty;
             _tela.HeLenteOftalmica = true;
             _tela.HeLenteDeContato = false;
