@@ -47,9 +47,15 @@ namespace JalreDex.Controle.Controladores
          bool informouPesquisa = false;
          if (!String.IsNullOrEmpty(_tela.CodigoPesquisaPrescritor))
          {
+            long codigo;
+            if (!long.TryParse(_tela.CodigoPesquisaPrescritor, out codigo))
+            {
+               MessageBox.Show("Código inválido.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+               return;
+            }
             _medico = CriadorPapeisPessoa.CriePrescritor();
-            // long.Parse throws on non-numeric text in the search field.
-            _medico.Codigo = long.Parse(_tela.CodigoPesquisaPrescritor);
+            // Non-numeric text in the search field shows a message above instead of searching.
+            _medico.Codigo = codigo;
             IFachadaPrescritor fachadaPrescritor = CriadorFachadaPrescritor.CrieFachadaPrescritor();
             _medico = fachadaPrescritor.ObtenhaPrescritor(_medico);
          }
