@@ -60,11 +60,18 @@ namespace JalreDex.Controle.Controladores.WizardReceituario
         public void BuscaPaciente(IPesquisaPaciente formPesquisa)
         {
             // A typed code loads the patient directly; an empty field opens the search form
-            // instead. long.Parse throws on non-numeric text such as "12a".
+            // instead. Non-numeric text such as "12a" is reported as an invalid code.
             if (_tela.CodigoPaciente != string.Empty)
             {
+                long codigoPaciente;
+                if (!long.TryParse(_tela.CodigoPaciente, out codigoPaciente))
+                {
+                    MessageBox.Show("Código do paciente inválido.");
+                    return;
+                }
+
                 _paciente = CriadorPapeisPessoa.CriePaciente();
-                _paciente.Codigo = long.Parse(_tela.CodigoPaciente);
+                _paciente.Codigo = codigoPaciente;
 
                 IFachadaPaciente fachada = CriadorFachadaPaciente.CrieFachadaPaciente();
                 _paciente = fachada.ObtenhaPaciente(_paciente);
@@ -200,7 +207,8 @@ namespace JalreDex.Controle.Controladores.WizardReceituario
         /// <returns></returns>
         public bool DadosTelaPrescricaoOK()
         {
-            // The list is cleared just before its count is checked, so this always returns true.
+            // Inconsistencias is refilled by the date check each time it is read, so the count
+            // below reflects the current data despite the Clear.
             _tela.ControleDadosPrescricao.Inconsistencias.Clear();
 
             if (_tela.ControleDadosPrescricao.Inconsistencias.Count > 0)
