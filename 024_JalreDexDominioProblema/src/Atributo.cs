@@ -65,11 +65,12 @@ namespace JalreDex.DominioProblema
         }
 
         /// <summary>
-        /// Dereferences the left operand, so comparing a null Atributo variable with == throws
-        /// instead of returning a result.
+        /// A null left operand is equal only to a null right operand.
         /// </summary>
         public static bool operator == (Atributo atributo, object obj)
         {
+            if (object.ReferenceEquals(atributo, null))
+                return object.ReferenceEquals(obj, null);
             return atributo.Equals(obj);
         }
 
