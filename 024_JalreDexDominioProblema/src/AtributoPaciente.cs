@@ -66,6 +66,8 @@ namespace JalreDex.DominioProblema
 
         public static bool operator == (AtributoPaciente att, object obj)
         {
+            if ((object)att == null)
+                return obj == null;
             return att.Equals(obj);
         }
 
@@ -78,13 +80,13 @@ namespace JalreDex.DominioProblema
         {
             bool retorno = false;
 
-            // Both Atributo and Paciente must be set on both objects, otherwise the comparison
-            // throws.
+            // Atributo and Paciente are compared pairwise; a member that is not set only equals
+            // another member that is not set.
             if (obj is IAtributoPaciente)
             {
                 IAtributoPaciente outraAtributo = (obj as IAtributoPaciente);
-                retorno = outraAtributo.Atributo.Equals(this.Atributo) && 
-                          outraAtributo.Paciente.Equals(this.Paciente);
+                retorno = object.Equals(outraAtributo.Atributo, this.Atributo) && 
+                          object.Equals(outraAtributo.Paciente, this.Paciente);
             }
 
             return retorno;
