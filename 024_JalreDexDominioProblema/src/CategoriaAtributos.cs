@@ -62,6 +62,8 @@ namespace JalreDex.DominioProblema
 
         public static bool operator ==(CategoriaAtributos catatt, object obj)
         {
+            if (object.ReferenceEquals(catatt, null))
+                return object.ReferenceEquals(obj, null);
             return catatt.Equals(obj);
         }
 
