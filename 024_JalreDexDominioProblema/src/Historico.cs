@@ -67,7 +67,7 @@ namespace JalreDex.DominioProblema
 
         public static bool operator == (Historico historico, object obj)
         {
-            return historico.Equals(obj);
+            return ReferenceEquals(historico, null) ? ReferenceEquals(obj, null) : historico.Equals(obj);
         }
 
         public static bool operator != (Historico historico, object obj)
