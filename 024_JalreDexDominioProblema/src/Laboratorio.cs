@@ -65,6 +65,8 @@ namespace JalreDex.DominioProblema
 
         public static bool operator == (Laboratorio laboratorio, object obj)
         {
+            if (object.ReferenceEquals(laboratorio, null))
+                return object.ReferenceEquals(obj, null);
             return laboratorio.Equals(obj);
         }
 
