@@ -214,8 +214,8 @@ namespace JalreDex.DominioProblema
         #region Métodos Sobrescritos
 
         /// <summary>
-        /// Equality by Codigo among OrdemServico instances only. GetHashCode is not overridden, so
-        /// hash-based lookups will not match equal orders.
+        /// Equality by Codigo among OrdemServico instances only. GetHashCode is also based on
+        /// Codigo.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -224,6 +224,11 @@ namespace JalreDex.DominioProblema
                 return (obj as OrdemServico).Codigo == this.Codigo;
             }
             else return false;
+        }
+
+        public override int GetHashCode()
+        {
+            return this.Codigo.GetHashCode();
         }
 
         public override string ToString()
