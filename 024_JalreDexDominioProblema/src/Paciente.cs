@@ -77,6 +77,8 @@ namespace JalreDex.DominioProblema
 
         public static bool operator == (Paciente paciente, object obj)
         {
+            if (ReferenceEquals(paciente, null))
+                return ReferenceEquals(obj, null);
             return paciente.Equals(obj);
         }
 
