@@ -95,6 +95,8 @@ namespace JalreDex.DominioProblema
 
         public static bool operator ==(Prescritor medico, object obj)
         {
+            if (ReferenceEquals(medico, null))
+                return ReferenceEquals(obj, null);
             return medico.Equals(obj);
         }
 
