@@ -322,7 +322,7 @@ using JalteTia.Persistencia.Interfaces;
         /// <summary>
         /// Rows come from an inner join with rastreabilidade, so an order appears once per
         /// traceability item. Orders with no item, or with a missing prescription, patient, doctor
-        /// or product, do not appear. The company parameter is not used in the filter.
+        /// or product, do not appear. Only orders of the given company are returned.
         /// </summary>
         public IList<IRegistroAviamentoReceituarioOptico> ObtenhaRegistrosAviamentoReceituarioOptico(
                     IEmpresa empresa, DateTime dataInicial, DateTime dataFinal)
@@ -345,6 +345,7 @@ using JalteTia.Persistencia.Interfaces;
             // covers that whole day.
             strSql.Append("WHERE os.data BETWEEN '" + dataInicial.ToString("yyyy-MM-dd"));
             strSql.Append("' AND '" + dataFinal.ToString("yyyy-MM-dd") + "' ");
+            strSql.Append("AND os.empresa = " + empresa.Codigo.ToString() + " ");
             strSql.Append("ORDER BY os.numero");
 
             using (var cursor = this.ObtenhaComando(strSql.ToString()).ObtenhaCursorDesconectado())
