@@ -55,10 +55,9 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
 
             string sql = "INSERT INTO paciente (codigopessoa) values (" + paciente.Pessoa.Codigo + ")";
             this.ObtenhaComando(sql).Execute();
-            // The new code is taken as the highest codigo in paciente, so this relies on no other
-            // insert into paciente landing between the INSERT and this read; otherwise another
-            // row's code would be assigned here.
-            paciente.Codigo = this.ObtenhaUltimoCodigo();
+            // The new code is taken as the highest codigo among the paciente rows of this person,
+            // so inserts for other persons do not affect the code assigned here.
+            paciente.Codigo = this.ObtenhaUltimoCodigoPessoa(paciente.Pessoa.Codigo);
 
             // Runs after Codigo is set because attribute rows are keyed by the patient code; each
             // attribute row uses atp.Paciente.Codigo, so those references must point at this
@@ -441,6 +440,24 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
             {
                 // On an empty table MAX returns NULL; what ObtenhaLongo returns then depends on
                 // the cursor.
+                return cursor.ObtenhaLongo("maxcod");
+            }
+
+            return 0;
+        }
+
+        /// <summary> 
+        /// Obtem o último código de paciente gerado para uma pessoa.
+        /// </summary> 
+        /// <param name="codigoPessoa">Codigo da Pessoa.</param>
+        /// <returns>Long Paciente.</returns> 
+        private long ObtenhaUltimoCodigoPessoa(long codigoPessoa)
+        {
+            string sql = "SELECT MAX(codigo) AS maxcod FROM paciente WHERE codigopessoa = " + codigoPessoa;
+
+            using (ICursor cursor = this.ObtenhaComando(sql).ObtenhaCursor())
+            if (cursor.Proximo())
+            {
                 return cursor.ObtenhaLongo("maxcod");
             }
 
