@@ -203,9 +203,12 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
 
             ICursor cursor = ObtenhaComando(sql.ToString()).ObtenhaCursor();
 
-            while (cursor.Proximo())
+            using (cursor)
             {
-                listaDeRegistros.Add(MonteRegistro(cursor));
+                while (cursor.Proximo())
+                {
+                    listaDeRegistros.Add(MonteRegistro(cursor));
+                }
             }
 
             return listaDeRegistros;
