@@ -116,9 +116,8 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
             List<IPrescricao> lista = new List<IPrescricao>();
             StringBuilder sql = new StringBuilder();
             sql.Append("SELECT r.codigo, r.data, r.tipo, r.codigopaciente, r.codigomedico, r.fontearmacao, ");
-            sql.Append("r.tipolenteoculos, dr.codigo AS codigodetreceita, dr.posicaoocular, dr.definicaoocular, ");
-            sql.Append("dr.adicao, dr.alt, dr.cil, dr.curva, dr.diametro, dr.dnp, dr.eixo, dr.esf ");
-            sql.Append("FROM receita r INNER JOIN detalhereceita dr ON r.codigo = dr.codigoreceita ");
+            sql.Append("r.tipolenteoculos ");
+            sql.Append("FROM receita r ");
             sql.Append("ORDER BY r.codigo");
             using (ICursor cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor())
             {
@@ -169,20 +168,32 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
             {
                 //Olho Direito
                 if (receita.Longe.OlhoDireito != null)
-                    AlterarPrescricaoLongeOD(receita);
+                    if (receita.Longe.OlhoDireito.Codigo == 0)
+                        SalvarPrescricaoLongeOD(receita);
+                    else
+                        AlterarPrescricaoLongeOD(receita);
                 //Olho Esquerdo
                 if (receita.Longe.OlhoEsquerdo != null)
-                    AlterarPrescricaoLongeOE(receita);
+                    if (receita.Longe.OlhoEsquerdo.Codigo == 0)
+                        SalvarPrescricaoLongeOE(receita);
+                    else
+                        AlterarPrescricaoLongeOE(receita);
             }
             //Prescrição PERTO avaliada
             if (receita.Perto != null)
             {
                 //Olho Direito
                 if (receita.Perto.OlhoDireito != null)
-                    AlterarPrescricaoPertoOD(receita);
+                    if (receita.Perto.OlhoDireito.Codigo == 0)
+                        SalvarPrescricaoPertoOD(receita);
+                    else
+                        AlterarPrescricaoPertoOD(receita);
                 //Olho Esquerdo
                 if (receita.Perto.OlhoEsquerdo != null)
-                    AlterarPrescricaoPertoOE(receita);
+                    if (receita.Perto.OlhoEsquerdo.Codigo == 0)
+                        SalvarPrescricaoPertoOE(receita);
+                    else
+                        AlterarPrescricaoPertoOE(receita);
             }
             //Acuidade Visual avaliada
             if (receita.AcuidadeVisual != null)
