@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using GalraRex.PrototipoCriador.Criadores.Fachada;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
@@ -31,7 +32,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
         {
             StringBuilder sql = new StringBuilder();
             sql.Append( "INSERT INTO rastreabilidade (numeroos, codigoproduto, quantidadeproduto) " );
-            sql.Append( string.Format( "VALUES ({0}, '{1}', {2})", rastreabilidade.OrdemServico.Codigo, EscapeTexto( rastreabilidade.Produto.Codigo ),
+            sql.Append( string.Format( CultureInfo.InvariantCulture, "VALUES ({0}, '{1}', {2})", rastreabilidade.OrdemServico.Codigo, EscapeTexto( rastreabilidade.Produto.Codigo ),
                                        rastreabilidade.QuantidadeProduto ) );
 
             ObtenhaComando( sql.ToString( ) ).Execute( );
@@ -46,7 +47,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
         public IRastreabilidade Alterar( IRastreabilidade rastreabilidade )
         {
             StringBuilder sql = new StringBuilder( "UPDATE rastreabilidade " );
-            sql.Append( string.Format( "SET numeroos = {0}, codigoproduto = '{1}', quantidadeproduto = {2} ", rastreabilidade.OrdemServico.Codigo,
+            sql.Append( string.Format( CultureInfo.InvariantCulture, "SET numeroos = {0}, codigoproduto = '{1}', quantidadeproduto = {2} ", rastreabilidade.OrdemServico.Codigo,
                                        EscapeTexto( rastreabilidade.Produto.Codigo ), rastreabilidade.QuantidadeProduto ) );
             sql.Append( string.Format( "WHERE numeroos = {0} AND codigoproduto = '{1}'", rastreabilidade.OrdemServico.Codigo,
                                        EscapeTexto( rastreabilidade.Produto.Codigo ) ) );
