@@ -592,7 +592,7 @@ namespace DradaRix.PrototipoCriador.Uteis.Enumeradores
         /// </summary>
         public static EFiltrosPesquisa Bairro
         {
-            get { return new EFiltrosPesquisa(FILTRO_BAIRRO, "BAIRRO", ETipoDado.NUMERICO); }
+            get { return new EFiltrosPesquisa(FILTRO_BAIRRO, "BAIRRO", ETipoDado.ALFANUMERICO); }
         }
 
         /// <summary>
