@@ -53,10 +53,12 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO
             return Descricao;
         }
         /// <summary>
-        /// Equality goes through Equals, so a null left operand throws instead of comparing.
+        /// Equality goes through Equals; a null left operand equals only null.
         /// </summary>
         public static bool operator ==(dtoProduto dto, object obj)
         {
+            if (ReferenceEquals(dto, null))
+                return ReferenceEquals(obj, null);
             return dto.Equals(obj);
         }
 
@@ -66,10 +68,12 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO
 
         }
         /// <summary>
-        /// Only an IProduto with the same Codigo counts as equal; another dtoProduto never does.
+        /// An IProduto or another dtoProduto with the same Codigo counts as equal.
         /// </summary>
         public override bool Equals(object obj)
         {
+            if (obj is dtoProduto)
+                return (obj as dtoProduto).Codigo == Codigo;
             if (obj is IProduto)
                 return (obj as IProduto).Codigo == Codigo;
             else
