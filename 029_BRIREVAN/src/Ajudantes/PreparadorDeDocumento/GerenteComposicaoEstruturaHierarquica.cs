@@ -190,16 +190,17 @@ namespace BRIREVAN.Ajudantes.PreparadorDeDocumento
         }
 
         /// <summary>
-        /// Fields numbered beyond the row length are reported to the console and skipped instead of
-        /// read.
+        /// A row shorter than the layout or with an empty mandatory field is refused; extra columns
+        /// beyond the layout are kept (AdicioneInformacao stores them without a field). Fields numbered
+        /// beyond the row length are reported to the console and skipped instead of read.
         /// </summary>
         private bool ValideRegistro(ArrayList registro, IRegistro referencia)
         {
-            bool ok = registro.Count == referencia.Campos.Count();
+            bool ok = registro.Count >= referencia.Campos.Count();
             foreach (var campo in referencia.Campos)
             {
                 if (campo.Numero <= registro.Count)
-                    ok |= ValideInformacao(registro[campo.Numero-1], campo);
+                    ok &= ValideInformacao(registro[campo.Numero-1], campo);
                 else Console.WriteLine("O numero do campo está fora dos limites do Array :" + campo.Mnemonico + "-" + campo.Descricao);
             }
             return ok;
