@@ -52,7 +52,7 @@ namespace BRIREVAN.Negocio
         }
 
         /// <summary>
-        /// The constructor never sets this list, so AdicioneFilho throws until a list is assigned.
+        /// This list starts empty and may be replaced by assignment.
         /// </summary>
         public IList<IRegistro> Descendentes
         {
@@ -99,7 +99,7 @@ namespace BRIREVAN.Negocio
         #region Atributos
         private IBloco      _bloco;
         private IRegistro   _pai;
-        private IList<IRegistro> _filhos;
+        private IList<IRegistro> _filhos = new List<IRegistro>();
         private IList<ICampo> _campos;
         #endregion
     }
