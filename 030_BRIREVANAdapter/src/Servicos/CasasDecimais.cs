@@ -6,8 +6,8 @@ namespace BRIREVAN.Adapter.Servicos
     {
         public static string MonteCasasDecimais(this object numero, int qtdeCasasDecimais)
         {
-            // "N2" turns 1234.5 into "1,234.50" under en-US culture.
-            return (Convert.ToDouble(numero)).ToString("N" + qtdeCasasDecimais.ToString());
+            // "F2" turns 1234.5 into "1234.50" under en-US culture.
+            return (Convert.ToDouble(numero)).ToString("F" + qtdeCasasDecimais.ToString());
         }
     }
 }
