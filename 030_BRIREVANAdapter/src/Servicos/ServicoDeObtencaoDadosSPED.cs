@@ -358,7 +358,7 @@ namespace BRIREVAN.Adapter.Servicos
                 rdr.Dispose();
                 ICursor sCursor = ObtenhaComando("SELECT codigo_cnae FROM empresa_adicional WHERE id_empresa = " + _empresa).ObtenhaCursor();
                 int intCNAE = 0;
-                if (sCursor.Proximo())
+                if (sCursor.Proximo() && (sCursor.ObtenhaString("codigo_cnae") ?? "").Length >= 3)
                     intCNAE = int.Parse(sCursor.ObtenhaString("codigo_cnae").Substring(0, 3));
                 sCursor.Dispose();
 
@@ -489,7 +489,7 @@ namespace BRIREVAN.Adapter.Servicos
                         string.Empty
                     }
                 );
-                dicstring.Add(codigo, registros);
+                dicstring[codigo] = registros;
             }
 
             rdr.Dispose();
@@ -519,7 +519,7 @@ namespace BRIREVAN.Adapter.Servicos
                         string.Empty
                     }
                     );
-                    dicstring.Add(codigo + _empresa, registros);
+                    dicstring[codigo + _empresa] = registros;
                 }
 
                 rdr.Dispose();
@@ -588,7 +588,7 @@ namespace BRIREVAN.Adapter.Servicos
             {
                 if (dicstring.ContainsKey("0190"))
                     ListaUnidade = dicstring["0190"];
-                dicstring.Clear();
+                dicstring.Remove("0190");
                 _strSql0200 = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["unidadesecundariatodos"], _empresa, _dataInicial, _dataFinal);
 
                 ICursor rdr = base.ObtenhaComando(_strSql0200).ObtenhaCursor(500);
@@ -599,7 +599,7 @@ namespace BRIREVAN.Adapter.Servicos
                 {
                     if (ListaUnidade != null && ListaUnidade.Contains(rdr.ObtenhaValor("unidade")))
                     {
-                        itemDictodos = rdr.ObtenhaValor("codigo_produto").ToString();
+                        itemDictodos = "0220|" + rdr.ObtenhaValor("codigo_produto").ToString();
                         registros = new ArrayList()
                         {
                             "0220",
@@ -618,7 +618,7 @@ namespace BRIREVAN.Adapter.Servicos
 
                 _lng0220 = (registros.Count == 0 ? 1 : registros.Count);
             }
-            string codProd = dadoPai.Valor.ObtenhaValor(2);
+            string codProd = "0220|" + dadoPai.Valor.ObtenhaValor(2);
             IList registrosCod;
 
             if (!dicstring.ContainsKey(codProd))
@@ -677,6 +677,8 @@ namespace BRIREVAN.Adapter.Servicos
                         rdr.ObtenhaValor("vida_util")
                     });
             }
+
+            rdr.Dispose();
 
             return registros;
         }
