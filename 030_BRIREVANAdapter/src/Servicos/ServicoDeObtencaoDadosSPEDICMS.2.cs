@@ -367,10 +367,27 @@ namespace BRIREVAN.Adapter.Servicos
             string viewCarrega;
             // Field 30 selects the invoice kind: S, DV, E, or anything else for cancelled. Each
             // kind clears the cached dictionaries of the other kinds, so that switching kinds
-            // forces a new load. The S branch clears nothing, and the cancelled dictionary is
-            // never cleared here.
+            // forces a new load. Only the S branch clears the cancelled dictionary.
             if (dadoPai.Valor.ObtenhaValor(30) == "S")
             {
+                if (_dicionarioAnaliticoC190Dv.Count > 0)
+                {
+                    _dicionarioAnaliticoC190Dv.Clear();
+                    _lngC190 = 0;
+                }
+
+                if (_dicionarioAnaliticoC190E.Count > 0)
+                {
+                    _dicionarioAnaliticoC190E.Clear();
+                    _lngC190 = 0;
+                }
+
+                if (_dicionarioAnaliticoC190C.Count > 0)
+                {
+                    _dicionarioAnaliticoC190C.Clear();
+                    _lngC190 = 0;
+                }
+
                 viewCarrega = "registroanaliticosaidatodos";
             }
             else if (dadoPai.Valor.ObtenhaValor(30) == "DV")
