@@ -480,9 +480,9 @@ namespace BRIREVAN.Adapter.Servicos
         #region Registro D590 - Registro Analítico da Nota Fiscal de Serviço de Comunicação (código 21) / Servi¬ços de Telecomunicação (código 22)
         public IList<ArrayList> ObtenhaRegistroD590(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai)
         {
-            // Value 25 of the parent D500 record selects the telecom document being summarised. It
+            // Value 24 of the parent D500 record selects the telecom document being summarised. It
             // has to stay aligned with the D500 row layout built above.
-            strSQL = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["totalnotatelecomunicacao"], _empresa, dadoPai.Valor.ObtenhaValor(25));
+            strSQL = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["totalnotatelecomunicacao"], _empresa, dadoPai.Valor.ObtenhaValor(24));
 
             ICursor cursor = ObtenhaComando(strSQL).ObtenhaCursor(500);
             List<ArrayList> lista = new List<ArrayList>();
