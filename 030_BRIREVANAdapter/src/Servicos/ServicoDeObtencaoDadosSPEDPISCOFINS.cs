@@ -99,10 +99,7 @@ namespace BRIREVAN.Adapter.Servicos
                     {
                         RegistroConexao rc = new RegistroConexao(identificadorEmpresa, identificadorRegistro);
 
-                        // The connection is activated before the used/active check. If every
-                        // branch is already used, the loop ends with the last branch in the list
-                        // left active, without _empresa being updated.
-                        DefinaConexaoAtiva(dadosConexao);
+                        // The connection is activated only after the used/active check passes.
 
                         // The first call for a key creates its empty history, so that key always
                         // finds the first active branch.
@@ -111,6 +108,7 @@ namespace BRIREVAN.Adapter.Servicos
 
                         if (dadosConexao.Ativa && !_registroConxoesProcessadas[rc].Contains(dadosConexao))
                         {
+                            DefinaConexaoAtiva(dadosConexao);
                             _empresa = dadosConexao.ToString();
                             _registroConxoesProcessadas[rc].Add(dadosConexao);
 
@@ -187,12 +185,13 @@ namespace BRIREVAN.Adapter.Servicos
 
 
         /// <summary>
-        /// Fresh per-file state: the C170 run markers, the cached C170 items and both credit
-        /// aggregates.
+        /// Fresh per-file state: the C170 run markers, the cached C170 items, the branch
+        /// connection history and both credit aggregates.
         /// </summary>
         private void LimparVariaveis()
         {
             execucaoC170 = new Dictionary<string, bool>();
+            _registroConxoesProcessadas.Clear();
             _registrosAnaliticos = new Dictionary<String, IDictionary<long, IList<ArrayList>>>();
             total_receita_pis = 0;
             total_receita_cofins = 0;
@@ -384,17 +383,16 @@ namespace BRIREVAN.Adapter.Servicos
             var filtroItensIndustria = string.Empty;
             var filtroMovimentoIndustria = string.Empty;
 
+            SelecionarBaseFilial(dadoPai.Valor.ObtenhaValor(2), registro.Identificador);
+
             // Both industry filters apply only when the period starts in 2018 or later. Earlier
             // periods fill placeholders {3} and {4} with empty text.
             if (DateTime.Parse(_dataInicial).Year >= 2018)
             {
                 filtroItensIndustria = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["filtroIndustria"], _dataInicial, _dataFinal);
-                // This filter is formatted with _empresa as it stands before the branch selection
-                // below.
+                // This filter is formatted with _empresa as set by the branch selection above.
                 filtroMovimentoIndustria = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["filtroMovimentoIndustria"], _dataInicial, _dataFinal, _empresa);
             }
-
-            SelecionarBaseFilial(dadoPai.Valor.ObtenhaValor(2), registro.Identificador);
 
             strSQL = String.Format(strSQL, _dataInicial, _dataFinal, _empresa, filtroItensIndustria, filtroMovimentoIndustria);
             var retorno = base.ObtenhaRegistro0200(documento, bloco, registro, dadoPai);
@@ -1311,7 +1309,7 @@ namespace BRIREVAN.Adapter.Servicos
                     }
                     if (dadoPai.Valor.ObtenhaValor(30) == "E" && cursor.ObtenhaDouble("AliqPIS") > 0 && cursor.ObtenhaString("CSTPis") == "01")
                         total_credito_pis += cursor.ObtenhaDouble("VlrPIS");
-                    if (dadoPai.Valor.ObtenhaValor(30) == "S" && cursor.ObtenhaDouble("AliqCofinsPerct") > 0 && cursor.ObtenhaString("CSTCofins") == "01")
+                    if (dadoPai.Valor.ObtenhaValor(30) == "E" && cursor.ObtenhaDouble("AliqCofinsPerct") > 0 && cursor.ObtenhaString("CSTCofins") == "01")
                         total_credito_cofins += cursor.ObtenhaDouble("VlrCofins");
 
                     AdicioneItemDicRegistros(dadoPai.Valor.ObtenhaValor(30), sequencia, listaValores);
@@ -1377,7 +1375,6 @@ namespace BRIREVAN.Adapter.Servicos
                     total_receita_cofins += cursor.ObtenhaDouble("ValorOpe");
                     total_bc_cofins += cursor.ObtenhaDouble("BCCofins");
                     total_valor_cofins += cursor.ObtenhaDouble("ValorCofins");
-                    total_credito_cofins += cursor.ObtenhaDouble("ValorCofins");
                 }
 
             }
@@ -3260,9 +3257,11 @@ namespace BRIREVAN.Adapter.Servicos
 
                 // strSQL is formatted again at every recursion level with the current connection's
                 // company.
-                strSQL = String.Format(strSQL, _empresa, _dataInicial, _dataFinal);
+                var modelo = strSQL;
+                strSQL = String.Format(modelo, _empresa, _dataInicial, _dataFinal);
 
                 ICursor cursor = ObtenhaComando(strSQL).ObtenhaCursor(1500);
+                strSQL = modelo;
 
                 // Only the first row is read. Its account goes on every M400 line of this
                 // connection.
@@ -3527,8 +3526,10 @@ namespace BRIREVAN.Adapter.Servicos
 
                 var retorno = new List<ArrayList>();
 
-                strSQL = String.Format(strSQL, _empresa, _dataInicial, _dataFinal);
+                var modelo = strSQL;
+                strSQL = String.Format(modelo, _empresa, _dataInicial, _dataFinal);
                 ICursor cursor = ObtenhaComando(strSQL).ObtenhaCursor(1500);
+                strSQL = modelo;
 
                 ICursor curPrincipal = ObtenhaComando(QueriesObtencaoDadosSPEDFiscal.Queries["contaprincipalvenda"]).ObtenhaCursor(1500);
                 curPrincipal.Proximo();
