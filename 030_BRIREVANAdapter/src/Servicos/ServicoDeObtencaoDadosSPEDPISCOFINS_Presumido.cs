@@ -368,10 +368,12 @@ namespace BRIREVAN.Adapter.Servicos
             List<ArrayList> retorno = new List<ArrayList>();
 
             var cursor = ObtenhaComando(String.Format(QueriesObtencaoDadosSPEDFiscal.Queries["majustescofins620"], _empresa, _dataInicial, _dataFinal)).ObtenhaCursor(1500);
-            // Unlike M200, nothing resets ajustecofins when no row is found, so a value from an
-            // earlier run on this singleton stays in use. It starts at 0 only for a new instance.
+            // Like M200, ajustecofins is reset to 0 when no row is found rather than keeping the
+            // last run's value on this singleton.
             if (cursor.Proximo())
                 ajustecofins = cursor.ObtenhaDouble("Vl_AJ");
+            else
+                ajustecofins = 0;
 
             cursor.Dispose();
             // Amount due is the COFINS total rounded to whole units minus ajustecofins. For
