@@ -519,7 +519,7 @@ namespace BRIREVAN.Adapter.Servicos
                 // Ajustado para o valor calculado de cada base 
                 Math.Round(total_valor_pis),
                 0,
-                0,
+                ajustepis,
                 "",
                 "",
                 Math.Round(total_valor_pis) - ajustepis
@@ -746,8 +746,7 @@ namespace BRIREVAN.Adapter.Servicos
                 ajustecofins = 0;
             rdr.Dispose();
 
-            // Same rounding as M200. The first value fields subtract ajustecofins; the last one
-            // carries the rounded total alone.
+            // Same rounding as M200. Every value field subtracts ajustecofins.
             lista.Add(new ArrayList
             {
                 "M600",
@@ -762,7 +761,7 @@ namespace BRIREVAN.Adapter.Servicos
                 0,
                 0,
                 0,
-                Math.Round(total_valor_cofins)
+                Math.Round(total_valor_cofins) - ajustecofins
             });
             return lista;
         }
