@@ -63,13 +63,11 @@ namespace BRIREVAN.CIH_WinForms.FormataDados
 
             if (infoDado.Tipo.Equals("Decimal"))
             {
-                // Commas are stripped first, so the later comma searches never match and the
-                // fraction part stays empty.
-                valor = valor.Replace(",", "");
+                // The text after the comma is the fraction part, and the text before it is the
+                // integer part.
+                string sParteDecimal = valor.Substring((valor.IndexOf(',') == -1 ? valor.Length : valor.IndexOf(',') + 1));
 
                 valor = valor.Substring(0, (valor.IndexOf(',')  == -1 ? valor.Length : valor.IndexOf(',')));
-
-                string sParteDecimal = valor.Substring((valor.IndexOf(',') == -1 ? valor.Length : valor.IndexOf(',')), valor.Length - (valor.IndexOf(',') == -1 ? valor.Length : valor.IndexOf(',')));
 
                 // With no fraction found, this adds Decimal zeros, e.g. "1250" with Decimal 2
                 // becomes "125000".
