@@ -224,10 +224,10 @@ namespace BRIREVAN.FachadaPersistencia.Mapeadores
             sqlSellOut.Append("               ON IFR.sequencia = FR.sequencia \n");
             sqlSellOut.Append("       inner join produto P \n");
             sqlSellOut.Append("               ON p.codigo = IFR.codigo_do_produto \n");
-            // Because this is a left join, a product with several supplier links repeats the item
-            // once per link.
+            // Only links to this supplier are joined; being a left join, products without such a
+            // link still appear through P.codigo_fornecedor.
             sqlSellOut.Append("       left join fornecedor_produtos IFOR \n");
-            sqlSellOut.Append("               ON IFOR.codigo_produto = p.codigo \n");
+            sqlSellOut.Append("               ON IFOR.codigo_produto = p.codigo AND IFOR.codigo_fornecedor = {2} \n");
             // BETWEEN on dates without a time includes both ends as whole days only if
             // data_de_emissao has no time part.
             sqlSellOut.Append("WHERE  FR.data_de_emissao BETWEEN '{0}' AND '{1}' \n");
