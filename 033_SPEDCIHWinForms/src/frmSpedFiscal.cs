@@ -24,6 +24,10 @@ namespace SPED.CIH_WinForms
 
         private DateTime _start;
 
+        private bool _arquivoGerado;
+
+        private System.Timers.Timer _timer;
+
         public frmSpedFiscal()
         {
             InitializeComponent();
@@ -149,7 +153,8 @@ namespace SPED.CIH_WinForms
             // TimeSpan.ToString() gives "hh:mm:ss.fffffff", so the first nine characters keep
             // hours, minutes, seconds and the dot. For example, 00:01:23.4567890 becomes
             // "00:01:23.".
-            MessageBox.Show(string.Format(msg, tmp.ToString().Substring(0, 9)), "Arquivo SPED ", MessageBoxButtons.OK);
+            if (_arquivoGerado)
+                MessageBox.Show(string.Format(msg, tmp.ToString().Substring(0, 9)), "Arquivo SPED ", MessageBoxButtons.OK);
         }
 
         private void btnSair_Click(object sender, EventArgs e)
@@ -173,10 +178,12 @@ namespace SPED.CIH_WinForms
         private void ProcessaArquivo()
         {
             // Progress is polled every three seconds, while generation runs on this worker thread.
+            _arquivoGerado = false;
             IniciaTimer();
             try
             {
                 _ctrlSPED.GerarArquivoSPEDFiscal();
+                _arquivoGerado = true;
 
 
             }
@@ -191,12 +198,15 @@ namespace SPED.CIH_WinForms
 
             // Runs after both success and a reported failure, because the catch does not rethrow.
             // The popup and cursor are always restored.
+            _timer.Stop();
+            _timer.Dispose();
             Terminar();
         }
 
         private void IniciaTimer()
         {
             var timer = new System.Timers.Timer(3000);
+            _timer = timer;
             timer.Enabled = true;
             timer.Elapsed += OnTimerEvent;
         }
@@ -251,6 +261,8 @@ namespace SPED.CIH_WinForms
             // Releases the instance reference held by ControladorDeInstancias when this form
             // closes.
             ControladorDeInstancias.SpedFiscalInstanciado = null;
+            if (_timer != null)
+                _timer.Stop();
         }
     }
 }
