@@ -24,6 +24,7 @@ namespace SPED.CIH_WinForms
         private IControladorSPEDPisCofins _ctrlSPED;
         private DateTime _start;
         private bool houveErro;
+        private System.Timers.Timer _timer;
 
         #endregion
 
@@ -143,10 +144,10 @@ namespace SPED.CIH_WinForms
             {
                 var mensagem = "Arquivo gerado com sucesso!\r\n Favor validar o mesmo atraves do PVA antes de enviar!\r\n Tempo de processamento: {0}";
                 var tempo = (DateTime.Now - _start).Duration();
-                // Substring(0, 9) assumes TimeSpan.ToString() yields at least 9 characters. For
+                // Shows at most the first 9 characters of TimeSpan.ToString(). For
                 // 00:01:23.4567890 it shows "00:01:23."; a duration with no fractional part, such
-                // as exactly 00:01:23 (8 characters), throws ArgumentOutOfRangeException.
-                MessageBox.Show(string.Format(mensagem, tempo.ToString().Substring(0, 9)), "Arquivo SPED ", MessageBoxButtons.OK);
+                // as exactly 00:01:23 (8 characters), is shown whole.
+                MessageBox.Show(string.Format(mensagem, tempo.ToString().Substring(0, Math.Min(9, tempo.ToString().Length))), "Arquivo SPED ", MessageBoxButtons.OK);
             }
             houveErro = false;
         }
@@ -187,6 +188,9 @@ namespace SPED.CIH_WinForms
 
             }
 
+            this._timer.Stop();
+            this._timer.Dispose();
+
             // Called after both success and failure so the popup is always hidden and the cursor
             // restored.
             this.Terminar();
@@ -194,10 +198,11 @@ namespace SPED.CIH_WinForms
 
         private void IniciaTimer()
         {
-            // Runs every 3000 ms on a thread-pool thread and is never stopped or kept in a field,
-            // so it keeps firing after the run ends; each tick marshals to the UI thread through
+            // Runs every 3000 ms on a thread-pool thread and is kept in a field so ProcessaArquivo
+            // stops and disposes it when the run ends; each tick marshals to the UI thread through
             // Invoke.
             var t = new System.Timers.Timer(3000);
+            this._timer = t;
             t.Enabled = true;
             t.Elapsed += new ElapsedEventHandler(this.OnTimerEvent);
         }
@@ -230,7 +235,9 @@ namespace SPED.CIH_WinForms
 
         private void cbxEmpresas_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this._ctrlSPED.SetEmpresa((this.cbxEmpresas.SelectedItem as SPED.PrototipoCriador.Interfaces.DominioProblema.IEmpresaExtendida).Codigo);
+            var empresa = this.cbxEmpresas.SelectedItem as SPED.PrototipoCriador.Interfaces.DominioProblema.IEmpresaExtendida;
+            if (empresa != null)
+                this._ctrlSPED.SetEmpresa(empresa.Codigo);
         }
 
         private void HabiliteTxtRecibo()
