@@ -56,8 +56,8 @@ namespace SPED.DominioProblema.Documentos
             // With no blocks loaded, no file is written, not even an empty one.
             if (this.Blocos == null) return;
 
-            // Overwrites any existing file; ASCII encoding turns accented characters into '?'.
-            using (StreamWriter writer = new StreamWriter(path, false, Encoding.ASCII))
+            // Overwrites any existing file; Latin-1 encoding keeps accented characters.
+            using (StreamWriter writer = new StreamWriter(path, false, Encoding.GetEncoding("ISO-8859-1")))
             {
                 writer.Write(this.ToString());  
             }
