@@ -64,9 +64,9 @@ namespace SPED.DominioProblema.Formatacao
 
             decimal dec;
 
-            // If parsing fails, the value is quietly treated as 0 and written as zero with the
-            // field's decimals.
-            decimal.TryParse(num, out dec); 
+            // decimal.Parse uses the current culture and throws on text it cannot parse; a double
+            // written in exponent form (e.g. "5,55E-17") still parses.
+            dec = decimal.Parse(num, System.Globalization.NumberStyles.Number | System.Globalization.NumberStyles.AllowExponent); 
 
             // "N" uses culture group and decimal separators; in a pt-BR culture 1234.5 with 2
             // decimals gives "1.234,50", then "1234,50".
