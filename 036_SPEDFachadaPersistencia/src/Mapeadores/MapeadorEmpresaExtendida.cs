@@ -112,7 +112,7 @@ namespace SPED.FachadaPersistencia.Mapeadores
             select.Append(" INNER JOIN cadastro_cidades CC ON CC.codigo = EMP.cod_cidade ");
             select.Append(" INNER JOIN empresa_adicional EA on EA.id_empresa=EMP.codigo ");
             IList<IEmpresaExtendida> lista = new List<IEmpresaExtendida>();
-            ICursor cursor;
+            ICursor cursor = null;
             try
             {
                 cursor = this.ObtenhaComando(select.ToString()).ObtenhaCursor();
@@ -130,8 +130,15 @@ namespace SPED.FachadaPersistencia.Mapeadores
             }
             catch (Exception ew)
             {
+                if (cursor != null)
+                    cursor.Dispose();
                 cursor = null;
                 throw ew;
+            }
+            finally
+            {
+                if (cursor != null)
+                    cursor.Dispose();
             }
             return lista;
         }
