@@ -124,7 +124,8 @@ namespace SPED . PrototipoCriador . Uteis
 
         public static string ObtenhaVersao ( DateTime dataescrituracao )
         {
-            return _tabela [ TipoDocumento ] [ BuscarChave ( dataescrituracao ) ] . Versao ;
+            DateTime chave = BuscarChave ( dataescrituracao ) ;
+            return _tabela [ TipoDocumento ] [ chave ] . Versao ;
         }
 
         #endregion
