@@ -3,12 +3,12 @@ namespace SPED . PrototipoCriador . Uteis
     public class SituacaoTrubutaria
     {
         /// <summary>
-        /// Concatenates the ToString text of both values, so the result depends on how each type
-        /// formats itself.
+        /// Concatenates the numeric value of the origin with the two-digit numeric value of the
+        /// taxation.
         /// </summary>
         public static string ObtenhaCodigo ( OrigemMercadoria origem , TributacaoICMS tributacao )
         {
-            return origem.ToString() + tributacao.ToString() ;
+            return ( ( int ) origem ).ToString() + ( ( int ) tributacao ).ToString( "00" ) ;
         }
 
     }
