@@ -671,9 +671,9 @@ namespace ZeusConector
                 file.Dispose();
                 count++;
 
-                // The name changes only when the path contains ".xml" in lowercase. Otherwise the
-                // copy would overwrite the original file.
-                string nameFileTemporary = dadosEnvioEmail.PathXML.Replace(".xml", "(" + count + ").xml");
+                // The copy always gets a name different from the original, so it never
+                // overwrites the original file.
+                string nameFileTemporary = Path.Combine(Path.GetDirectoryName(dadosEnvioEmail.PathXML), Path.GetFileNameWithoutExtension(dadosEnvioEmail.PathXML) + "(" + count + ")" + Path.GetExtension(dadosEnvioEmail.PathXML));
                 // The path is kept in a field so that ExcluirArquivo, which runs on another
                 // thread, can read it.
                 pathAquivoTemporario = nameFileTemporary;
@@ -1062,8 +1062,8 @@ namespace ZeusConector
                 _cfgApp.Emitente.enderEmit.UF = _objNFe.emit.EnderEmit_Interop.UF;
                 _cfgApp.Emitente.enderEmit.cMun = _objNFe.emit.EnderEmit_Interop.cMun;
                 _cfgApp.Emitente.enderEmit.cPais = _objNFe.emit.EnderEmit_Interop.cPais;
-                // The issuer phone must be digits only. Anything else throws, the error is shown,
-                // and _configuracoes keeps its earlier value.
+                // The issuer phone must be digits only. Anything else throws; the error is shown
+                // and passed on, so no invoice is built with the earlier configuration.
                 _cfgApp.Emitente.enderEmit.fone = long.Parse(_objNFe.emit.EnderEmit_Interop.fone);
                 _cfgApp.Emitente.enderEmit.nro = _objNFe.emit.EnderEmit_Interop.nro;
                 _cfgApp.Emitente.enderEmit.xBairro = Funcoes.CortaTexto(_objNFe.emit.EnderEmit_Interop.xBairro.Trim(), 60);
@@ -1080,6 +1080,7 @@ namespace ZeusConector
             {
                 if (!String.IsNullOrEmpty(ex.Message))
                     Funcoes.Mensagem(ex.Message, "Erro", MessageBoxButton.OK, MessageBoxImage.None);
+                throw;
             }
         }
 
@@ -2108,12 +2109,12 @@ namespace ZeusConector
                     return csosn201;
                     
                 case "202":
-                // 203 is sent as 202 because both use the same group.
+                // 202 and 203 use the same group, keeping the code that was given.
                 case "203":
                     NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.ICMSSN202 csosn202 = new NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.ICMSSN202()
                     {
                         orig = detProd.Imposto_Interop.ICMS_Interop.orig,
-                        CSOSN = NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.Tipos.Csosnicms.Csosn202,
+                        CSOSN = detProd.Imposto_Interop.ICMS_Interop.CST == "203" ? NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.Tipos.Csosnicms.Csosn203 : NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.Tipos.Csosnicms.Csosn202,
                         modBCST = NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.Tipos.DeterminacaoBaseIcmsSt.DbisMargemValorAgregado
                     };
 
