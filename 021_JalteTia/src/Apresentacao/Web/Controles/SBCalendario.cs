@@ -104,11 +104,13 @@ namespace JalteTia.Apresentacao.Web.Controles
             get
             {
                 // Parses using the current culture and throws on empty or invalid text.
+                EnsureChildControls();
                 return DateTime.Parse(_textbox.Text);
             }
             set
             {
                 // Values that are not DateTime are silently ignored.
+                EnsureChildControls();
                 if (value is DateTime)
                     _textbox.Text = value.ToString();
             }
