@@ -67,6 +67,8 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
                 // A number field has no "starts with", and its editor is the masked box.
                 Assert.DoesNotContain(operadores.Items.Cast<EOperadorCriterio>(), o => o == EOperadorCriterio.IniciaCom);
                 Assert.Single(criterios.Controls.Find("txtAlfanumerico", true).OfType<SbMaskedEdit>());
+                // The text editor has left the panel, so only the number editor sits beside the combos.
+                Assert.Single(criterios.Controls.Find("txtAlfanumerico", true));
                 // A field with no value added gives no condition.
                 Assert.Equal(" cl.razao_social LIKE 'D''AV%' ", UtilitarioConstrucaoCriterioConsulta.MonteCriterioConsulta(criterios.ObtenhaCriteriosDaconsulta()));
 
