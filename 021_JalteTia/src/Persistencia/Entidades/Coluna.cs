@@ -55,10 +55,12 @@ namespace JalteTia.Persistencia.Entidades
 
         /// <summary>
         /// Equality is by column name only; with a non-Coluna left side the result is always "not
-        /// equal", and a null name or null right side throws.
+        /// equal", and a null name throws.
         /// </summary>
         public static bool operator !=(object obj1, Coluna obj2)
         {
+            if (ReferenceEquals(obj2, null))
+                return !ReferenceEquals(obj1, null);
             return (obj1 is Coluna) ? !(obj1 as Coluna)._nome.Equals(obj2._nome) : true;
         }
 
@@ -101,15 +103,27 @@ namespace JalteTia.Persistencia.Entidades
         public bool IsPrimaryKey
         {
             get { return ConstraintAssociada == EnumeradorTipoConstraint.PrimaryKey; }
-            // The assigned value is ignored; setting false still marks the column as primary key.
-            set { ConstraintAssociada = EnumeradorTipoConstraint.PrimaryKey; }
+            // Assigning true marks the column as primary key; false clears that mark.
+            set
+            {
+                if (value)
+                    ConstraintAssociada = EnumeradorTipoConstraint.PrimaryKey;
+                else if (ConstraintAssociada == EnumeradorTipoConstraint.PrimaryKey)
+                    ConstraintAssociada = EnumeradorTipoConstraint.Nenhuma;
+            }
         }
 
         public bool IsForeignKey
         {
             get { return ConstraintAssociada == EnumeradorTipoConstraint.ForeingKey; }
-            // Like IsPrimaryKey, any assignment marks the column as foreign key.
-            set { ConstraintAssociada = EnumeradorTipoConstraint.ForeingKey; }
+            // Assigning true marks the column as foreign key; false clears only a foreign key mark.
+            set
+            {
+                if (value)
+                    ConstraintAssociada = EnumeradorTipoConstraint.ForeingKey;
+                else if (ConstraintAssociada == EnumeradorTipoConstraint.ForeingKey)
+                    ConstraintAssociada = EnumeradorTipoConstraint.Nenhuma;
+            }
         }
 
         public EnumeradorTipoConstraint ConstraintAssociada
