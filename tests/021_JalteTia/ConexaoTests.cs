@@ -93,6 +93,16 @@ namespace EnterpriseApplications.Tests.JalteTia
         }
 
         [Fact]
+        public void Comando_executa_de_novo_depois_de_ObtenhaValorUnico()
+        {
+            ContextoPrincipalTeste.Prepare("1");
+            ContextoPrincipalTeste.PrepareConexao(typeof(MapeadorTeste));
+            IComando comando = new MapeadorTeste().Comando("SELECT 5");
+            Assert.Equal(5, comando.ObtenhaValorUnico());
+            Assert.Equal(5, comando.ObtenhaValorUnico());
+        }
+
+        [Fact]
         public void RejeiteTransacao_desfaz_o_que_a_transacao_gravou()
         {
             ContextoPrincipalTeste.Prepare("1");
