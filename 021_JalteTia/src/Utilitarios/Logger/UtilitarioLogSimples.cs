@@ -7,9 +7,9 @@ namespace JalteTia.Utilitarios.Logger
     public class UtilitarioLogSimples
     {
         /// <summary>
-        /// Built once, when the type is first used.
+        /// Built from PastaConfiguracao on every get.
         /// </summary>
-        private static string LocalArquivo = UtilitarioSistema.PastaConfiguracao + @"\LOGS\";
+        private static string LocalArquivo { get { return UtilitarioSistema.PastaConfiguracao + @"\LOGS\"; } }
         private const string TipoArquivo = ".logsabre";
 
         public static void CriarLog(Log log)
