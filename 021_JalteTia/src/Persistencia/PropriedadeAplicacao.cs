@@ -5,7 +5,7 @@ namespace JalteTia.Persistencia
 {
     public class PropriedadeAplicacao
     {
-        static string pastaConfiguracao = UtilitarioSistema.PastaConfiguracao;
+        static string pastaConfiguracao { get { return UtilitarioSistema.PastaConfiguracao; } }
 
         /// <summary>
         /// Changes only the IDBancoDados value in Propriedades.&lt;nomeAplicacao&gt;.xml; the file
