@@ -11,5 +11,12 @@ namespace EnterpriseApplications.Tests.JalteTia
             Assert.Equal("12.345.678/0001-90", UtilitarioTexto.FormatarCPFCNPJ("12.345.678/0001-90"));
             Assert.Equal("012.345.678-90", UtilitarioTexto.FormatarCPFCNPJ("1234567890"));
         }
+
+        [Fact]
+        public void ContemApenasNumeros_aceita_so_digitos_de_qualquer_tamanho()
+        {
+            Assert.True(UtilitarioTexto.ContemApenasNumeros("12345678901"));
+            Assert.False(UtilitarioTexto.ContemApenasNumeros("-5"));
+        }
     }
 }
