@@ -704,19 +704,17 @@ namespace JalreDex.Controle.Controladores
             // Seta os valores da caracterizacao na BPO.
             this._ordemServico.Descricao = this._tela.DescricaoOS;
             DateTime Data;
-            // A failed parse leaves DateTime.MinValue, while blank forecast, return and delivery
-            // dates are stored as no value. DadosTelaOK should run first to reject text that
-            // cannot be parsed.
+            // A failed parse leaves DateTime.MinValue, while blank send, forecast, return and
+            // delivery dates and a blank forecast hour are stored as no value. DadosTelaOK should
+            // run first to reject text that cannot be parsed.
             DateTime.TryParse(this._tela.DataOS, out Data);
             this._ordemServico.Data = Data;
             DateTime DataEnv;
-            DateTime.TryParse(this._tela.DataEnvio, out DataEnv);
-            this._ordemServico.DataEnvio = DataEnv;
+            this._ordemServico.DataEnvio = DateTime.TryParse(this._tela.DataEnvio, out DataEnv) ? DataEnv : (DateTime?)null;
             DateTime DataPrev;
             this._ordemServico.DataPrevisao = DateTime.TryParse(this._tela.DataPrevisao, out DataPrev) ? DataPrev : (DateTime?)null;
             DateTime HoraPrev;
-            DateTime.TryParse(this._tela.HoraPrevisao, out HoraPrev);
-            this._ordemServico.HoraPrevisao = HoraPrev;
+            this._ordemServico.HoraPrevisao = DateTime.TryParse(this._tela.HoraPrevisao, out HoraPrev) ? HoraPrev : (DateTime?)null;
             DateTime DataRet;
             this._ordemServico.DataRetorno = DateTime.TryParse(this._tela.DataRetorno, out DataRet) ? DataRet : (DateTime?)null;
             DateTime DataEnt;
