@@ -178,11 +178,14 @@ namespace JalreDex.Controle.Controladores
         public void BuscaRT(IPesquisaResponsavelTecnico formPesquisa)
         {
             // A typed code triggers a direct lookup, and an empty code opens the search form
-            // instead; a non-numeric code makes long.Parse throw.
+            // instead; a code that is not a whole number is not searched.
+            long codigoRT;
             if (_tl.CodigoRT != string.Empty)
             {
+                if (!long.TryParse(_tl.CodigoRT, out codigoRT))
+                    return;
                 _responsavelTecnico = CriadorConceitosRastreabilidade.CrieResponsavelTecnico();
-                _responsavelTecnico.Codigo = long.Parse(_tl.CodigoRT);
+                _responsavelTecnico.Codigo = codigoRT;
 
                 IFachadaResponsavelTecnico fachada = CriadorFachadaResponsavelTecnico.CrieFachadaResponsavelTecnico();
 
