@@ -51,8 +51,14 @@ namespace JalreDex.Controle.Controladores
          bool informouPesquisa = false;
          if (!String.IsNullOrEmpty(_tela.CodigoPesquisaPaciente))
          {
+            long codigo;
+            if (!long.TryParse(_tela.CodigoPesquisaPaciente, out codigo))
+            {
+               MessageBox.Show("Código inválido.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+               return;
+            }
             _paciente = CriadorPapeisPessoa.CriePaciente();
-            _paciente.Codigo = long.Parse(_tela.CodigoPesquisaPaciente);
+            _paciente.Codigo = codigo;
             IFachadaPaciente fachadaPaciente = CriadorFachadaPaciente.CrieFachadaPaciente();
             _paciente = fachadaPaciente.ObtenhaPaciente(_paciente);
          }
