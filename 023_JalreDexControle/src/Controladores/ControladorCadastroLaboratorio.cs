@@ -46,13 +46,19 @@ namespace JalreDex.Controle.Controladores
       /// </summary>
       public void BuscaLaboratorio(IPesquisaLaboratorio formPesquisa)
       {
-         // A typed code takes priority over the search form; long.Parse throws on non-numeric
-         // text, so the field is assumed to hold digits only.
+         // A typed code takes priority over the search form; non-numeric text shows a message
+         // instead of searching.
          PrototipoCriador.Interfaces.DominioProblema.ILaboratorio laboratorio;
+         long codigo;
          if (!string.IsNullOrEmpty(_tela.CodigoPesquisaLaboratorio))
          {
+            if (!long.TryParse(_tela.CodigoPesquisaLaboratorio, out codigo))
+            {
+               MessageBox.Show("Código inválido.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+               return;
+            }
             laboratorio = CriadorPapeisPessoa.CrieLaboratorio();
-            laboratorio.Codigo = long.Parse(_tela.CodigoPesquisaLaboratorio);
+            laboratorio.Codigo = codigo;
             IFachadaLaboratorio fachadaLaboratorio = CriadorFachadaLaboratorio.CrieFachadaLaboratorio();
             // The facade result replaces the probe object, so a code with no record leaves
             // the result null and the screen is not filled.
@@ -125,11 +131,17 @@ namespace JalreDex.Controle.Controladores
 
       public void BuscaResponsavel(IPesquisaPessoa formPesquisa)
       {
-         // Unlike the lab code, a null here is not treated as empty and would reach long.Parse.
+         // Unlike the lab code, a null here is not treated as empty and is reported as invalid.
          if (_tela.CodigoResponsavel != string.Empty)
          {
+            long codigo;
+            if (!long.TryParse(_tela.CodigoResponsavel, out codigo))
+            {
+               MessageBox.Show("Código inválido.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+               return;
+            }
             _responsavel = CriadorConceitosPessoa.CriePessoaFisica();
-            _responsavel.Codigo = long.Parse(_tela.CodigoResponsavel);
+            _responsavel.Codigo = codigo;
             IFachadaPessoa fachadaPessoa = DradaRix.PrototipoCriador.Criadores.Fachada.CriadorFachadaPessoa.CrieFachadaPessoa();
             // Only the code from the probe is passed to ObtenhaPessoa; a missing person leaves
             // _responsavel null.
