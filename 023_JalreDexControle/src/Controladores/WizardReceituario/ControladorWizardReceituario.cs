@@ -100,8 +100,15 @@ namespace JalreDex.Controle.Controladores.WizardReceituario
             // the search form.
             if (_tela.CodigoPrescritor != string.Empty)
             {
+                long codigoPrescritor;
+                if (!long.TryParse(_tela.CodigoPrescritor, out codigoPrescritor))
+                {
+                    MessageBox.Show("Código do prescritor inválido.");
+                    return;
+                }
+
                 _medico = CriadorPapeisPessoa.CriePrescritor();
-                _medico.Codigo = long.Parse(_tela.CodigoPrescritor);
+                _medico.Codigo = codigoPrescritor;
                 
                 IFachadaPrescritor fachada = CriadorFachadaPrescritor.CrieFachadaPrescritor();
                 _medico = fachada.ObtenhaPrescritor(_medico);
@@ -124,11 +131,18 @@ namespace JalreDex.Controle.Controladores.WizardReceituario
         /// <param name="formPesquisa">Formulario de pesquisa a ser utilizado</param>
         public void BuscaLaboratorio(IPesquisaLaboratorio formPesquisa)
         {
-            // Same flow as the other searches; long.Parse throws when the code is not numeric.
+            // Same flow as the other searches; a code that is not numeric is reported as invalid.
             if (_tela.CodigoLaboratorio != string.Empty)
             {
+                long codigoLaboratorio;
+                if (!long.TryParse(_tela.CodigoLaboratorio, out codigoLaboratorio))
+                {
+                    MessageBox.Show("Código do laboratório inválido.");
+                    return;
+                }
+
                 _laboratorio = CriadorPapeisPessoa.CrieLaboratorio();
-                _laboratorio.Codigo = long.Parse(_tela.CodigoLaboratorio);
+                _laboratorio.Codigo = codigoLaboratorio;
 
                 IFachadaLaboratorio fachada = CriadorFachadaLaboratorio.CrieFachadaLaboratorio();
                 _laboratorio = fachada.ObtenhaLaboratorio(_laboratorio);
