@@ -83,6 +83,13 @@ namespace EnterpriseApplications.Tests.JalreDex
             }
         }
 
+        private static void Selecione(Control tela, string lista, string item)
+        {
+            ListBox caixa = JalreDexTeste.Controle<ListBox>(tela, lista);
+            caixa.SelectedItem = caixa.Items.Cast<object>().Single(i => i.ToString() == item);
+        }
+
+        /// <summary>The second attribute is saved after picking the first one, then the second group.</summary>
         [Fact]
         public void Categoria_e_atributo_salvos_aparecem_ao_abrir_a_tela_de_novo()
         {
@@ -91,19 +98,31 @@ namespace EnterpriseApplications.Tests.JalreDex
             {
                 principal.Show();
                 CadastroAtributosDetalhes tela = JalreDexTeste.AbraPeloMenu<CadastroAtributosDetalhes>(principal, "Atributos");
-                string categoria = Nome("CATEGORIA"), atributo = Nome("ATRIBUTO");
-                JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoCategoria").Text = categoria;
-                Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvarGrupo"));
-                JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoAtributo").Text = atributo;
-                JalreDexTeste.Controle<ComboBox>(tela, "cbcTipoDados").SelectedIndex = 1;
-                Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvarAtributo"));
+                string[] categorias = { Nome("CATEGORIA"), Nome("CATEGORIA") }, atributos = { Nome("ATRIBUTO"), Nome("ATRIBUTO") };
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Empty(JalreDexTeste.Clique(tela, "btnLimparGrupo"));
+                    JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoCategoria").Text = categorias[i];
+                    Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvarGrupo"));
+                    if (i == 1)
+                    {
+                        Selecione(tela, "lstGrupos", categorias[0]);
+                        Selecione(tela, "lstAtributos", atributos[0]);
+                        Selecione(tela, "lstGrupos", categorias[1]);
+                    }
+                    JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoAtributo").Text = atributos[i];
+                    JalreDexTeste.Controle<ComboBox>(tela, "cbcTipoDados").SelectedIndex = 1;
+                    Assert.Empty(JalreDexTeste.Clique(tela, "btnSalvarAtributo"));
+                }
                 tela.Close();
 
                 tela = JalreDexTeste.AbraPeloMenu<CadastroAtributosDetalhes>(principal, "Atributos");
-                ListBox grupos = JalreDexTeste.Controle<ListBox>(tela, "lstGrupos");
-                grupos.SelectedItem = grupos.Items.Cast<object>().Single(i => i.ToString() == categoria);
-                Assert.Equal(categoria, JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoCategoria").Text);
-                Assert.Equal(new[] { atributo }, JalreDexTeste.Controle<ListBox>(tela, "lstAtributos").Items.Cast<object>().Select(i => i.ToString()));
+                for (int i = 0; i < 2; i++)
+                {
+                    Selecione(tela, "lstGrupos", categorias[i]);
+                    Assert.Equal(categorias[i], JalreDexTeste.Controle<TextBox>(tela, "txtDescricaoCategoria").Text);
+                    Assert.Equal(new[] { atributos[i] }, JalreDexTeste.Controle<ListBox>(tela, "lstAtributos").Items.Cast<object>().Select(a => a.ToString()));
+                }
             }
         }
 
@@ -155,6 +174,12 @@ namespace EnterpriseApplications.Tests.JalreDex
                 Assert.Equal(nome, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
                 Assert.Equal("SURFAÇAGEM", JalreDexTeste.Controle<TextBox>(tela, "txtRamoAtividade").Text);
                 Assert.Equal(responsavel, JalreDexTeste.Controle<TextBox>(tela, "txtNomeResponsavel").Text);
+
+                // A code with no lab keeps the loaded lab: saving updates it and adds none.
+                JalreDexTeste.Controle<TextBox>(tela, "txtCodigoLaboratorio").Text = "999999999";
+                Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar"));
+                Assert.Empty(JalreDexTeste.Clique(tela, "Salvar"));
+                Assert.Single(CriadorFachadaLaboratorio.CrieFachadaLaboratorio().ObtenhaLaboratorios(nome, EFiltrosPesquisa.Nome));
             }
         }
 
@@ -215,6 +240,8 @@ namespace EnterpriseApplications.Tests.JalreDex
 
                     FrmTermoRegistroReceituarioOptico termo = JalreDexTeste.AbraPeloMenu<FrmTermoRegistroReceituarioOptico>(principal, "Termo Abertura/Fechamento Registros");
                     Control periodo = JalreDexTeste.Controle<Control>(termo, "txtCodPeriodo");
+                    periodo.Text = "ABC";
+                    Assert.Empty(JalreDexTeste.Enter(termo, periodo));
                     periodo.Text = codigos[0].ToString();
                     Assert.Empty(JalreDexTeste.Enter(termo, periodo));
                     JalreDexTeste.Controle<RadioButton>(termo, "rdbFechamento").Checked = true;
