@@ -152,9 +152,9 @@ namespace SPED.CIH_WinForms
             tmp = tmp.Duration();
             // TimeSpan.ToString() gives "hh:mm:ss.fffffff", so the first nine characters keep
             // hours, minutes, seconds and the dot. For example, 00:01:23.4567890 becomes
-            // "00:01:23.".
+            // "00:01:23."; a whole-second duration (8 characters) is shown whole.
             if (_arquivoGerado)
-                MessageBox.Show(string.Format(msg, tmp.ToString().Substring(0, 9)), "Arquivo SPED ", MessageBoxButtons.OK);
+                MessageBox.Show(string.Format(msg, tmp.ToString().Substring(0, Math.Min(9, tmp.ToString().Length))), "Arquivo SPED ", MessageBoxButtons.OK);
         }
 
         private void btnSair_Click(object sender, EventArgs e)
