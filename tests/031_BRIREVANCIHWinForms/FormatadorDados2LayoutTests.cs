@@ -39,5 +39,24 @@ namespace EnterpriseApplications.Tests.BRIREVANCIHWinForms
                 File.Delete(arquivo);
             }
         }
+
+        /// <summary>The scale file writes a price "12,5" with 2 decimals as 1250, not 125 scaled up.</summary>
+        [Fact]
+        public void Arquivo_da_balanca_escreve_o_preco_com_as_casas_decimais()
+        {
+            string arquivo = Path.Combine(global::JalteTia.Utilitarios.UtilitarioSistema.PastaConfiguracao, "LayoutBalancaTeste.xml");
+            File.WriteAllText(arquivo, "<LayoutArquivo>" +
+                "<Registro col='0' colname='P' type='Decimal' format='' size='6' decimal='2' init='1' final='6' description='' default=''/>" +
+                "</LayoutArquivo>");
+            try
+            {
+                var formatador = new global::BRIREVAN.CIH_WinForms.FormataDados.FormatadorDadosInteracaobalanca(new LayoutArquivoInteracaoBalanca("LayoutBalancaTeste.xml"));
+                Assert.Equal("001250", formatador.MonteLinha(new Dictionary<int, object> { { 0, "12,5" } }));
+            }
+            finally
+            {
+                File.Delete(arquivo);
+            }
+        }
     }
 }
