@@ -63,7 +63,7 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
                     var controlador = new ControladorTeste(tela);
                     tela.PMarca.Owner = tela;
                     tela.PMarca.Controlador = controlador;
-                    int linhas = -1;
+                    int linhas = -1, semCodigo = -1;
                     bool agiu = false;
                     string aviso = null;
                     // The user: types the start of the name, searches, clicks the second brand.
@@ -77,9 +77,15 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
                         if (pesquisa == null) return;
                         if (agiu) { pesquisa.Close(); return; }
                         agiu = true;
+                        var grade = pesquisa.Controls.Find("grdvwLst", true).OfType<DataGridView>().Single();
+                        // A code beyond the int range finds nothing, and the search goes on.
+                        var codigo = pesquisa.DicionarioControlesPesquisa.Keys.Single(c => c.ID == "Codigo");
+                        codigo.Valor = "12345678901";
+                        pesquisa.RealizePesquisa(null, EventArgs.Empty);
+                        semCodigo = grade.Rows.Count;
+                        codigo.Valor = "";
                         pesquisa.DicionarioControlesPesquisa.Keys.Single(c => c.ID == "Nome").Valor = "JTREST";
                         pesquisa.RealizePesquisa(null, EventArgs.Empty);
-                        var grade = pesquisa.Controls.Find("grdvwLst", true).OfType<DataGridView>().Single();
                         linhas = grade.Rows.Count;
                         var beta = grade.Rows.Cast<DataGridViewRow>().Single(r => ((IFabricante)r.DataBoundItem).Nome == "JTREST BETA");
                         grade.CurrentCell = beta.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
@@ -97,6 +103,7 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
                     }
 
                     Assert.Null(aviso);
+                    Assert.Equal(0, semCodigo);
                     Assert.Equal(2, linhas);
                     Assert.Equal(902102, controlador.Marca.Codigo);
                     Assert.Equal("JTREST BETA", controlador.Marca.Nome);
