@@ -10,10 +10,10 @@ using BRIREVAN.FachadaPersistencia.DominioDoProblema.Interfaces;
 using DradaRix.PrototipoCriador.Criadores.DominioProblema;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using EnterpriseApplications.Tests.JalteTia;
+using EnterpriseApplications.Tests.JalteTia.Apresentacao;
 using JalteTia.Apresentacao.Win;
 using JalteTia.Apresentacao.Win.Controles;
 using JalteTia.Utilitarios;
-using Npgsql;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.BRIREVANCIHWinForms
@@ -44,7 +44,7 @@ namespace EnterpriseApplications.Tests.BRIREVANCIHWinForms
                 }
             };
             // Product 90001 is also linked to another supplier: its item is still sold once.
-            Execute("INSERT INTO fornecedor_produtos (codigo_fornecedor, codigo_produto, codfornecedor) VALUES (90002, '90001', 'OUTRO-001')");
+            PesquisaTests.Execute("INSERT INTO fornecedor_produtos (codigo_fornecedor, codigo_produto, codfornecedor) VALUES (90002, '90001', 'OUTRO-001')");
             try
             {
                 using (var form = new FormXMLGerador())
@@ -67,7 +67,7 @@ namespace EnterpriseApplications.Tests.BRIREVANCIHWinForms
             {
                 timer.Dispose();
                 Thread.CurrentThread.CurrentCulture = cultura;
-                Execute("DELETE FROM fornecedor_produtos WHERE codigo_fornecedor = 90002");
+                PesquisaTests.Execute("DELETE FROM fornecedor_produtos WHERE codigo_fornecedor = 90002");
             }
 
             Assert.Contains(mensagens, m => m.Contains("Os Arquivos Foram Gerados com Sucesso!"));
@@ -82,15 +82,6 @@ namespace EnterpriseApplications.Tests.BRIREVANCIHWinForms
             Assert.StartsWith("1234567   ;0000090001;12345678000190    ;Mercado Bom Preço", cliente);
             Assert.Contains(";991231;I;0;compras@bompreco.example", cliente);
             Assert.Contains(";99999999;60D ;Ana", cliente);
-        }
-
-        private static void Execute(string sql)
-        {
-            using (var cnn = new NpgsqlConnection("Server=localhost;Port=5432;Database=enterprise;User Id=enterprise;Password=enterprise"))
-            {
-                cnn.Open();
-                new NpgsqlCommand(sql, cnn).ExecuteNonQuery();
-            }
         }
     }
 }

@@ -42,7 +42,7 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
             public void SetDadosMarca(IFabricante fabricante) { Marca = fabricante; }
         }
 
-        private static void Execute(string sql)
+        internal static void Execute(string sql)
         {
             using (var cnn = new NpgsqlConnection("Server=localhost;Port=5432;Database=enterprise;User Id=enterprise;Password=enterprise"))
             {
