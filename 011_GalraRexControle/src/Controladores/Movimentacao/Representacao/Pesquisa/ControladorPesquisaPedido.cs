@@ -329,7 +329,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao.Pesquisa
                     // Collect and identifier numbers must be numeric, so any text that fails the
                     // check is searched as "0" instead of being dropped. Because "0" has a length
                     // above zero, the criterion is still added below.
-                    if (!NorvoVia.EhNumerico(criterioTexto))
+                    if (!ValorMonetario.EhNumerico(criterioTexto))
                     {
                         criterioTexto = "0";
                     }

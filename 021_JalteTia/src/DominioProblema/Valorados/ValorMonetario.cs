@@ -5,11 +5,11 @@ namespace JalteTia.DominioProblema.Valorados
 {
     
     [Serializable]
-    public class NorvoVia
+    public class ValorMonetario
     {
         private double _valor;
 
-        public NorvoVia() { }
+        public ValorMonetario() { }
 
         /// <summary>
         /// A cloned copy of the culture's number format, so the changes made for currency never
@@ -20,12 +20,12 @@ namespace JalteTia.DominioProblema.Valorados
 
         
 
-        public NorvoVia(double valor)
+        public ValorMonetario(double valor)
         {
             _valor = valor;
         }
 
-        public NorvoVia(decimal valor)
+        public ValorMonetario(decimal valor)
         {
             _valor = Convert.ToDouble(valor);
         }
@@ -34,7 +34,7 @@ namespace JalteTia.DominioProblema.Valorados
         /// TryParse leaves _valor at 0 on invalid text and never throws, so bad input is taken as
         /// zero.
         /// </summary>
-        public NorvoVia(string valor)
+        public ValorMonetario(string valor)
         {
             try
             {
