@@ -46,7 +46,7 @@ namespace PelsaNex
         /// </summary>
         private static ConectorDorravia ConexaoEmpresaLogada(int modelo)
         {
-            long empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
+            long empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
             return new ConectorDorravia(empresa.ToString(), ModeloDocumento(modelo));
         }
 

@@ -39,9 +39,9 @@ namespace GalraRex.CIH_WinForms
             IEmpresa empresa = CriadorConceitosEmpresa.CrieEmpresa();
             empresa.CodigoVb6 = "33";
 
-            // The company is keyed by the name PririRel reports as the logged-in company; the
+            // The company is keyed by the name ConstantesSessao reports as the logged-in company; the
             // credential below uses a literal key.
-            prepCxtPrincipal.AdicioneItemContextoPrincipal(PririRel.ObtenhaInstancia().EmpresaLogada,
+            prepCxtPrincipal.AdicioneItemContextoPrincipal(ConstantesSessao.ObtenhaInstancia().EmpresaLogada,
                 empresa);
 
             prepCxtPrincipal.AdicioneItemContextoPrincipal("Credencial",

@@ -36,7 +36,7 @@ namespace MivoZa.CIH_WinForms
             // DefinaConexaoAtiva.
             empresa.CodigoVb6 = "1";
 
-            preparador.AdicioneItemContextoPrincipal(PririRel.ObtenhaInstancia().EmpresaLogada, empresa);
+            preparador.AdicioneItemContextoPrincipal(ConstantesSessao.ObtenhaInstancia().EmpresaLogada, empresa);
             preparador.AdicioneItemContextoPrincipal("Credencial", credencial);
 
             IPrincipal principal = ContextoPrincipal.Principal;

@@ -92,7 +92,7 @@ namespace JalreDex.CIH_WinForms
         public long ObtenhaCodigoEmpresa()
         {
             // Company of the logged-in session, read from the session context on every call.
-            return JalteTia.Seguranca.Contexto.ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(JalteTia.DominioProblema.Constantes.PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
+            return JalteTia.Seguranca.Contexto.ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(JalteTia.DominioProblema.Constantes.ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
         }
 
         public ETipoTermoRegistroReceituarioOptico TipoTermo

@@ -38,7 +38,7 @@ namespace JalreDex.CIH_WinForms
             // The logged-in company is identified by this code and stored in the principal context
             // under the framework's logged-company key.
             empresa.CodigoVb6 = "1";
-            preparador.AdicioneItemContextoPrincipal(PririRel.ObtenhaInstancia().EmpresaLogada, empresa);
+            preparador.AdicioneItemContextoPrincipal(ConstantesSessao.ObtenhaInstancia().EmpresaLogada, empresa);
 
             // Visual styles must be enabled before any window handle is created, so these calls
             // precede Application.Run.

@@ -51,7 +51,7 @@ namespace BRIREVAN.CIH_WinForms
             // The code combo is filled before the logged-in company is looked up so that the match
             // below can select one of its entries.
             this.sbComboBoxCodigo.DataSource = _controlador.CarregarCodigos();
-            DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa empresaLogada = ContextoPrincipal.Principal.Sessao.ObtenhaItem<DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa>(JalteTia.DominioProblema.Constantes.PririRel.ObtenhaInstancia().EmpresaLogada);
+            DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa empresaLogada = ContextoPrincipal.Principal.Sessao.ObtenhaItem<DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa>(JalteTia.DominioProblema.Constantes.ConstantesSessao.ObtenhaInstancia().EmpresaLogada);
             // Entries of register 0 of the sell-out layout have the form "company-distributor";
             // the first entry whose company part equals the logged-in company's code becomes the
             // default selection, and if none matches the combo keeps its default.

@@ -49,7 +49,7 @@ namespace BRIREVAN.CIH_WinForms
             // so code that reads the principal context finds it.
             DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa empresa = DradaRix.PrototipoCriador.Criadores.DominioProblema.CriadorConceitosEmpresa.CrieEmpresa();
                 empresa.CodigoVb6 = 2.ToString();
-            p.AdicioneItemContextoPrincipal(PririRel.ObtenhaInstancia().EmpresaLogada, empresa);
+            p.AdicioneItemContextoPrincipal(ConstantesSessao.ObtenhaInstancia().EmpresaLogada, empresa);
 
 
             JalteTia.Seguranca.Interfaces.IPrincipal principal = ContextoPrincipal.Principal;

@@ -31,7 +31,7 @@ namespace EnterpriseApplications.Tests.MivoZa
             preparador.Credencial = credencial;
             IEmpresa empresa = CriadorConceitosEmpresa.CrieEmpresa();
             empresa.CodigoVb6 = "1";
-            preparador.AdicioneItemContextoPrincipal(PririRel.ObtenhaInstancia().EmpresaLogada, empresa);
+            preparador.AdicioneItemContextoPrincipal(ConstantesSessao.ObtenhaInstancia().EmpresaLogada, empresa);
             preparador.AdicioneItemContextoPrincipal("Credencial", credencial);
             preparador.DefinaConexaoAtiva(empresa.CodigoVb6);
             // Creating the service opens the module's connection; its start runs once a process.

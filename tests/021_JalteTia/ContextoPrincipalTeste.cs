@@ -47,7 +47,7 @@ namespace EnterpriseApplications.Tests.JalteTia
             credencial.Codigo = 1;
             preparador.Credencial = credencial;
             if (empresa != null)
-                preparador.AdicioneItemContextoPrincipal(PririRel.ObtenhaInstancia().EmpresaLogada, empresa);
+                preparador.AdicioneItemContextoPrincipal(ConstantesSessao.ObtenhaInstancia().EmpresaLogada, empresa);
             preparador.AdicioneItemContextoPrincipal("Credencial", credencial);
             preparador.DefinaConexaoAtiva(codigoEmpresa);
             return preparador;

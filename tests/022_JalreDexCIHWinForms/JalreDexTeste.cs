@@ -28,7 +28,7 @@ namespace EnterpriseApplications.Tests.JalreDex
             preparador.Credencial = credencial;
             IEmpresa empresa = CriadorConceitosEmpresa.CrieEmpresa();
             empresa.CodigoVb6 = "1";
-            preparador.AdicioneItemContextoPrincipal(PririRel.ObtenhaInstancia().EmpresaLogada, empresa);
+            preparador.AdicioneItemContextoPrincipal(ConstantesSessao.ObtenhaInstancia().EmpresaLogada, empresa);
             preparador.DefinaConexaoAtiva("1");
         }
 

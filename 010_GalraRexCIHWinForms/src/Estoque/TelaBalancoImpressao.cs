@@ -93,7 +93,7 @@ namespace GalraRex.CIH_WinForms.Estoque
         {
             // The logged-in company supplies the header city and name; this fails if the session
             // holds no company.
-            Empresa empresa = controlador.ObterEmpresa(ContextoPrincipal.Principal.Sessao.ObtenhaItem <IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+            Empresa empresa = controlador.ObterEmpresa(ContextoPrincipal.Principal.Sessao.ObtenhaItem <IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
             RelatorioBalanco relatorioBalanco = new RelatorioBalanco();
             ImpressaoBalanco impressaoBalanco = new ImpressaoBalanco();
 

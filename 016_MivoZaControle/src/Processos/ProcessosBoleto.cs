@@ -1117,7 +1117,7 @@ namespace MivoZa.Controle.Processos
             boleto.NumeroDocumento = retornoCobranca.Boleto.NumeroDocumento;
             boleto.Pagador.Nome = retornoCobranca.Boleto.Pagador.Nome;
             boleto.ValorDocumento = retornoCobranca.Boleto.ValorDocumento;
-            titulo.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
+            titulo.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<DradaRix.PrototipoCriador.Interfaces.DominioProblema.IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
             titulo.NumeroDuplicata = retornoCobranca.Boleto.NumeroDocumento;
             JalteTia.Seguranca.Interfaces.ICredencial credencial = ContextoPrincipal.Principal.Sessao.ObtenhaItem<JalteTia.Seguranca.Interfaces.ICredencial>("Credencial");
             titulo.CodigoUsuario = credencial.Codigo;

@@ -45,7 +45,7 @@ namespace MivoZa.Controle.Processos
         {
             IFachadaConfiguracaoNFSe fachada = CriadorFachadas.CrieFachadaConfiguracaoNFSe();
             FachadaBoletos fachadaBoletos = new FachadaBoletos();
-            IConfiguracaoNFSe configuracao = fachada.ObterConfiguracaoNFSe(ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+            IConfiguracaoNFSe configuracao = fachada.ObterConfiguracaoNFSe(ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
 
             RetornoConsulta<Boleto> boletos = fachadaBoletos.ObterBoletosGeradosServico(numeroNota);
             int quantidadeBoletoSemArquivo = 0;

@@ -29,7 +29,7 @@ namespace MivoZa.Controle.Processos
         {
             FachadaFinanceiro fachadaFinanceiro = new FachadaFinanceiro();
             FachadaConexaoMDB fachadaAutomacao = new FachadaConexaoMDB();
-            long codigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
+            long codigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
             // The register number comes from the "caixa" parameter of the MDB configuration. A
             // missing or non-numeric value makes long.Parse throw.
             long caixa = long.Parse(fachadaAutomacao.ObterParametroMDB("caixa"));
@@ -57,8 +57,8 @@ namespace MivoZa.Controle.Processos
             // LancarMovimentoCaixa. Only the principal builder also sets Identificador; the others
             // set NumeroMovimento alone.
             movimentoCaixa.Identificador = identificador; //código do movimento, em baixas de taxas, será um novo registro de movimentação
-            movimentoCaixa.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
-            movimentoCaixa.NomeEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Nome;
+            movimentoCaixa.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
+            movimentoCaixa.NomeEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Nome;
             movimentoCaixa.Data = baixaDesconto.DataCaixa;//Data da transferência (crédito)
             movimentoCaixa.Caixa = long.Parse(fachadaAutomacao.ObterParametroMDB("caixa"));
             movimentoCaixa.CodigoPortador = baixaDesconto.CodigoPortador; //Do que tem o dinheiro
@@ -120,8 +120,8 @@ namespace MivoZa.Controle.Processos
             FachadaConexaoMDB fachadaAutomacao = new FachadaConexaoMDB();
             ContaContabil contaContabil = fachadaCadastros.ObterContaContabil(baixaDesconto.ContaJurosMulta);
             MovimentoCaixa movimentoCaixa = new MovimentoCaixa();
-            movimentoCaixa.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
-            movimentoCaixa.NomeEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Nome;
+            movimentoCaixa.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
+            movimentoCaixa.NomeEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Nome;
             movimentoCaixa.Data = baixaDesconto.DataCaixa;//Data da transferência (crédito)
             movimentoCaixa.Caixa = long.Parse(fachadaAutomacao.ObterParametroMDB("caixa"));
             movimentoCaixa.CodigoPortador = baixaDesconto.CodigoPortador; //Do que tem o dinheiro
@@ -179,8 +179,8 @@ namespace MivoZa.Controle.Processos
             FachadaConexaoMDB fachadaAutomacao = new FachadaConexaoMDB();
             ContaContabil contaContabil = fachadaCadastros.ObterContaContabil(baixaDesconto.ContaDescontos);
             MovimentoCaixa movimentoCaixa = new MovimentoCaixa();
-            movimentoCaixa.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
-            movimentoCaixa.NomeEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Nome;
+            movimentoCaixa.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
+            movimentoCaixa.NomeEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Nome;
             movimentoCaixa.Data = baixaDesconto.DataCaixa;//Data da transferência (crédito)
             movimentoCaixa.Caixa = long.Parse(fachadaAutomacao.ObterParametroMDB("caixa"));
             movimentoCaixa.CodigoPortador = baixaDesconto.CodigoPortador; //Do que tem o dinheiro
@@ -238,8 +238,8 @@ namespace MivoZa.Controle.Processos
             FachadaConexaoMDB fachadaAutomacao = new FachadaConexaoMDB();
             ContaContabil contaContabil = fachadaCadastros.ObterContaContabil(baixaDesconto.ContaTaxasBancarias);
             MovimentoCaixa movimentoCaixa = new MovimentoCaixa();
-            movimentoCaixa.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
-            movimentoCaixa.NomeEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Nome;
+            movimentoCaixa.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
+            movimentoCaixa.NomeEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Nome;
             movimentoCaixa.Data = baixaDesconto.DataCaixa;//Data da transferência (crédito)
             movimentoCaixa.Caixa = long.Parse(fachadaAutomacao.ObterParametroMDB("caixa"));
             movimentoCaixa.CodigoPortador = baixaDesconto.CodigoPortador; //Do que tem o dinheiro

@@ -128,7 +128,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
 
             sqlBuilder.Append(" SELECT codigo, nome, senha ");
             sqlBuilder.Append(" FROM usuario ");
-            sqlBuilder.Append(String.Format(" WHERE empresa = '{0}' ", ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo));
+            sqlBuilder.Append(String.Format(" WHERE empresa = '{0}' ", ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo));
 
 
             return sqlBuilder.ToString();

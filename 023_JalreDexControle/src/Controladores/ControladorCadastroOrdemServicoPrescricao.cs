@@ -84,7 +84,7 @@ namespace JalreDex.Controle.Controladores
 
         public IEmpresa Empresa
         {
-            get { return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada); }
+            get { return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada); }
         }
 
         public void ExecuteTelaInicial()

@@ -45,7 +45,7 @@ namespace JalreDex.Controle.Controladores
         public IEmpresa Empresa
         {
             // The company is read from the session each time, so it follows the logged-in company.
-            get { return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada); }
+            get { return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada); }
         }
 
         public IOrdemServico OrdemServico

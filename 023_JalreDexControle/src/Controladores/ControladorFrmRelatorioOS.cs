@@ -66,7 +66,7 @@ namespace JalreDex.Controle.Controladores
             get
             {
                 return CriadorFachadaEmpresa.CrieFachadaEmpresa().Consultar(
-                    ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+                    ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
             }
         }
 

@@ -65,7 +65,7 @@ namespace JalreDex.Controle.Controladores
         }
         public IEmpresa Empresa
         {
-            get { return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada); }
+            get { return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada); }
         }
         #endregion
     }

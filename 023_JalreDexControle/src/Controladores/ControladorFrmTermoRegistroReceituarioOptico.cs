@@ -103,7 +103,7 @@ namespace JalreDex.Controle.Controladores
             // stored company rather than the session copy.
             IEmpresa empresa = CriadorFachadaEmpresa.CrieFachadaEmpresa().Consultar(
                 ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+                ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
 
             IFachadaPeriodoRegistroAviamento fachada = CriadorFachadaRastreabilidade.CrieFachadaRegistroAviamento();
 

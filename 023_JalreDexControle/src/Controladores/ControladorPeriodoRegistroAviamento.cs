@@ -165,7 +165,7 @@ namespace JalreDex.Controle.Controladores
             _periodo.Nome = ObtenhaComponente("txtDescricao").Valor;
             // The period always belongs to the company logged into the session.
             _periodo.Empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                           PririRel.ObtenhaInstancia().EmpresaLogada);
+                           ConstantesSessao.ObtenhaInstancia().EmpresaLogada);
         }
 
         public override void AlterarCondicaoEdicao(bool valor)

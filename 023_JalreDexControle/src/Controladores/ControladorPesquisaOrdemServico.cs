@@ -35,7 +35,7 @@ namespace JalreDex.Controle.Controladores
             get
             {
                 return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                                     PririRel.ObtenhaInstancia().EmpresaLogada);
+                                     ConstantesSessao.ObtenhaInstancia().EmpresaLogada);
             }
         }
 

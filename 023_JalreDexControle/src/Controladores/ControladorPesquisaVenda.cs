@@ -40,7 +40,7 @@ namespace JalreDex.Controle.Controladores
             get
             {
                 return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                                     PririRel.ObtenhaInstancia().EmpresaLogada);
+                                     ConstantesSessao.ObtenhaInstancia().EmpresaLogada);
             }
         }
 

@@ -169,7 +169,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
                         string.Format(
                             sql.ToString(),
                             codigo,
-                            ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo
+                            ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo
                         ) );
             using (comando)
             {
@@ -193,7 +193,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
             // The company is taken from the session, not from the row's fk_empresa.
             periodo.Empresa =
                 ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                    PririRel.ObtenhaInstancia().EmpresaLogada );
+                    ConstantesSessao.ObtenhaInstancia().EmpresaLogada );
             periodo.Inicio = cur.ObtenhaData( "data_inicio_periodo" );
             periodo.Termino = cur.ObtenhaData( "data_termino_periodo" );
             periodo.Status = EStatusPeriodoRegistroAviamento
@@ -225,7 +225,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
                             EStatusPeriodoRegistroAviamento
                                 .Aberto.Identificador,
                             ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                            PririRel.ObtenhaInstancia().EmpresaLogada ) 
+                            ConstantesSessao.ObtenhaInstancia().EmpresaLogada ) 
                                 .Codigo
                         )
                     );
@@ -255,7 +255,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
                         string.Format(
                             sql.ToString(),
                              ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                            PririRel.ObtenhaInstancia()
+                            ConstantesSessao.ObtenhaInstancia()
                                 .EmpresaLogada ).Codigo
                         )
                     );

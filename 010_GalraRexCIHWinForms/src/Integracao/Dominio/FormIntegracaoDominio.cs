@@ -207,7 +207,7 @@ namespace GalraRex.CIH_WinForms.Integracao.Dominio
         {
             // The company is read from the logged-in session before the screen is filled, because
             // PreencherTela and both builders depend on it.
-            this._codigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
+            this._codigoEmpresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
             this.PreencherTela();
         }
 

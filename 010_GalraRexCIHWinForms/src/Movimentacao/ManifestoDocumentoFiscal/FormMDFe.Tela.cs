@@ -32,7 +32,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
 
         private static IEmpresa EmpresaLogada()
         {
-            return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada);
+            return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada);
         }
 
         private static long Numero(object valor)

@@ -68,7 +68,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
             IFachadaConfiguracaoNFSe fachadaBoleto = CriadorFachadas.CrieFachadaConfiguracaoNFSe();
             IConfiguracaoNFSe configuracao =
                 fachadaBoleto.ObterConfiguracaoNFSe(ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                    PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+                    ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
             string strFaturaDiretorio = configuracao.diretorio + "\\Boletos\\";
 
             // Wraps the body in a centred div whose id is the document number and whose top
@@ -192,7 +192,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
             IFachadaConfiguracaoNFSe fachadaBoleto = CriadorFachadas.CrieFachadaConfiguracaoNFSe();
             IConfiguracaoNFSe configuracao =
                 fachadaBoleto.ObterConfiguracaoNFSe(ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                    PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+                    ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
             var provider = new ProviderDeEmailSMTP();
             var email = new LantaTra();
             var enderecosDeEmailsTo = new List<EnderecoDeEmailAbstrato>();

@@ -57,7 +57,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
             // The company comes from the code stored under EmpresaLogada in the current session,
             // so printing needs an active session with that item set.
             Empresa empresa = fachadaCad.ObterEmpresa(
-                ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+                ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
 
             RelatorioResultados relatorio = new RelatorioResultados();
             // City and company name are written into the caller's RelatorioPadrao before printing;

@@ -98,7 +98,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores.Replicacao
 
         public void ContextualizeDadosReplicacao()
         {
-            _dadosReplicacao = ContextoPrincipal.Principal.Sessao.ObtenhaItem<DadosReplicacao>(PririRel.ObtenhaInstancia().DadosReplicacao);
+            _dadosReplicacao = ContextoPrincipal.Principal.Sessao.ObtenhaItem<DadosReplicacao>(ConstantesSessao.ObtenhaInstancia().DadosReplicacao);
             if(_dadosReplicacao !=null)
                 return;
 
@@ -119,12 +119,12 @@ namespace DradaRix.FachadaPersistencia.Mapeadores.Replicacao
 
         private void IncluiDadosReplicacao(DadosReplicacao dr)
         {
-            ContextoPrincipal.Principal.Sessao.AdicioneItem(PririRel.ObtenhaInstancia().DadosReplicacao, dr);
+            ContextoPrincipal.Principal.Sessao.AdicioneItem(ConstantesSessao.ObtenhaInstancia().DadosReplicacao, dr);
         }
 
         protected override void iniciar()
         {
-            _empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(PririRel.ObtenhaInstancia().EmpresaLogada);
+            _empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(ConstantesSessao.ObtenhaInstancia().EmpresaLogada);
             ContextualizeDadosReplicacao();
         }
     }

@@ -59,7 +59,7 @@ namespace JalreDex.Controle.Controladores.Relatorios
             // so the report uses full company data.
             IEmpresa empresaLogada = CriadorFachadaEmpresa.CrieFachadaEmpresa().Consultar(
                     ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
-                    PririRel.ObtenhaInstancia().EmpresaLogada).Codigo);
+                    ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
             
             IFachadaOrdemServicoPrescricao ctrlOrdemServico =
                 CriadorFachadaRastreabilidade.CrieFachadaOrdemServico();

@@ -46,7 +46,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
             // any value already set.
             cContabil.CodigoEmpresa = ContextoPrincipal.Principal.Sessao.
                ObtenhaItem<IEmpresa>(
-               PririRel.ObtenhaInstancia().EmpresaLogada).Codigo;
+               ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo;
 
             if (!alterar)
             {
@@ -147,7 +147,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
             Empresa empresaLogada = new FachadaConsultaCadastroevtaLix().ObterEmpresa(
                                         ContextoPrincipal.Principal.Sessao.
                                             ObtenhaItem<IEmpresa>(
-                                                PririRel.ObtenhaInstancia()
+                                                ConstantesSessao.ObtenhaInstancia()
                                                 .EmpresaLogada).Codigo);
 
             FachadaConsultaCadastroevtaLix fachadaConsulta =

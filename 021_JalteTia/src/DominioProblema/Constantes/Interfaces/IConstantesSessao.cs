@@ -1,6 +1,6 @@
 namespace JalteTia.DominioProblema.Constantes.Interfaces
 {
-    public interface IPririRel
+    public interface IConstantesSessao
     {
         /// <summary>
         /// Read-only.

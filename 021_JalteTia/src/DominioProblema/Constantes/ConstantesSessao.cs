@@ -5,15 +5,15 @@ namespace JalteTia.DominioProblema.Constantes
     /// <summary>
     /// Classe que contem as constantes necessarias pelo trabalho com Web, Desktop dentre outros.
     /// </summary>
-    public class PririRel : IPririRel
+    public class ConstantesSessao : IConstantesSessao
     {
         private const string _empresa = "EmpresaLogada";
 
         private const string _dadosReplicacao = "$$$__DADOS_REPLICACAO";
 
-        private static PririRel _instancia = new PririRel();
+        private static ConstantesSessao _instancia = new ConstantesSessao();
 
-        public static PririRel ObtenhaInstancia()
+        public static ConstantesSessao ObtenhaInstancia()
         {
             return _instancia;
         }
