@@ -123,7 +123,7 @@ namespace PelsaNex
                 provider.ConfiguracaoSMTP.UtilizaAutenticacao = true;
                 provider.ConfiguracaoSMTP.SSL = remetente.SSL == "1";
 
-                var email = new LantaTra { From = new EnderecoDeEmail(remetente.Email), Assunto = dadosEnvioEmail.Assunto };
+                var email = new MensagemDeEmail { From = new EnderecoDeEmail(remetente.Email), Assunto = dadosEnvioEmail.Assunto };
                 foreach (string destinatario in dadosEnvioEmail.Destinatarios)
                     email.To.Add(new EnderecoDeEmail(destinatario));
                 email.Mensagem.Formato = new FormatoHTML();

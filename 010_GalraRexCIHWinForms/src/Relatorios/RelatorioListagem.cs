@@ -69,12 +69,12 @@ namespace GalraRex.CIH_WinForms.Relatorios
             string arquivo = Path.Combine(Path.GetTempPath(), GetType().Name + ".pdf");
             ExportToPdf(arquivo);
             var empresa = new ControladorCabecalhoEmpresa().ObtemEmpresa();
-            var email = new LantaTra { Assunto = assunto, From = new EnderecoDeEmail(empresa.Email) };
+            var email = new MensagemDeEmail { Assunto = assunto, From = new EnderecoDeEmail(empresa.Email) };
             email.Mensagem.Texto = mensagem;
             email.Anexo.Add(new Anexo(arquivo));
             foreach (var destino in Destinatarios())
                 email.To.Add(new EnderecoDeEmail(destino));
-            LantaTraRepositorioDeProviders.Instancia.obtenhaProvider().enviar(email);
+            MensagemDeEmailRepositorioDeProviders.Instancia.obtenhaProvider().enviar(email);
         }
 
         // The supplier and client e-mails the rows carry, each once.

@@ -23,7 +23,7 @@ namespace GalraRex.Controle.Uteis
             {
 
                 ProviderDeEmailSMTP provedor = new ProviderDeEmailSMTP();
-                LantaTra email = new LantaTra();
+                MensagemDeEmail email = new MensagemDeEmail();
                 List<EnderecoDeEmailAbstrato> destinatariosDoEmail = new List<EnderecoDeEmailAbstrato>();
                 List<EnderecoDeEmailAbstrato> destinatariosOcultosDoEmail = new List<EnderecoDeEmailAbstrato>();
 

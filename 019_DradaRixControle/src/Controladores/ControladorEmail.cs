@@ -23,7 +23,7 @@ namespace DradaRix.Controle.Controladores
         {
             try
             {
-                LantaTra mail = new LantaTra();
+                MensagemDeEmail mail = new MensagemDeEmail();
                 ProviderDeEmailSMTP smtp = new ProviderDeEmailSMTP();
 
                 List<EnderecoDeEmailAbstrato> destinatarios = new List<EnderecoDeEmailAbstrato>();

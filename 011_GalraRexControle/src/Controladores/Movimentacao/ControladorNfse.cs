@@ -194,7 +194,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
                 fachadaBoleto.ObterConfiguracaoNFSe(ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>(
                     ConstantesSessao.ObtenhaInstancia().EmpresaLogada).Codigo);
             var provider = new ProviderDeEmailSMTP();
-            var email = new LantaTra();
+            var email = new MensagemDeEmail();
             var enderecosDeEmailsTo = new List<EnderecoDeEmailAbstrato>();
             var enderecosDeEmailsCCO = new List<EnderecoDeEmailAbstrato>();
 

@@ -13,8 +13,8 @@ namespace JalteTia.Utilitarios.Email
 
         string obtemIdDoProvider();
 
-        void enviar(LantaTra email);
+        void enviar(MensagemDeEmail email);
 
-        void enviar(IList<LantaTra> emails);
+        void enviar(IList<MensagemDeEmail> emails);
     }
 }

@@ -33,12 +33,12 @@ namespace JalteTia.Utilitarios.Email
             throw new Exception("Não existe provedor de email configurado");
         }
 
-        public void enviar(LantaTra email)
+        public void enviar(MensagemDeEmail email)
         {
             throw new Exception("Não existe provedor de email configurado");
         }
 
-        public void enviar(IList<LantaTra> emails)
+        public void enviar(IList<MensagemDeEmail> emails)
         {
             throw new Exception("Não existe provedor de email configurado");
         }

@@ -9,7 +9,7 @@ namespace JalteTia.Utilitarios.Email
     {
         private const string CONFIGURACAO_PROVIDER = "ConfiguracaoProvider";
         private Configuracao _configuracaoDeEmail;
-        public const string ArquivoDeConfiguracao = "LantaTraConfig.xml";
+        public const string ArquivoDeConfiguracao = "MensagemDeEmailConfig.xml";
 
         /// <summary>
         /// The abstract obtemConfiguracao runs inside this constructor, before any derived
@@ -30,8 +30,8 @@ namespace JalteTia.Utilitarios.Email
             get { return _configuracaoDeEmail; }
         }
 
-        public abstract void enviar(LantaTra email);
-        public abstract void enviar(IList<LantaTra> emails);
+        public abstract void enviar(MensagemDeEmail email);
+        public abstract void enviar(IList<MensagemDeEmail> emails);
         protected abstract Configuracao obtemConfiguracao();
         public abstract string obtemIdDoProvider();
        

@@ -36,7 +36,7 @@ namespace JalteTia.Utilitarios.Email.SMTP
         /// </summary>
         MailMessage mail;
 
-        public override void enviar(LantaTra email)
+        public override void enviar(MensagemDeEmail email)
         {
             mail = new MailMessage();
             try
@@ -55,14 +55,14 @@ namespace JalteTia.Utilitarios.Email.SMTP
             }
         }
 
-        public override void enviar(IList<LantaTra> emails)
+        public override void enviar(IList<MensagemDeEmail> emails)
         {
             // Each email gets its own message; the previous one is disposed before the next is
             // created, and the last in finally. The first email that throws stops the rest.
             mail = new MailMessage(); 
             try
             {
-                foreach (LantaTra email in emails)
+                foreach (MensagemDeEmail email in emails)
                 {
                     mail.Dispose();
                     mail = new MailMessage();
@@ -104,9 +104,9 @@ namespace JalteTia.Utilitarios.Email.SMTP
                 throw new Exception(erro);
         }
 
-        private void enviaEmail(LantaTra email)
+        private void enviaEmail(MensagemDeEmail email)
         {
-            if(email == null) throw new ArgumentException("Objeto LantaTra não instanciado");
+            if(email == null) throw new ArgumentException("Objeto MensagemDeEmail não instanciado");
             preparaEmail(mail, email);
 
             SmtpClient smtp = new SmtpClient();
@@ -122,7 +122,7 @@ namespace JalteTia.Utilitarios.Email.SMTP
             smtp.Send(mail);
         }
 
-        private void preparaEmail(MailMessage mail, LantaTra email)
+        private void preparaEmail(MailMessage mail, MensagemDeEmail email)
         {
             montaTo(mail, email);
             montaCc(mail, email);
@@ -164,7 +164,7 @@ namespace JalteTia.Utilitarios.Email.SMTP
             return new MailAddress(endereco.obtemEndereco(), endereco.Display);
         }
 
-        private void montaTo(MailMessage mail, LantaTra email)
+        private void montaTo(MailMessage mail, MensagemDeEmail email)
         {
             foreach (EnderecoDeEmailAbstrato endereco in email.To)
             {
@@ -175,7 +175,7 @@ namespace JalteTia.Utilitarios.Email.SMTP
             }
         }
 
-        private void montaCc(MailMessage mail, LantaTra email)
+        private void montaCc(MailMessage mail, MensagemDeEmail email)
         {
             foreach (EnderecoDeEmailAbstrato endereco in email.Cc)
             {
@@ -183,7 +183,7 @@ namespace JalteTia.Utilitarios.Email.SMTP
             }
         }
 
-        private void montaBcc(MailMessage mail, LantaTra email)
+        private void montaBcc(MailMessage mail, MensagemDeEmail email)
         {
             foreach (EnderecoDeEmailAbstrato endereco in email.CCo)
             {
@@ -191,7 +191,7 @@ namespace JalteTia.Utilitarios.Email.SMTP
             }
         }
 
-        private void montaAnexos(MailMessage mail, LantaTra email)
+        private void montaAnexos(MailMessage mail, MensagemDeEmail email)
         {
             foreach (Anexo anexo in email.Anexo)
             {

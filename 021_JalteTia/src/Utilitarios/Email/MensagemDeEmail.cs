@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace JalteTia.Utilitarios.Email
 {
     [Serializable]
-    public class LantaTra
+    public class MensagemDeEmail
     {
         private IList<Anexo> _anexos;
         private string _assunto;
@@ -21,7 +21,7 @@ namespace JalteTia.Utilitarios.Email
         /// Every collection starts empty and non-null, so the provider can enumerate them without
         /// checks.
         /// </summary>
-        public LantaTra()
+        public MensagemDeEmail()
         {
             To = new List<EnderecoDeEmailAbstrato>();
             Cc = new List<EnderecoDeEmailAbstrato>();

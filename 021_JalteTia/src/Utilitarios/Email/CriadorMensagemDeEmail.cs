@@ -13,21 +13,21 @@ namespace JalteTia.Utilitarios.Email
     { 
     namespace Fabrica
         { 
-        public sealed class CriadorLantaTra
+        public sealed class CriadorMensagemDeEmail
             {
 			#region INSTANCIA
-            private static CriadorLantaTra            _instancia;
+            private static CriadorMensagemDeEmail            _instancia;
 			
-            private CriadorLantaTra()
+            private CriadorMensagemDeEmail()
                 {
                 }
 
-            public static CriadorLantaTra Instancia
+            public static CriadorMensagemDeEmail Instancia
                 {
                 get
                     {
                     if ( _instancia == null )
-                        _instancia = new CriadorLantaTra ();
+                        _instancia = new CriadorMensagemDeEmail ();
                     return _instancia;
                     }
                 }

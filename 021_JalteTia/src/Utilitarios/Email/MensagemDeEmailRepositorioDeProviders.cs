@@ -17,14 +17,14 @@ namespace JalteTia.Utilitarios.Email
     namespace Persistencia
         {
         [Serializable]
-        public class LantaTraRepositorioDeProviders
+        public class MensagemDeEmailRepositorioDeProviders
             {
 			#region INSTANCIA
 			
-			private static LantaTraRepositorioDeProviders _Instancia = new LantaTraRepositorioDeProviders();
+			private static MensagemDeEmailRepositorioDeProviders _Instancia = new MensagemDeEmailRepositorioDeProviders();
 			
 			
-            public LantaTraRepositorioDeProviders()
+            public MensagemDeEmailRepositorioDeProviders()
                 {
                 }
 
@@ -33,7 +33,7 @@ namespace JalteTia.Utilitarios.Email
                 return new string[] { "SMTP" };
                 }
 
-            public static LantaTraRepositorioDeProviders Instancia
+            public static MensagemDeEmailRepositorioDeProviders Instancia
                 {
                 get
                     {
