@@ -18,7 +18,7 @@ namespace JalteTia.Utilitarios.Email
             IList<PropertyInfo> lista = new List<PropertyInfo>();
             foreach (PropertyInfo p in GetType().GetProperties())
             {
-                object[] atributos = (object[])p.GetCustomAttributes(typeof (AtributoDefinicaoDePropriedade), true);
+                object[] atributos = p.GetCustomAttributes(typeof (AtributoDefinicaoDePropriedade), true);
                 foreach (object att in atributos)
                 {
                     // The exact type is compared, so attributes derived from

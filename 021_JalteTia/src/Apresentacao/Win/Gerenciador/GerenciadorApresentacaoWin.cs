@@ -110,7 +110,7 @@ namespace JalteTia.Apresentacao.Win.Gerenciador
         /// <returns>A tela principal.</returns>
         public ITela ObtenhaTela()
         {
-            return _form as ITela;
+            return _form;
         }
 
         #region IGerenciadorApresentacao Members

@@ -58,7 +58,7 @@ namespace JalteTia.Persistencia.ConexaoBancoDados.Estrategias
                     if (EstrategiaConexao._repositorioConeccoes.ContainsKey(_banco.Identificador))
                     {
 
-                        conexao = (DbConnection)EstrategiaConexao._repositorioConeccoes[_banco.Identificador];
+                        conexao = EstrategiaConexao._repositorioConeccoes[_banco.Identificador];
                         try
                         {
                             // A connection that is not open is reopened; one already closed and
