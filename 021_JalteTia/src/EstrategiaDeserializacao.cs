@@ -140,9 +140,7 @@ namespace JalteTia
 
                 JalteTia.Utilitarios.UtilitarioDeIntrospeccao ii = JalteTia.Utilitarios.UtilitarioDeIntrospeccao.LoadAssembly(assemblyName);
                 Type tipoGenerico = ii.ObtenhaTipo(tipoName);
-                Type tipoTotal = tipoGenerico.MakeGenericType(_parametros.ToArray());
-
-                return tipoTotal;
+                return tipoGenerico.MakeGenericType(_parametros.ToArray());
             }
         }
 

@@ -420,8 +420,7 @@ namespace JalteTia.Apresentacao
                 IMethodCallMessage chamada = (IMethodCallMessage)msg;
                 // Every call is run unchanged on the target. An exception thrown there comes back
                 // in the return message and is rethrown to the caller by the proxy.
-                IMethodReturnMessage retorno = RemotingServices.ExecuteMessage(_alvo, chamada);
-                return retorno;
+                return RemotingServices.ExecuteMessage(_alvo, chamada);
             }
         }
     }

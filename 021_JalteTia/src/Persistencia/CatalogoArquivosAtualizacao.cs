@@ -74,9 +74,7 @@ namespace JalteTia.Persistencia
             // When no entry has that idx the node is null and ObtenhaArquivo throws on it.
             XmlNode arquivoSelecionado = xml.SelectNodes("//Arquivos/Arquivo").Cast<XmlNode>()
                 .FirstOrDefault(no => no.Attributes["idx"] != null && no.Attributes["idx"].InnerText == strArguivo);
-            IArquivoDeAtualizacao arquivo = ObtenhaArquivo(arquivoSelecionado);
-
-            return arquivo;
+            return ObtenhaArquivo(arquivoSelecionado);
         }
 
         public static IList<IArquivoDeAtualizacao> ObtenhaCatalogoAtualizacao()

@@ -13,8 +13,7 @@ namespace JalteTia.Utilitarios
             // separators, and exponents, so "1e3" passes. Under pt-BR "1.234,5" also passes. Null
             // or empty gives false.
             double retNum;
-            var isNum = double.TryParse(valor, out retNum);
-            return isNum;
+            return double.TryParse(valor, out retNum);
         }
 
 

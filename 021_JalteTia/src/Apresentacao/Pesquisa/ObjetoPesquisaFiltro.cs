@@ -38,8 +38,7 @@ namespace JalteTia.Apresentacao.Pesquisa
             // placeholder is left for the caller to replace. With no comparison set, only the
             // bracketed column and a trailing space come out.
             String fonte = ((ExistePropriedadeFonte) ? PropriedadeFonte : NomePropriedade);
-            var obj = "[" + fonte + "] " + _queryLanguage;
-            return obj;
+            return "[" + fonte + "] " + _queryLanguage;
         }
 
         [Obsolete("Utilizar o construtor que recebe como parâmetro um TipoAbstratoDeDados.")]

@@ -242,8 +242,7 @@ namespace JalteTia.DominioProblema.LigacaoObjetos
 
             try
             {
-                string resultado = ObtenhaValorDaPropriedade(Objeto, propriedade);
-                return resultado;
+                return ObtenhaValorDaPropriedade(Objeto, propriedade);
             }
             catch (Exception)
             {

@@ -38,8 +38,7 @@ namespace JalteTia.Fachadas.Criadores
         /// </summary>
         public IFachadaPesquisa ObtenhaServicoPesquisa(Type tipo)
         {
-            var fachadaPesquisa = (IFachadaPesquisa)CriadorAbstrato.Instancia.Instancie(tipo);
-            return fachadaPesquisa;
+            return (IFachadaPesquisa)CriadorAbstrato.Instancia.Instancie(tipo);
         }
     }
 }

@@ -144,8 +144,7 @@ namespace JalteTia.Persistencia.ConexaoBancoDados
             {
                 if (cursor.Proximo())
                 {
-                    long codigo = cursor.ObtenhaInteiro("proxima_sequencia");
-                      return codigo;
+                    return cursor.ObtenhaInteiro("proxima_sequencia");
                     
                 }
             }

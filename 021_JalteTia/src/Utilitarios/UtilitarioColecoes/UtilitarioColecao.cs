@@ -124,8 +124,7 @@ namespace JalteTia.Utilitarios.UtilitarioColecoes
 
                 }
 
-                string[] retorno = subchaves.ToArray();
-            return retorno;
+            return subchaves.ToArray();
         }
 
         public string [] ObtenhaChavesCompostas()

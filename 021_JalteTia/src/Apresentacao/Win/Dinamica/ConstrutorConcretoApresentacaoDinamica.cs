@@ -86,14 +86,11 @@ namespace JalteTia.Apresentacao.Win.Dinamica
             {
                 case (int)TipoFormularioApresentacao.CRUD: 
                     {
-                       FormularioApresentacaoDinamicaCRUD form = new FormularioApresentacaoDinamicaCRUD(controlador);
- 
-                       return form;
+                       return new FormularioApresentacaoDinamicaCRUD(controlador);
                     } 
                 case (int)TipoFormularioApresentacao.Processo:
                     {
-                        FormularioApresentacaoDinamicaProcesso form = new FormularioApresentacaoDinamicaProcesso(controlador);
-                        return form;
+                        return new FormularioApresentacaoDinamicaProcesso(controlador);
                     }
             }
             return new FormularioApresentacaoDinamicaProcesso(controlador);

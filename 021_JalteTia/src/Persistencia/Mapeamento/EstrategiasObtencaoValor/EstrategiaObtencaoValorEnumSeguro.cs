@@ -31,8 +31,7 @@ namespace JalteTia.Persistencia.Mapeamento.EstrategiasObtencaoValor
                 // NullReferenceException, so the generic catch below reports it, not the
                 // MissingMethodException catch.
                 System.Reflection.MethodInfo metodoDeProcura = TipoAuxliar.GetMethod("ObtenhaItem", BindingFlags.Static | BindingFlags.Public | BindingFlags.InvokeMethod);
-                object enumItem = metodoDeProcura.Invoke(null, new object[] { valor });
-                return enumItem;
+                return metodoDeProcura.Invoke(null, new object[] { valor });
             }
             catch (MissingMethodException)
             {

@@ -21,8 +21,7 @@ namespace JalteTia.Persistencia.Schema.Npgsql
             get
             {
                 // Lazily creates the list so Colunas is never null, even on a fresh table.
-                IList<IColuna> _columns = this._columns ?? (this._columns = new List<IColuna>());
-                return _columns;
+                return this._columns ?? (this._columns = new List<IColuna>());
             }
             set
             {
