@@ -68,9 +68,9 @@ namespace JalteTia.Persistencia
             string identificador = string.Format("{0}", idBancoDados.Identificador);
 
             // A missing idx gives a null node and ObtenhaBanco then throws.
-            XmlNode requinte = xml.SelectNodes("//CatalogoBaseDados/BancoDados").Cast<XmlNode>()
+            XmlNode bancoSelecionado = xml.SelectNodes("//CatalogoBaseDados/BancoDados").Cast<XmlNode>()
                 .FirstOrDefault(no => no.Attributes["idx"] != null && no.Attributes["idx"].InnerText == identificador);
-            IBancoDados bd = ObtenhaBanco(requinte);
+            IBancoDados bd = ObtenhaBanco(bancoSelecionado);
 
             // Runs with the provider ObtenhaBanco just set, so the result is always the PostgreSql
             // pairing.

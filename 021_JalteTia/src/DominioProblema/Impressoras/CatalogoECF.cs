@@ -44,9 +44,9 @@ namespace JalteTia.DominioProblema.Impressoras
             xml.Load(UtilitarioSistema.PathCatalogoECFAutorizado);
 
             IEnumerable<XmlNode> nos = xml.SelectNodes("CatalogoECF/ECF").Cast<XmlNode>();
-            IEnumerable<IECF> proposicoes = nos.Select(ecf => ObtenhaECF(ecf));
+            IEnumerable<IECF> ecfs = nos.Select(ecf => ObtenhaECF(ecf));
 
-            foreach (IECF ecf in proposicoes)
+            foreach (IECF ecf in ecfs)
                 ObtenhaCatalogoECF.Add(ecf);
 
             return ObtenhaCatalogoECF;
@@ -57,8 +57,8 @@ namespace JalteTia.DominioProblema.Impressoras
             xml.XmlResolver = null;
             xml.Load(UtilitarioSistema.PathCatalogoECFAutorizado);
             IEnumerable<XmlNode> nos = xml.SelectNodes("CatalogoECF/ECF").Cast<XmlNode>();
-            IEnumerable<IECF> proposicoes = nos.Select(no => ObtenhaECF(no));
-            return proposicoes.Single(ecf => ecf.Codigo.Equals(codigo));
+            IEnumerable<IECF> ecfs = nos.Select(no => ObtenhaECF(no));
+            return ecfs.Single(ecf => ecf.Codigo.Equals(codigo));
         }
 
         private static IECF ObtenhaECF(XmlNode ecf)
