@@ -137,8 +137,8 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
             Cursor = Cursors.WaitCursor;
             var lista = _controlador.RetornaResumoFornecedores(PesquisaPedidoUC.ObtemResultados());
 
-            IChamadorRelatorios chamskiCanalRelatorios = new ChamadorRelatorios();
-            chamskiCanalRelatorios.ExecuteRelatorioResumoFornecedor(lista, true, _controlador.CriteriosDaConsulta.CriteriosDaConsulta);
+            IChamadorRelatorios chamadorRelatorios = new ChamadorRelatorios();
+            chamadorRelatorios.ExecuteRelatorioResumoFornecedor(lista, true, _controlador.CriteriosDaConsulta.CriteriosDaConsulta);
             Cursor = Cursors.Default;
         }
 
@@ -147,8 +147,8 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
             Cursor = Cursors.WaitCursor;
             var lista = _controlador.RetornaResumoMarcas(PesquisaPedidoUC.ObtemResultados());
 
-            IChamadorRelatorios chamskiCanalRelatorios = new ChamadorRelatorios();
-            chamskiCanalRelatorios.ExecuteRelatorioResumoPorMarca(lista, _controlador.CriteriosDaConsulta.CriteriosDaConsulta);
+            IChamadorRelatorios chamadorRelatorios = new ChamadorRelatorios();
+            chamadorRelatorios.ExecuteRelatorioResumoPorMarca(lista, _controlador.CriteriosDaConsulta.CriteriosDaConsulta);
             Cursor = Cursors.Default;
         }
 
@@ -161,8 +161,8 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
             Cursor = Cursors.WaitCursor;
             var lista = _controlador.RetornaResumoFornecedores(PesquisaPedidoUC.ObtemResultados());
 
-            IChamadorRelatorios chamskija = new ChamadorRelatorios();
-            chamskija.ExecuteRelatorioResumoFornecedor(lista, false, _controlador.CriteriosDaConsulta.CriteriosDaConsulta);
+            IChamadorRelatorios chamadorRelatorios = new ChamadorRelatorios();
+            chamadorRelatorios.ExecuteRelatorioResumoFornecedor(lista, false, _controlador.CriteriosDaConsulta.CriteriosDaConsulta);
             Cursor = Cursors.Default;
         }
 
@@ -174,8 +174,8 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             Cursor = Cursors.WaitCursor;
 
-            IChamadorRelatorios chamkija = new ChamadorRelatorios();
-            chamkija.ExecuteRelatorioPedidos(PesquisaPedidoUC.ObtemResultados(), true, PermitirSelecaoFornecedor());
+            IChamadorRelatorios chamadorRelatorios = new ChamadorRelatorios();
+            chamadorRelatorios.ExecuteRelatorioPedidos(PesquisaPedidoUC.ObtemResultados(), true, PermitirSelecaoFornecedor());
             Cursor = Cursors.Default;
         }
 
@@ -187,8 +187,8 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             Cursor = Cursors.WaitCursor;
 
-            IChamadorRelatorios chamghanaChanelRelat = new ChamadorRelatorios();
-            chamghanaChanelRelat.ExecuteRelatorioPedidos(PesquisaPedidoUC.ObtemResultados(), false, PermitirSelecaoFornecedor());
+            IChamadorRelatorios chamadorRelatorios = new ChamadorRelatorios();
+            chamadorRelatorios.ExecuteRelatorioPedidos(PesquisaPedidoUC.ObtemResultados(), false, PermitirSelecaoFornecedor());
             Cursor = Cursors.Default;
         }
 
@@ -196,8 +196,8 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             Cursor = Cursors.WaitCursor;
 
-            IChamadorRelatorios chamskikat = new ChamadorRelatorios();
-            chamskikat.ExecuteRelatorioPedidosPorCliente(PesquisaPedidoUC.ObtemResultados(), _controlador.CriteriosDaConsulta.CriteriosDaConsulta);
+            IChamadorRelatorios chamadorRelatorios = new ChamadorRelatorios();
+            chamadorRelatorios.ExecuteRelatorioPedidosPorCliente(PesquisaPedidoUC.ObtemResultados(), _controlador.CriteriosDaConsulta.CriteriosDaConsulta);
             Cursor = Cursors.Default;
         }
 
