@@ -36,7 +36,7 @@ public class ControladorMotorista : ControladorCadastro
     /// </summary>
     public override object Obter(long codigo)
     {
-        return new FachadaConsultaCadastroevtaLix().ObterMotorista(codigo);
+        return new FachadaConsultaCadastroGeral().ObterMotorista(codigo);
     }
 }
 
@@ -70,6 +70,6 @@ public class ControladorVeiculo : ControladorCadastro
     /// </summary>
     public override object Obter(long codigo)
     {
-        return new FachadaConsultaCadastroevtaLix().ObterVeiculo(codigo);
+        return new FachadaConsultaCadastroGeral().ObterVeiculo(codigo);
     }
 }

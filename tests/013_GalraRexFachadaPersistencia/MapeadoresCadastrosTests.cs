@@ -76,8 +76,8 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
             IEmpresa empresa = new dtoEmpresa();
             empresa.CodigoVb6 = "33";
             ContextoPrincipalTeste.Prepare(empresa.CodigoVb6, empresa);
-            ContextoPrincipalTeste.PrepareConexao(typeof(FachadaConsultaCadastroevtaLix));
-            var fachada = new FachadaConsultaCadastroevtaLix();
+            ContextoPrincipalTeste.PrepareConexao(typeof(FachadaConsultaCadastroGeral));
+            var fachada = new FachadaConsultaCadastroGeral();
             Func<ECriterioConsulta, string, string[]> consulte = (criterio, filtro) =>
             {
                 var retorno = fachada.ObterCentrosCusto(new ConsultaCadastros { Criterio = criterio, Filtro = filtro, Campo = new CampoConsulta("descricao", true) });
@@ -135,7 +135,7 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
         public void Consultas_encontram_pelo_campo_da_tela()
         {
             GalraRexTeste.PrepareContexto();
-            var controlador = new ControladorConsultaCadastroevtaLix { TipoCadastro = ETipoCadastro.UtilizacaoBem };
+            var controlador = new ControladorConsultaCadastroGeral { TipoCadastro = ETipoCadastro.UtilizacaoBem };
             controlador.ObterListaCriterios("Descrição");
             var utilizacoes = controlador.ConsultarUtilizacaoBem(controlador.ObterObjetoConsulta("Descrição", "Contem", "ADMINISTRA"));
             Assert.True(utilizacoes.Retorno.Status, utilizacoes.Retorno.Mensagem);

@@ -12,7 +12,7 @@ namespace ForcaDeVendas.Controle.Consultas
     {
         public RetornoConsulta<Produto> ConsultarProdutos(ConsultaCadastros consulta)
         {           
-            return new FachadaConsultaCadastroevtaLix().ObterProdutos(consulta);
+            return new FachadaConsultaCadastroGeral().ObterProdutos(consulta);
         }
 
     }

@@ -309,7 +309,7 @@ namespace GalraRex.CIH_WinForms.Cadastros
 
         protected void Pesquisar(object sender, EventArgs e)
         {
-            FormConsultaCadastroevtaLix consulta = new FormConsultaCadastroevtaLix(TipoCadastro, true);
+            FormConsultaCadastroGeral consulta = new FormConsultaCadastroGeral(TipoCadastro, true);
             consulta.ShowDialog(this);
 
             // CodigoSelecionadoS is null when nothing was picked, which leaves the screen

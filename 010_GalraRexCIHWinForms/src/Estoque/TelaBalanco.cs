@@ -104,7 +104,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             ETipoCadastro tipo = ETipoCadastro.Usuario;
             if (txtCodigoUsuario.Text == "")
             {                
-                FormConsultaCadastroevtaLix form = new FormConsultaCadastroevtaLix(tipo, false);
+                FormConsultaCadastroGeral form = new FormConsultaCadastroGeral(tipo, false);
                 form.ShowDialog();
                 if (form.CodigoSelecionado > 0)
                 {
@@ -134,7 +134,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             ETipoCadastro tipo = ETipoCadastro.Usuario;
             if (txtResponsavelBalanco.Text == "")
             {                
-                FormConsultaCadastroevtaLix form = new FormConsultaCadastroevtaLix(tipo, false);
+                FormConsultaCadastroGeral form = new FormConsultaCadastroGeral(tipo, false);
                 form.ShowDialog();
                 if (form.CodigoSelecionado > 0)
                 {
@@ -1096,7 +1096,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             if (txtEnderecoEstoque.Text == "")
             {
 
-                FormConsultaCadastroevtaLix form = new FormConsultaCadastroevtaLix(Tipo, false);
+                FormConsultaCadastroGeral form = new FormConsultaCadastroGeral(Tipo, false);
                 form.ShowDialog();
                 if (form.CodigoSelecionado > 0)
                 {

@@ -47,7 +47,7 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             if (txtCodigoEndereco.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.EnderecoEstoque);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.EnderecoEstoque);
                 tela.ShowDialog(this);
                 txtCodigoEndereco.Text = tela.CodigoSelecionado > 0 ? tela.CodigoSelecionado.ToString() : "";
                 tela.Dispose();

@@ -55,7 +55,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             if (e.KeyCode != Keys.Return || txtIdentificador.Text != "")
                 return;
 
-            FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.Rastreabilidade);
+            FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.Rastreabilidade);
             tela.ShowDialog(this);
             codigoRastreabilidade = tela.CodigoSelecionado;
             txtIdentificador.Text = tela.DescricaoSelecionado ?? "";

@@ -34,7 +34,7 @@ namespace GalraRex.CIH_WinForms.Estoque
         {
             if (txtCodigoProduto.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.Produto);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.Produto);
                 tela.ShowDialog(this);
                 txtCodigoProduto.Text = tela.CodigoSelecionadoS ?? "";
                 tela.Dispose();

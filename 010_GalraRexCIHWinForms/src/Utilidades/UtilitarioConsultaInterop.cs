@@ -8,8 +8,8 @@ namespace GalraRex.CIH_WinForms.Utilidades
         public IRetornoConsultaCadastroInterop Consultar(string tipoCadastro)
         {
             // tipoCadastro must hold an integer enum value, or int.Parse throws.
-            FormConsultaCadastroevtaLix consulta =
-                new FormConsultaCadastroevtaLix((ETipoCadastro)int.Parse(tipoCadastro), false);
+            FormConsultaCadastroGeral consulta =
+                new FormConsultaCadastroGeral((ETipoCadastro)int.Parse(tipoCadastro), false);
 
             RetornoConsultaCadastroInterop retorno =
                 new RetornoConsultaCadastroInterop();

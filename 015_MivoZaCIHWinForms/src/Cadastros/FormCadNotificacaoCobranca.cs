@@ -387,7 +387,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
         {
             if (string.IsNullOrEmpty(txtCodigoConfiguracaoBoleto.Text))
             {
-                var frm = new FormConsultaCadastroevtaLix(tipoCadatroPortadorOuConfiguracao, false);
+                var frm = new FormConsultaCadastroGeral(tipoCadatroPortadorOuConfiguracao, false);
                 frm.ShowDialog(this);
                 // CodigoSelecionado stays 0 when the user closes the search without choosing.
                 // Focus then returns to the code box.
@@ -446,7 +446,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
         {
             if (string.IsNullOrEmpty(txtCodigoConfiguracaoEmail.Text))
             {
-                var frm = new FormConsultaCadastroevtaLix(ETipoCadastro.ConfiguracaoSMTP, false);
+                var frm = new FormConsultaCadastroGeral(ETipoCadastro.ConfiguracaoSMTP, false);
                 frm.ShowDialog(this);
                 if (frm.CodigoSelecionado != 0)
                 {

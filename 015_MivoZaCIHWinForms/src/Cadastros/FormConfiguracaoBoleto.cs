@@ -740,7 +740,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
         {
             if (txtCodigoConfiguracaoEmail.Text == "")
             {
-                GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroevtaLix frmConsulta = new GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroevtaLix(GalraRex.DominioProblema.Consultas.ETipoCadastro.ConfiguracaoSMTP, false);
+                GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroGeral frmConsulta = new GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroGeral(GalraRex.DominioProblema.Consultas.ETipoCadastro.ConfiguracaoSMTP, false);
                 frmConsulta.ShowDialog(this);
                 if (frmConsulta.CodigoSelecionado != 0)
                 {

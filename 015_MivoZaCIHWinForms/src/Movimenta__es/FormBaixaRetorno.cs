@@ -175,7 +175,7 @@ namespace MivoZa.CIH_WinForms.Movimentações
             if (gridBoletos.CurrentCell.ColumnIndex == 8)
             {
                 RetornoCobranca retorno = (RetornoCobranca)row.Cells[0].Value;
-                FormConsultaCadastroevtaLix form = new FormConsultaCadastroevtaLix(ETipoCadastro.Cliente, false);
+                FormConsultaCadastroGeral form = new FormConsultaCadastroGeral(ETipoCadastro.Cliente, false);
                 form.ShowDialog(this);
                 if (form.CodigoSelecionado > 0)
                 {

@@ -65,7 +65,7 @@ namespace MivoZa.Controle.Cadastros
 
         public Cidade ObterCidade(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterCidade(codigo);
+            return new FachadaConsultaCadastroGeral().ObterCidade(codigo);
         }
     }
 }

@@ -66,7 +66,7 @@ namespace MivoZa.Controle.Cadastros
 
         public ConfiguracaoSMTP ObterConfiguracaoSMTP(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterConfiguracaoSMTP(codigo);
+            return new FachadaConsultaCadastroGeral().ObterConfiguracaoSMTP(codigo);
         }
     }
 }

@@ -118,8 +118,8 @@ namespace MivoZa.Controle.Cadastros
         /// </summary>
         public Portador ObterPortador(long codigo) 
         {
-            FachadaConsultaCadastroevtaLix fachadaConsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
-            return fachadaConsultaCadastroevtaLix.ObterPortador(codigo);
+            FachadaConsultaCadastroGeral fachadaConsultaCadastroGeral = new FachadaConsultaCadastroGeral();
+            return fachadaConsultaCadastroGeral.ObterPortador(codigo);
         }
 
         /// <summary>
@@ -127,8 +127,8 @@ namespace MivoZa.Controle.Cadastros
         /// </summary>
         public ConfiguracaoSMTP ObterConfiguracaoSMTP(long codigo) 
         {
-            FachadaConsultaCadastroevtaLix fachadaConsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
-            return fachadaConsultaCadastroevtaLix.ObterConfiguracaoSMTP(codigo);
+            FachadaConsultaCadastroGeral fachadaConsultaCadastroGeral = new FachadaConsultaCadastroGeral();
+            return fachadaConsultaCadastroGeral.ObterConfiguracaoSMTP(codigo);
         }
 
         /// <summary>

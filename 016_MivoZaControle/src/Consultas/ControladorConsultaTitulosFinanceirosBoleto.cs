@@ -18,22 +18,22 @@ namespace MivoZa.Controle.Consultas
     {
         public Cliente ObterCliente(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterCliente(codigo);
+            return new FachadaConsultaCadastroGeral().ObterCliente(codigo);
         }
 
         public TipoDocumento ObterTipoDocumento(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterTipoDocumento(codigo);
+            return new FachadaConsultaCadastroGeral().ObterTipoDocumento(codigo);
         }
 
         public PontoLocacao ObterPontoLocacao(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterPontoLocacao(codigo);
+            return new FachadaConsultaCadastroGeral().ObterPontoLocacao(codigo);
         }
 
         public Portador ObterPortador(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterPortador(codigo);
+            return new FachadaConsultaCadastroGeral().ObterPortador(codigo);
         }
 
         public RetornoConsulta<TituloFinanceiro> ConsultarBoletosReceber(ConsultaTituloFinanceiro consulta)

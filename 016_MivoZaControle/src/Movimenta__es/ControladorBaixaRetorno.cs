@@ -25,7 +25,7 @@ namespace MivoZa.Controle.Movimentações
     {
         public Cliente ObterCliente(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterCliente(codigo);
+            return new FachadaConsultaCadastroGeral().ObterCliente(codigo);
         }
 
         public ConfiguracaoBoleto ObterConfiguracaoBoleto(long codigo)

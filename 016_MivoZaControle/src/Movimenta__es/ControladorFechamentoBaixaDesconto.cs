@@ -23,7 +23,7 @@ namespace MivoZa.Controle.Movimentações
     {
         public Portador ObterPortador(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterPortador(codigo);
+            return new FachadaConsultaCadastroGeral().ObterPortador(codigo);
         }
 
         /// <summary>
@@ -32,12 +32,12 @@ namespace MivoZa.Controle.Movimentações
         /// </summary>
         public ContaContabil ObterContaContabil(string conta)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterContaContabil(conta);
+            return new FachadaConsultaCadastroGeral().ObterContaContabil(conta);
         }
 
         public ContaContabil ObterContaContabil(long reduzida)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterContaContabil(reduzida);
+            return new FachadaConsultaCadastroGeral().ObterContaContabil(reduzida);
         }
 
         public bool VerificarPermissaoCaixaDiario()

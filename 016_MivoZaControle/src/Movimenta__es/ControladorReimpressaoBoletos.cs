@@ -22,12 +22,12 @@ namespace MivoZa.Controle.Movimentações
         }
         public Cliente ObterCliente(Int64 codigo)
         {
-            FachadaConsultaCadastroevtaLix fachada = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachada = new FachadaConsultaCadastroGeral();
             return fachada.ObterCliente(codigo);
         }
         public PontoLocacao ObterPontoLocacao(Int64 codigo)
         {
-            FachadaConsultaCadastroevtaLix fachada = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachada = new FachadaConsultaCadastroGeral();
             return fachada.ObterPontoLocacao(codigo);
         }
         public RetornoConsulta<Boleto> ObterBoletosGerados(ConsultaBoletos consulta)

@@ -253,7 +253,7 @@ namespace MivoZa.Controle.Processos
         /// </summary>
         private static Boleto ObterBoletoPreenchido(GeracaoBoleto geracaoBoleto, TituloBoleto tituloBoleto)
         {
-            FachadaConsultaCadastroevtaLix fachadaConsulta = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachadaConsulta = new FachadaConsultaCadastroGeral();
 
             TituloFinanceiro titulo = tituloBoleto.Titulo;
             Cliente pagador = fachadaConsulta.ObterCliente(titulo.Cliente.Codigo);
@@ -916,7 +916,7 @@ namespace MivoZa.Controle.Processos
             // first title found.
             if (codigoConfiguracao == 0)
             {
-                FachadaConsultaCadastroevtaLix fachadaCirculantes = new FachadaConsultaCadastroevtaLix();
+                FachadaConsultaCadastroGeral fachadaCirculantes = new FachadaConsultaCadastroGeral();
                 long codigoPortadorConfiguracao = retornoCirculantes.Registros.FirstOrDefault().CodigoPortador;
                 GalraRex.DominioProblema.Financeiro.Portador portador = fachadaCirculantes.ObterPortador(codigoPortadorConfiguracao);
 

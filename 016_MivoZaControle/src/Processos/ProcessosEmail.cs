@@ -49,7 +49,7 @@ namespace MivoZa.Controle.Processos
 
             RetornoConsulta<Boleto> boletos = fachadaBoletos.ObterBoletosGeradosServico(numeroNota);
             int quantidadeBoletoSemArquivo = 0;
-            ConfiguracaoSMTP smtp = new FachadaConsultaCadastroevtaLix().ObterConfiguracaoSMTPPadraoBoleto();
+            ConfiguracaoSMTP smtp = new FachadaConsultaCadastroGeral().ObterConfiguracaoSMTPPadraoBoleto();
 
             // The check runs before the invoice file is looked up, so a missing SMTP setup is
             // reported even when the PDF is also absent.

@@ -47,7 +47,7 @@ namespace MivoZa.Controle.Processos
         /// <returns></returns>
         private static MovimentoCaixa ObterMovimentoPrincipalCaixa(long identificador, BaixaDescontoTitulos baixaDesconto, RetornoCobranca retornoCobranca)
         {
-            FachadaConsultaCadastroevtaLix fachadaCadastros = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachadaCadastros = new FachadaConsultaCadastroGeral();
             FachadaConexaoMDB fachadaAutomacao = new FachadaConexaoMDB();
             // The principal movement takes its accounting account from the title's document type.
             // The other three movements take theirs from the accounts chosen in baixaDesconto.
@@ -116,7 +116,7 @@ namespace MivoZa.Controle.Processos
         /// <returns></returns>
         private static MovimentoCaixa ObterMovimentoJurosMultaCaixa(long identificador, BaixaDescontoTitulos baixaDesconto, RetornoCobranca retornoCobranca)
         {
-            FachadaConsultaCadastroevtaLix fachadaCadastros = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachadaCadastros = new FachadaConsultaCadastroGeral();
             FachadaConexaoMDB fachadaAutomacao = new FachadaConexaoMDB();
             ContaContabil contaContabil = fachadaCadastros.ObterContaContabil(baixaDesconto.ContaJurosMulta);
             MovimentoCaixa movimentoCaixa = new MovimentoCaixa();
@@ -175,7 +175,7 @@ namespace MivoZa.Controle.Processos
         /// <returns></returns>
         private static MovimentoCaixa ObterMovimentoDescontoCaixa(long identificador, BaixaDescontoTitulos baixaDesconto, RetornoCobranca retornoCobranca)
         {
-            FachadaConsultaCadastroevtaLix fachadaCadastros = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachadaCadastros = new FachadaConsultaCadastroGeral();
             FachadaConexaoMDB fachadaAutomacao = new FachadaConexaoMDB();
             ContaContabil contaContabil = fachadaCadastros.ObterContaContabil(baixaDesconto.ContaDescontos);
             MovimentoCaixa movimentoCaixa = new MovimentoCaixa();
@@ -234,7 +234,7 @@ namespace MivoZa.Controle.Processos
         /// <returns></returns>
         private static MovimentoCaixa ObterMovimentoTaxasCaixa(long identificador, BaixaDescontoTitulos baixaDesconto, RetornoCobranca retornoCobranca)
         {
-            FachadaConsultaCadastroevtaLix fachadaCadastros = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachadaCadastros = new FachadaConsultaCadastroGeral();
             FachadaConexaoMDB fachadaAutomacao = new FachadaConexaoMDB();
             ContaContabil contaContabil = fachadaCadastros.ObterContaContabil(baixaDesconto.ContaTaxasBancarias);
             MovimentoCaixa movimentoCaixa = new MovimentoCaixa();

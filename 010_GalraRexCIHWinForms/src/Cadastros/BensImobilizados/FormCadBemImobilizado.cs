@@ -300,7 +300,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
         {
             if (txtCodigoProduto.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.Produto);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.Produto);
                 tela.ShowDialog(this);
 
                 // The product search returns a string code, so "no selection" is the empty string.
@@ -360,7 +360,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
         {
             if (txtCodigoContaContabil.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.ContaContabil);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.ContaContabil);
                 tela.ShowDialog(this);
 
                 if (tela.CodigoSelecionadoS != "")
@@ -428,7 +428,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
         {
             if (txtCodigoBemPrincipal.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.BemImobilizado);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.BemImobilizado);
                 tela.ShowDialog(this);
 
                 if (tela.CodigoSelecionado != 0)
@@ -488,7 +488,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
         {
             if (txtCodigoUtilizacaoBem.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.UtilizacaoBem);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.UtilizacaoBem);
                 tela.ShowDialog(this);
 
                 if (tela.CodigoSelecionado != 0)

@@ -193,7 +193,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
         {
             if (txtCodigoCentroCusto.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.CentroCusto);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.CentroCusto);
                 tela.ShowDialog(this);
 
                 if (tela.CodigoSelecionado != 0)

@@ -41,7 +41,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
         {
             if (txtCodigoCentroCusto.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.CentroCusto);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.CentroCusto);
                 tela.ShowDialog(this);
 
                 if (tela.CodigoSelecionado != 0)

@@ -146,7 +146,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.ContasContabeis
         {
             if (txtCodigoContaContabil.Text == "")
             {
-                FormConsultaCadastroevtaLix Tela = new FormConsultaCadastroevtaLix(ETipoCadastro.ContaContabil, false);
+                FormConsultaCadastroGeral Tela = new FormConsultaCadastroGeral(ETipoCadastro.ContaContabil, false);
                 Tela.ShowDialog(this);
 
                 if (Tela.CodigoSelecionadoS != "")

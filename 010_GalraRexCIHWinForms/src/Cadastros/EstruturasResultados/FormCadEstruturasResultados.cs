@@ -210,7 +210,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.EstruturasResultados
 
             if (txtCodigoContaContabil.Text == "")
             {
-                FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(ETipoCadastro.ContaContabil);
+                FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(ETipoCadastro.ContaContabil);
                 tela.ShowDialog(this);
                 txtCodigoContaContabil.Text = tela.CodigoSelecionadoS ?? "";
                 tela.Dispose();

@@ -258,7 +258,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.MetasVendas
 
         private string Consultar(ETipoCadastro tipo)
         {
-            FormConsultaCadastroevtaLix tela = new FormConsultaCadastroevtaLix(tipo);
+            FormConsultaCadastroGeral tela = new FormConsultaCadastroGeral(tipo);
             tela.ShowDialog(this);
             string codigo = tela.CodigoSelecionadoS ?? "";
             tela.Dispose();

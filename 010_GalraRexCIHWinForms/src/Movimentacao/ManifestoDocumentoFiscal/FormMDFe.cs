@@ -109,7 +109,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
         }
         private void AbrirTelaConsultaVeiculo()
         {
-            GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroevtaLix objTela = new GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroevtaLix(GalraRex.DominioProblema.Consultas.ETipoCadastro.Veiculo, false);
+            GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroGeral objTela = new GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroGeral(GalraRex.DominioProblema.Consultas.ETipoCadastro.Veiculo, false);
             objTela.ShowDialog(this);
 
             // A zero code means the lookup dialog was closed without a selection, so the current
@@ -122,14 +122,14 @@ namespace GalraRex.CIH_WinForms.Movimentacao.ManifestoDocumentoFiscal
         }
         private void AbrirTelaDeConsultaCondutor()
         {
-            GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroevtaLix objTela = new GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroevtaLix(GalraRex.DominioProblema.Consultas.ETipoCadastro.Motorista, false);
+            GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroGeral objTela = new GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroGeral(GalraRex.DominioProblema.Consultas.ETipoCadastro.Motorista, false);
             objTela.ShowDialog(this);
             if (objTela.CodigoSelecionado != 0) PreencherDadosMotorista(objTela.CodigoSelecionado);
             objTela.Dispose();
         }
         private void AbrirTelaConsultaCidade(bool cidadeDescarregamento)
         {
-            GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroevtaLix objTela = new GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroevtaLix(GalraRex.DominioProblema.Consultas.ETipoCadastro.Cidade, false);
+            GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroGeral objTela = new GalraRex.CIH_WinForms.Consultas.FormConsultaCadastroGeral(GalraRex.DominioProblema.Consultas.ETipoCadastro.Cidade, false);
             objTela.ShowDialog(this);
 
             if (objTela.CodigoSelecionado != 0)

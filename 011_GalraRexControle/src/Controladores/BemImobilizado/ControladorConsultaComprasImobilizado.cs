@@ -16,12 +16,12 @@ namespace GalraRex.Controle.Controladores.BemImobilizado
     {
         public Fornecedor ObterFornecedor(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterFornecedor(codigo);
+            return new FachadaConsultaCadastroGeral().ObterFornecedor(codigo);
         }
 
         public FormaFaturamento ObterFormaFaturamento(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterFormaFaturamento(codigo);
+            return new FachadaConsultaCadastroGeral().ObterFormaFaturamento(codigo);
         }
 
         public List<CompraMercadoria> ObterComprasMercadoriaBensImobilizado(ConsultaCompras consulta)

@@ -15,7 +15,7 @@ namespace GalraRex.Controle.Controladores.BemImobilizado
     {
         public UtilizacaoBem ObterUtilizacaoBem(string codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterUtilizaoBemProduto(codigo);
+            return new FachadaConsultaCadastroGeral().ObterUtilizaoBemProduto(codigo);
         }
 
         /// <summary>

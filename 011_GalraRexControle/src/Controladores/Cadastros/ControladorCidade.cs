@@ -38,7 +38,7 @@ namespace GalraRex.Controle.Controladores.Cadastros
 
         public override object Obter(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterCidade(codigo);
+            return new FachadaConsultaCadastroGeral().ObterCidade(codigo);
         }
 
 
@@ -47,7 +47,7 @@ namespace GalraRex.Controle.Controladores.Cadastros
         /// </summary>
         public Cidade ObterCidadeDaEmpresa(long codigoEmpresa)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterCidadeDaEmpresa(codigoEmpresa);
+            return new FachadaConsultaCadastroGeral().ObterCidadeDaEmpresa(codigoEmpresa);
         }
     }
 }

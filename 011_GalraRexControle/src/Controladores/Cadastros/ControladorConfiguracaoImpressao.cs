@@ -11,13 +11,13 @@ namespace GalraRex.Controle.Controladores.Cadastros
     {
         public override Retorno Excluir(long codigo)
         {
-            return new FachadaCadastroevtaLix().
+            return new FachadaCadastroGeral().
                 DestruirConfiguracaoImpressao(codigo);
         }
 
         public override Retorno Salvar(object entidade)
         {
-            FachadaCadastroevtaLix fachada = new FachadaCadastroevtaLix();
+            FachadaCadastroGeral fachada = new FachadaCadastroGeral();
 
             ConfiguracaoImpressao config = (ConfiguracaoImpressao)entidade;
 
@@ -35,7 +35,7 @@ namespace GalraRex.Controle.Controladores.Cadastros
 
         public override object Obter(long codigo)
         {
-            var fachadaConsulta = new FachadaConsultaCadastroevtaLix();
+            var fachadaConsulta = new FachadaConsultaCadastroGeral();
 
             return fachadaConsulta.ObterConfiguracaoImpressao(codigo);
         }

@@ -20,7 +20,7 @@ namespace GalraRex.Controle.Controladores.Contabil
         public ContaContabil ObterConta(string conta)
         {
             // Accounts are looked up through the registry query facade, not FachadaContasPadrao.
-            FachadaConsultaCadastroevtaLix fachada = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachada = new FachadaConsultaCadastroGeral();
             return fachada.ObterContaContabil(conta);
         }
 

@@ -22,7 +22,7 @@ namespace GalraRex.Controle.Controladores.Logistica
 
         public RetornoConsulta<Produto> ConsultarProduto(ConsultaCadastros consulta)
         {
-            return new Consultas.ControladorConsultaCadastroevtaLix().ConsultarProduto(consulta);
+            return new Consultas.ControladorConsultaCadastroGeral().ConsultarProduto(consulta);
         }
 
         public string FormatoCasasDecimais()
@@ -41,7 +41,7 @@ namespace GalraRex.Controle.Controladores.Logistica
 
         public Produto ObterProdutoComUnidade(string codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterProdutoComUnidade(codigo);
+            return new FachadaConsultaCadastroGeral().ObterProdutoComUnidade(codigo);
         }
 
         public Boolean VerificarEstoque(string codigoProduto, long qtdRastreabilidades, decimal qtdUnidades)

@@ -258,7 +258,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
         /// <summary>   Verifica veiculo em transito. </summary>
         public Retorno VerificaVeiculoEmTransitoMdFe(Int64 codigoVeiculo, string ufDescarregamento)
         {
-            return new FachadaConsultaCadastroevtaLix().VerificaVeiculoEmTransitoMdFe(codigoVeiculo, ufDescarregamento);
+            return new FachadaConsultaCadastroGeral().VerificaVeiculoEmTransitoMdFe(codigoVeiculo, ufDescarregamento);
         }
 
         /// <summary>

@@ -20,20 +20,20 @@ namespace GalraRex.Controle.Controladores.Relatorios
 
         public EstruturaResultados ObterEstrutura(long codigo)
         {
-            FachadaConsultaCadastroevtaLix fachadaconsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
-            return fachadaconsultaCadastroevtaLix.ObterEstruturaResultados(codigo);
+            FachadaConsultaCadastroGeral fachadaconsultaCadastroGeral = new FachadaConsultaCadastroGeral();
+            return fachadaconsultaCadastroGeral.ObterEstruturaResultados(codigo);
         }
 
         public GalraRex.DominioProblema.Financeiro.Portador ObterPortador(long codigo)
         {
-            FachadaConsultaCadastroevtaLix fachadaconsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
-            return fachadaconsultaCadastroevtaLix.ObterPortador(codigo);
+            FachadaConsultaCadastroGeral fachadaconsultaCadastroGeral = new FachadaConsultaCadastroGeral();
+            return fachadaconsultaCadastroGeral.ObterPortador(codigo);
         }
 
         public CentroCusto ObterCentroCusto(long codigo)
         {
-            FachadaConsultaCadastroevtaLix fachadaconsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
-            return fachadaconsultaCadastroevtaLix.ObterCentroCusto(codigo);
+            FachadaConsultaCadastroGeral fachadaconsultaCadastroGeral = new FachadaConsultaCadastroGeral();
+            return fachadaconsultaCadastroGeral.ObterCentroCusto(codigo);
         }
 
         /// <summary>
@@ -41,8 +41,8 @@ namespace GalraRex.Controle.Controladores.Relatorios
         /// </summary>
         public Funcionario ObterVendedor(long codigo)
         {
-            FachadaConsultaCadastroevtaLix fachadaconsultaCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
-            return fachadaconsultaCadastroevtaLix.ObterFuncionario(codigo);
+            FachadaConsultaCadastroGeral fachadaconsultaCadastroGeral = new FachadaConsultaCadastroGeral();
+            return fachadaconsultaCadastroGeral.ObterFuncionario(codigo);
         }
 
         public ResultadoDRE GerarDRE(GeracaoDRE geracao)
@@ -53,7 +53,7 @@ namespace GalraRex.Controle.Controladores.Relatorios
 
         public void ImprimirDRE(ImpressaoRelatorioDRE impressao)
         {
-            FachadaConsultaCadastroevtaLix fachadaCad = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachadaCad = new FachadaConsultaCadastroGeral();
             // The company comes from the code stored under EmpresaLogada in the current session,
             // so printing needs an active session with that item set.
             Empresa empresa = fachadaCad.ObterEmpresa(

@@ -34,7 +34,7 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Cadastros
             string campos = "fk_conta_corrente,fk_endereco,codigo_beneficiario,dv_beneficiario,nome,cpfcnpj,codigo_transmissao_cnab400,codigo_transmissao_cnab240,tipo_pessoa";
             StringBuilder valores = new StringBuilder();
 
-            FachadaCadastroevtaLix fachadaCadastro = new FachadaCadastroevtaLix();
+            FachadaCadastroGeral fachadaCadastro = new FachadaCadastroGeral();
             Retorno saida = fachadaCadastro.CriarEndereco(objeto.Endereco);
             if (!saida.Status)
                 return saida;
@@ -59,12 +59,12 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Cadastros
 
         public override Retorno Editar(Beneficiario objeto)
         {
-            FachadaCadastroevtaLix fachadaCadastro = new FachadaCadastroevtaLix();
+            FachadaCadastroGeral fachadaCadastro = new FachadaCadastroGeral();
             Retorno saida;
 
             if (objeto.Endereco.Codigo > 0)
             {
-                FachadaConsultaCadastroevtaLix fachadaConsultaCadastro = new FachadaConsultaCadastroevtaLix();
+                FachadaConsultaCadastroGeral fachadaConsultaCadastro = new FachadaConsultaCadastroGeral();
                 Endereco endereco = fachadaConsultaCadastro.ObterEndereco(objeto.Endereco.Codigo);
                 saida = fachadaCadastro.EditarEndereco(endereco);
                 if (!saida.Status)
@@ -125,7 +125,7 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Cadastros
 
         protected override Beneficiario PreencherDominioProblema(ICursor cursor)
         {
-            FachadaConsultaCadastroevtaLix fachadaCadastro = new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachadaCadastro = new FachadaConsultaCadastroGeral();
             MapeadorContaCorrente mapeadorConta = new MapeadorContaCorrente();
             Beneficiario beneficiario = new Beneficiario();
 

@@ -722,10 +722,10 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentações {
             try {
                 // If ledger control is off, this method does nothing and reports success.
                 if(VerificarUtilizacaoContabil()) {
-                    FachadaConsultaCadastroevtaLix pesquisarCadastroevtaLix = new FachadaConsultaCadastroevtaLix();
+                    FachadaConsultaCadastroGeral pesquisarCadastroGeral = new FachadaConsultaCadastroGeral();
                     Retorno ret = new Retorno();
-                    Cliente clienteMovimento = pesquisarCadastroevtaLix.ObterCliente(titulo.Cliente.Codigo);
-                    ContaContabil contaMovimento = pesquisarCadastroevtaLix.ObterContaContabil(clienteMovimento.ContaContabil);
+                    Cliente clienteMovimento = pesquisarCadastroGeral.ObterCliente(titulo.Cliente.Codigo);
+                    ContaContabil contaMovimento = pesquisarCadastroGeral.ObterContaContabil(clienteMovimento.ContaContabil);
                     ContasPadrao contasPadrao = new FachadaContasPadrao().ObterContasPadrao();
                     string sqlMovimentoContabil = "INSERT INTO tb_movimento_contabil(data_movimento,historico) VALUES('{0}','RECEBIMENTO DE TÍTULOS VALOR {1} DATA {2}');";
                     // The column name is substituted as {0}, which switches the link between
@@ -774,8 +774,8 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentações {
                         }
                     }
                     else {
-                        Portador portador = pesquisarCadastroevtaLix.ObterPortador(baixa.CodigoPortador);
-                        ContaContabil contaPortador = pesquisarCadastroevtaLix.ObterContaContabil(portador.ContaContabil);
+                        Portador portador = pesquisarCadastroGeral.ObterPortador(baixa.CodigoPortador);
+                        ContaContabil contaPortador = pesquisarCadastroGeral.ObterContaContabil(portador.ContaContabil);
                         if(contaPortador == null || contaPortador.Conta == "")
                             return new Retorno(false, "Conta do Portador não definida!");
                         foreach(long identificadorMovimento in movimentacoesCaixa) {
@@ -803,7 +803,7 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentações {
                     // Interest, discount and fee lines are written only for positive amounts. A
                     // zero or negative value posts nothing to those accounts.
                     if(titulo.ValorJuros > 0) {
-                        ContaContabil contaJurosMulta = pesquisarCadastroevtaLix.ObterContaContabil(baixa.ContaJurosMulta);
+                        ContaContabil contaJurosMulta = pesquisarCadastroGeral.ObterContaContabil(baixa.ContaJurosMulta);
                         this.ObtenhaComando(String.Format(sqlMovimentoContaContabil, contaJurosMulta.Conta, titulo.CodigoEmpresa, "C", titulo.ValorJuros.ToString().Replace(",", "."))).Execute();
                         if(contaJurosMulta.EsquemasCentrosCusto.Count > 0) {
                             ret = this.InserirMovimentoCentrosCusto(contaJurosMulta.EsquemasCentrosCusto, titulo.ValorJuros);
@@ -812,7 +812,7 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentações {
                         }
                     }
                     if(titulo.Desconto > 0) {
-                        ContaContabil contaDescontos = pesquisarCadastroevtaLix.ObterContaContabil(baixa.ContaDescontos);
+                        ContaContabil contaDescontos = pesquisarCadastroGeral.ObterContaContabil(baixa.ContaDescontos);
                         this.ObtenhaComando(String.Format(sqlMovimentoContaContabil, contaDescontos.Conta, titulo.CodigoEmpresa, "D", titulo.Desconto.ToString().Replace(",", "."))).Execute();
                         if(contaDescontos.EsquemasCentrosCusto.Count > 0) {
                             ret = this.InserirMovimentoCentrosCusto(contaDescontos.EsquemasCentrosCusto, titulo.Desconto);
@@ -821,7 +821,7 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Movimentações {
                         }
                     }
                     if(titulo.Taxas > 0) {
-                        ContaContabil contaTaxas = pesquisarCadastroevtaLix.ObterContaContabil(baixa.ContaTaxasBancarias);
+                        ContaContabil contaTaxas = pesquisarCadastroGeral.ObterContaContabil(baixa.ContaTaxasBancarias);
                         this.ObtenhaComando(String.Format(sqlMovimentoContaContabil, contaTaxas.Conta, titulo.CodigoEmpresa, "D", titulo.Taxas.ToString().Replace(",", "."))).Execute();
                         if(contaTaxas.EsquemasCentrosCusto.Count > 0) {
                             ret = this.InserirMovimentoCentrosCusto(contaTaxas.EsquemasCentrosCusto, titulo.Taxas);

@@ -14,12 +14,12 @@ namespace GalraRex.Controle.Controladores.Cadastros.BensImobilizados
     {
         public override Retorno Excluir(long codigo)
         {
-            return new FachadaCadastroevtaLix().DestruirBemImobilizado(codigo);
+            return new FachadaCadastroGeral().DestruirBemImobilizado(codigo);
         }
 
         public override Retorno Salvar(object entidade)
         {
-            FachadaCadastroevtaLix fachada = new FachadaCadastroevtaLix();
+            FachadaCadastroGeral fachada = new FachadaCadastroGeral();
 
             Bemimobilizado bemImobilizado = (Bemimobilizado)entidade;
 
@@ -36,17 +36,17 @@ namespace GalraRex.Controle.Controladores.Cadastros.BensImobilizados
 
         public override object Obter(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterBemImobilizado(codigo);
+            return new FachadaConsultaCadastroGeral().ObterBemImobilizado(codigo);
         }
 
         public Produto ObterProduto(string codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterProduto(codigo);
+            return new FachadaConsultaCadastroGeral().ObterProduto(codigo);
         }
 
         public ContaContabil ObterContaContabil(string codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterContaContabil(codigo);
+            return new FachadaConsultaCadastroGeral().ObterContaContabil(codigo);
         }
 
         public override Retorno Excluir(string codigo)
@@ -66,7 +66,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.BensImobilizados
 
         public UtilizacaoBem ObterUtilizacaoBem(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterUtilizacaoBem(codigo);
+            return new FachadaConsultaCadastroGeral().ObterUtilizacaoBem(codigo);
         }
     }
 }

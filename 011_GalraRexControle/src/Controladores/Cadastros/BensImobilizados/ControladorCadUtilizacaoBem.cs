@@ -14,12 +14,12 @@ namespace GalraRex.Controle.Controladores.Cadastros.BensImobilizados
     {
         public override Retorno Excluir(long codigo)
         {
-            return new FachadaCadastroevtaLix().DestruirUtilizacaoBem(codigo);
+            return new FachadaCadastroGeral().DestruirUtilizacaoBem(codigo);
         }
 
         public override Retorno Salvar(object entidade)
         {
-            FachadaCadastroevtaLix fachada = new FachadaCadastroevtaLix();
+            FachadaCadastroGeral fachada = new FachadaCadastroGeral();
 
             UtilizacaoBem utilizacaoBem = (UtilizacaoBem)entidade;
 
@@ -36,12 +36,12 @@ namespace GalraRex.Controle.Controladores.Cadastros.BensImobilizados
 
         public override object Obter(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterUtilizacaoBem(codigo);
+            return new FachadaConsultaCadastroGeral().ObterUtilizacaoBem(codigo);
         }
 
         public CentroCusto ObterCentroCusto(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterCentroCusto(codigo);
+            return new FachadaConsultaCadastroGeral().ObterCentroCusto(codigo);
         }
 
         public override Retorno Excluir(string codigo)

@@ -27,12 +27,12 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
 
         public override Retorno Excluir(long Codigo)
         {
-            return new FachadaCadastroevtaLix().DestruirCentroCusto(Codigo);
+            return new FachadaCadastroGeral().DestruirCentroCusto(Codigo);
         }
 
         public override Retorno Salvar(object Entidade)
         {
-            FachadaCadastroevtaLix fachada = new FachadaCadastroevtaLix();
+            FachadaCadastroGeral fachada = new FachadaCadastroGeral();
 
             CentroCusto cCusto = (CentroCusto)Entidade;
 
@@ -49,7 +49,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
 
         public override object Obter(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterCentroCusto(codigo);
+            return new FachadaConsultaCadastroGeral().ObterCentroCusto(codigo);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
 
         public override Retorno Excluir(string codigo)
         {
-            return new FachadaCadastroevtaLix().DestruirContaContabil(codigo);
+            return new FachadaCadastroGeral().DestruirContaContabil(codigo);
         }
 
         public override Retorno Salvar(object entidade)
@@ -38,7 +38,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
         /// </summary>
         public override Retorno Salvar(object entidade, bool alterar)
         {
-            FachadaCadastroevtaLix fachada = new FachadaCadastroevtaLix();
+            FachadaCadastroGeral fachada = new FachadaCadastroGeral();
 
             ContaContabil cContabil = (ContaContabil)entidade;
 
@@ -66,7 +66,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
 
         public override object Obter(string codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterContaContabil(
+            return new FachadaConsultaCadastroGeral().ObterContaContabil(
                 codigo);
         }
 
@@ -135,7 +135,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
 
         public CentroCusto ObterCentroCusto(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterCentroCusto(codigo);
+            return new FachadaConsultaCadastroGeral().ObterCentroCusto(codigo);
 
         }
 
@@ -144,14 +144,14 @@ namespace GalraRex.Controle.Controladores.Cadastros.ContasContabeis
         /// </summary>
         public void Imprimir()
         {
-            Empresa empresaLogada = new FachadaConsultaCadastroevtaLix().ObterEmpresa(
+            Empresa empresaLogada = new FachadaConsultaCadastroGeral().ObterEmpresa(
                                         ContextoPrincipal.Principal.Sessao.
                                             ObtenhaItem<IEmpresa>(
                                                 ConstantesSessao.ObtenhaInstancia()
                                                 .EmpresaLogada).Codigo);
 
-            FachadaConsultaCadastroevtaLix fachadaConsulta =
-                    new FachadaConsultaCadastroevtaLix();
+            FachadaConsultaCadastroGeral fachadaConsulta =
+                    new FachadaConsultaCadastroGeral();
             RelatorioCadastros gerenciadorRelatorio =
                 new RelatorioCadastros();
 

@@ -14,13 +14,13 @@ namespace GalraRex.Controle.Controladores.Cadastros.EstruturasResultados
     {
         public override Retorno Excluir(long codigo)
         {
-            return new FachadaCadastroevtaLix().DestruirEstruturaResultados(
+            return new FachadaCadastroGeral().DestruirEstruturaResultados(
                 codigo);
         }
 
         public override Retorno Salvar(object entidade)
         {
-            FachadaCadastroevtaLix fachada = new FachadaCadastroevtaLix();
+            FachadaCadastroGeral fachada = new FachadaCadastroGeral();
 
             EstruturaResultados estrutura = (EstruturaResultados)entidade;
 
@@ -42,7 +42,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.EstruturasResultados
         
         public override object Obter(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().
+            return new FachadaConsultaCadastroGeral().
                 ObterEstruturaResultados(codigo);
         }
 
@@ -51,7 +51,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.EstruturasResultados
         /// </summary>
         public ContaContabil ObterContaContabil(string codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().
+            return new FachadaConsultaCadastroGeral().
                 ObterContaContabil(codigo);
         }
 

@@ -47,12 +47,12 @@ namespace GalraRex.Controle.Controladores.Cadastros.MetasVendas
 
         public Funcionario ObterFuncionario(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterFuncionario(codigo);
+            return new FachadaConsultaCadastroGeral().ObterFuncionario(codigo);
         }
 
         public Fornecedor ObterFornecedor(long codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterFornecedor(codigo);
+            return new FachadaConsultaCadastroGeral().ObterFornecedor(codigo);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace GalraRex.Controle.Controladores.Cadastros.MetasVendas
         /// </summary>
         public Produto ObterProduto(string codigo)
         {
-            return new FachadaConsultaCadastroevtaLix().ObterProduto(codigo);
+            return new FachadaConsultaCadastroGeral().ObterProduto(codigo);
         }
 
 

@@ -16,14 +16,14 @@ namespace GalraRex.CIH_WinForms.Consultas
     using BRIREVAN.Utilidades;
     using System.Windows.Forms;
 
-    public class FormConsultaCadastroevtaLix : FormConsultaCadastros
+    public class FormConsultaCadastroGeral : FormConsultaCadastros
     {
         private bool TelaCadastro;
         #region CONSTRUTORE        
-        public FormConsultaCadastroevtaLix(ETipoCadastro tipoCadastro, bool telaCadastro = false)
+        public FormConsultaCadastroGeral(ETipoCadastro tipoCadastro, bool telaCadastro = false)
         {
             InitializeComponent();
-            base.Controlador = new ControladorConsultaCadastroevtaLix();
+            base.Controlador = new ControladorConsultaCadastroGeral();
             base.Controlador.TipoCadastro = tipoCadastro;
             this.TelaCadastro = telaCadastro;
             PreencherComboCampo();
@@ -95,7 +95,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeClientes(ConsultaCadastros consulta)
         {
-            ControladorConsultaCadastroevtaLix controlador = (ControladorConsultaCadastroevtaLix)base.Controlador;
+            ControladorConsultaCadastroGeral controlador = (ControladorConsultaCadastroGeral)base.Controlador;
             RetornoConsulta<Cliente> ret = controlador.ConsultarClientes(consulta);
             if (ret.Retorno.Status)
             {
@@ -130,7 +130,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeTiposDocumento(ConsultaCadastros consulta)
         {
-            ControladorConsultaCadastroevtaLix controlador = (ControladorConsultaCadastroevtaLix)base.Controlador;
+            ControladorConsultaCadastroGeral controlador = (ControladorConsultaCadastroGeral)base.Controlador;
             RetornoConsulta<TipoDocumento> ret = controlador.ConsultarTiposDocumento(consulta);
             if (ret.Retorno.Status)
             {
@@ -157,7 +157,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradePontosLocacao(ConsultaCadastros consulta)
         {
-            ControladorConsultaCadastroevtaLix controlador = (ControladorConsultaCadastroevtaLix)base.Controlador;
+            ControladorConsultaCadastroGeral controlador = (ControladorConsultaCadastroGeral)base.Controlador;
             RetornoConsulta<PontoLocacao> ret = controlador.ConsultarPontosLocacao(consulta);
             if (ret.Retorno.Status)
             {
@@ -202,7 +202,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeCidade(ConsultaCadastros consulta)
         {
-            ControladorConsultaCadastroevtaLix controlador = (ControladorConsultaCadastroevtaLix)base.Controlador;
+            ControladorConsultaCadastroGeral controlador = (ControladorConsultaCadastroGeral)base.Controlador;
             RetornoConsulta<Cidade> ret = controlador.ConsultarCidades(consulta);
             if (ret.Retorno.Status)
             {
@@ -237,7 +237,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeContaContabil(ConsultaCadastros consulta)
         {
-            ControladorConsultaCadastroevtaLix controlador = (ControladorConsultaCadastroevtaLix)base.Controlador;
+            ControladorConsultaCadastroGeral controlador = (ControladorConsultaCadastroGeral)base.Controlador;
             RetornoConsulta<ContaContabil> ret = controlador.ConsultarContasContabil(consulta);
             if (ret.Retorno.Status)
             {
@@ -284,7 +284,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradePortador(ConsultaCadastros consulta)
         {
-            ControladorConsultaCadastroevtaLix controlador = (ControladorConsultaCadastroevtaLix)base.Controlador;
+            ControladorConsultaCadastroGeral controlador = (ControladorConsultaCadastroGeral)base.Controlador;
             RetornoConsulta<Portador> ret = controlador.ConsultarPortadores(consulta);
             if (ret.Retorno.Status)
             {
@@ -319,7 +319,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeConfiguracaoSMTP(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarConfiguracoesSMTP(consulta);
             if (ret.Retorno.Status)
             {
@@ -354,7 +354,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeSazonalidadeMetas(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarSazonalidadeMetas(consulta);
             if (ret.Retorno.Status)
             {
@@ -384,7 +384,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeFuncionario(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarFuncionario(consulta);
             if (ret.Retorno.Status)
             {
@@ -409,7 +409,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeFornecedor(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarFornecedor(consulta);
             if (ret.Retorno.Status)
             {
@@ -434,7 +434,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeProduto(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarProduto(consulta);
             if (ret.Retorno.Status)
             {
@@ -476,7 +476,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeMetaVendas(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarMetaVendas(consulta);
             if (ret.Retorno.Status)
             {
@@ -506,7 +506,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeVeiculo(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarVeiculos(consulta);
             if (ret.Retorno.Status)
             {
@@ -537,7 +537,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeMotorista(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarMotoristas(consulta);
             if (ret.Retorno.Status)
             {
@@ -567,7 +567,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeFormaFaturamento(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarFormasFaturamento(consulta);
             if (ret.Retorno.Status)
             {
@@ -593,7 +593,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeUtilizacaoBem(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarUtilizacaoBem(consulta);
             if (ret.Retorno.Status)
             {
@@ -629,7 +629,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeCentroCusto(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarCentroCusto(consulta);
             if (ret.Retorno.Status)
             {
@@ -653,7 +653,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeBemImobilizado(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarBemImobilizado(consulta);
             if (ret.Retorno.Status)
             {
@@ -681,7 +681,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeEnderecoEstoque(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarEnderecoEstoque(consulta);
             if (ret.Retorno.Status)
             {
@@ -718,7 +718,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeGrupoProduto(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarGrupoProduto(consulta);
             if (ret.Retorno.Status)
             {
@@ -742,7 +742,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeEstruturaResultados(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarEstruturaResultados(consulta);
             if (ret.Retorno.Status)
             {
@@ -766,7 +766,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeRastreabilidades(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarRastreabilidades(consulta);
             if (ret.Retorno.Status)
             {
@@ -818,7 +818,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeConfiguracaoImpressao(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarConfiguracaoImpressao(consulta);
             if (ret.Retorno.Status)
             {
@@ -845,7 +845,7 @@ namespace GalraRex.CIH_WinForms.Consultas
 
         public Retorno PreencherGradeUsuario(ConsultaCadastros consulta)
         {
-            var controlador = (ControladorConsultaCadastroevtaLix)Controlador;
+            var controlador = (ControladorConsultaCadastroGeral)Controlador;
             var ret = controlador.ConsultarUsuario(consulta);
             if (ret.Retorno.Status)
             {

@@ -13,7 +13,7 @@ namespace GalraRex.FachadaPersistencia.Fachadas
     /// Facade over the registration mappers: each method builds a fresh mapper per call and returns
     /// its Retorno unchanged, so no mapper state is shared between calls.
     /// </summary>
-    public class FachadaCadastroevtaLix
+    public class FachadaCadastroGeral
     {
         #region "Métodos Endereco"
         /// <summary>

@@ -24,21 +24,21 @@ namespace GalraRex.Controle.Controladores.Consultas
     /// comparisons each field allows and which database column each field maps to, and runs the
     /// lookups.
     /// </summary>
-    public class ControladorConsultaCadastroevtaLix : ControladorConsultaCadastros
+    public class ControladorConsultaCadastroGeral : ControladorConsultaCadastros
     {
         /// <summary>
         /// One registry facade is created in the constructor and used for most lookups; metas
         /// lookups create their own facade.
         /// </summary>
-        private FachadaConsultaCadastroevtaLix Fachada;
+        private FachadaConsultaCadastroGeral Fachada;
 
 
         /// <summary>
-        /// Construtor da classe ControladorConsultaCadastroevtaLix
+        /// Construtor da classe ControladorConsultaCadastroGeral
         /// </summary>
-        public ControladorConsultaCadastroevtaLix()
+        public ControladorConsultaCadastroGeral()
         {
-            Fachada = new FachadaConsultaCadastroevtaLix();
+            Fachada = new FachadaConsultaCadastroGeral();
         }
 
         #region Métodos do ControladorConsultaCadastros
@@ -373,7 +373,7 @@ namespace GalraRex.Controle.Controladores.Consultas
 
         #endregion
 
-        #region Métodos do ControladorConsultaCadastroevtaLix
+        #region Métodos do ControladorConsultaCadastroGeral
 
         /// <summary>
         /// Método para realizar a consulta do Cadastro de Conta Contábil

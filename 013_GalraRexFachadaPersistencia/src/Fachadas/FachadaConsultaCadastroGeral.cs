@@ -27,7 +27,7 @@ namespace GalraRex.FachadaPersistencia.Fachadas
     /// Read-only lookup facade: each method builds a fresh mapper and returns its result directly,
     /// a single record by code or a RetornoConsulta page for a ConsultaCadastros query.
     /// </summary>
-    public class FachadaConsultaCadastroevtaLix
+    public class FachadaConsultaCadastroGeral
     {
         #region "MÉTODOS CLIENTE"
         /// <summary>
