@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using JalteTia.DominioProblema;
 using GalraRex.Controle.Controladores.Estoque;
 using GalraRex.DominioProblema.Estoque;
+using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Consultas;
 using GalraRex.DominioProblema.Cadastros;
 using GalraRex.CIH_WinForms.Consultas;
@@ -214,15 +215,15 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             switch (balanco.Status)
             {
-                case 1:
+                case (int)EStatusBalanco.Iniciado:
                     txtStatus.Text = "INICIADO";
                     btnIniciar.Text = "Finalizar";
                     break;
-                case 2:
+                case (int)EStatusBalanco.Finalizado:
                     txtStatus.Text = "FINALIZADO";
                     btnIniciar.Text = "Finalizar";
                     break;
-                case 3:
+                case (int)EStatusBalanco.Cancelado:
                     txtStatus.Text = "CANCELADO";
                     btnIniciar.Text = "Finalizar";
                     break;
@@ -235,7 +236,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             // Any status above ABERTO calls BloquearCampos(false), which disables the main-data
             // fields. What happens to the counting fields then depends on txtStatus, set just
             // above.
-            if (balanco.Status > 0)
+            if (balanco.Status > (int)EStatusBalanco.Aberto)
                 BloquearCampos(false); 
             else
                 BloquearCampos(true);
@@ -384,11 +385,11 @@ namespace GalraRex.CIH_WinForms.Estoque
 
             // Any status text other than these two maps to 0.
             if (txtStatus.Text == "INICIADO")
-                balanco.Status = 1;
+                balanco.Status = (int)EStatusBalanco.Iniciado;
             else if (txtStatus.Text == "FINALIZADO")
-                balanco.Status = 2;
+                balanco.Status = (int)EStatusBalanco.Finalizado;
             else
-                balanco.Status = 0;
+                balanco.Status = (int)EStatusBalanco.Aberto;
             
             balanco.Contagens = contagens;
 
@@ -850,7 +851,7 @@ namespace GalraRex.CIH_WinForms.Estoque
             balanco = PreencheObjetoTela();
             // Starting always sends status 1. The rest of the balance data is taken from the
             // screen as it is.
-            balanco.Status = 1;
+            balanco.Status = (int)EStatusBalanco.Iniciado;
 
             ret = controlador.AlterarStatus(balanco);
 
@@ -1287,7 +1288,7 @@ namespace GalraRex.CIH_WinForms.Estoque
                 // Cancelling sends status 3 together with the current closing items, read with
                 // count 0 and form 0.
                 balanco = PreencheObjetoTela();
-                balanco.Status = 3;
+                balanco.Status = (int)EStatusBalanco.Cancelado;
                 balanco.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
 
                 ret = controlador.AlterarStatus(balanco);
