@@ -297,13 +297,13 @@ namespace GalraRex.CIH_WinForms.Cadastros
         {
             if (IdentificadorString)
             {
-                PreencherTela((object)Controlador.Obter(codigo));
+                PreencherTela(Controlador.Obter(codigo));
             }
             else
             {
                 // Numeric identifiers go through long.Parse, which throws on empty or non-digit
                 // text.
-                PreencherTela((object)Controlador.Obter(long.Parse(codigo)));
+                PreencherTela(Controlador.Obter(long.Parse(codigo)));
             }
         }
 

@@ -534,7 +534,7 @@ namespace GalraRex.CIH_WinForms.Cadastros.BensImobilizados
         {
             var controlador = (ControladorCadBemImobilizado)Controlador;
 
-            utilizacaoBem = (UtilizacaoBem)controlador.ObterUtilizacaoBem(codigo);
+            utilizacaoBem = controlador.ObterUtilizacaoBem(codigo);
 
             if (utilizacaoBem != null)
             {

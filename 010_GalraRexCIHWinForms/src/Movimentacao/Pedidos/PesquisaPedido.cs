@@ -371,116 +371,116 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         #region ICriterioPesquisaPedido Members
 
         /// <summary>
-        /// The three criterion slots (1, 2 and 3) all delegate to the user control. The cast is
-        /// needed because PesquisaPedidoUC is typed as IPesquisaPedido_UC, while these members
-        /// belong to ICriterioPesquisaPedido.
+        /// The three criterion slots (1, 2 and 3) all delegate to the user control. PesquisaPedidoUC
+        /// is typed as IPesquisaPedido_UC, which extends ICriterioPesquisaPedido, where these members
+        /// belong.
         /// </summary>
         public EFiltrosPesquisa FiltroSelecionado1
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).FiltroSelecionado1; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).FiltroSelecionado1 = value; }
+            get { return PesquisaPedidoUC.FiltroSelecionado1; }
+            set { PesquisaPedidoUC.FiltroSelecionado1 = value; }
         }
 
         public string CriterioTexto1
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTexto1; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTexto1 = value; }
+            get { return PesquisaPedidoUC.CriterioTexto1; }
+            set { PesquisaPedidoUC.CriterioTexto1 = value; }
         }
 
         public DateTime CriterioDataInicial1
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataInicial1; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataInicial1 = value; }
+            get { return PesquisaPedidoUC.CriterioDataInicial1; }
+            set { PesquisaPedidoUC.CriterioDataInicial1 = value; }
         }
 
         public DateTime CriterioDataFinal1
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataFinal1; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataFinal1 = value; }
+            get { return PesquisaPedidoUC.CriterioDataFinal1; }
+            set { PesquisaPedidoUC.CriterioDataFinal1 = value; }
         }
 
         public SylaLix.DradaRix.PrototipoCriador.Uteis.Enumeradores.ESituacaoPedido CriterioSituacao1
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioSituacao1; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioSituacao1 = value; }
+            get { return PesquisaPedidoUC.CriterioSituacao1; }
+            set { PesquisaPedidoUC.CriterioSituacao1 = value; }
         }
 
         public ETipoPedido CriterioTipoPedido1
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTipoPedido1; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTipoPedido1 = value; }
+            get { return PesquisaPedidoUC.CriterioTipoPedido1; }
+            set { PesquisaPedidoUC.CriterioTipoPedido1 = value; }
         }
 
         public EFiltrosPesquisa FiltroSelecionado2
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).FiltroSelecionado2; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).FiltroSelecionado2 = value; }
+            get { return PesquisaPedidoUC.FiltroSelecionado2; }
+            set { PesquisaPedidoUC.FiltroSelecionado2 = value; }
         }
 
         public string CriterioTexto2
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTexto2; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTexto2 = value; }
+            get { return PesquisaPedidoUC.CriterioTexto2; }
+            set { PesquisaPedidoUC.CriterioTexto2 = value; }
         }
 
         public DateTime CriterioDataInicial2
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataInicial2; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataInicial2 = value; }
+            get { return PesquisaPedidoUC.CriterioDataInicial2; }
+            set { PesquisaPedidoUC.CriterioDataInicial2 = value; }
         }
 
         public DateTime CriterioDataFinal2
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataFinal2; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataFinal2 = value; }
+            get { return PesquisaPedidoUC.CriterioDataFinal2; }
+            set { PesquisaPedidoUC.CriterioDataFinal2 = value; }
         }
 
         public SylaLix.DradaRix.PrototipoCriador.Uteis.Enumeradores.ESituacaoPedido CriterioSituacao2
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioSituacao2; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioSituacao2 = value; }
+            get { return PesquisaPedidoUC.CriterioSituacao2; }
+            set { PesquisaPedidoUC.CriterioSituacao2 = value; }
         }
 
         public ETipoPedido CriterioTipoPedido2
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTipoPedido2; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTipoPedido2 = value; }
+            get { return PesquisaPedidoUC.CriterioTipoPedido2; }
+            set { PesquisaPedidoUC.CriterioTipoPedido2 = value; }
         }
 
         public EFiltrosPesquisa FiltroSelecionado3
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).FiltroSelecionado3; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).FiltroSelecionado3 = value; }
+            get { return PesquisaPedidoUC.FiltroSelecionado3; }
+            set { PesquisaPedidoUC.FiltroSelecionado3 = value; }
         }
 
         public string CriterioTexto3
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTexto3; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTexto3 = value; }
+            get { return PesquisaPedidoUC.CriterioTexto3; }
+            set { PesquisaPedidoUC.CriterioTexto3 = value; }
         }
 
         public DateTime CriterioDataInicial3
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataInicial3; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataInicial3 = value; }
+            get { return PesquisaPedidoUC.CriterioDataInicial3; }
+            set { PesquisaPedidoUC.CriterioDataInicial3 = value; }
         }
 
         public DateTime CriterioDataFinal3
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataFinal3; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioDataFinal3 = value; }
+            get { return PesquisaPedidoUC.CriterioDataFinal3; }
+            set { PesquisaPedidoUC.CriterioDataFinal3 = value; }
         }
 
         public SylaLix.DradaRix.PrototipoCriador.Uteis.Enumeradores.ESituacaoPedido CriterioSituacao3
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioSituacao3; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioSituacao3 = value; }
+            get { return PesquisaPedidoUC.CriterioSituacao3; }
+            set { PesquisaPedidoUC.CriterioSituacao3 = value; }
         }
 
         public ETipoPedido CriterioTipoPedido3
         {
-            get { return ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTipoPedido3; }
-            set { ((ICriterioPesquisaPedido)PesquisaPedidoUC).CriterioTipoPedido3 = value; }
+            get { return PesquisaPedidoUC.CriterioTipoPedido3; }
+            set { PesquisaPedidoUC.CriterioTipoPedido3 = value; }
         }
 
         #endregion

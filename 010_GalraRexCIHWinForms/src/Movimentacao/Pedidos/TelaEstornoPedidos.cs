@@ -294,7 +294,7 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         public IPesquisaPedido_UC PesquisaPedidoUC
         {
             // Exposes the concrete search control through its interface. The criterion properties
-            // below cast this value to ICriterioPesquisaPedido.
+            // below read this value as ICriterioPesquisaPedido.
             get { return this.uctPesquisaPedidoUC; }
         }
 
@@ -448,15 +448,14 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                // The search control must also implement ICriterioPesquisaPedido, or this cast
-                // throws InvalidCastException. Every criterion property below relies on the same
-                // cast.
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                // The search control is read as ICriterioPesquisaPedido, which IPesquisaPedido_UC
+                // extends. Every criterion property below reads it the same way.
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.FiltroSelecionado1;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.FiltroSelecionado1 = value;
             }
         
@@ -469,12 +468,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioTexto1;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioTexto1 = value;
             }
         
@@ -487,12 +486,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioDataInicial1;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioDataInicial1 = value;
             }
         
@@ -505,12 +504,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioDataFinal1;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioDataFinal1 = value;
             }
         
@@ -523,12 +522,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioSituacao1;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioSituacao1 = value;
             }
 
@@ -541,12 +540,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioTipoPedido1;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioTipoPedido1 = value;
             }
         
@@ -559,12 +558,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.FiltroSelecionado2;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.FiltroSelecionado2 = value;
             }
         
@@ -577,12 +576,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioTexto2;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioTexto2 = value;
             }
         
@@ -595,12 +594,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioDataInicial2;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioDataInicial2 = value;
             }
         
@@ -613,12 +612,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioDataFinal2;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioDataFinal2 = value;
             }
         
@@ -631,12 +630,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioSituacao2;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioSituacao2 = value;
             }
 
@@ -649,12 +648,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioTipoPedido2;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioTipoPedido2 = value;
             }
         
@@ -667,12 +666,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.FiltroSelecionado3;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.FiltroSelecionado3 = value;
             }
         
@@ -685,12 +684,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioTexto3;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioTexto3 = value;
             }
         
@@ -703,12 +702,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioDataInicial3;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioDataInicial3 = value;
             }
         
@@ -721,12 +720,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioDataFinal3;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioDataFinal3 = value;
             }
         
@@ -739,12 +738,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioSituacao3;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioSituacao3 = value;
             }
 
@@ -757,12 +756,12 @@ namespace GalraRex.CIH_WinForms.Movimentacao.Pedidos
         {
             get
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 return criterio.CriterioTipoPedido3;
             }
             set
             {
-                ICriterioPesquisaPedido criterio = (ICriterioPesquisaPedido)this.PesquisaPedidoUC;
+                ICriterioPesquisaPedido criterio = this.PesquisaPedidoUC;
                 criterio.CriterioTipoPedido3 = value;
             }
         
