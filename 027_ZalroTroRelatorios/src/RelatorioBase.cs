@@ -61,7 +61,7 @@ namespace ZalroTro.Relatorios
             else
                 dir = @"C:\FORNECEDOR\" + dir;
 
-            return dir += @"\";
+            return dir + @"\";
         }
 
         public void Visualizar(bool modal = true)
