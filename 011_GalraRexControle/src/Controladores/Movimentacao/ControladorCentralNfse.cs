@@ -158,7 +158,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
             IList<ICentralNfse> lista = new List<ICentralNfse>();
             ICentralNfse resultado;
             // The session must contain "EmpresaLogada"; every query is filtered by its code.
-            IEmpresa emp = (IEmpresa)ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
+            IEmpresa emp = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
             long codEmpresa = emp.Codigo;
                 // Branches are checked in order and only the first match runs; if a radio button
                 // is checked but its validation fails, no later branch runs and the list is left
@@ -248,9 +248,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
 
         private dtoCentralNfse ObtenhaDtoPorDominio(ICentralNfse dominio)
         {
-            dtoCentralNfse novo = new dtoCentralNfse();
-
-                    return novo;
+            return new dtoCentralNfse();
         }
     }
 
