@@ -174,7 +174,7 @@ namespace GalraRex.DominioProblema.Estoque
         {
             // Needs Balancoestoque set before the first read, since it is passed to the facade
             // along with this item.
-            return _contagemItemBalanco = (FachadaContagemItemBalanco() as IFachadaContagemItemBalanco).RetornaListaContagem(Balancoestoque, this);
+            return _contagemItemBalanco = FachadaContagemItemBalanco().RetornaListaContagem(Balancoestoque, this);
         }
         private IList<IContagemPorCodigoBarras> CarregaListaCodigoBarras()
         {

@@ -85,7 +85,7 @@ namespace GalraRex.DominioProblema.Financeiro
             {
                 parcela++;
                 IContaPagar conta = CriadorConceitosContas.CrieContaPagar();
-                conta.Empresa = (IEmpresa)ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
+                conta.Empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
                 // Duplicate number is order number plus a 1-based parcel index, e.g. order 512
                 // with a second parcel gives "512/P2".
                 conta.NumeroDuplicata = String.Format("{0}/P{1}", Faturamento.Pedido.Numero, parcela);

@@ -90,7 +90,7 @@ namespace GalraRex.DominioProblema.Financeiro
             {
                 parcela++;
                 IContaReceber conta = CriadorConceitosContas.CrieContaReceber();
-                conta.Empresa = (IEmpresa)ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
+                conta.Empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
                 conta.TipoDocumento = NotaFiscal.FormaRecebimento.TipoDocumento;
                 conta.Portador = NotaFiscal.FormaRecebimento.Rede;
                 conta.DataEntrada = Faturamento.Data;
