@@ -25,8 +25,7 @@ namespace GalraRex.Controle.Controladores.Financeiro
         public IList<DtoBorderoCobranca> GerarRelatorioBorderoCobranca(DateTime dataInicio, DateTime dataFim, Boolean pagamentoAhVista)
         {
             IFachadaBorderoCobranca fachadaBorderoCobranca = CriadorFachadaBorderoCobranca.CrieFachadaBorderoCobranca();
-            var dadosBorderoCobranca = fachadaBorderoCobranca.ObtenhaDadosBorderoCobranca(dataInicio, dataFim, pagamentoAhVista);
-            return dadosBorderoCobranca;
+            return fachadaBorderoCobranca.ObtenhaDadosBorderoCobranca(dataInicio, dataFim, pagamentoAhVista);
         }
     }
 }

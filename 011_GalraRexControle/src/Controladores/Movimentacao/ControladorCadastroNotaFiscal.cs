@@ -189,8 +189,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao
         private bool AlterarNotaFiscal()
         {
             IFachadaNotaFiscal fachada = CriadorFachadaNotaFiscal.Crie();
-            bool teveSucesso = fachada.AlterarNotaFiscal(_nota);
-            return teveSucesso;
+            return fachada.AlterarNotaFiscal(_nota);
         }
         private void PreenchaNotaFiscalComDadosTela()
         {

@@ -32,8 +32,7 @@ namespace GalraRex.Controle.Controladores.Estoque.Estoque
                        
             // All three filters are passed as given; how null filters are treated is left to
             // ObtenhaResumoPorMarcas.
-            IList<IMarcaRelatorio> lista = fachada.ObtenhaResumoPorMarcas(vendedor, marca, fornecedor);
-            return lista;
+            return fachada.ObtenhaResumoPorMarcas(vendedor, marca, fornecedor);
         }
     }
 }

@@ -111,8 +111,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao
             }
 
 			// With two warnings A and B, the detail part reads "(A / B)".
-			var mensagemLog = string.Format("{0} ({1}) ({2})", permissao.Descricao, identificacaoPedido, countDetalhes);
-			return mensagemLog;
+			return string.Format("{0} ({1}) ({2})", permissao.Descricao, identificacaoPedido, countDetalhes);
 		}
 
 		private void PreencherTelaComDadosPedido()

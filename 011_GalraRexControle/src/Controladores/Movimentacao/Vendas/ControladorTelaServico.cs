@@ -62,33 +62,28 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Vendas
         public IVendedor PesquiseVendedor(IPesquisaVendedor pesquisa)
         {
             pesquisa.Apresentar();
-            IVendedor vendedor = pesquisa.ObtemResultado();
-            return vendedor;
+            return pesquisa.ObtemResultado();
         }
         public INotaFiscal PesquisarNotaFiscal(IPesquisaNotaFiscal pesquisa)
         {
             pesquisa.Apresentar();
-            INotaFiscal notaFiscal = pesquisa.ObtemResultado();
-            return notaFiscal;
+            return pesquisa.ObtemResultado();
         }
         public IServicoGrade PesquisarServico(IPesquisaServico pesquisa)
         {
             pesquisa.Apresentar();
-            IServicoGrade servicoGrade = pesquisa.ObtemResultado();
-            return servicoGrade;
+            return pesquisa.ObtemResultado();
         }
         public IFormaFaturamentoGrade PesquisarFormaFaturamento(IPesquisaFormaFaturamento pesquisa)
         {
             pesquisa.Apresentar();
-            IFormaFaturamentoGrade formaFaturamentoGrade = pesquisa.ObtemResultado();
-            return formaFaturamentoGrade;
+            return pesquisa.ObtemResultado();
         }
 
         public IClienteLegado PesquiseCliente(IPesquisaClienteLegado tela)
         {
             tela.Apresentar();
-            IClienteLegado cliente = tela.ObtemResultado();
-            return cliente;
+            return tela.ObtemResultado();
         }
 
         private void ObtenhaCliente(long codigoCliente)

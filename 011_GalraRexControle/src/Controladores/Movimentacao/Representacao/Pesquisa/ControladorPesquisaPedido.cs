@@ -170,9 +170,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao.Pesquisa
 			else
 				_contexto.Incluir(CriteriosDaConsulta);
 
-			var resultados = fachada.ObtenhaPedidos(parametros, SomentePedidos);
-
-			return resultados;
+			return fachada.ObtenhaPedidos(parametros, SomentePedidos);
 		}
 
 		private IDictionary<EFiltrosPesquisa, ValoresPesquisa> CriarDicionarioCriterios()
@@ -420,9 +418,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao.Pesquisa
 			telaSelecao.Fornecedores = fornecedoresDisponiveis;
 			telaSelecao.Apresentar();
 
-			IFornecedor fornecedorEscolhido = telaSelecao.ObtemSelecao();
-
-			return fornecedorEscolhido;
+			return telaSelecao.ObtemSelecao();
 		}
 		#endregion
 	}

@@ -110,8 +110,7 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao.Relatorios
         public IEmpresa ObtemEmpresa()
         {
             // Reads the company stored in the session under the "EmpresaLogada" key.
-            IEmpresa empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
-            return empresa;
+            return ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada");
         }
     }
 }
