@@ -171,13 +171,10 @@ namespace GalraRex.DominioProblema.Movimentacao
 
 		public override string ToString()
 		{
-			string _retorno = "";
 			// The format groups thousands and keeps two decimals, e.g. 1234567.5 becomes
 			// "1,234,567.50" under an invariant-style culture; separators follow the current
 			// culture.
-			_retorno = "Cliente: " + Cliente.Pessoa.Nome + " - Total Venda: " + string.Format("{0:##,###,##0.00}", ValorTotal);
-
-			return _retorno;
+			return "Cliente: " + Cliente.Pessoa.Nome + " - Total Venda: " + string.Format("{0:##,###,##0.00}", ValorTotal);
 		}
 
 		#endregion

@@ -198,8 +198,7 @@ namespace GalraRex.DominioProblema.Movimentacao.Representacao
             {
                 quantidadeTotal = quantidadeTotal + quantidadeItemPedido.Quantidade;
             }
-            decimal total = quantidadeTotal * precoUnitarioCalculado;
-            return total;
+            return quantidadeTotal * precoUnitarioCalculado;
         }
 
         private decimal CalculeValorUnitario(decimal precoUnidade, IDescontoAcrescimo desconto, IDescontoAcrescimo acrescimo)

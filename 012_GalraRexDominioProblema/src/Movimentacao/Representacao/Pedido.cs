@@ -97,8 +97,7 @@ namespace GalraRex.DominioProblema.Movimentacao.Representacao
         public decimal PrecoVendaLiquido()
         {
             decimal precoVenda = PrecoVenda();
-            decimal precoLiquido = precoVenda + AcrescimoPrecoVenda.Calcular(precoVenda) - DescontoPrecoVenda.Calcular(precoVenda);
-            return precoLiquido;
+            return precoVenda + AcrescimoPrecoVenda.Calcular(precoVenda) - DescontoPrecoVenda.Calcular(precoVenda);
         }
 
         public bool Enviado { get; set; }
@@ -168,8 +167,7 @@ namespace GalraRex.DominioProblema.Movimentacao.Representacao
         /// </summary>
         public decimal Diferenca()
         {
-            decimal diferenca = PrecoVendaLiquido() - PrecoCompra();
-            return diferenca;
+            return PrecoVendaLiquido() - PrecoCompra();
         }
 
         /// <summary>
