@@ -46,7 +46,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
         public IList<IConta> ObtenhaTitulosNaoAssociados(IPedido pedido)
         {
             var empresa = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada").Codigo.ToString();
-            if (new[] { (int)ETipoPedido.Venda.Identificador, (int)ETipoPedido.Saida.Identificador }.Contains((int)pedido.Tipo.Identificador))
+            if (new[] { ETipoPedido.Venda.Identificador, ETipoPedido.Saida.Identificador }.Contains(pedido.Tipo.Identificador))
                 return ObtenhaTitulosDisponiveisReceber(pedido, empresa);
             else
                 return null;

@@ -60,8 +60,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                     item = CriadorConceitosMovimentacao.CrieItemMovimentacao();
                     // The stored tipo is read as a short; this decides whether the header is
                     // loaded from sales or from quotes.
-                    item.Movimentacao = this.GetItemMovimentacao((long)cursor.ObtenhaLongo("empresa"), (long)cursor.ObtenhaLongo("sequencia"),
-                     ETipoMovimentacaoBem.ObtenhaItem((short)cursor.ObtenhaShort("tipo")));
+                    item.Movimentacao = this.GetItemMovimentacao(cursor.ObtenhaLongo("empresa"), cursor.ObtenhaLongo("sequencia"),
+                     ETipoMovimentacaoBem.ObtenhaItem(cursor.ObtenhaShort("tipo")));
                     // The product is loaded only when the argument carried a product; otherwise
                     // the result has a null Produto even though the row has a code.
                     item.Produto = (Movimentacao.Produto != null ? this.GetProduto(cursor.ObtenhaString("codigoproduto")) : null);

@@ -211,21 +211,21 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 rps.Status = movimentacao.Status;
                 rps.CVerificaRps = movimentacao.CodigoVerificacaoRps;
                 rps.TpAmb = ambiente;
-                rps.RpsSubs = (RpsSubs)ObterRpsSubsPreenchido(movimentacao);
+                rps.RpsSubs = ObterRpsSubsPreenchido(movimentacao);
                 rps.Prestador = ObterPrestadorPreenchido(movimentacao.CodigoPrestador);
                 rps.ListaItens = ObterItensPreenchidos(movimentacao);
                 rps.ListaParcelas = ObterParcelasPreenchidas(movimentacao);
-                rps.Servico = (Servico)ObterServicoPreenchido(movimentacao);
-                rps.Tomador = (Tomador)ObterTomadorPreenchido(movimentacao.CodigoTomador);
-                rps.IntermServico = (IntermServico)ObterIntermServicoPreenchido(movimentacao);
-                rps.ConstCivil = (ConstCivil)ObterConstCivilPreenchido(movimentacao);
+                rps.Servico = ObterServicoPreenchido(movimentacao);
+                rps.Tomador = ObterTomadorPreenchido(movimentacao.CodigoTomador);
+                rps.IntermServico = ObterIntermServicoPreenchido(movimentacao);
+                rps.ConstCivil = ObterConstCivilPreenchido(movimentacao);
                 rps.ListaDed = ObterDedsPreenchidos(movimentacao);
 
                 // The carrier is looked up only when a carrier code is set. Otherwise
                 // rps.Transportadora is left unset, and the persist methods write fixed defaults
                 // in its place.
                 if (movimentacao.CodigoTransportadora != null)
-                    rps.Transportadora = (Transportadora)ObterTransportadoraPreenchida(movimentacao);
+                    rps.Transportadora = ObterTransportadoraPreenchida(movimentacao);
 
                 rps.NfsOutrasinformacoes = "";
                 rps.Arquivo = "";
@@ -544,7 +544,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 servico.Discriminacao = item.DescricaoServico;
                 servico.FPagamento = "";
                 servico.IteListServico = cursorItem.ObtenhaString("codigo_lista_servico");
-                servico.LocalPrestacao = (LocalPrestacao)ObterLocalPrestacao(cursorEndereco);
+                servico.LocalPrestacao = ObterLocalPrestacao(cursorEndereco);
                 servico.PaiPreServico = cursorEndereco.ObtenhaString("pais");
                 servico.SerNumAlvara = "";
                 servico.SerQuantidade = item.Quantidade;

@@ -153,9 +153,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                 conta.ContaReduzidaContabilidade = (long)cursor.ObtenhaInteiro("conta_reduzida_contabilidade");
                 conta.DigitoContaReduzidaContabilidade = (long)cursor.ObtenhaInteiro("digito_conta_reduzida_contabilidade");
                 conta.TipoConta = cursor.ObtenhaString("tipo_conta");
-                conta.Balancete = (short)cursor.ObtenhaShort("balancete");
-                conta.ContaMestre = (short)cursor.ObtenhaShort("conta_mestre");
-                conta.Inativo = (short)cursor.ObtenhaShort("inativo");
+                conta.Balancete = cursor.ObtenhaShort("balancete");
+                conta.ContaMestre = cursor.ObtenhaShort("conta_mestre");
+                conta.Inativo = cursor.ObtenhaShort("inativo");
                 conta.CodigoEmpresa = (long)cursor.ObtenhaInteiro("empresa");
                 conta.Padrao = cursor.ObtenhaBoleano("padrao_grupo");
                 contas.Add(conta);
