@@ -410,7 +410,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     GravarLogSenha(new JalteTia.DominioProblema.LogSenha(DateTime.Now, "Balanço  " + objeto.Codigo + " - " + objeto.Descricao + " Alterado Status para "
                         + ((EStatusBalanco)objeto.Status).ToString() + "! ", "Balanço de Estoque"));
                     //Desmarca os produtos da fila caso cancelado o balanço
-                    if (objeto.Status == 3)
+                    if (objeto.Status == (int)EStatusBalanco.Cancelado)
                     {
                         foreach (var item in objeto.ItensFechamento)
                         {
