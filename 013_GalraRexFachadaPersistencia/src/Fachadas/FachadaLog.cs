@@ -17,8 +17,7 @@ namespace GalraRex.FachadaPersistencia.Fachadas
         /// </summary>
         public bool SalvarLogSenha(ILogSenha log)
         {
-            bool salvouLog = MapeadorLogSenha().Salve(log);
-            return salvouLog;
+            return MapeadorLogSenha().Salve(log);
         }
 
         /// <summary>

@@ -250,8 +250,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores
                 if (resultadoLog.Status)
                 {
                     //Replicação de Exclusão de cadastros
-                    Retorno retornoReplicao = UtilitarioReplicacao.RegistrarReplicacao(comando);
-                    return retornoReplicao;
+                    return UtilitarioReplicacao.RegistrarReplicacao(comando);
                 }
                 else
                 {

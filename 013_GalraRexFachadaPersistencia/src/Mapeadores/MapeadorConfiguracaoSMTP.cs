@@ -57,8 +57,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores
             {
                 if (cursor.Proximo())
                 {
-                    var smtp = PreencherDominioProblema(cursor);
-                    return smtp;
+                    return PreencherDominioProblema(cursor);
                 }
 
                 return null;

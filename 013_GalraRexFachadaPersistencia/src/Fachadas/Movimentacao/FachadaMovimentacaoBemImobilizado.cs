@@ -97,8 +97,7 @@ namespace GalraRex.FachadaPersistencia.Fachadas.Movimentacao
                 {
                     // Otherwise the answer depends on whether the parcel for the current month has
                     // been appropriated.
-                    bool eRetorno = CriadorGenerico.ObtenhaInstancia<IFachadaApropriacaoBem>().ExisteParcelaApropriadaDoBem(ObtenhaParcelaDaMovimentacaoDoBem(movimentacao), movimentacao);
-                    return eRetorno;
+                    return CriadorGenerico.ObtenhaInstancia<IFachadaApropriacaoBem>().ExisteParcelaApropriadaDoBem(ObtenhaParcelaDaMovimentacaoDoBem(movimentacao), movimentacao);
                 }
             }
         }

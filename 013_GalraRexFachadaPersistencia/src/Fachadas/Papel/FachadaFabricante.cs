@@ -36,8 +36,7 @@ namespace GalraRex.FachadaPersistencia.Fachadas.Papel
         {
             // The order facade is created for this one call only.
             var fachadaPedido = CriadorFachadaPedido.Crie();
-            var resumoPorMarcas = fachadaPedido.ObtenhaResumoPorMarcas(pedidos, criteriosDaConsulta);
-            return resumoPorMarcas;
+            return fachadaPedido.ObtenhaResumoPorMarcas(pedidos, criteriosDaConsulta);
         }
     }
 }

@@ -152,9 +152,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Controles
                 strBuilderIn.Append(constanteIn +",");
             }
 
-            string strWhereIn = "IN (" + strBuilderIn.ToString().Substring(0, strBuilderIn.ToString().Length - 1) + ")";
-
-            return strWhereIn;
+            return "IN (" + strBuilderIn.ToString().Substring(0, strBuilderIn.ToString().Length - 1) + ")";
         }
 
         private static string EscapeAspas(string valor)

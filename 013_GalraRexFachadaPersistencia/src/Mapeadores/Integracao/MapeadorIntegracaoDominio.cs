@@ -98,15 +98,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Integracao
 
                 AceitarTransacao();
 
-                Retorno retorno = new Retorno(true);
-
-                return retorno;
+                return new Retorno(true);
             }
             catch (Exception ex)
             {
                 RejeitarTransacao();
-                Retorno retorno = new Retorno(false, ex.Message);
-                return retorno;
+                return new Retorno(false, ex.Message);
             }
         }
 

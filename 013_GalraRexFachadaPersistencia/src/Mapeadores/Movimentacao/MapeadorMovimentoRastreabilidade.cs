@@ -1742,9 +1742,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             }
 
 	        // The log is written after the whole run, even when nothing matched.
-	        Retorno ret = GravarLogSenha(new LogSenha(DateTime.Now, "Processamento de Rastreabilidades", "Manutenção de Rastreabilidades"));
-
-	        return ret;
+	        return GravarLogSenha(new LogSenha(DateTime.Now, "Processamento de Rastreabilidades", "Manutenção de Rastreabilidades"));
         }
 
         /// <summary>

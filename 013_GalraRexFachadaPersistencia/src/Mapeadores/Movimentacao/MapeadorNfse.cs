@@ -642,7 +642,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
         /// </summary>
         private LocalPrestacao ObterLocalPrestacao(ICursor cursorEndereco)
         {
-            LocalPrestacao localPrestacao = new LocalPrestacao
+            return new LocalPrestacao
             {
                 SerEndBairro = cursorEndereco.ObtenhaString("bairro"),
                 SerEndCep = cursorEndereco.ObtenhaString("cep").ConverterValorParaLong(),
@@ -654,8 +654,6 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 SerEndcMun = cursorEndereco.ObtenhaLongo("codigo_municipio"),
                 SerEndxMun = cursorEndereco.ObtenhaString("cidade")
             };
-
-            return localPrestacao;
         }
 
         /// <summary>
@@ -807,14 +805,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
 
             if (cursor.Proximo())
             {
-                NfSe n = new NfSe
+                return new NfSe
                 {
                     ModeloDocumento = "NFSe",
                     Versao = cursor.ObtenhaShort("versao"),
                     Rps = (IRps)ObterRpsPreenchido(movimentacao, cursor.ObtenhaInteiro("ambiente"))
                 };
-
-                return n;
             }
             else
             {

@@ -28,9 +28,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
 
             sql.Append("SELECT codigo, descricao FROM forma_faturamento WHERE codigo = " + codigo);
 
-            ICursor cursor = this.ObtenhaComando(sql.ToString()).ObtenhaCursor();
-            
-            return cursor;
+            return this.ObtenhaComando(sql.ToString()).ObtenhaCursor();
         }
 
         public IFormaFaturamento ObtenhaFormaFaturamento(long codigo)

@@ -2803,8 +2803,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Tributacao
        /// </summary>
        private long SomaResultadoAtualizacao()
        {
-            long total = _resulAtualizacaoMovimentoImpostosEntrada + _resulAtualizacaoMovimentoImpostosSaida + _resulAtualizacaoMovimentoImpostosDevolvida + _resulAtualizacaoMovimentoNotaFiscalEntrada + _resulAtualizacaoMovimentoNotaFiscalSaida + _resulAtualizacaoMovimentoNotaFiscalDevolvida + _resulAtualizacaoCstEntrada + _resulAtualizacaoCstSaida + _resulAtualizacaoCstDevolucaoDeVenda + _resulAtualizacaoCstDevolucaoDeCompra;        
-               return total;
+            return _resulAtualizacaoMovimentoImpostosEntrada + _resulAtualizacaoMovimentoImpostosSaida + _resulAtualizacaoMovimentoImpostosDevolvida + _resulAtualizacaoMovimentoNotaFiscalEntrada + _resulAtualizacaoMovimentoNotaFiscalSaida + _resulAtualizacaoMovimentoNotaFiscalDevolvida + _resulAtualizacaoCstEntrada + _resulAtualizacaoCstSaida + _resulAtualizacaoCstDevolucaoDeVenda + _resulAtualizacaoCstDevolucaoDeCompra;
        }
 
         protected override void iniciar()

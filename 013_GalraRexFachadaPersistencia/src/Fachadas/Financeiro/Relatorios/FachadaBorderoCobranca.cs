@@ -25,8 +25,7 @@ namespace GalraRex.FachadaPersistencia.Fachadas.Financeiro.Relatorios
         public IList<DtoBorderoCobranca> ObtenhaDadosBorderoCobranca(DateTime dataInicio, DateTime dataFim,
                                                                      bool pagamentoAhVista)
         {
-            IList<DtoBorderoCobranca> revenda = ObtenhaMapeadorBorderoCobranca().ObtenhaDadosBorderoCobranca(dataInicio, dataFim, pagamentoAhVista);
-            return revenda;
+            return ObtenhaMapeadorBorderoCobranca().ObtenhaDadosBorderoCobranca(dataInicio, dataFim, pagamentoAhVista);
         }
     }
 }

@@ -62,8 +62,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.BensImobilizados
                 Retorno retorno = GravarLogSenha(new LogSenha(DateTime.Now, "Exclusão do registro " + codigo.ToString() + " da tabela " + Tabela, "Exclusão de registro"));
                 if (retorno.Status)
                 {
-                    Retorno retornoReplicacao = UtilitarioReplicacao.RegistrarReplicacao(sql);
-                    return retornoReplicacao;
+                    return UtilitarioReplicacao.RegistrarReplicacao(sql);
                 }
                 else
                 {

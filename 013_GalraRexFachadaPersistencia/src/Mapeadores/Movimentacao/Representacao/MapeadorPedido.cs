@@ -260,8 +260,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
             // The group mapper is chosen by order type, so different types can use different rules
             // for what can be invoiced.
             var mapeador = CriadorMapeadoresPedido.CrieMapeadorGrupoItensPedido(pedido.Tipo);
-            var retorno = mapeador.ObtenhaGruposItensPedidoFaturaveis(pedido);
-            return retorno;
+            return mapeador.ObtenhaGruposItensPedidoFaturaveis(pedido);
         }
 
         public IList<IPedido> ObtenhaPedidosPorData(DateTime dataInicial, DateTime dataFinal, List<EFiltrosPesquisa> filtro, bool apenasFaturaveis)

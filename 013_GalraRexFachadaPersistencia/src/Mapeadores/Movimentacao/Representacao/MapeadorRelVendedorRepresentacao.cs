@@ -93,10 +93,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
         {
             IMapeadorPedido mapeadorPedido = CriadorMapeadoresPedido.CrieMapeadorPedido();
             IList<IPedido> listaPedidos = mapeadorPedido.ObtenhaPedidosPorVendedorMarcaFornecedor(vendedor, marca, fornecedor);
-            IList<IVendedorRelatorioEstoquePorVendedor> vendedoresPorPedido = ObterVendedores(listaPedidos);
-
-
-            return vendedoresPorPedido;
+            return ObterVendedores(listaPedidos);
         }
 
         /// <summary>
@@ -318,9 +315,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao
             // to 0 only once its incoming and outgoing rows have been netted.
             RemoverDadosZerados(vendedores);
 
-            IList<IDadosVendedorRelatorioEstoque> tabela = vendedores.Values.ToList();
-
-            return tabela;
+            return vendedores.Values.ToList();
         }
 
         /// <summary>
