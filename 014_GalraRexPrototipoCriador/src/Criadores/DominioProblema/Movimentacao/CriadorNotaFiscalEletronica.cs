@@ -10,8 +10,7 @@ namespace GalraRex.PrototipoCriador.Criadores.DominioProblema.Movimentacao
         {
             // The instance comes from the inherited Crie and is returned as is, with no fields
             // filled in here.
-            var notaFiscalEletronica = Crie<INotaFiscalEletronica>();
-            return notaFiscalEletronica;
+            return Crie<INotaFiscalEletronica>();
         }
     }
 }
