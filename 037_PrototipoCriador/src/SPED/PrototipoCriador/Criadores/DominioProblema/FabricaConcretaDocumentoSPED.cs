@@ -12,8 +12,7 @@ namespace SPED.PrototipoCriador.Criadores.DominioProblema
         public override T Crie<T>()
         {
             // T needs a public parameterless constructor, or CreateInstance throws at run time.
-            T objeto = (T)Activator.CreateInstance(typeof(T));
-            return objeto;
+            return (T)Activator.CreateInstance(typeof(T));
         }
     }
 }
