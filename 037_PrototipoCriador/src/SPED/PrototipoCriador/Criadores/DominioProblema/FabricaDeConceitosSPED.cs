@@ -22,12 +22,11 @@ namespace SPED.PrototipoCriador.Criadores.DominioProblema
         }
 
         /// <summary>
-        /// Builds the ICMS document from its type and its layout file; the cast assumes the creator
-        /// returns ISPED_ICMS.
+        /// Builds the ICMS document from its type and its layout file.
         /// </summary>
         public static ISPED_ICMS CrieSPEDFiscal()
         {
-            return (ISPED_ICMS)Crie<ISPED_ICMS>(
+            return Crie<ISPED_ICMS>(
                 "SPED", 
                 "SPED Fiscal ICMS",
                 EnumeradorTipoDocumento.SPED_FISCAL_ICMS,
@@ -39,7 +38,7 @@ namespace SPED.PrototipoCriador.Criadores.DominioProblema
         /// </summary>
         public static ISPED_PISCOFINS CrieSPEDPisCofins()
         {
-            return (ISPED_PISCOFINS)Crie<ISPED_PISCOFINS>(
+            return Crie<ISPED_PISCOFINS>(
                 "SPED",
                 "SPED Fiscal PISCOFINS",
                 EnumeradorTipoDocumento.SPED_FISCAL_PISCOFINS,
