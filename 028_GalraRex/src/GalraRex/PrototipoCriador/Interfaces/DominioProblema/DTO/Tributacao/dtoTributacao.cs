@@ -205,8 +205,8 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Tributacao
             decimal TotalSemDesconto = (ValorTotal - Descontos);
             decimal TotalDeOutrasDespesas = Seguro + Frete;
             decimal ValorTotalProdutosSemDesconto = (ValorTotalProdutos - ValorDoDesconto);
-            BaseDeCalculoPis = (decimal)System.Math.Round(TotalSemDesconto + (TotalDeOutrasDespesas * TotalSemDesconto) / ValorTotalProdutosSemDesconto, 2);
-            BaseDeCalculoCofins = (decimal)System.Math.Round(TotalSemDesconto + (TotalDeOutrasDespesas * TotalSemDesconto) / ValorTotalProdutosSemDesconto, 2);
+            BaseDeCalculoPis = System.Math.Round(TotalSemDesconto + (TotalDeOutrasDespesas * TotalSemDesconto) / ValorTotalProdutosSemDesconto, 2);
+            BaseDeCalculoCofins = System.Math.Round(TotalSemDesconto + (TotalDeOutrasDespesas * TotalSemDesconto) / ValorTotalProdutosSemDesconto, 2);
 
         }
 
@@ -216,8 +216,8 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Tributacao
         /// </summary>
         public void CalculaPrecoPisCofins()
         {
-            PrecoCofins = (decimal)System.Math.Round((BaseDeCalculoCofins * PercentualCofins ), 2);
-            PrecoPis = (decimal)System.Math.Round((BaseDeCalculoPis * PercentualPis ), 2);
+            PrecoCofins = System.Math.Round((BaseDeCalculoCofins * PercentualCofins ), 2);
+            PrecoPis = System.Math.Round((BaseDeCalculoPis * PercentualPis ), 2);
         }
     }
 }
