@@ -24,27 +24,27 @@ namespace DradaRix.PrototipoCriador.Uteis.Enumeradores
         {
             // The description text is spelled "Nascional" as it stands; anything that matches on
             // description must use this exact text.
-            get { return new EIncidenciaTributaria((int)1, "Simples Nascional"); }
+            get { return new EIncidenciaTributaria(1, "Simples Nascional"); }
         }
 
         public static EIncidenciaTributaria SimplesNacionalExcessoDeSublimite
         {
-            get { return new EIncidenciaTributaria((int)2, "Simples Nascional - Excesso de sublimite(real)"); }
+            get { return new EIncidenciaTributaria(2, "Simples Nascional - Excesso de sublimite(real)"); }
         }
 
         public static EIncidenciaTributaria LucroPresumido
         {
-            get { return new EIncidenciaTributaria((int)3, "Lucro Presumido"); }
+            get { return new EIncidenciaTributaria(3, "Lucro Presumido"); }
         }
 
         public static EIncidenciaTributaria LucroReal
         {
-            get { return new EIncidenciaTributaria((int)4, "Lucro Real"); }
+            get { return new EIncidenciaTributaria(4, "Lucro Real"); }
         }
 
         public static EIncidenciaTributaria LucroArbitrario
         {
-            get { return new EIncidenciaTributaria((int)5, "Lucro Arbitrario"); }
+            get { return new EIncidenciaTributaria(5, "Lucro Arbitrario"); }
         }
     }
 
