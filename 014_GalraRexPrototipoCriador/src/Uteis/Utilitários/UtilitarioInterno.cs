@@ -14,7 +14,7 @@ namespace GalraRex.PrototipoCriador.Uteis.Utilitários
         public static string CasasDecimaisParametro()
         {
             var parametro = ContextoPrincipal.Principal.Sessao.ObtenhaItem<IParametroLegado>("ParametroLegado"); // Vai no contexto da sessão e busca o parametroLegado.
-            char valor = Convert.ToChar('0');                   // Caractere usado para completar as casas decimais.
+            char valor = '0';                                   // Caractere usado para completar as casas decimais.
             string valorCampo = "######0.";                        // Máscara base do número.
 
             return valorCampo.PadRight(8 + Convert.ToInt16(parametro.casasdecimais), valor);
