@@ -46,32 +46,32 @@ namespace SPED . PrototipoCriador . Uteis
         private static void IniciaDicionario ( )
         {
             _tabela = new Dictionary < Uteis . Enumeradores . ETipoDocumento , IDictionary < DateTime , VersaoCodigo > > ( ) ;
-            var x = new Dictionary < DateTime , VersaoCodigo > ( ) ;
-            _tabela . Add ( Uteis . Enumeradores . ETipoDocumento . ICMS , x ) ;
+            var versoesICMS = new Dictionary < DateTime , VersaoCodigo > ( ) ;
+            _tabela . Add ( Uteis . Enumeradores . ETipoDocumento . ICMS , versoesICMS ) ;
 
-            x . Add ( new DateTime ( 2008 , 1 , 1 ) , new VersaoCodigo ( "100" , "001" ) ) ;
-            x . Add ( new DateTime ( 2009 , 1 , 1 ) , new VersaoCodigo ( "101" , "002" ) ) ;
-            x . Add ( new DateTime ( 2010 , 1 , 1 ) , new VersaoCodigo ( "102" , "003" ) ) ;
-            x . Add ( new DateTime ( 2011 , 1 , 1 ) , new VersaoCodigo ( "103" , "004" ) ) ;
-            x . Add ( new DateTime ( 2012 , 1 , 1 ) , new VersaoCodigo ( "104" , "005" ) ) ;
-            x . Add ( new DateTime ( 2012 , 7 , 1 ) , new VersaoCodigo ( "105" , "006" ) ) ;
-            x . Add ( new DateTime ( 2013 , 1 , 1 ) , new VersaoCodigo ( "106" , "007" ) ) ;
-            x . Add ( new DateTime ( 2014 , 1 , 1 ) , new VersaoCodigo ( "107" , "008" ) ) ;
-            x . Add ( new DateTime ( 2015 , 1 , 1 ) , new VersaoCodigo ( "108" , "009" ) ) ;
-            x . Add ( new DateTime ( 2016 , 1 , 1 ) , new VersaoCodigo ( "109" , "010" ) ) ;
-            x . Add ( new DateTime ( 2017 , 1 , 1 ) , new VersaoCodigo ( "110" , "011" ) ) ;
-            x . Add ( new DateTime ( 2018 , 1 , 1 ) , new VersaoCodigo ( "120" , "012" ) ) ;
-            x . Add ( new DateTime ( 2019 , 1 , 1 ) , new VersaoCodigo ( "130" , "013" ) ) ;
-            x . Add ( new DateTime ( 2020 , 1 , 1 ) , new VersaoCodigo ( "140" , "014" ) ) ;
-            x . Add ( new DateTime ( 2021 , 1 , 1 ) , new VersaoCodigo ( "150" , "015" ) ) ;
-            var y = new Dictionary < DateTime , VersaoCodigo > ( ) ;
-            _tabela . Add ( Uteis . Enumeradores . ETipoDocumento . PISCOFINS , y ) ;
-            y . Add ( new DateTime ( 2011 , 3 , 1 ) , new VersaoCodigo ( "100" , "001" ) ) ;
-            y . Add ( new DateTime ( 2011 , 4 , 1 ) , new VersaoCodigo ( "101" , "002" ) ) ;
-            y . Add ( new DateTime ( 2012 , 7 , 1 ) , new VersaoCodigo ( "102" , "003" ) ) ;
-            y . Add ( new DateTime ( 2018 , 7 , 1 ) , new VersaoCodigo ( "103" , "004" ) ) ;
-            y . Add ( new DateTime ( 2019 , 1 , 1 ) , new VersaoCodigo ( "104" , "005" ) ) ;
-            y . Add ( new DateTime ( 2020 , 1 , 1 ) , new VersaoCodigo ( "105" , "006" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2008 , 1 , 1 ) , new VersaoCodigo ( "100" , "001" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2009 , 1 , 1 ) , new VersaoCodigo ( "101" , "002" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2010 , 1 , 1 ) , new VersaoCodigo ( "102" , "003" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2011 , 1 , 1 ) , new VersaoCodigo ( "103" , "004" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2012 , 1 , 1 ) , new VersaoCodigo ( "104" , "005" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2012 , 7 , 1 ) , new VersaoCodigo ( "105" , "006" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2013 , 1 , 1 ) , new VersaoCodigo ( "106" , "007" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2014 , 1 , 1 ) , new VersaoCodigo ( "107" , "008" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2015 , 1 , 1 ) , new VersaoCodigo ( "108" , "009" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2016 , 1 , 1 ) , new VersaoCodigo ( "109" , "010" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2017 , 1 , 1 ) , new VersaoCodigo ( "110" , "011" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2018 , 1 , 1 ) , new VersaoCodigo ( "120" , "012" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2019 , 1 , 1 ) , new VersaoCodigo ( "130" , "013" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2020 , 1 , 1 ) , new VersaoCodigo ( "140" , "014" ) ) ;
+            versoesICMS . Add ( new DateTime ( 2021 , 1 , 1 ) , new VersaoCodigo ( "150" , "015" ) ) ;
+            var versoesPISCOFINS = new Dictionary < DateTime , VersaoCodigo > ( ) ;
+            _tabela . Add ( Uteis . Enumeradores . ETipoDocumento . PISCOFINS , versoesPISCOFINS ) ;
+            versoesPISCOFINS . Add ( new DateTime ( 2011 , 3 , 1 ) , new VersaoCodigo ( "100" , "001" ) ) ;
+            versoesPISCOFINS . Add ( new DateTime ( 2011 , 4 , 1 ) , new VersaoCodigo ( "101" , "002" ) ) ;
+            versoesPISCOFINS . Add ( new DateTime ( 2012 , 7 , 1 ) , new VersaoCodigo ( "102" , "003" ) ) ;
+            versoesPISCOFINS . Add ( new DateTime ( 2018 , 7 , 1 ) , new VersaoCodigo ( "103" , "004" ) ) ;
+            versoesPISCOFINS . Add ( new DateTime ( 2019 , 1 , 1 ) , new VersaoCodigo ( "104" , "005" ) ) ;
+            versoesPISCOFINS . Add ( new DateTime ( 2020 , 1 , 1 ) , new VersaoCodigo ( "105" , "006" ) ) ;
         }
 
         /// <summary>
