@@ -103,7 +103,7 @@ namespace BoletoConector.Utilitarios
             
             // Banks 1 and 756 also need the beneficiary code as the agreement number. long.Parse
             // throws on a non-numeric code, which surfaces as a failed Retorno in the callers.
-            if (1 == boleto.CodigoBanco || boleto.CodigoBanco == 756)
+            if ((int)EBanco.BancoDoBrasil == boleto.CodigoBanco || boleto.CodigoBanco == (int)EBanco.Sicoob)
                 cedente.Convenio = long.Parse(boleto.Beneficiario.CodigoBeneficiario);
             
             return cedente;            
@@ -232,9 +232,9 @@ namespace BoletoConector.Utilitarios
 
             // Caixa (104) slips carry the bank's service-contact text as a payer instruction, with
             // the currency quantity set to 0.
-            if(boleto.CodigoBanco == 104)
+            if(boleto.CodigoBanco == (int)EBanco.CaixaEconomica)
             {
-                Instrucao instrucao = new Instrucao(104);
+                Instrucao instrucao = new Instrucao((int)EBanco.CaixaEconomica);
                 instrucao.Descricao = "SAC CAIXA: 0800 726 0101(informações, reclamações, sugestões e elogios) <br>";
                 instrucao.Descricao += "Para pessoas com deficiência auditiva ou de fala: 0800 726 2492 <br>";
                 instrucao.Descricao += "Ouvidoria: 0800 725 7474 <br>";

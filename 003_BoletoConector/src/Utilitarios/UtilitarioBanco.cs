@@ -205,7 +205,7 @@ namespace BoletoConector.Utilitarios
             if (codigo == 0) codigo = 1;
             // Banks 756 and 1 store document type codes as two digits, so 1 is looked up as "01";
             // other banks compare the plain number, so for them "01" would never match 1.
-            if (codigoBanco == 756 || codigoBanco == 1) // banco do brasil e sicoob
+            if (codigoBanco == (int)EBanco.Sicoob || codigoBanco == (int)EBanco.BancoDoBrasil) // banco do brasil e sicoob
             { 
                 return
                 ObterEspeciesDocumento(codigoBanco).First(e => e.Codigo == codigo.ToString().PadLeft(2, '0'));

@@ -247,7 +247,7 @@ namespace BoletoConector.Utilitarios
                         break;
                 }
 
-                if (configuracao.CodigoBanco == 748) //se for Sicredi não coloca a extensão no nome do arquivo
+                if (configuracao.CodigoBanco == (int)EBanco.Sicredi) //se for Sicredi não coloca a extensão no nome do arquivo
                     nomeDoarquivoSaida = configuracao.DiretorioArquivoRemessa + "\\" + nomeArquivo;
                 else
                     nomeDoarquivoSaida = configuracao.DiretorioArquivoRemessa + "\\" + nomeArquivo + ".rem";

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using BoletoConector.Adapters;
+using BoletoConector.Enumeradores;
 using BoletoConector.Utilitarios;
 using BoletoNet;
 using JalteTia.DominioProblema;
@@ -82,7 +83,7 @@ namespace BoletoConector.Utilitarios
             };
             // Only bank code 1 has its species translated before lookup; every other bank passes
             // the file's species code through unchanged.
-            if(codigoBanco == 1)
+            if(codigoBanco == (int)EBanco.BancoDoBrasil)
                 boletoAdapter.Especie = UtilitarioBanco.ObterEspecieDocumento(codigoBanco, ObterCodigoEscpecieBBCNAB240(detalhe.Especie)).Sigla;
             else
                 boletoAdapter.Especie = UtilitarioBanco.ObterEspecieDocumento(codigoBanco, detalhe.Especie).Sigla;

@@ -10,6 +10,7 @@ using JalteTia.Utilitarios;
 using System.IO;
 using BoletoConector.Utilitarios;
 using BoletoConector.Adapters;
+using BoletoConector.Enumeradores;
 using MivoZa.Controle;
 
 namespace MivoZa.CIH_WinForms.Cadastros
@@ -473,7 +474,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
             // bank stores the serial number kept in the Certificado field, which only
             // BuscarCertificado or PreencherTela set. Typing a name by hand therefore has no
             // effect for other banks.
-            if (beneficiario.ContaCorrente.Banco.CodigoBanco == 1)
+            if (beneficiario.ContaCorrente.Banco.CodigoBanco == (int)EBanco.BancoDoBrasil)
             {
                 registro.Certificado = txtCertificado.Text;
             }
@@ -562,7 +563,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 txtDiasNegativar.Text = conf.DiasNegativar.ToString();
                 // Only the bank with code 1 uses the wallet variation field; the wallet combo is
                 // narrowed from 361 to 229 to make room for it.
-                if (conf.Beneficiario.ContaCorrente.Banco.CodigoBanco == 1)
+                if (conf.Beneficiario.ContaCorrente.Banco.CodigoBanco == (int)EBanco.BancoDoBrasil)
                 {
                     lblVariacaoCarteira.Visible = true;
                     txtVariacaoCarteira.Visible = true;
@@ -608,7 +609,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
             // Mirrors the save rule: for bank code 1 the stored text is shown as is; for other
             // banks the stored value is a serial number, looked up to show its friendly name while
             // the serial stays in the Certificado field.
-            if (beneficiario.ContaCorrente.Banco.CodigoBanco == 1)
+            if (beneficiario.ContaCorrente.Banco.CodigoBanco == (int)EBanco.BancoDoBrasil)
             {
                 txtCertificado.Text = conf.Certificado;
             }
@@ -652,7 +653,7 @@ namespace MivoZa.CIH_WinForms.Cadastros
                 cboCodigoProtesto.DataSource = UtilitarioBanco.ObterCodigosProtesto(beneficiario.ContaCorrente.Banco.CodigoBanco);
                 if (cboCodigoProtesto.Items.Count > 0)
                     cboCodigoProtesto.SelectedIndex = 0;
-                if (beneficiario.ContaCorrente.Banco.CodigoBanco == 1)
+                if (beneficiario.ContaCorrente.Banco.CodigoBanco == (int)EBanco.BancoDoBrasil)
                 {
                     lblVariacaoCarteira.Visible = true;
                     txtVariacaoCarteira.Visible = true;

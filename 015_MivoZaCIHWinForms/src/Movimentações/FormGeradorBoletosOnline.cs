@@ -1,4 +1,5 @@
 using System;
+using BoletoConector.Enumeradores;
 using JalteTia.Utilitarios;
 using MivoZa.Controle.Movimentações;
 using MivoZa.DominioProblema.Movimentações;
@@ -25,7 +26,7 @@ namespace MivoZa.CIH_WinForms.Movimentações
             ControladorRegistroOnline registro = new ControladorRegistroOnline();
             try
             {
-                if (geracao.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == 1)
+                if (geracao.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == (int)EBanco.BancoDoBrasil)
                     Informar(registro.RegistrarBoletosBB(geracao), "Boletos registrados com sucesso!");
                 else
                     Informar(registro.RegistrarBoletosDaVenda(geracao), "Boletos registrados com sucesso!");

@@ -1016,12 +1016,12 @@ namespace MivoZa.Controle.Processos
 
             string tipoRemessa = "";
 
-            if (remessa.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == 237)
+            if (remessa.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == (int)EBanco.Bradesco)
             {
                tipoRemessa= "CB";
             }
            
-            else if (remessa.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == 748)
+            else if (remessa.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == (int)EBanco.Sicredi)
             {
                 tipoRemessa = remessa.Configuracao.Beneficiario.CodigoBeneficiario;
             }
@@ -1035,7 +1035,7 @@ namespace MivoZa.Controle.Processos
             // followed by "305.002". For other banks the name is the prefix, the day and month,
             // and a two-digit number, for example "RM050302". PadLeft never truncates, so a larger
             // count makes the name longer.
-            if (remessa.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == 748)
+            if (remessa.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco == (int)EBanco.Sicredi)
             {
                 remessa.NomeArquivo = tipoRemessa + ObterCodigoMes(remessa.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco, remessa.DataGeracao) + remessa.DataGeracao.ToString("dd") + "." + numeroRemessa.ToString().PadLeft(3, '0');
             }
@@ -1068,7 +1068,7 @@ namespace MivoZa.Controle.Processos
         {
             switch (codigoBanco)
             {
-                case 748:
+                case (int)EBanco.Sicredi:
                     if (int.Parse(data.ToString("MM")) < 10)
                     {
                         return int.Parse(data.ToString("MM")).ToString();
