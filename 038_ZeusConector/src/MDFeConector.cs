@@ -147,8 +147,7 @@ namespace ZeusConector
                 // Uses the access key, which may have just been filled from the receipt. If it is
                 // still empty, the service call decides the outcome, and any exception becomes a
                 // pending result.
-                var resultadoRetorno = TratarRetornoConsultaProtocoloMDFe(mdfe, servicoConsultaProtocoloMDFe.MDFeConsultaProtocolo(mdfeErp.Auditoria.ChaveAcesso), mdfeErp);
-                return resultadoRetorno;
+                return TratarRetornoConsultaProtocoloMDFe(mdfe, servicoConsultaProtocoloMDFe.MDFeConsultaProtocolo(mdfeErp.Auditoria.ChaveAcesso), mdfeErp);
             }
             catch (Exception erro)
             {
