@@ -71,17 +71,17 @@ namespace ZeusConector
 
                 configuracaoProxy.Close();
 
-                var xpto = new System.Net.WebProxy();
+                var proxy = new System.Net.WebProxy();
 
                 if (host != string.Empty && usuario != string.Empty && senha != string.Empty)
                 {
                     Uri uriHost = new Uri(host);
                     System.Net.NetworkCredential cred = new System.Net.NetworkCredential(usuario, senha);
 
-                    xpto.Address = uriHost;
-                    xpto.Credentials = cred;
-                    System.Net.GlobalProxySelection.Select = xpto;
-                    System.Net.WebRequest.DefaultWebProxy = xpto;
+                    proxy.Address = uriHost;
+                    proxy.Credentials = cred;
+                    System.Net.GlobalProxySelection.Select = proxy;
+                    System.Net.WebRequest.DefaultWebProxy = proxy;
                 }
             }
         }
