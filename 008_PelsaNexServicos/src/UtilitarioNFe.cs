@@ -157,7 +157,7 @@ namespace PelsaNex.Servicos
 
                     XmlElement pagX = doc.CreateElement("pagItem");
                     nodeCurrent = pagX;
-                    wCampo((int)_pag.TPag, TpcnTipoCampo.tcInt, TpcnResources.tPag.ToString(), ObOp.Obrigatorio, 2);
+                    wCampo(_pag.TPag, TpcnTipoCampo.tcInt, TpcnResources.tPag.ToString(), ObOp.Obrigatorio, 2);
                     wCampo(_pag.VPag, TpcnTipoCampo.tcDec2, TpcnResources.vPag.ToString(), ObOp.Obrigatorio);
                     // Card data is only written when the card CNPJ is filled. Without a CNPJ, the
                     // band and authorization code are ignored.
@@ -165,9 +165,9 @@ namespace PelsaNex.Servicos
                     {
                         XmlElement card = doc.CreateElement("card");
                         nodeCurrent = card;
-                        wCampo((int)_pag.Card.TipoIntegracao, TpcnTipoCampo.tcInt, "tipoIntegracao", ObOp.Opcional, 1);
+                        wCampo(_pag.Card.TipoIntegracao, TpcnTipoCampo.tcInt, "tipoIntegracao", ObOp.Opcional, 1);
                         wCampo(_pag.Card.Cnpj, TpcnTipoCampo.tcStr, "CNPJ_card");
-                        wCampo((int)_pag.Card.TBand, TpcnTipoCampo.tcInt, TpcnResources.tBand.ToString(), ObOp.Opcional, 2);
+                        wCampo(_pag.Card.TBand, TpcnTipoCampo.tcInt, TpcnResources.tBand.ToString(), ObOp.Opcional, 2);
                         wCampo(_pag.Card.CAut, TpcnTipoCampo.tcStr, TpcnResources.cAut.ToString(), ObOp.Opcional);
                         pagX.AppendChild(card);
                     }
@@ -1244,7 +1244,7 @@ namespace PelsaNex.Servicos
             wCampo(Nfe.ide.cUF, TpcnTipoCampo.tcInt, TpcnResources.cUF.ToString(), ObOp.Obrigatorio, 0);
             wCampo(Nfe.ide.cNF, TpcnTipoCampo.tcInt, TpcnResources.cNF.ToString(), ObOp.Obrigatorio, 8);
             wCampo(Nfe.ide.natOp, TpcnTipoCampo.tcStr, TpcnResources.natOp.ToString(), ObOp.Obrigatorio, 0);
-            wCampo((int)Nfe.ide.indPag, TpcnTipoCampo.tcInt, TpcnResources.indPag.ToString(), ObOp.Obrigatorio, 0);
+            wCampo(Nfe.ide.indPag, TpcnTipoCampo.tcInt, TpcnResources.indPag.ToString(), ObOp.Obrigatorio, 0);
             wCampo(Nfe.ide.mod, TpcnTipoCampo.tcInt, TpcnResources.mod.ToString(), ObOp.Obrigatorio, 0);
             wCampo(Nfe.ide.serie, TpcnTipoCampo.tcInt, TpcnResources.serie.ToString(), ObOp.Obrigatorio, 0);
             wCampo(Nfe.ide.nNF, TpcnTipoCampo.tcInt, TpcnResources.nNF.ToString(), ObOp.Obrigatorio, 0);
@@ -1255,15 +1255,15 @@ namespace PelsaNex.Servicos
             // The offset goes into its own element instead of staying inside dhEmi.
             wCampo(Nfe.ide.dhEmi.Substring(19, 6), TpcnTipoCampo.tcStr, "fusoHorario");
             wCampo(Nfe.ide.dhSaiEnt, TpcnTipoCampo.tcStr, TpcnResources.dhSaiEnt.ToString(), ObOp.Opcional);
-            wCampo((int)Nfe.ide.tpNF, TpcnTipoCampo.tcInt, "tpNf", ObOp.Obrigatorio, 0);
-            wCampo((int)Nfe.ide.idDest, TpcnTipoCampo.tcInt, TpcnResources.idDest.ToString(), ObOp.Obrigatorio);
+            wCampo(Nfe.ide.tpNF, TpcnTipoCampo.tcInt, "tpNf", ObOp.Obrigatorio, 0);
+            wCampo(Nfe.ide.idDest, TpcnTipoCampo.tcInt, TpcnResources.idDest.ToString(), ObOp.Obrigatorio);
             wCampo(Nfe.ide.cMunFG, TpcnTipoCampo.tcInt, "cMunFg", ObOp.Obrigatorio, 0);
-            wCampo((int)Nfe.ide.tpImp, TpcnTipoCampo.tcInt, TpcnResources.tpImp.ToString(), ObOp.Obrigatorio);
-            wCampo((int)Nfe.ide.tpEmis, TpcnTipoCampo.tcInt, TpcnResources.tpEmis.ToString(), ObOp.Obrigatorio);
+            wCampo(Nfe.ide.tpImp, TpcnTipoCampo.tcInt, TpcnResources.tpImp.ToString(), ObOp.Obrigatorio);
+            wCampo(Nfe.ide.tpEmis, TpcnTipoCampo.tcInt, TpcnResources.tpEmis.ToString(), ObOp.Obrigatorio);
 
-            wCampo((int)Nfe.ide.finNFe, TpcnTipoCampo.tcInt, TpcnResources.finNFe.ToString(), ObOp.Obrigatorio);
-            wCampo((int)Nfe.ide.indFinal, TpcnTipoCampo.tcInt, TpcnResources.indFinal.ToString(), ObOp.Obrigatorio);
-            wCampo((int)Nfe.ide.indPres, TpcnTipoCampo.tcInt, TpcnResources.indPres.ToString(), ObOp.Obrigatorio);
+            wCampo(Nfe.ide.finNFe, TpcnTipoCampo.tcInt, TpcnResources.finNFe.ToString(), ObOp.Obrigatorio);
+            wCampo(Nfe.ide.indFinal, TpcnTipoCampo.tcInt, TpcnResources.indFinal.ToString(), ObOp.Obrigatorio);
+            wCampo(Nfe.ide.indPres, TpcnTipoCampo.tcInt, TpcnResources.indPres.ToString(), ObOp.Obrigatorio);
             wCampo(Nfe.ide.dhCont, TpcnTipoCampo.tcStr, TpcnResources.dhCont.ToString(), ObOp.Opcional);
             wCampo(Nfe.ide.xJust, TpcnTipoCampo.tcStr, TpcnResources.xJust.ToString(), ObOp.Opcional);
             wCampo((int)Nfe.ide.tpAmb, TpcnTipoCampo.tcInt, TpcnResources.tpAmb.ToString(), ObOp.Obrigatorio);
@@ -1471,7 +1471,7 @@ namespace PelsaNex.Servicos
                 wCampo(NFe.Total_Interop.ISSQNtot.vDescIncond, TpcnTipoCampo.tcDec2, "vDescIncond_servttlnfe", ObOp.Opcional);
                 wCampo(NFe.Total_Interop.ISSQNtot.vDescCond, TpcnTipoCampo.tcDec2, "vDescCond_servttlnfe", ObOp.Opcional);
                 wCampo(NFe.Total_Interop.ISSQNtot.vISSRet, TpcnTipoCampo.tcDec2, "vISSRet_servttlnfe", ObOp.Opcional);
-                wCampo((int)NFe.Total_Interop.ISSQNtot.cRegTrib, TpcnTipoCampo.tcInt, TpcnResources.cRegTrib.ToString(), ObOp.Opcional);
+                wCampo(NFe.Total_Interop.ISSQNtot.cRegTrib, TpcnTipoCampo.tcInt, TpcnResources.cRegTrib.ToString(), ObOp.Opcional);
             }
 
             if (NFe.Total_Interop.retTrib.vRetPIS > 0 || NFe.Total_Interop.retTrib.vRetCOFINS > 0 || NFe.Total_Interop.retTrib.vRetCSLL > 0 ||

@@ -162,7 +162,7 @@ namespace nfe.Adapter.Servicos
             var retorno = nfe.ide.cUF.ToString() + LimpaTexto(nfe.ide.dhEmi.ToString()).Substring(2, 4) +
                           LimpaTexto(nfe.emit.CNPJ) + string.Format("{0:D2}", nfe.ide.mod) +
                           string.Format("{0:D3}", nfe.ide.serie) + string.Format("{0:D9}", nfe.ide.nNF) +
-                          string.Format("{0:D1}", (int) nfe.ide.tpEmis) +
+                          string.Format("{0:D1}", nfe.ide.tpEmis) +
                           string.Format("{0:D8}", nfe.ide.cNF.ToString("########00000000"));
             // The check digit is calculated over the 43 characters joined above.
             retorno = retorno + DigitoModulo11(retorno);

@@ -414,7 +414,7 @@ namespace MivoZa.Controle.Movimentações
             string xml = UtilitarioXML.EscreveSoapBoletoOnlineBB(envelope, true);
             byte[] bytes = Encoding.UTF8.GetBytes(xml);
 
-            HttpWebRequest request = (HttpWebRequest)WebRequest.CreateHttp(url);
+            HttpWebRequest request = WebRequest.CreateHttp(url);
             request.ContentLength = bytes.Length;
             request.AllowAutoRedirect = true;
             request.ClientCertificates = ObtenhaCertificadoBB(caminhoCertificado);

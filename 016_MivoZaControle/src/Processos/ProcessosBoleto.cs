@@ -225,7 +225,7 @@ namespace MivoZa.Controle.Processos
             if (geracaoBoleto.Protestar)
             {
                 if (boleto.DiasProtesto == 0 && geracaoBoleto.DiasProtesto > 0)
-                    boleto.DiasProtesto = (int)geracaoBoleto.DiasProtesto;
+                    boleto.DiasProtesto = geracaoBoleto.DiasProtesto;
             }
 
             if (UtilitarioBanco.VerificarSeECodigoNaoProtestar(boleto.Configuracao.Beneficiario.ContaCorrente.Banco.CodigoBanco, boleto.CodigoProtesto))
