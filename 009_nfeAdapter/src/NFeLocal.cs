@@ -17,15 +17,11 @@ namespace nfe.Adapter
 
         public IRetornoDocumentoFiscal GeraNFe(IDadosEmissaoNFe dadosEmissaoNFe)
         {
-            IRetornoDocumentoFiscal retorno = new RetornoDocumentoFiscal();
-
             // The NFe is replaced by its checked version before signing and sending, the same
             // order the cloud adapter uses.
             dadosEmissaoNFe.NFe = UtilitarioNFe.ValidaConsistenciaNFe(dadosEmissaoNFe.NFe);
 
-            retorno = emissorLocal.GeraNFe(dadosEmissaoNFe);
-
-            return retorno;
+            return emissorLocal.GeraNFe(dadosEmissaoNFe);
         }
 
         public string GeraDPEC(string pathLoteXML)

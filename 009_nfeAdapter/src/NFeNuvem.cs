@@ -25,15 +25,11 @@ namespace nfe.Adapter
 
         public IRetornoDocumentoFiscal GeraNFe(IDadosEmissaoNFe dadosEmissaoNFe)
         {
-            IRetornoDocumentoFiscal retorno = new RetornoDocumentoFiscal();
-
             // The consistency check runs first and replaces the NFe object, so the connector
             // receives the adjusted data rather than what the caller passed in.
             dadosEmissaoNFe.NFe = UtilitarioNFe.ValidaConsistenciaNFe(dadosEmissaoNFe.NFe);
 
-            retorno = emissorNuvem.GeraNFe(dadosEmissaoNFe);
-
-            return retorno;
+            return emissorNuvem.GeraNFe(dadosEmissaoNFe);
         }
 
         public string GeraDPEC(string pathLoteXML)

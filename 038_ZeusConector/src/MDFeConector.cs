@@ -854,9 +854,7 @@ namespace ZeusConector
                     configuracao.Logomarca = ms.ToArray();
                 }
 
-                var report = new MDFe.Damdfe.Fast.DamdfeFrMDFe(cte, configuracao);
-
-                return report;
+                return new MDFe.Damdfe.Fast.DamdfeFrMDFe(cte, configuracao);
             }
             catch (Exception erro)
             {

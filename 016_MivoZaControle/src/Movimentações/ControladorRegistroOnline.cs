@@ -836,8 +836,7 @@ namespace MivoZa.Controle.Movimentações
                 ret = BoletoConector.Utilitarios.UtilitarioBoleto.EmitirBoletos(lista, UtilitarioAdaptacao.ConverterConfiguracaoParaAdapter(geracao.Configuracao), BoletoConector.Utilitarios.ETipoGeracaoBoleto.SalvarPC, geracao.NomeArquivo, true);
             }
 
-            ret = ret.Status ? new Retorno(true) : ret;
-            return ret;
+            return ret.Status ? new Retorno(true) : ret;
         }
     }
 }

@@ -428,9 +428,7 @@ namespace MivoZa.Controle.Processos
             {
                 Boleto boleto = ObterBoletoPreenchido(geracaoBoleto, geracaoBoleto.Titulos[0]);
                 boleto.NomeArquivo = geracaoBoleto.NomeArquivo;
-                Retorno retorno = ProcessosEmail.EnviarEmail(geracaoBoleto.Configuracao, boleto);
-
-                return retorno;
+                return ProcessosEmail.EnviarEmail(geracaoBoleto.Configuracao, boleto);
             }
 
             return new Retorno(true);
@@ -454,9 +452,7 @@ namespace MivoZa.Controle.Processos
             }
             else
             {
-                Retorno retorno = ProcessosEmail.EnviarEmail(configuracao, boletos[0]);
-
-                return retorno;
+                return ProcessosEmail.EnviarEmail(configuracao, boletos[0]);
             }
 
             return new Retorno(true);
