@@ -5,6 +5,7 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using BRIREVAN.Utilidades.LeitorNFe.Enumeradores;
 
 namespace PelsaNex.Servicos
 {
@@ -75,11 +76,11 @@ namespace PelsaNex.Servicos
             SoapRet = "";
 
             // 2 selects the homologation (test) endpoint and 1 selects production.
-            if (_ambiente == 2)
+            if (_ambiente == (int)TpcnTipoAmbiente.taHomologacao)
             {
                 ExecutaWsHomologacao(ck, arquivoXml);
             }
-            else if (_ambiente == 1)
+            else if (_ambiente == (int)TpcnTipoAmbiente.taProducao)
             {
                 ExecutaWsProducao(ck, arquivoXml);
             }

@@ -3,6 +3,7 @@ using nfe.Adapter.Interfaces;
 using System;
 using System.Linq;
 using System.Xml.Linq;
+using BRIREVAN.Utilidades.LeitorNFe.Enumeradores;
 
 namespace nfe.Adapter
 {
@@ -85,7 +86,7 @@ namespace nfe.Adapter
             }
 
             // Only 1 selects production; any other number selects the homologation entries.
-            if (ambiente == 1)
+            if (ambiente == (int)TpcnTipoAmbiente.taProducao)
             {
                 // Holds parent and element names joined by '|', for example "producao|webservice",
                 // and is split again in the query below.

@@ -350,7 +350,7 @@ namespace ZeusConector
             _tipoEmissao = _confDocEletronico.ConfiguracaoMDFe.TipoEmissao;
             _tipoEmitente = _confDocEletronico.ConfiguracaoMDFe.TipoEmitente;
             // Only 1 means production; every other value selects homologation.
-            _tipoAmbiente = _confDocEletronico.ConfiguracaoMDFe.Ambiente == 1 ? TipoAmbiente.Producao : TipoAmbiente.Homologacao;
+            _tipoAmbiente = _confDocEletronico.ConfiguracaoMDFe.Ambiente == (int)TipoAmbiente.Producao ? TipoAmbiente.Producao : TipoAmbiente.Homologacao;
             MDFe.Utils.Configuracoes.MDFeConfiguracao.VersaoWebService.TipoAmbiente = _tipoAmbiente;
             
         }
