@@ -270,7 +270,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
             pessoa.Nome = dr.ObtenhaString("nome");
             pessoa.DataNascimento = ObtenhaDataFromBD(dr.ObtenhaData("datanascimento"));
             pessoa.EMail = dr.ObtenhaString("email");
-            pessoa.TipoPessoa = (ETipoPessoa)(EnumeradorAbstrato<ETipoPessoa>.ObtenhaItem(dr.ObtenhaShort("tipopessoa")));
+            pessoa.TipoPessoa = EnumeradorAbstrato<ETipoPessoa>.ObtenhaItem(dr.ObtenhaShort("tipopessoa"));
 
             if(obterEnderecosTelefones)
             {
@@ -283,7 +283,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
 
         private IPessoa EstrategiaCriacaoPessoa(ICursor dr)
         {
-            ETipoPessoa t = (ETipoPessoa)(EnumeradorAbstrato<ETipoPessoa>.ObtenhaItem(dr.ObtenhaShort("tipopessoa")));
+            ETipoPessoa t = EnumeradorAbstrato<ETipoPessoa>.ObtenhaItem(dr.ObtenhaShort("tipopessoa"));
             if (EnumeradorAbstrato<ETipoPessoa>.IsNull(t))
                 t = ETipoPessoa.Fisica;
 

@@ -104,7 +104,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
             telefone.DDD = dr.ObtenhaString("ddd");
             telefone.Prefixo = dr.ObtenhaString("prefixo");
             telefone.Sufixo = dr.ObtenhaString("sufixo");
-            telefone.Tipo = (ETipoTelefone)(EnumeradorAbstrato<ETipoTelefone>.ObtenhaItem(dr.ObtenhaShort("tipo")));
+            telefone.Tipo = EnumeradorAbstrato<ETipoTelefone>.ObtenhaItem(dr.ObtenhaShort("tipo"));
 
             return telefone;
         }

@@ -510,8 +510,8 @@ namespace JalreDex.Controle.Controladores
         {
             // Double.Parse throws on bad text. Callers must run ValoresCalculoAdicaoEsferaOK
             // first, as CalculeValorEsferaOD and CalculeValorEsferaOE do.
-            double valorEsfera   = Double.Parse(((string)esfera).Replace(" ", string.Empty));
-            double valorAdicao   = Double.Parse(((string)adicao).Replace(" ", string.Empty));
+            double valorEsfera   = Double.Parse(esfera.Replace(" ", string.Empty));
+            double valorAdicao   = Double.Parse(adicao.Replace(" ", string.Empty));
             double valorCalculo  = valorEsfera + valorAdicao;
             string valorFormatado = string.Format("{0:0.00}",valorCalculo);
             // A plus sign is added only for positive results. For example, sphere "-2,00" plus

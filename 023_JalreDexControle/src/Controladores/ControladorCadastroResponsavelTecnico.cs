@@ -77,7 +77,7 @@ namespace JalreDex.Controle.Controladores
             else
             {
                 formPesquisa.Apresentar();
-                _credencial = (ICredencial)formPesquisa.ObtemResultado();
+                _credencial = formPesquisa.ObtemResultado();
             }
             // If the lookup returns nothing or the dialog is cancelled, the fields already on
             // screen stay as they are.
@@ -100,7 +100,7 @@ namespace JalreDex.Controle.Controladores
             else
             {
                 formPesquisa.Apresentar();
-                _responsavelTecnico = (IResponsavelTecnico)formPesquisa.ObtemResultado();
+                _responsavelTecnico = formPesquisa.ObtemResultado();
                 usuarioCancelou = true;
             }
             if (_responsavelTecnico != null)

@@ -80,7 +80,7 @@ namespace JalreDex.Controle.Controladores
             else
             {
                 formPesquisa.Apresentar();
-                _responsavelTecnico = (IResponsavelTecnico)formPesquisa.ObtemResultado();
+                _responsavelTecnico = formPesquisa.ObtemResultado();
             }
             if (_responsavelTecnico != null) ExibeResponsavelTecnico(_responsavelTecnico);
         }
