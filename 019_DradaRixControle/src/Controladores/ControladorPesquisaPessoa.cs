@@ -52,9 +52,7 @@ namespace DradaRix.Controle.Controladores
         public IPessoa ConsultarPessoa(long idPessoa)
         {
             IFachadaPessoa fachada = CriadorFachadaPessoa.CrieFachadaPessoa();
-            IPessoa Cliente = fachada.ObtenhaPessoa(idPessoa);
-
-            return Cliente;
+            return fachada.ObtenhaPessoa(idPessoa);
         }
 
         public void ExibirControlesValorPesquisa()

@@ -294,8 +294,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
                 // Only the first row is mapped; codigo is expected to identify one address.
                 if (dr.Proximo())
                 {
-                    IEndereco bmoEndereco = ObtenhaBMOEndereco(dr);
-                    return bmoEndereco;
+                    return ObtenhaBMOEndereco(dr);
                 }
             }            
 
@@ -320,8 +319,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
             {
                 if (dr.Proximo())
                 {
-                    IBairro bmoBairro = ObtenhaBMOBairro(dr);
-                    return bmoBairro;
+                    return ObtenhaBMOBairro(dr);
                 }
             }            
 

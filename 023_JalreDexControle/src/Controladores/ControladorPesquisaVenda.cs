@@ -64,8 +64,7 @@ namespace JalreDex.Controle.Controladores
         /// </summary>
         public IMovimentacao ObtenhaObjetoMovimentacaoSelecionada(long sequencia)
         {
-            IMovimentacao retorno = ((List<IMovimentacao>)_listaMovimentacoes).Find(m => m.Sequencia == sequencia);
-            return retorno;
+            return ((List<IMovimentacao>)_listaMovimentacoes).Find(m => m.Sequencia == sequencia);
         }
         #endregion
     }

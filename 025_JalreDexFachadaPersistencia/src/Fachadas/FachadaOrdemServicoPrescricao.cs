@@ -53,8 +53,7 @@ namespace JalreDex.FachadaPersistencia.Fachadas
         public PrototipoCriador.Interfaces.DominioProblema.IOrdemServico ConsultarOrdemServico(long codigo)
         {
             IMapeadorOrdemServicoPrescricao mapeadorOrdemServico = MapeadorOrdemServico();
-            PrototipoCriador.Interfaces.DominioProblema.IOrdemServico ordem = mapeadorOrdemServico.Consultar(codigo);
-            return ordem;
+            return mapeadorOrdemServico.Consultar(codigo);
         }
         /// <summary>
         /// Orders are looked up through the movement they belong to, not by their own code.

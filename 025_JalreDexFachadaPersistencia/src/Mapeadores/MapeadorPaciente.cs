@@ -93,8 +93,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
             {
                 // Each loaded patient triggers further queries for the person, its attributes and
                 // each attribute's values, so one result row costs several round trips.
-                IPaciente paciente = this.ObtenhaBMO(cursor);
-                return paciente;
+                return this.ObtenhaBMO(cursor);
             }
 
             return null;
@@ -210,8 +209,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
         /// <returns>Paciente.</returns>
         public IPaciente ObtenhaPaciente(IPaciente Paciente)
         {
-            IPaciente p = this.Consultar(Paciente);
-            return p;
+            return this.Consultar(Paciente);
         }
 
         #endregion

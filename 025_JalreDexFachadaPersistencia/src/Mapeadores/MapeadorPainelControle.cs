@@ -41,8 +41,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
                 if (cursor.ExisteProximo( ))
                 {
                     cursor.Proximo();
-                    IRegistroPainelControle registro = MonteRegistro( cursor );
-                    return registro;
+                    return MonteRegistro( cursor );
                 }
             }
 

@@ -220,8 +220,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
 
         public IList<IPrescricao> ObtenhaTodos(params object[] args)
         {
-            IList<IPrescricao> lista = new List<IPrescricao>();
-            return lista;
+            return new List<IPrescricao>();
         }
         #endregion
 
