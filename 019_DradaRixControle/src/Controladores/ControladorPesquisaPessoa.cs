@@ -61,10 +61,10 @@ namespace DradaRix.Controle.Controladores
           // ObtenhaValorFiltro. Any other identifier shows no control.
           switch (_tela.TipoFiltro().Identificador)
           {
-            case 6:
+            case EFiltrosPesquisa.FILTRO_NOME:
               _tela.ExibaControleValorPesquisaNome();
               break;
-            case 7:
+            case EFiltrosPesquisa.FILTRO_CPF:
               // The CPF control is shown when no person type is set or the type is Fisica. A
               // Juridica-only search never shows it.
               if (ETipoPessoa.IsNull(_tipo))
@@ -72,7 +72,7 @@ namespace DradaRix.Controle.Controladores
               else if (_tipo.Equals(ETipoPessoa.Fisica))
                 _tela.ExibaControleValorPesquisaCPF();
               break;
-            case 8:
+            case EFiltrosPesquisa.FILTRO_CNPJ:
               if (ETipoPessoa.IsNull(_tipo))
                 _tela.ExibaControleValorPesquisaCNPJ();
               else if (_tipo.Equals(ETipoPessoa.Juridica))
@@ -99,11 +99,11 @@ namespace DradaRix.Controle.Controladores
           // Unknown filter identifiers send an empty string to the search.
           switch (_tela.TipoFiltro().Identificador)
           {
-            case 6:
+            case EFiltrosPesquisa.FILTRO_NOME:
               return _tela.ValorFiltroNome();
-            case 7:
+            case EFiltrosPesquisa.FILTRO_CPF:
               return _tela.ValorFiltroCPF();
-            case 8:
+            case EFiltrosPesquisa.FILTRO_CNPJ:
               return _tela.ValorFiltroCNPJ();
             default:
               return string.Empty;
