@@ -47,8 +47,7 @@ namespace BRIREVAN.Fabricas
         /// </summary>
         public BuilderInformacao CrieBuider(EnumeradorFormato formato)
         {
-            var antigo = (BuilderInformacao)Activator.CreateInstance(_dicionarioBuilders[int.Parse(formato.Id.ToString())]);
-            return antigo;
+            return (BuilderInformacao)Activator.CreateInstance(_dicionarioBuilders[int.Parse(formato.Id.ToString())]);
         }
     }
 }

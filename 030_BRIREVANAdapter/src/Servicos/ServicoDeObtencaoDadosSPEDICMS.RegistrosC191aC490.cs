@@ -450,8 +450,7 @@ namespace BRIREVAN.Adapter.Servicos
             }
 
             Console.WriteLine("Passando por [C460] ->> " + strSQL);
-            IList<ArrayList> list = ObtenhaDadosRegistroC460(strSQL);
-            return list;
+            return ObtenhaDadosRegistroC460(strSQL);
         }
 
         /// <summary>Obtém os dados para o registro C470</summary>

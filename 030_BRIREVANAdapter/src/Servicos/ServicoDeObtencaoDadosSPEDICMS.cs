@@ -459,9 +459,7 @@ namespace BRIREVAN.Adapter.Servicos
         public IList<ArrayList> ObtenhaRegistroC100(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai)
         {
             strSQL = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["notafiscal"], _dataInicial, _dataFinal, _empresa);
-            IList<ArrayList> data = ObtenhaDadosRegistroC100(strSQL);
-
-            return data;
+            return ObtenhaDadosRegistroC100(strSQL);
         }
 
         public IList<ArrayList> ObtenhaRegistroC101(IDocumento documento, IBloco bloco, IRegistro registro, IDadosInformacaoDigital dadoPai)

@@ -1707,9 +1707,7 @@ namespace BRIREVAN.Adapter.Servicos
         {
             SelecionarBaseFilial(dadoPai.Valor.ObtenhaValor(4), registro.Identificador);
 
-            var ret = base.ObtenhaRegistroC400(documento, bloco, registro, dadoPai);
-
-            return ret;
+            return base.ObtenhaRegistroC400(documento, bloco, registro, dadoPai);
         }
 
 

@@ -70,8 +70,7 @@ namespace BRIREVAN.CIH_WinForms.Controle
         public IList<IFornecedor> CarregarFornecedores()
         {
             IFachadaFornecedor fachada = CriadorDeFachadas.CrieFachadaFornecedor();
-            IList<IFornecedor> fornecedores = fachada.ObtenhaFornecedores();
-            return fornecedores;
+            return fachada.ObtenhaFornecedores();
         }
 
         /// <summary>

@@ -20,9 +20,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Fachadas.ERP
         {
             MapeadorGrupoProduto map = new MapeadorGrupoProduto();
 
-            Retorno retorno = map.Criar(objeto);
-
-            return retorno;
+            return map.Criar(objeto);
         }
 
         /// <summary>
@@ -34,9 +32,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Fachadas.ERP
         {
             MapeadorGrupoProduto map = new MapeadorGrupoProduto();
 
-            Retorno retorno = map.Editar(objeto);
-
-            return retorno;
+            return map.Editar(objeto);
         }
 
         /// <summary>

@@ -87,8 +87,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Fachadas.Mobilidade
         /// </summary>
         public IFonteDados<ClienteMbl> ObtenhaClientesNovosMobile()
         {
-            IFonteDados<ClienteMbl> retorno = new MapeadorClienteMbl().ObtenhaClientesNovosMobile();
-            return retorno;
+            return new MapeadorClienteMbl().ObtenhaClientesNovosMobile();
         }
 
         /// <summary>

@@ -57,9 +57,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Fachadas.Mobilidade
         {
             MapeadorMotivoNaoVendaClienteMbl map = new MapeadorMotivoNaoVendaClienteMbl();
 
-            IFonteDados<MotivoNaoVendaCliente> fonte = map.ObtenhaMotivosNaoVendaClientesNovosMobile();
-
-            return fonte;
+            return map.ObtenhaMotivosNaoVendaClientesNovosMobile();
         }
         #endregion
     }

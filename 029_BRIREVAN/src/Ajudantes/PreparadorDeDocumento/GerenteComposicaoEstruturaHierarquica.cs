@@ -185,8 +185,7 @@ namespace BRIREVAN.Ajudantes.PreparadorDeDocumento
         /// </summary>
         private bool ValideInformacao(object informacao, ICampo campo)
         {
-            bool ok = !string.IsNullOrEmpty(informacao.ToString()) || !campo.Saida.Equals(JalteTia.Enumeradores.DominioProblema.EnumeradorObrigatoriedade.Obrigatorio);
-            return ok;
+            return !string.IsNullOrEmpty(informacao.ToString()) || !campo.Saida.Equals(JalteTia.Enumeradores.DominioProblema.EnumeradorObrigatoriedade.Obrigatorio);
         }
 
         /// <summary>

@@ -13,9 +13,7 @@ namespace SPED.FachadaPersistencia.Fachadas.Ajudante
         public static IDocumento MontaSPEDContabil(IDocumento doc
             , System.Xml.XmlDocument xml)
         {
-            IDocumento ret = doc;
-
-            return ret;
+            return doc;
         }
     }
 }
