@@ -873,7 +873,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores
             {
                 Codigo = cursor.ObtenhaLongo("Codigo"),
                 Nome = SubstituaCaracteres(cursor.ObtenhaString("Nome")),
-                TipoMovimentacao = (short)tipoMovimentacao,
+                TipoMovimentacao = tipoMovimentacao,
                 TipoPrazoPagamento =  (short)cursor.ObtenhaInteiro("TipoPrazoPagamento"),
                 Empresa = new Empresa { Codigo = cursor.ObtenhaLongo("Empresa") },
                 PrecoCusto = cursor.ObtenhaBoleano("PrecoCusto"),

@@ -105,7 +105,7 @@ namespace BRIREVAN.Negocio
             if (DadosBlocos.ContainsKey(registro.Bloco.Identificador))
                 return DadosBlocos[registro.Bloco.Identificador];
             DadosBlocos[registro.Bloco.Identificador] = new List<IDadosInformacaoDigital>();
-            return (IList<IDadosInformacaoDigital>)DadosBlocos[registro.Bloco.Identificador];
+            return DadosBlocos[registro.Bloco.Identificador];
         }
         public IList<IDadosInformacaoDigital> ObtenhaDadosRegistro(IRegistro registro)
         {

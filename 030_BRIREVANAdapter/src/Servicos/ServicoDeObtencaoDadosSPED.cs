@@ -111,7 +111,7 @@ namespace BRIREVAN.Adapter.Servicos
                         lista.ObtenhaValor("inscricao_municipal"),
                         "",
                         _perfil,
-                        ((ERamoAtividade)(Contexto.Get(EIdentificadoresContexto.RAMO_ATIVIDADE) as ERamoAtividade)).Id
+                        (Contexto.Get(EIdentificadoresContexto.RAMO_ATIVIDADE) as ERamoAtividade).Id
                     }
                 );
 

@@ -161,7 +161,7 @@ namespace BRIREVAN.Adapter.Servicos
         /// </summary>
         protected string DefinaConexaoAtiva(IdentificadorDadosConexao dadosConexao)
         {
-            ContextoModulo contexto = GerenteContexto.Instancia.ObtenhaContextoModuloSessao() as ContextoModulo;
+            ContextoModulo contexto = GerenteContexto.Instancia.ObtenhaContextoModuloSessao();
             GerenteConexao.PrepareContextoConexao(contexto);
             GerenteContexto.Instancia.DefinaConexaoAtiva(contexto, dadosConexao);
 
@@ -292,7 +292,7 @@ namespace BRIREVAN.Adapter.Servicos
             {
                 // Each level switches the active connection, so after the recursion ends the last
                 // connection in the iterator is left active.
-                _empresa = DefinaConexaoAtiva((IdentificadorDadosConexao)iterador.Next());
+                _empresa = DefinaConexaoAtiva(iterador.Next());
 
                 var retorno = new List<ArrayList>();
 
@@ -525,7 +525,7 @@ namespace BRIREVAN.Adapter.Servicos
         {
             if (iterador.HasNext())
             {
-                _empresa = DefinaConexaoAtiva((IdentificadorDadosConexao)iterador.Next());
+                _empresa = DefinaConexaoAtiva(iterador.Next());
 
                 var retorno = new List<ArrayList>();
                 strSQL = String.Format(QueriesObtencaoDadosSPEDFiscal.Queries["identestabelecimento"], _empresa);
@@ -951,7 +951,7 @@ namespace BRIREVAN.Adapter.Servicos
         {
             if (iterador.HasNext())
             {
-                _empresa = DefinaConexaoAtiva((IdentificadorDadosConexao)iterador.Next());
+                _empresa = DefinaConexaoAtiva(iterador.Next());
 
                 var retorno = new List<ArrayList>();
                 strSQL = String.Format(QueriesObtencaoDadosSPEDFiscal.Queries["identestabelecimento"], _empresa);
@@ -2059,7 +2059,7 @@ namespace BRIREVAN.Adapter.Servicos
         {
             if (iterador.HasNext())
             {
-                _empresa = DefinaConexaoAtiva((IdentificadorDadosConexao)iterador.Next());
+                _empresa = DefinaConexaoAtiva(iterador.Next());
 
 
                 var retorno = new List<ArrayList>();
@@ -3249,7 +3249,7 @@ namespace BRIREVAN.Adapter.Servicos
         {
             if (iterador.HasNext())
             {
-                _empresa = DefinaConexaoAtiva((IdentificadorDadosConexao)iterador.Next());
+                _empresa = DefinaConexaoAtiva(iterador.Next());
 
                 var retorno = new List<ArrayList>();
 
@@ -3520,7 +3520,7 @@ namespace BRIREVAN.Adapter.Servicos
         {
             if (iterador.HasNext())
             {
-                _empresa = DefinaConexaoAtiva((IdentificadorDadosConexao)iterador.Next());
+                _empresa = DefinaConexaoAtiva(iterador.Next());
 
                 var retorno = new List<ArrayList>();
 
@@ -3567,7 +3567,7 @@ namespace BRIREVAN.Adapter.Servicos
         {
             if (iterador.HasNext())
             {
-                _empresa = DefinaConexaoAtiva((IdentificadorDadosConexao)iterador.Next());
+                _empresa = DefinaConexaoAtiva(iterador.Next());
 
                 var retorno = new List<ArrayList>();
 

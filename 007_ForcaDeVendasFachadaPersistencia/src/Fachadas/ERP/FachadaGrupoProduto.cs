@@ -43,10 +43,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Fachadas.ERP
         {
             MapeadorGrupoProduto map = new MapeadorGrupoProduto();
 
-            // The cast requires the mapper to return an actual List<GrupoProduto>. Any other
-            // collection type throws InvalidCastException, and a null result passes through as
-            // null.
-            List<GrupoProduto> lista = (List<GrupoProduto>)map.ObtenhaTodos();
+            List<GrupoProduto> lista = map.ObtenhaTodos();
 
             return lista;
         }

@@ -228,7 +228,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
             movimentacao.CondicaoPagamento = new CondicaoPagamento { Codigo = cursor.ObtenhaLongo("fk_condicao_pagamento") };
             movimentacao._DataCriacao = cursor.ObtenhaData("data_pedido");
             movimentacao.Empresa = new Empresa { Codigo = cursor.ObtenhaLongo("fk_empresa") };
-            movimentacao.Itens = (IList<ItemMovimentacaoMbl>)new MapeadorItemMovimentacaoMbl().ObtenhaTodosPorMovimentacao(movimentacao.Codigo);
+            movimentacao.Itens = new MapeadorItemMovimentacaoMbl().ObtenhaTodosPorMovimentacao(movimentacao.Codigo);
             movimentacao.NotaFiscal = cursor.ObtenhaString("nota_fiscal");
             movimentacao.NumeroNotaFiscal = cursor.ObtenhaInteiro("numero_nota_fiscal");
             // Throws if the stored order number is not a valid integer.
