@@ -43,9 +43,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Fachadas.ERP
         {
             MapeadorGrupoProduto map = new MapeadorGrupoProduto();
 
-            List<GrupoProduto> lista = map.ObtenhaTodos();
-
-            return lista;
+            return map.ObtenhaTodos();
         }
     }
 }
