@@ -108,7 +108,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
             values.Append("motivo_bloqueio = '" + EscapeSql(objeto.MotivoBloqueio) + "',");
             // Editar writes the Id of the integration situation, while Criar writes its
             // Identificador.
-            values.Append("situacao_integracao = " + ((object)objeto.SituacaoIntegracao.Id)?.ToString() + ",");
+            values.Append("situacao_integracao = " + objeto.SituacaoIntegracao.Id?.ToString() + ",");
             values.Append("fk_vendedor = " + objeto.Vendedor.Codigo.ToString() + ",");
             values.Append("fk_grupo_cliente = " + objeto.Grupo.Codigo.ToString()  + ",");
             values.Append("id_retaguarda = " + objeto.IdRetaguarda.ToString() + ",");
