@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SPED.PrototipoCriador.Interfaces.Fachada;
 using SPED.PrototipoCriador.Uteis;
+using SPED.PrototipoCriador.Uteis.Enumeradores;
 using JalteTia.Persistencia.Interfaces;
 using BRIREVAN.InterfacesNegocio;
 using BRIREVAN.Adapter.Utilitario;
@@ -18,7 +19,7 @@ namespace BRIREVAN.Adapter.Servicos
 
             // Billing titles are emitted only when field 5 of the parent equals "01". For any
             // other value, the result is an empty list.
-            if (dadoPai.Valor.ObtenhaValor(5) == "01")
+            if (dadoPai.Valor.ObtenhaValor((int)EAtributosRegistroC100.C100_COD_MOD) == "01")
             {
                 // Field 30 equal to "E" selects the entry view, and any other value selects the
                 // outgoing view. Field 31 identifies the invoice in the query.
@@ -143,7 +144,7 @@ namespace BRIREVAN.Adapter.Servicos
 
             // Outgoing invoices with model "65" emit no item rows. The query has already been run
             // and its cursor opened, so the cursor must still be disposed before returning.
-            if (dadoPai.Valor.ObtenhaValor(30) == "S" && dadoPai.Valor.ObtenhaValor(5) == "65")
+            if (dadoPai.Valor.ObtenhaValor(30) == "S" && dadoPai.Valor.ObtenhaValor((int)EAtributosRegistroC100.C100_COD_MOD) == "65")
             {
                 cursor.Dispose();
                 return registros;

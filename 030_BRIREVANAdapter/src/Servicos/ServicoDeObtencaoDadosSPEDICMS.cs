@@ -471,7 +471,7 @@ namespace BRIREVAN.Adapter.Servicos
             List<ArrayList> listaRegistroC101 = new List<ArrayList>();
             // When field 2 of the parent is "0", no C101 rows are produced, although the cursor
             // has already been opened and is still disposed.
-            if (!dadoPai.Valor.ObtenhaValor(2).Equals("0"))
+            if (!dadoPai.Valor.ObtenhaValor((int)EAtributosRegistroC100.C100_IND_OPER).Equals("0"))
             {
                 while (cursor.Proximo())
                     if (cursor.ObtenhaDouble("icmsDestino") > 0)
@@ -581,7 +581,7 @@ namespace BRIREVAN.Adapter.Servicos
 
             // Referenced documents are listed only for parents whose field 2 starts with "S" and
             // whose grandparent model is not 02, 2D or 2E. Those three models take C114 instead.
-            if ((dadoPai.Valor.ObtenhaValor(2).StartsWith("S") && !(new string[] { "02", "2D", "2E" }).Contains(dadoPai.Ancestral.Valor.ObtenhaValor(5))))
+            if ((dadoPai.Valor.ObtenhaValor(2).StartsWith("S") && !(new string[] { "02", "2D", "2E" }).Contains(dadoPai.Ancestral.Valor.ObtenhaValor((int)EAtributosRegistroC100.C100_COD_MOD))))
             {
                 strSQL = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["documentoreferenciado"], _empresa, dadoPai.Ancestral.Valor.ObtenhaValor(31));
                 ICursor cursorDocumentoReferenciado = base.ObtenhaComando(strSQL).ObtenhaCursor(1500);
@@ -622,7 +622,7 @@ namespace BRIREVAN.Adapter.Servicos
             // The reverse of the C113 condition: only "S" or "DV" documents of models 02, 2D or 2E
             // list referenced coupons. An exact "S" is required here, while C113 accepts any value
             // starting with "S".
-            if ((dadoPai.Ancestral.Valor.ObtenhaValor(30).Equals("S") || dadoPai.Ancestral.Valor.ObtenhaValor(30).Equals("DV")) && (new string[] { "02", "2D", "2E" }).Contains(dadoPai.Ancestral.Valor.ObtenhaValor(5)))
+            if ((dadoPai.Ancestral.Valor.ObtenhaValor(30).Equals("S") || dadoPai.Ancestral.Valor.ObtenhaValor(30).Equals("DV")) && (new string[] { "02", "2D", "2E" }).Contains(dadoPai.Ancestral.Valor.ObtenhaValor((int)EAtributosRegistroC100.C100_COD_MOD)))
             {
                 strSQL = string.Format(QueriesObtencaoDadosSPEDFiscal.Queries["cupomfiscalreferenciado"], _empresa, dadoPai.Ancestral.Valor.ObtenhaValor(31));
                 ICursor cursorCupomFiscalReferenciado = base.ObtenhaComando(strSQL).ObtenhaCursor(500);

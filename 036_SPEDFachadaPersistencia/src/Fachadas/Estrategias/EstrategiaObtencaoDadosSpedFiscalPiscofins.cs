@@ -104,7 +104,7 @@ namespace SPED.FachadaPersistencia.Fachadas.Estrategias
         /// <summary>
         /// This returns the identifier to use for a record, given its parent. Only a parent whose
         /// identifier is C100 changes anything. The decision reads the parent's value at position
-        /// 6, using ObtenhaValor(6). An empty string in the result means the record is to be
+        /// 6, C100_COD_SIT. An empty string in the result means the record is to be
         /// skipped.
         /// </summary>
         private string VericarExcecoes(IDadosInformacaoDigital dadoPai, string identificadorReg)
@@ -119,7 +119,7 @@ namespace SPED.FachadaPersistencia.Fachadas.Estrategias
                 // When the parent's position-6 value is "08", only C190 passes through. Every
                 // other child of that C100 becomes empty and is skipped. This return also keeps
                 // the check below from running for "08".
-                if (dadoPai.Valor.ObtenhaValor(6) == "08")
+                if (dadoPai.Valor.ObtenhaValor((int)EAtributosRegistroC100.C100_COD_SIT) == "08")
                 {
                     // For example, a C170 under a C100 with "08" becomes an empty string, while a
                     // C190 under the same parent stays C190.
@@ -131,7 +131,7 @@ namespace SPED.FachadaPersistencia.Fachadas.Estrategias
                 // When the value at position 6 is "02", "03", "04" or "05", every child of the
                 // C100 is skipped, C190 included. Any other value, and also a null value, leaves
                 // the identifier as it was.
-                newIdentificadorReg = new[] {"02","03","04","05" }.Contains(dadoPai.Valor.ObtenhaValor(6)) ? "" : newIdentificadorReg;
+                newIdentificadorReg = new[] {"02","03","04","05" }.Contains(dadoPai.Valor.ObtenhaValor((int)EAtributosRegistroC100.C100_COD_SIT)) ? "" : newIdentificadorReg;
             }
             return newIdentificadorReg;
         }
