@@ -975,7 +975,7 @@ namespace BRIREVAN.Adapter.Servicos
             string pisst = "0";
             string cofinsst = "0";
 
-            string thecompletenumber = "9";
+            string strTipoFrete = "9";
             string chNFE = "";
             if ((rdr.ObtenhaString("modelo") == "55" || rdr.ObtenhaString("modelo") == "65") && rdr.ObtenhaString("Operacao") != "E")
                 chNFE = rdr.ObtenhaString("ChaveNFE");
@@ -983,16 +983,16 @@ namespace BRIREVAN.Adapter.Servicos
             switch (rdr.ObtenhaInteiro("TipoFrete"))
             {
                 case 1:
-                    thecompletenumber = "0";
+                    strTipoFrete = "0";
                     break;
                 case 2:
-                    thecompletenumber = "1";
+                    strTipoFrete = "1";
                     break;
                 case 3:
-                    thecompletenumber = "2";
+                    strTipoFrete = "2";
                     break;
                 case 4:
-                    thecompletenumber = "9";
+                    strTipoFrete = "9";
                     break;
             }
 
@@ -1092,7 +1092,7 @@ namespace BRIREVAN.Adapter.Servicos
                         rdr.ObtenhaValor("VlrDesconto"),
                         rdr.ObtenhaValor("VlrAbatZFM"),
                         rdr.ObtenhaValor("VlrProdServ"),
-                        thecompletenumber,
+                        strTipoFrete,
                         rdr.ObtenhaValor("VlrFrete"),
                         rdr.ObtenhaValor("VlrSeguro"),
                         "0", // outras despesas acessórias
