@@ -521,24 +521,24 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
         {
             try
             {
-                string SavChar;
+                string campoNomeCliente;
                 if (string.IsNullOrEmpty(nomeCliente))
-                    SavChar = "nome_do_cliente=CL.razao_social,";
+                    campoNomeCliente = "nome_do_cliente=CL.razao_social,";
                 else
-                    SavChar = "";
+                    campoNomeCliente = "";
 
-                string SmpChar = " UPDATE movimento_cabecalho_orcamento " +
+                string sqlCabecalho = " UPDATE movimento_cabecalho_orcamento " +
                                      " SET " +
-                                        SavChar +
+                                        campoNomeCliente +
                                          " nome_do_vendedor=FU.nome  FROM movimento_cabecalho_orcamento MCO  INNER JOIN cliente CL ON CL.codigo = MCO.codigo_do_cliente" +
                                          "  INNER JOIN funcionario FU ON FU.codigo = MCO.codigo_do_vendedor" +
                                       "  WHERE movimento_cabecalho_orcamento.sequencia = " + sequencia.ToString() +
                                          " AND MCO.sequencia = " + sequencia.ToString() + " ";
-                ObtenhaComando(SmpChar).Execute();
+                ObtenhaComando(sqlCabecalho).Execute();
 
                 // Sets fixed defaults on every item of the sequence: numero_nota_referente 0,
                 // empty locacao and preco_promocao, outros 'NF'.
-                string SiwtChar = " UPDATE movimento_orcamento  SET nome_do_produto=PD.descricao, " +
+                string sqlItens = " UPDATE movimento_orcamento  SET nome_do_produto=PD.descricao, " +
                                     "produto_servico=Substring(PD.servico_produto,1,1), numero_nota_referente=0, " +
                                         "locacao='', preco_promocao='', outros='NF', data=MCO.data  " +
                                         "FROM movimento_orcamento MO  INNER JOIN movimento_cabecalho_orcamento MCO ON MCO.sequencia = MO.sequencia" +
@@ -546,7 +546,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                                      "  WHERE movimento_orcamento.codigo_do_produto = MO.codigo_do_produto" +
                                         " AND movimento_orcamento.sequencia =" + sequencia.ToString() +
                                         " AND MO.sequencia = " + sequencia.ToString() + " ";
-                ObtenhaComando(SiwtChar).Execute();
+                ObtenhaComando(sqlItens).Execute();
 
                 return true;
             }
