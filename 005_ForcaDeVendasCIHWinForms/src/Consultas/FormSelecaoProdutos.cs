@@ -173,14 +173,14 @@ namespace ForcaDeVendas.CIH_WinForms.Consultas {
             }
             cons.Filtro = txtCondicao.Text;
 
-            var tdr = new ControladorSelecaoProduto();
-            var rtdr = tdr.ConsultarProdutos(cons);
+            var controlador = new ControladorSelecaoProduto();
+            var resultado = controlador.ConsultarProdutos(cons);
             // On failure the grid keeps the previous results.
-            if (!rtdr.Retorno.Status) {
-                UtilitarioMensagens.MostrarMensagemErro(this, rtdr.Retorno.Mensagem);
+            if (!resultado.Retorno.Status) {
+                UtilitarioMensagens.MostrarMensagemErro(this, resultado.Retorno.Mensagem);
                 return;
             }
-            PreencherGrade(rtdr.Registros);
+            PreencherGrade(resultado.Registros);
         }
 
         private void BConfirmar_Click(object sender, EventArgs e) {
