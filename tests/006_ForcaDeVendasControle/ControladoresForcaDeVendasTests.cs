@@ -176,6 +176,15 @@ namespace EnterpriseApplications.Tests.ForcaDeVendas
             }
         }
 
+        /// <summary>A person of type Outro, stored by its identifier as the mapper stores it, reads back as Outro.</summary>
+        [Fact]
+        public void Pessoa_do_tipo_outro_volta_pelo_identificador_como_outro()
+        {
+            var pessoa = new PessoaMbl { TipoPessoaEnum = ETipoPessoa.Outro };
+            var lida = new PessoaMbl { TipoPessoa = pessoa.TipoPessoa };
+            Assert.Equal("Outro", lida.TipoPessoaEnum.Descricao);
+        }
+
         [Theory]
         [InlineData(ECriterioConsulta.Contem, ETipoDado.Texto, "d'a", " WHERE descricao ilike '%d''a%'")]
         [InlineData(ECriterioConsulta.Inicia, ETipoDado.Texto, "ab", " WHERE descricao ilike 'ab%'")]

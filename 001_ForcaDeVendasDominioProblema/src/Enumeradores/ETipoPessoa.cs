@@ -12,9 +12,6 @@ namespace ForcaDeVendas.DominioProblema.Enumeradores
         public static ETipoPessoa Juridica { get { return new ETipoPessoa((Int16)2, "Juridica"); } }
         public static ETipoPessoa OrgaoPublico { get { return new ETipoPessoa((Int16)3, "OrgaoPublico"); } }
         public static ETipoPessoa ProdutorRural { get { return new ETipoPessoa((Int16)4, "ProdutorRural"); } }
-        /// <summary>
-        /// Outro uses identifier 1, which is the same value as Fisica.
-        /// </summary>
-        public static ETipoPessoa Outro { get { return new ETipoPessoa((Int16)1, "Outro"); } }
+        public static ETipoPessoa Outro { get { return new ETipoPessoa((Int16)5, "Outro"); } }
     }
 }
