@@ -10,6 +10,7 @@ using GalraRex.CIH_WinForms.Cadastros;
 using GalraRex.CIH_WinForms.Cadastros.BensImobilizados;
 using GalraRex.CIH_WinForms.Cadastros.ContasContabeis;
 using GalraRex.CIH_WinForms.Estoque;
+using GalraRex.CIH_WinForms.Financeiro;
 using GalraRex.CIH_WinForms.Logistica;
 using GalraRex.Controle.Controladores.Cadastros.ContasContabeis;
 using GalraRex.Controle.Controladores.Cadastros.EstruturasResultados;
@@ -393,6 +394,22 @@ namespace EnterpriseApplications.Tests.GalraRex
             balanco.Status = 3;
             balanco.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
             controlador.AlterarStatus(balanco);
+        }
+
+        /// <summary>In the average simulator, a double-click on the empty payment grid leaves the item buttons as they were.</summary>
+        [Fact]
+        public void Duplo_clique_na_grade_de_pagamentos_vazia_nao_entra_em_edicao()
+        {
+            PrepareContexto();
+            using (TelaSimuladorMediaFinanceira tela = new TelaSimuladorMediaFinanceira())
+            {
+                tela.Show();
+                Campo<RadioButton>(tela, "rdBtnPagamentos").Checked = true;
+                string[] botoes = { "btnAdicionarItem", "btnRemoverItem", "btnPesquisarTitulosVencidos", "btnSalvar" };
+                bool[] antes = botoes.Select(b => Campo<Control>(tela, b).Enabled).ToArray();
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Campo<Control>(tela, "gridPagamentos"), new object[] { EventArgs.Empty });
+                Assert.Equal(antes, botoes.Select(b => Campo<Control>(tela, b).Enabled).ToArray());
+            }
         }
 
         [Fact]

@@ -151,18 +151,15 @@ namespace GalraRex.CIH_WinForms.Financeiro {
 
         private void gridPagamentos_DoubleClick(object sender, EventArgs e)
         {
-            // Unlike the due grid, the buttons are switched into edit mode before the null check,
-            // so a double-click with no current row leaves Save enabled and Add, Remove and Search
-            // disabled.
+            IItemMediaFinanceira item = bsItensPagamento.Current as IItemMediaFinanceira;
+            if(item == null)
+                return;
             rdBtnPagamentos.Marcado = true;
             rdBtnVencimentos.Enabled = false;
             btnAdicionarItem.Enabled = false;
             btnRemoverItem.Enabled = false;
             btnPesquisarTitulosVencidos.Enabled = false;
             btnSalvar.Enabled = true;
-            IItemMediaFinanceira item = bsItensPagamento.Current as IItemMediaFinanceira;
-            if(item == null)
-                return;
             (Controlador as IControladorSimuladorMediaFinanceira).ItemSelecionadoParaEdicao(item);
             txtItemNum.Focus();
         }
