@@ -412,6 +412,24 @@ namespace EnterpriseApplications.Tests.GalraRex
             }
         }
 
+        /// <summary>In a new average simulation, a due item of 1.000,00 at 30 days gives a due average of 30 days.</summary>
+        [Fact]
+        public void Simulacao_nova_calcula_a_media_dos_vencimentos()
+        {
+            PrepareContexto();
+            using (TelaSimuladorMediaFinanceira tela = new TelaSimuladorMediaFinanceira())
+            {
+                tela.Show();
+                Assert.Empty(Clique(tela, "Inserir"));
+                Texto(tela, "txtJuros", "1");
+                Texto(tela, "txtItemNum", "1");
+                Texto(tela, "txtItemValor", "1000");
+                Texto(tela, "txtItemPrazo", "30");
+                Assert.Empty(Clique(tela, "btnAdicionarItem"));
+                Assert.Equal("30", Texto(tela, "txtMediaDiasVencimento"));
+            }
+        }
+
         [Fact]
         public void Campo_obrigatorio_vazio_e_avisado_pela_tela_e_nada_e_salvo()
         {

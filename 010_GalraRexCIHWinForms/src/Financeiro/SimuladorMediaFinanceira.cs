@@ -28,6 +28,9 @@ namespace GalraRex.CIH_WinForms.Financeiro {
 
         public override void IniciarInformacoes()
         {
+            DataVencimentoItem = dtItemVenc;
+            DataMediaVencimentos = dtMediaVencVencimento;
+            DataMediaPagamentos = dtMediaVencPagamento;
             base.IniciarInformacoes(); 
         }
 
@@ -311,7 +314,7 @@ namespace GalraRex.CIH_WinForms.Financeiro {
         }
 
         /// <summary>
-        /// Auto-property not bound to dtItemVenc; it stays null unless something assigns it.
+        /// Auto-property, tied to dtItemVenc by IniciarInformacoes.
         /// </summary>
         public SbDateEdit DataVencimentoItem { get; set; }
 
@@ -319,8 +322,8 @@ namespace GalraRex.CIH_WinForms.Financeiro {
 
         #region Calculos - MediaFinanceira
         /// <summary>
-        /// Like DataVencimentoItem, these are not tied to the designer's date-average text boxes
-        /// unless assigned.
+        /// Like DataVencimentoItem, these are tied to the designer's date-average text boxes by
+        /// IniciarInformacoes.
         /// </summary>
         public SbTextEdit DataMediaVencimentos { get; set; }
 
