@@ -728,14 +728,13 @@ namespace GalraRex.Controle.Controladores.Movimentacao.Representacao.Adaptadores
             clone.Observacoes = Observacoes;
             clone.ObservacoesGrid = ObservacoesGrid;
             clone.Pedido = Pedido;
+            // Setting Produto overwrites both unit prices with the product's retail price and
+            // cost, so it comes before the prices, and a price edited by hand is kept.
+            clone.Produto = Produto;
             clone.PrecoUnitarioCompra = PrecoUnitarioCompra;
             clone.PrecoUnitarioCompraGrid = PrecoUnitarioCompraGrid;
             clone.PrecoUnitarioVenda = PrecoUnitarioVenda;
             clone.PrecoUnitarioVendaGrid = PrecoUnitarioVendaGrid;
-            // Setting Produto overwrites both unit prices with the product's retail price and
-            // cost, so the prices copied above are lost. A price edited by hand is not kept in the
-            // clone.
-            clone.Produto = Produto;
             clone.Quantidades = Quantidades;
             clone.Situacao = Situacao;
             clone.SituacaoGrid = SituacaoGrid;
