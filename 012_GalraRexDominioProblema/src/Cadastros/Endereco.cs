@@ -22,17 +22,17 @@ namespace GalraRex.DominioProblema.Cadastros
         }
 
         /// <summary>
-        /// True when any field is filled. The comparison is with "", so a null field counts as
-        /// filled. Only a Cidade.Codigo above 0 counts for the city.
+        /// True when any field is filled; a null or empty field counts as not filled. Only a
+        /// Cidade.Codigo above 0 counts for the city.
         /// </summary>
         public bool VerificarEndereco()
         {
-            if (Cep != "")              return true;
-            if (Logradouro != "")       return true;
-            if (Bairro != "")           return true;
-            if (this.Cidade.Codigo > 0) return true;
-            if (Complemento != "")      return true;
-            if (Numero != "")           return true;
+            if (!string.IsNullOrEmpty(Cep))         return true;
+            if (!string.IsNullOrEmpty(Logradouro))  return true;
+            if (!string.IsNullOrEmpty(Bairro))      return true;
+            if (this.Cidade.Codigo > 0)             return true;
+            if (!string.IsNullOrEmpty(Complemento)) return true;
+            if (!string.IsNullOrEmpty(Numero))      return true;
             return false;
         }
     }
