@@ -315,5 +315,47 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
             }
             Assert.Empty(contados);
         }
+
+        /// <summary>
+        /// Balanço "por endereço" of the tracked 7509, found in neither address 1 nor 2: its lots
+        /// L7509A, kept in address 1, and L7509B, kept in address 2, are both closed at 0.
+        /// </summary>
+        [Fact]
+        public void Balanco_por_endereco_zera_os_lotes_nao_contados_de_cada_endereco()
+        {
+            GalraRexTeste.PrepareContexto();
+            ContextoPrincipal.Principal.Sessao.ObtenhaItem<IParametroLegado>("ParametroLegado").UtilizaEnderecoEstoque = true;
+            var controlador = new ControladorBalanco();
+            var balanco = new Balanco { Descricao = GalraRexTeste.Nome("BALANCO"), CodigoResponsavel = 1, DataInicio = DateTime.Today, DataConclusao = DateTime.Today, TipoBalanco = 1 };
+            balanco.Contagens.Add(new BalancoContagem { CodigoResponsavel = 1, Descricao = "CONTAGEM 1" });
+            balanco.Codigo = controlador.Salvar(balanco).CodigoRegistro;
+            long contagem = controlador.ObterBalanco(balanco.Codigo).Contagens[0].Codigo;
+            var item = new BalancoContagemItem { Contagem = contagem, CodigoProduto = "7509", ControlaRastreabilidade = true };
+            item.Enderecos.Add(new BalancoContagemItemEndEst { CodigoEndereco = 1 });
+            item.Enderecos.Add(new BalancoContagemItemEndEst { CodigoEndereco = 2 });
+            Assert.True(controlador.SalvarItens(item).Status);
+            using (var conexao = new NpgsqlConnection("Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise"))
+            {
+                conexao.Open();
+                var linhas = new NpgsqlCommand("INSERT INTO tb_endereco_estoque_rastreabilidade VALUES (1, 'L7509A'), (2, 'L7509B') RETURNING ctid::text", conexao);
+                var inseridas = new List<string>();
+                using (var leitor = linhas.ExecuteReader())
+                    while (leitor.Read()) inseridas.Add(leitor.GetString(0));
+                try
+                {
+                    BalancoFechamento fechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 1).Single();
+                    Assert.Equal(new[] { "L7509A", "L7509B" }, fechamento.Rastreabilidades.Where(r => r.QuantidadeBalanco == 0).Select(r => r.Identificador).OrderBy(l => l));
+                }
+                finally
+                {
+                    var apagar = new NpgsqlCommand("DELETE FROM tb_endereco_estoque_rastreabilidade WHERE ctid::text = ANY(@linhas)", conexao);
+                    apagar.Parameters.AddWithValue("linhas", inseridas.ToArray());
+                    apagar.ExecuteNonQuery();
+                    balanco.Status = 3;
+                    balanco.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
+                    controlador.AlterarStatus(balanco);
+                }
+            }
+        }
     }
 }

@@ -83,11 +83,12 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
 
                 }
 
-                // Each pass replaces Rastreabilidades, so after the loop it holds only the lots of
-                // the last location in Enderecos.
+                // Each pass adds the lots not counted in that location; the counted lots, which
+                // every pass returns again, are added once.
                 foreach (IEnderecoEstoqueMovimentacao end in balanco.Enderecos)
                 {
-                    balanco.Rastreabilidades = ObterFechamentoContagemRastEndEst(balanco, end.Codigo);
+                    List<long> lotes = balanco.Rastreabilidades.Select(r => r.Codigo).ToList();
+                    balanco.Rastreabilidades.AddRange(ObterFechamentoContagemRastEndEst(balanco, end.EnderecoEstoque).Where(r => !lotes.Contains(r.Codigo)));
                 }
             }
             else
