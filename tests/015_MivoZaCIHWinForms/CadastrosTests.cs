@@ -63,7 +63,7 @@ namespace EnterpriseApplications.Tests.MivoZa
         }
 
         [Fact]
-        public void Beneficiario_salvo_com_conta_e_endereco_e_lido_de_volta()
+        public void Beneficiario_salvo_com_conta_e_endereco_lido_de_volta_e_endereco_alterado()
         {
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
             {
@@ -78,6 +78,21 @@ namespace EnterpriseApplications.Tests.MivoZa
                 Assert.Equal("7654321", salvo.CodigoBeneficiario);
                 Assert.Equal("AV GOIAS", salvo.Endereco.Logradouro);
                 Assert.Equal(1, salvo.ContaCorrente.Codigo);
+
+                // Found by its name, altered and saved: the new street is what is stored.
+                JalreDexTeste.Clique(tela, "bPesquisar", noDialogo: consulta =>
+                {
+                    MivoZaTeste.Controle<ComboBox>(consulta, "cboCampo").SelectedItem = "Nome";
+                    Preencha(consulta, "txtCondicao", nome);
+                    JalreDexTeste.Clique(consulta, "bConsultar", noDialogo: f => { });
+                    DataGridView grade = MivoZaTeste.Controle<DataGridView>(consulta, "gridCadastros");
+                    grade.CurrentCell = grade.Rows[0].Cells[0];
+                    typeof(FormConsultaCadastros).GetMethod("Selecionar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(consulta, null);
+                });
+                JalreDexTeste.Clique(tela, "bAlterar");
+                Preencha(tela, "txtLogradouro", "RUA 7");
+                Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+                Assert.Equal("RUA 7", Consulta.ConsultarBeneficiarios(MivoZaTeste.PorCampo("nome", nome)).Registros.Single().Endereco.Logradouro);
                 tela.Close();
             }
         }

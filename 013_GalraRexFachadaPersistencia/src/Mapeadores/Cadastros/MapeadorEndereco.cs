@@ -50,14 +50,14 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros
         {
             StringBuilder campos = new StringBuilder();
 
-            // Every fragment ends with ", ", including complemento, so the SET list ends with a
-            // separator that EditarRegistro receives as it stands.
+            // Every fragment but complemento ends with ", ", so the SET list ends where
+            // EditarRegistro appends its WHERE clause.
             campos.Append("fk_cidade = " + objeto.Cidade.Codigo + ", ");
             campos.Append("cep = '" + EscaparTexto(objeto.Cep) + "', ");
             campos.Append("logradouro = '" + EscaparTexto(objeto.Logradouro) + "', ");
             campos.Append("numero = '" + EscaparTexto(objeto.Numero) + "', ");
             campos.Append("bairro = '" + EscaparTexto(objeto.Bairro) + "', ");
-            campos.Append("complemento = '" + EscaparTexto(objeto.Complemento) + "', ");
+            campos.Append("complemento = '" + EscaparTexto(objeto.Complemento) + "'");
             return EditarRegistro(campos.ToString(), objeto.Codigo);
         }
 

@@ -64,8 +64,7 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Cadastros
 
             if (objeto.Endereco.Codigo > 0)
             {
-                FachadaConsultaCadastroGeral fachadaConsultaCadastro = new FachadaConsultaCadastroGeral();
-                Endereco endereco = fachadaConsultaCadastro.ObterEndereco(objeto.Endereco.Codigo);
+                Endereco endereco = objeto.Endereco;
                 saida = fachadaCadastro.EditarEndereco(endereco);
                 if (!saida.Status)
                     return saida;
