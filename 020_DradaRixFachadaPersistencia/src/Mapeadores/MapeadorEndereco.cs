@@ -46,9 +46,8 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
 
             ObtenhaComando(_sqlcmd.ToString()).Execute();
 
-            // The new code is read back as MAX(codigo) in a separate query, so it is the highest
-            // code in the table at that moment, which may belong to a row inserted by another
-            // connection in between.
+            // The new code is read back as the current value of the table's sequence in this
+            // connection, so a row inserted by another connection in between does not change it.
             endereco.Codigo = ObtenhaUltimoCodigo();
 
             return endereco;
@@ -405,7 +404,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
 
         private long ObtenhaUltimoCodigo()
         {
-            string _sqlcmd = "SELECT MAX(codigo) AS maxcod FROM endereco";            
+            string _sqlcmd = "SELECT currval(pg_get_serial_sequence('endereco', 'codigo')) AS maxcod";            
 
             using(ICursor dr = this.ObtenhaComando(_sqlcmd).ObtenhaCursor())
             {
@@ -415,8 +414,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
                 }
             }            
 
-            // Reached only if the query returns no row; an empty table gives MAX null, which is
-            // not special-cased here.
+            // Reached only if the query returns no row.
             return 0;
         }
         #endregion

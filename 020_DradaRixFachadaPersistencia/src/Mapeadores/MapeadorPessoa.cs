@@ -526,7 +526,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
 
         private long ObtenhaUltimoCodigo()
         {
-            string sql = "SELECT MAX(codigo) AS maxcod FROM pessoa";
+            string sql = "SELECT currval(pg_get_serial_sequence('pessoa', 'codigo')) AS maxcod";
 
             using (ICursor dr = ObtenhaComando(sql).ObtenhaCursor())
             {

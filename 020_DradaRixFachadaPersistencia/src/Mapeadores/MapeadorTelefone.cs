@@ -111,7 +111,7 @@ namespace DradaRix.FachadaPersistencia.Mapeadores
 
         private long ObtenhaUltimoCodigo()
         {
-            string sql = "SELECT MAX(codigo) AS maxcod FROM telefone";
+            string sql = "SELECT currval(pg_get_serial_sequence('telefone', 'codigo')) AS maxcod";
 
             using (ICursor dr = ObtenhaComando(sql).ObtenhaCursor())
             {
