@@ -225,13 +225,9 @@ namespace MivoZa.FachadaPersistencia.Fachadas
             return Mapeador.ObterEmailsBoletoCliente(codigoCliente);
         }
 
-        /// <summary>
-        /// This calls the same mapper method as ObterEmailsBoletoCliente, so both return the same
-        /// list.
-        /// </summary>
         public List<string> ObterEmailsCobrancaEBoletoCliente(long codigoCliente)
         {
-            return Mapeador.ObterEmailsBoletoCliente(codigoCliente);
+            return Mapeador.ObterEmailsCobrancaEBoletoCliente(codigoCliente);
         }
     }
 }
