@@ -19,6 +19,17 @@ namespace EnterpriseApplications.Tests.JalteTia.Persistencia
         }
 
         [Fact]
+        public void Valor_de_texto_entra_no_filtro_como_literal()
+        {
+            // A quote in a name stays inside the filter's quotes; text typed where the filter
+            // compares a number is quoted, and a number stays a number.
+            var metadado = new MetadadoCentroCusto();
+            metadado.AdicioneFiltro(new Filtro("[Nome] LIKE '?%' AND [Codigo] = ? AND [Codigo] > ?", new object[] { "D'ÁVILA", "12A", "0" }));
+            Assert.Equal("cadastro_centro_custo.descricao LIKE 'D''ÁVILA%' AND cadastro_centro_custo.codigo = '12A' AND cadastro_centro_custo.codigo > 0",
+                metadado.ObtenhaQuery(new[] { "Codigo", "Nome" }).ListaDeFiltros);
+        }
+
+        [Fact]
         public void Tabela_e_juncao_contidas_em_outras_ja_incluidas_entram_na_consulta()
         {
             var query = new ObjetoQuery();

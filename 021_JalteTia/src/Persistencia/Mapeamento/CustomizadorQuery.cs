@@ -148,7 +148,12 @@ namespace JalteTia.Persistencia.Mapeamento
                 if (proximoCaractereDepois) _queryLang = QueryLanguage.Remove(indiceString + 1, 1);
                 _queryLang = QueryLanguage.Remove(indiceString, 1);
                 object val = this._valores[PosicaoVetor];
-                val = (anteriorCaractereDepois ? "%" : "") + (val != null ? val.ToString() : null) + (proximoCaractereDepois ? "%" : "");
+                // The value is a literal: its quotes are doubled, and text other than a plain number
+                // is quoted where the filter leaves the placeholder outside quotes.
+                string texto = val != null ? val.ToString().Replace("'", "''") : null;
+                if (val is string && !Utilitarios.UtilitarioGeral.EhNumero(texto) && QueryLanguage.Substring(0, indiceString).Count(c => c == '\'') % 2 == 0)
+                    texto = "'" + texto + "'";
+                val = (anteriorCaractereDepois ? "%" : "") + texto + (proximoCaractereDepois ? "%" : "");
                 _queryLang = QueryLanguage.Insert(indiceString, val.ToString());
                 if (anteriorCaractereDepois) _queryLang = QueryLanguage.Remove(indiceString - 1, 1);
             }
