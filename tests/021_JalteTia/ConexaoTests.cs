@@ -47,6 +47,25 @@ namespace EnterpriseApplications.Tests.JalteTia
         }
 
         [Fact]
+        public void Modulo_contextualizado_sem_conexao_principal_recebe_a_conexao_ativa_depois()
+        {
+            // As when the settings list no connection: the module is contextualized first.
+            var principal = ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal;
+            ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal = null;
+            ContextoModulo modulo;
+            try
+            {
+                modulo = GerenteContexto.Instancia.ContextualizeModuloPorNome("ModuloSemConexaoPrincipal");
+            }
+            finally
+            {
+                ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal = principal;
+            }
+            ContextoPrincipalTeste.Prepare("1");
+            Assert.Equal("1", GerenteContexto.Instancia.ObtenhaIdentificadorConexaoModulo(modulo).Identificador);
+        }
+
+        [Fact]
         public void CriadorAbstrato_cria_a_implementacao_pela_interface_que_ela_declara()
         {
             ContextoPrincipalTeste.Prepare("33");

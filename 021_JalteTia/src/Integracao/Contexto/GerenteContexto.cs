@@ -180,7 +180,7 @@ namespace JalteTia.Integracao.Contexto
         /// <summary>
         /// Not locked here; only the ContextualizeModulo(Type) path enters it under the lock. A new
         /// module gets the general connection, when one was set, followed by the application's main
-        /// connection.
+        /// connection, when there is one.
         /// </summary>
         public ContextoModulo ContextualizeModuloPorNome(string nome)
         {
@@ -191,7 +191,8 @@ namespace JalteTia.Integracao.Contexto
                 _indexadorCnxModulos.Add(contextoModulo, new List<IdentificadorDadosConexao>());
                 if (_identificadorCnxGeral != null)
                     AdicioneIdentificadorConexaoContexto(contextoModulo, _identificadorCnxGeral);
-                AdicioneIdentificadorConexaoContexto(contextoModulo, ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal);
+                if (ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal != null)
+                    AdicioneIdentificadorConexaoContexto(contextoModulo, ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal);
             }
             // Runs for new and known names alike, so the module always becomes the session module.
             return ObtenhaModuloContextualizado(nome);
@@ -274,7 +275,8 @@ namespace JalteTia.Integracao.Contexto
             _indexadorCnxModulos.Add(contexto, new List<IdentificadorDadosConexao>());
             if (_identificadorCnxGeral != null)
                 AdicioneIdentificadorConexaoContexto(contexto, _identificadorCnxGeral);
-            AdicioneIdentificadorConexaoContexto(contexto, ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal);
+            if (ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal != null)
+                AdicioneIdentificadorConexaoContexto(contexto, ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal);
         }
 
         /// <summary>
