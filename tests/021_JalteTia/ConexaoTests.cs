@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using JalteTia.Enumeradores.Persistencia;
 using JalteTia.Excecoes.Contexto;
 using JalteTia.Integracao.Contexto;
 using JalteTia.Persistencia.Entidades;
@@ -74,6 +78,29 @@ namespace EnterpriseApplications.Tests.JalteTia
             var estrategia = CriadorAbstrato.Instancia.Instancie(typeof(IEstrategiaConexaoNPGSQL), banco);
             Assert.IsType<EstrategiaConexaoNPGSQL>(estrategia);
             Assert.StartsWith("Server=localhost;Port=5432;Database=enterprise;UserId=enterprise;", ((IEstrategiaConexao)estrategia).ConnectionString());
+        }
+
+        [Fact]
+        public void Catalogo_salvo_volta_com_o_provedor_gravado()
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), "catalogo_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            string anterior = Environment.GetEnvironmentVariable("SABRE_PATH");
+            Environment.SetEnvironmentVariable("SABRE_PATH", pasta);
+            try
+            {
+                CatalogoBancoDados.SalvarCatalogoBancoDados(new List<IBancoDados> { new BancoDados { Identificador = "9", Descricao = "Matriz",
+                    Servidor = "servidor", Porta = "1433", NomeBaseDados = "matriz", Usuario = "sa", Senha = "1", Metadata = "",
+                    Provider = EnumeradorProvedorBancoDados.SqlClient, Banco = EnumeradorBaseDados.SqlServer } });
+                IBancoDados banco = CatalogoBancoDados.ObtenhaConexaoBancoDados(new IdentificadorDadosConexao { Identificador = "9" });
+                Assert.Equal(EnumeradorProvedorBancoDados.SqlClient, banco.Provider);
+                Assert.Equal(EnumeradorBaseDados.SqlServer, banco.Banco);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SABRE_PATH", anterior);
+                Directory.Delete(pasta, true);
+            }
         }
 
         [Fact]

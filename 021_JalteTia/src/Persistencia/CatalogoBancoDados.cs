@@ -21,8 +21,8 @@ namespace JalteTia.Persistencia
 
         private static IBancoDados ObtenhaBanco(XmlNode banco)
         {
-            // Provider and Banco are not read from the file; every loaded entry starts as Npgsql
-            // on PostgreSql.
+            // The provider is read from the file as SalvarCatalogoBancoDados writes it; an entry
+            // without one is Npgsql. Banco starts as PostgreSql and DefinaBancoDadosBroker pairs it.
             return new BancoDados
                    {
                        Identificador = banco.Attributes["idx"].InnerText,
@@ -33,7 +33,7 @@ namespace JalteTia.Persistencia
                        Senha = banco.SelectSingleNode("Senha").InnerText,
                        Usuario = banco.SelectSingleNode("Usuario").InnerText,
                        Metadata = banco.SelectSingleNode("Metadata").InnerText,
-                       Provider = EnumeradorProvedorBancoDados.Npgsql,
+                       Provider = EnumeradorProvedorBancoDados.ObtenhaItem(banco.SelectSingleNode("Provider")?.InnerText) ?? EnumeradorProvedorBancoDados.Npgsql,
                        Banco = EnumeradorBaseDados.PostgreSql
                    };
         }
@@ -72,8 +72,7 @@ namespace JalteTia.Persistencia
                 .FirstOrDefault(no => no.Attributes["idx"] != null && no.Attributes["idx"].InnerText == identificador);
             IBancoDados bd = ObtenhaBanco(bancoSelecionado);
 
-            // Runs with the provider ObtenhaBanco just set, so the result is always the PostgreSql
-            // pairing.
+            // Pairs the database with the provider read from the file.
             DefinaBancoDadosBroker(bd, bd.Provider);
 
             return bd;
