@@ -83,5 +83,25 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
                 Assert.Equal(" cd.cidade = 'SÃO PAULO' ", UtilitarioConstrucaoCriterioConsulta.MonteCriterioConsulta(criterios.ObtenhaCriteriosDaconsulta()));
             }
         }
+
+        [Fact]
+        public void Numero_de_quatro_digitos_entra_inteiro_na_condicao()
+        {
+            using (var form = new Form())
+            {
+                var criterios = new SbCriteriosConsulta();
+                form.Controls.Add(criterios);
+                form.Show();
+                var operadores = Controle<ComboBox>(criterios, "cbxCriterio");
+
+                criterios.AdicioneConceitoCriterio(Conceito("cd", Campo("codigo", ETipoEditorDados.Numerico, false)));
+                Controle<ComboBox>(criterios, "cbxCamposParaCriterio").SelectedIndex = 0;
+                operadores.SelectedItem = operadores.Items.Cast<EOperadorCriterio>().Single(o => o == EOperadorCriterio.Igual);
+                Controle<SbMaskedEdit>(criterios, "txtAlfanumerico").Text = "1234";
+                Controle<Button>(criterios, "sbSimpleButton1").PerformClick();
+
+                Assert.Equal(" cd.codigo = 1234 ", UtilitarioConstrucaoCriterioConsulta.MonteCriterioConsulta(criterios.ObtenhaCriteriosDaconsulta()));
+            }
+        }
     }
 }

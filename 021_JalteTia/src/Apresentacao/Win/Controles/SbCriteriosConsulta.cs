@@ -137,9 +137,9 @@ namespace JalteTia.Apresentacao.Win.Controles
             txtNumerico.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             txtNumerico.ValorInteiro = 0;
             txtNumerico.ValorObjeto = " .";
-            // Digits grouped with a separator and at least one digit shown, so an empty value
-            // still shows 0.
-            txtNumerico.Mask = "#,#0";
+            // Up to nine digits and no group separator, so the text is the plain number the query
+            // takes.
+            txtNumerico.Mask = "999999999";
         }
         public void ApresentarEditor(EditorDataHora editor)
         {
@@ -292,8 +292,7 @@ namespace JalteTia.Apresentacao.Win.Controles
             ObjetoValorCriterio valorObjeto = new ObjetoValorCriterio();
 
             valorObjeto.ListaValores = new List<object>();
-            // Text of the masked box, with the group separators from the "#,#0" mask included, not
-            // a parsed number.
+            // Text of the masked box, the digits as typed, not a parsed number.
             valorObjeto.ListaValores.Add(txtNumerico.Text);
             //Operador aplicado à consulta
             valorObjeto.Operador = (EOperadorCriterio)cbxCriterio.SelectedItem;
