@@ -1,6 +1,9 @@
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using JalteTia.Apresentacao.Pesquisa;
 using JalteTia.Apresentacao.Pesquisa.EstrategiasValores;
+using JalteTia.Apresentacao.Pesquisa.TiposControle;
 using JalteTia.Apresentacao.Win.Controles;
 using Xunit;
 
@@ -8,7 +11,7 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
 {
     /// <summary>
     /// How a search screen reads a text filter: from the control, or from the state saved when a
-    /// stacked search returned to it.
+    /// stacked search returned to it; and the list a combo filter offers.
     /// </summary>
     public class EstrategiasValoresTests
     {
@@ -37,6 +40,15 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
 
             controle.Habilitado = false;
             Assert.False(_estrategia.ExisteValorSelecionado(controle, estado));
+        }
+
+        [Fact]
+        public void Filtro_de_lista_oferece_uma_escolha_vazia_e_os_itens_pelo_nome()
+        {
+            var tipo = new TipoControleCombo(() => new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>(1, "ALFA"), new KeyValuePair<int, string>(2, "BETA") }, "Key", "Value");
+            var combo = (SbComboBox)tipo.ObtenhaComponente();
+
+            Assert.Equal(new[] { "", "ALFA", "BETA" }, combo.Items.Cast<object>().Select(combo.GetItemText));
         }
     }
 }

@@ -31,7 +31,7 @@ namespace JalteTia.Apresentacao.Pesquisa.TiposControle
             objRtn.ValueMember = this._dataValueField;
             // The delegate is called each time a control is built, so the list is fetched anew
             // each time.
-            objRtn.DataSource = this._ponteiroMetodo();
+            objRtn.Items.AddRange(new ArrayList(this._ponteiroMetodo()).ToArray());
             // An empty first item lets the user leave the filter unselected.
             objRtn.Items.Insert(0, "");
             return objRtn;
