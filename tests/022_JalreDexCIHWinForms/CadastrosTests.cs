@@ -33,6 +33,22 @@ namespace EnterpriseApplications.Tests.JalreDex
         }
 
         [Fact]
+        public void Pessoa_salva_e_excluida_nao_e_mais_encontrada()
+        {
+            JalreDexTeste.PrepareContexto();
+            var fachada = DradaRix.PrototipoCriador.Criadores.Fachada.CriadorFachadaPessoa.CrieFachadaPessoa();
+            var pessoa = DradaRix.PrototipoCriador.Criadores.DominioProblema.CriadorConceitosPessoa.CriePessoaFisica();
+            pessoa.Nome = Nome("EXCLUIDA");
+            pessoa.CPF = 52998224725;
+            pessoa.Sexo = ESexo.Masculino;
+            pessoa.TipoPessoa = ETipoPessoa.Fisica;
+            long codigo = fachada.SalvarPessoa(pessoa).Codigo;
+
+            fachada.ExcluirPessoa(fachada.ObtenhaPessoa(codigo));
+            Assert.Null(fachada.ObtenhaPessoa(codigo));
+        }
+
+        [Fact]
         public void Paciente_salvo_e_lido_de_volta_pelo_codigo()
         {
             JalreDexTeste.PrepareContexto();

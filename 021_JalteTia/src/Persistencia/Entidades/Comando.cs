@@ -53,6 +53,9 @@ namespace JalteTia.Persistencia.Entidades
             // The transaction is fixed when the command is created; a transaction started later is
             // not picked up by this instance.
             command.Transaction = _transaction;
+            // The parameters are bound before Prepare, which reads their placeholders and types.
+            _comando = command;
+            _ajustadorComando.AjusteParametros();
             try
             {
                 command.Prepare();
