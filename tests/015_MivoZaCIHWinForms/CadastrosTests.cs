@@ -25,6 +25,17 @@ namespace EnterpriseApplications.Tests.MivoZa
                 MivoZaTeste.Controle<TextBox>(tela, nomesEValores[i]).Text = nomesEValores[i + 1];
         }
 
+        /// <summary>In the search dialog: the first record whose field equals the text, chosen.</summary>
+        private static void Escolha(Form consulta, string campo, string texto)
+        {
+            MivoZaTeste.Controle<ComboBox>(consulta, "cboCampo").SelectedItem = campo;
+            Preencha(consulta, "txtCondicao", texto);
+            JalreDexTeste.Clique(consulta, "bConsultar", noDialogo: f => { });
+            DataGridView grade = MivoZaTeste.Controle<DataGridView>(consulta, "gridCadastros");
+            grade.CurrentCell = grade.Rows[0].Cells[0];
+            typeof(FormConsultaCadastros).GetMethod("Selecionar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(consulta, null);
+        }
+
         [Fact]
         public void Banco_salvo_e_lido_de_volta_e_nome_vazio_recusado()
         {
@@ -80,15 +91,7 @@ namespace EnterpriseApplications.Tests.MivoZa
                 Assert.Equal(1, salvo.ContaCorrente.Codigo);
 
                 // Found by its name, altered and saved: the new street is what is stored.
-                JalreDexTeste.Clique(tela, "bPesquisar", noDialogo: consulta =>
-                {
-                    MivoZaTeste.Controle<ComboBox>(consulta, "cboCampo").SelectedItem = "Nome";
-                    Preencha(consulta, "txtCondicao", nome);
-                    JalreDexTeste.Clique(consulta, "bConsultar", noDialogo: f => { });
-                    DataGridView grade = MivoZaTeste.Controle<DataGridView>(consulta, "gridCadastros");
-                    grade.CurrentCell = grade.Rows[0].Cells[0];
-                    typeof(FormConsultaCadastros).GetMethod("Selecionar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(consulta, null);
-                });
+                JalreDexTeste.Clique(tela, "bPesquisar", noDialogo: consulta => Escolha(consulta, "Nome", nome));
                 JalreDexTeste.Clique(tela, "bAlterar");
                 Preencha(tela, "txtLogradouro", "RUA 7");
                 Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
@@ -155,14 +158,8 @@ namespace EnterpriseApplications.Tests.MivoZa
                     // Read back through the screen's search: the notice found by its description.
                     JalreDexTeste.Clique(tela, "bPesquisar", noDialogo: consulta =>
                     {
-                        if (!(consulta is FormConsultaCadastros))
-                            return;
-                        MivoZaTeste.Controle<ComboBox>(consulta, "cboCampo").SelectedItem = "Descrição";
-                        Preencha(consulta, "txtCondicao", descricao);
-                        JalreDexTeste.Clique(consulta, "bConsultar", noDialogo: f => { });
-                        DataGridView grade = MivoZaTeste.Controle<DataGridView>(consulta, "gridCadastros");
-                        grade.CurrentCell = grade.Rows[0].Cells[0];
-                        typeof(FormConsultaCadastros).GetMethod("Selecionar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(consulta, null);
+                        if (consulta is FormConsultaCadastros)
+                            Escolha(consulta, "Descrição", descricao);
                     });
                     codigo = MivoZaTeste.Controle<TextBox>(tela, "txtCodigo").Text;
                     email = MivoZaTeste.Controle<TextBox>(tela, "txtCodigoConfiguracaoEmail").Text;
