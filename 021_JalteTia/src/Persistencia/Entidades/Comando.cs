@@ -30,12 +30,12 @@ namespace JalteTia.Persistencia.Entidades
         
         private DbCommand ObtenhaComando()
         {
+            // A new command binds its parameters in CrieComando; they are reapplied on every later
+            // use, so changes to Parametros reach the reused command.
             if (_comando == null)
                 _comando = CrieComando();
-
-            // Parameters are reapplied on every use, so changes to Parametros reach the reused
-            // command.
-            _ajustadorComando.AjusteParametros();
+            else
+                _ajustadorComando.AjusteParametros();
 
             return _comando;
         }
@@ -62,6 +62,7 @@ namespace JalteTia.Persistencia.Entidades
             }
             catch (Exception ex)
             {
+                _comando = null;
                 throw new ComandoException(command.CommandText, ex);
             }
 
