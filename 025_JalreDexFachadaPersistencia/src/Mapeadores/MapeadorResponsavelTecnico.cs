@@ -97,8 +97,8 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
             IComando command = ObtenhaComando(cmd.ToString());
             command.Execute();
 
-            // The new code is read back as the highest codigo in the table, so a concurrent insert
-            // between these two statements could hand back the other row's code.
+            // The new code is read back as the current value of the table's sequence in this
+            // connection, so an insert by another connection in between does not change it.
             responsavelTecnico.Codigo = ObtenhaUltimoCodigo();
 
             return responsavelTecnico;
@@ -245,14 +245,12 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
 
         private long ObtenhaUltimoCodigo()
         {
-            string cmd = "SELECT MAX(codigo) AS maxcod FROM responsaveltecnico";
+            string cmd = "SELECT currval(pg_get_serial_sequence('responsaveltecnico', 'codigo')) AS maxcod";
 
             using (ICursor dr = ObtenhaComando(cmd).ObtenhaCursor())
             {
                 if (dr.Proximo())
                 {
-                    // MAX over an empty table gives NULL, so what is returned then depends on how
-                    // ObtenhaLongo reads a null column.
                     return dr.ObtenhaLongo("maxcod");
                 }
             }
