@@ -54,9 +54,9 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
                         )
                     ).Execute( true );
 
-                // The new key is taken as the highest key in the table, which is only right if no
-                // other insert happens between these two statements.
-                periodo.Codigo =  ( long ) ObtenhaComando("SELECT max(pk_periodo_aviamento) FROM tb_periodo_aviamento").ObtenhaValorUnico();
+                // The new key is read back as the current value of the table's sequence in this
+                // connection, so an insert by another connection in between does not change it.
+                periodo.Codigo =  ( long ) ObtenhaComando("SELECT currval(pg_get_serial_sequence('tb_periodo_aviamento', 'pk_periodo_aviamento'))").ObtenhaValorUnico();
                 
                 return periodo;
                 
