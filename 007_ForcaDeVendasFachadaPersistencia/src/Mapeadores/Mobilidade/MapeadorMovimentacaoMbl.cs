@@ -237,9 +237,9 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
             movimentacao.PercentualDesconto = cursor.ObtenhaDecimal("percentual_desconto");
             movimentacao.SerieNotaFiscal = cursor.ObtenhaString("serie_nota_fiscal");
             movimentacao.SituacaoIntegracao = EnumeradorAbstrato<ESituacaoIntegracao>.ObtenhaItem(cursor.ObtenhaShort("situacao_integracao"));
-            // tipo_do_frete is the alias that the pending export query creates with coalesce,
-            // which turns a NULL freight type into 0.
-            movimentacao.TipoFrete = cursor.ObtenhaShort("tipo_do_frete");
+            // Read from the table's own column, which every query here selects; a NULL freight
+            // type reads as 0.
+            movimentacao.TipoFrete = cursor.ObtenhaShort("tipo_frete");
             // Transportadora is never null after loading. Code 0 stands for "no carrier", which
             // matches how Criar and Editar write NULL.
             Transportadora transportadora = new Transportadora();
