@@ -103,7 +103,8 @@ namespace EnterpriseApplications.Tests.ExportadorDeDados
                 Assert.Equal(new[] { "01", "1234", "1", "01", "943", "12345678909", "PR", "CIF" },
                     new[] { nota.TipoFaturamento, nota.Numero, nota.Serie, nota.Tipo, nota.CodigoVendedor, nota.CodigoCliente, nota.UFEmissor, nota.CondicaoEntrega });
                 Assert.Equal(80010000, nota.CEPEmissor);
-                Assert.Equal(15, nota.DiasPagamento);
+                // Issued on 5 November, due on 20 December: 45 days.
+                Assert.Equal(45, nota.DiasPagamento);
                 var item = Assert.Single(nota.itens);
                 Assert.Equal(new[] { 2, 25, 2.31, 4.5 }, new[] { item.QuantidadeVendida, item.ValorTotalBruto, item.ValorPISConfins, item.ValorIMCS });
                 Assert.Equal("N", item.Bonificacao);

@@ -315,7 +315,7 @@ namespace ExportadorDeDados.FachadaPersistencia.Mapeadores
             {
                 StringBuilder sql = new StringBuilder();
                 sql.Append(" SELECT DISTINCT TipoFaturamento,NumeroNF,SerieNF,TipoNF,DataEmissaoNF,CodigoVendedor,CodigoCliente,UFEmissor,CEPEmissor,UFDestinatario,CEPDestinatario,CondicaoEntrega, ");
-                sql.Append(" (coalesce(abs(DATE_PART('day', DataVencimento) - DATE_PART('day', DataEmissaoNF)),0)) AS DiasPagamento,Sequencia FROM ( ");
+                sql.Append(" (coalesce(abs(DATE_PART('day', DataVencimento::timestamp - DataEmissaoNF::timestamp)),0)) AS DiasPagamento,Sequencia FROM ( ");
                 sql.Append(" (SELECT (CASE WHEN CL.atacado_varejo = 1 THEN '02' ELSE '01' END) as TipoFaturamento,(CASE WHEN MCNFS.numero_do_cupom > 0 THEN MCNFS.numero_do_cupom ELSE MCNFS.numero_nf END) as NumeroNF,(CASE WHEN MCNFS.serie_nf = 'NF' THEN EM.serie ELSE MCNFS.serie_nf END) as SerieNF,('01') as TipoNF, ");
                 sql.Append(" (MCNFS.data) as DataEmissaoNF,(MCNFS.codigo_do_vendedor) as CodigoVendedor,(CL.cgc) as CodigoCliente,(EM.estado) as UFEmissor,(EM.cep) as CEPEmissor, ");
                 sql.Append(" (CL.uf) as UFDestinatario,(CL.cep) as CEPDestinatario,(CASE WHEN MCNFS.tipo_frete = 1 THEN 'CIF' WHEN MCNFS.tipo_frete = 2 THEN 'FOB' END) as CondicaoEntrega, ");
