@@ -490,10 +490,8 @@ namespace PelsaNex.Servicos
 
                 wCampo(IMaterialIn.MatCodigo, TpcnTipoCampo.tcStr, "MatCodigo", ObOp.Obrigatorio);
                 wCampo(IMaterialIn.MatDescricao, TpcnTipoCampo.tcStr, "MatDescricao", ObOp.Obrigatorio);
-                // Both MatUndMedCodigo and MatUndMedSigla are filled from the same MatUndMedCodigo
-                // property, so the two elements always carry the same text.
                 wCampo(IMaterialIn.MatUndMedCodigo, TpcnTipoCampo.tcStr, "MatUndMedCodigo", ObOp.Obrigatorio);
-                wCampo(IMaterialIn.MatUndMedCodigo, TpcnTipoCampo.tcStr, "MatUndMedSigla", ObOp.Obrigatorio);
+                wCampo(IMaterialIn.MatUndMedSigla, TpcnTipoCampo.tcStr, "MatUndMedSigla", ObOp.Obrigatorio);
                 // The quantity is written as a string type (tcStr), not as a decimal, so no
                 // decimal formatting is applied to it.
                 wCampo(IMaterialIn.MatQuantidade, TpcnTipoCampo.tcStr, "MatQuantidade", ObOp.Obrigatorio);
