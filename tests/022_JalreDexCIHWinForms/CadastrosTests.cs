@@ -60,6 +60,8 @@ namespace EnterpriseApplications.Tests.JalreDex
                 PreenchaPessoa(tela, nome);
                 Assert.Empty(JalreDexTeste.Clique(tela, "Salvar"));
                 Assert.Equal(string.Empty, JalreDexTeste.Controle<TextBox>(tela, "txtNome").Text);
+                // With the code field left empty after the save, a search opens the search form.
+                Assert.Empty(JalreDexTeste.Clique(tela, "Pesquisar", noDialogo: d => d.Close()));
 
                 IPaciente salvo = CriadorFachadaPaciente.CrieFachadaPaciente().ObtenhaPacientes(nome, EFiltrosPesquisa.Nome).Single();
                 JalreDexTeste.Controle<TextBox>(tela, "txtCodigoPaciente").Text = salvo.Codigo.ToString();

@@ -112,10 +112,10 @@ namespace JalreDex.Controle.Controladores
       /// </summary>
       public void LimparTela()
       {
-         // The search field is reset to "0" rather than empty, so the next search with an
-         // untouched field looks up code 0 instead of opening the search form.
+         // The search field is emptied, so the next search with an untouched field opens the
+         // search form.
          _tela.CodigoPaciente = 0;
-         _tela.CodigoPesquisaPaciente = "0";
+         _tela.CodigoPesquisaPaciente = string.Empty;
          _tela.Nome = string.Empty;
 
          _paciente = null;
