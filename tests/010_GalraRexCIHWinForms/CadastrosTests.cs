@@ -22,6 +22,8 @@ using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Estoque;
 using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
+using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema;
+using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
 using Xunit;
 using static EnterpriseApplications.Tests.GalraRex.GalraRexTeste;
 
@@ -259,6 +261,26 @@ namespace EnterpriseApplications.Tests.GalraRex
                     Assert.Equal(parte - 2, decimal.Parse((string)Campo<DataGridView>(tela, "gridItens").Rows[0].Cells[4].Value));
                 }
             }
+        }
+
+        /// <summary>
+        /// Kit 7508 whose part is batch-tracked, sent as the screen sends it (no batch chosen): the
+        /// part's batch step fails, the kit's later steps succeed, and the failure is reported.
+        /// Taking the kit apart again puts the stock back.
+        /// </summary>
+        [Fact]
+        public void Kit_montado_com_uma_etapa_falha_informa_a_falha()
+        {
+            PrepareContexto();
+            var controlador = new ControladorManutencaoKit();
+            IProdutoKit kit = controlador.ObterProdutoKit("7508");
+            kit.QuantidadeLancar = 1;
+            kit.Itens[0].QuantidadeTotal = 2;
+            kit.Itens[0].ControlaRastreabilidade = true;
+            kit.Itens[0].Rastreabilidades = new List<IRastreabilidade>();
+            Assert.False(controlador.MontarKit(kit).Status);
+            kit.Itens[0].ControlaRastreabilidade = false;
+            Assert.True(controlador.DesmontarKit(kit).Status);
         }
 
         /// <summary>

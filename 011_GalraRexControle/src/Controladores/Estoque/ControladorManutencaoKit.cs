@@ -47,39 +47,40 @@ namespace GalraRex.Controle.Controladores.Estoque
         public Retorno MontarKit(IProdutoKit Produto)
         {
             Retorno retorno = new Retorno();
+            Retorno falha = null;
 
             // Nothing moves with an empty code or a quantity of zero or less; then an empty
             // Retorno is returned.
             if (Produto.CodigoProduto != "" & Produto.QuantidadeLancar > 0)
             {
-                // Each step overwrites retorno, so only the last call's result is returned and
-                // earlier failures do not stop later movements.
+                // A failed step does not stop later movements, but the first failure is what is
+                // returned.
                 foreach (IProdutoKitItem itemkit in Produto.Itens)
                 {
                     //subtrai estoque dos produtos que compoem o kit
-                    retorno = FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, itemkit.QuantidadeTotal, "-", itemkit.CodigoProduto, true, "Manutenção Kit Produto", "KIT Item: " + itemkit.CodigoProduto);
-                    retorno = FachadaEstoque.InsereConsertaEstoqueKit(itemkit.CodigoProduto, itemkit.QuantidadeTotal, itemkit.QuantidadeEstoque, "-", "KIT Item: " + itemkit.CodigoProduto);
+                    retorno = Guardar(FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, itemkit.QuantidadeTotal, "-", itemkit.CodigoProduto, true, "Manutenção Kit Produto", "KIT Item: " + itemkit.CodigoProduto), ref falha);
+                    retorno = Guardar(FachadaEstoque.InsereConsertaEstoqueKit(itemkit.CodigoProduto, itemkit.QuantidadeTotal, itemkit.QuantidadeEstoque, "-", "KIT Item: " + itemkit.CodigoProduto), ref falha);
 
                     if (itemkit.ControlaRastreabilidade)
                     {
                         // Batches leave before the kit is stocked, with 0 passed as the movement
                         // reference.
-                        retorno = new FachadaMovimentoRastreabilidade().LancarRastreabilidadesSaidaPorKit(itemkit.Rastreabilidades, 0, ETipoMovimento.Kit);
+                        retorno = Guardar(new FachadaMovimentoRastreabilidade().LancarRastreabilidadesSaidaPorKit(itemkit.Rastreabilidades, 0, ETipoMovimento.Kit), ref falha);
 
                         if (Parametros.UtilizaEnderecoEstoque)
                         {
-                            retorno = InserirAcertoEnderecoEstoqueComRastreabilidade(itemkit.CodigoProduto, itemkit.Rastreabilidades, "-");
+                            retorno = Guardar(InserirAcertoEnderecoEstoqueComRastreabilidade(itemkit.CodigoProduto, itemkit.Rastreabilidades, "-"), ref falha);
                         }
                     }
                     else if (Parametros.UtilizaEnderecoEstoque)
                     {
-                        retorno = InserirAcertoEnderecoEstoque(itemkit.Enderecos);
+                        retorno = Guardar(InserirAcertoEnderecoEstoque(itemkit.Enderecos), ref falha);
                     }
                 }
 
                 //Adiciona estoque no produto principal
-                retorno = FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, Produto.QuantidadeLancar, "+", Produto.CodigoProduto, true, "Manutenção Kit Produto", "KIT: " + Produto.CodigoProduto);
-                retorno = FachadaEstoque.InsereConsertaEstoqueKit(Produto.CodigoProduto, Produto.QuantidadeLancar, Produto.QuantidadeEstoque, "+", "KIT: " + Produto.CodigoProduto);
+                retorno = Guardar(FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, Produto.QuantidadeLancar, "+", Produto.CodigoProduto, true, "Manutenção Kit Produto", "KIT: " + Produto.CodigoProduto), ref falha);
+                retorno = Guardar(FachadaEstoque.InsereConsertaEstoqueKit(Produto.CodigoProduto, Produto.QuantidadeLancar, Produto.QuantidadeEstoque, "+", "KIT: " + Produto.CodigoProduto), ref falha);
 
                 if (Produto.ControlaRastreabilidade)
                 {
@@ -89,21 +90,22 @@ namespace GalraRex.Controle.Controladores.Estoque
                         //Atribui rastreabilidades criadas ao produto, para que a alimentacao dos enderecos ocorra
                         Produto.Rastreabilidades = lstrastreabilidade;
 
-                        retorno = InserirAcertoEnderecoEstoqueComRastreabilidade(Produto.CodigoProduto, Produto.Rastreabilidades, "+");
+                        retorno = Guardar(InserirAcertoEnderecoEstoqueComRastreabilidade(Produto.CodigoProduto, Produto.Rastreabilidades, "+"), ref falha);
                     }
                 }
                 else if (Parametros.UtilizaEnderecoEstoque)
                 {
-                    retorno = InserirAcertoEnderecoEstoque(Produto.Enderecos);
+                    retorno = Guardar(InserirAcertoEnderecoEstoque(Produto.Enderecos), ref falha);
                 }
             }
 
-            return retorno;
+            return falha ?? retorno;
         }
 
         public Retorno DesmontarKit(IProdutoKit Produto)
         {
             Retorno retorno = new Retorno();
+            Retorno falha = null;
 
             // Mirror of MontarKit: parts are returned to stock and the kit is reduced by the same
             // quantities.
@@ -112,8 +114,8 @@ namespace GalraRex.Controle.Controladores.Estoque
                 foreach (IProdutoKitItem itemkit in Produto.Itens)
                 {
                     //Adiciona estoque dos produtos que compoem o kit
-                    retorno = FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, itemkit.QuantidadeTotal, "+", itemkit.CodigoProduto, true, "Manutenção Kit Produto", "KIT Item: " + itemkit.CodigoProduto);
-                    retorno = FachadaEstoque.InsereConsertaEstoqueKit(itemkit.CodigoProduto, itemkit.QuantidadeTotal, itemkit.QuantidadeEstoque, "+", "KIT Item: " + itemkit.CodigoProduto);
+                    retorno = Guardar(FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, itemkit.QuantidadeTotal, "+", itemkit.CodigoProduto, true, "Manutenção Kit Produto", "KIT Item: " + itemkit.CodigoProduto), ref falha);
+                    retorno = Guardar(FachadaEstoque.InsereConsertaEstoqueKit(itemkit.CodigoProduto, itemkit.QuantidadeTotal, itemkit.QuantidadeEstoque, "+", "KIT Item: " + itemkit.CodigoProduto), ref falha);
 
                     if (itemkit.ControlaRastreabilidade)
                     {
@@ -123,35 +125,35 @@ namespace GalraRex.Controle.Controladores.Estoque
                             //Atribui rastreabilidades criadas ao produto, para que a alimentacao dos enderecos ocorra
                             itemkit.Rastreabilidades = lstrastreabilidade;
 
-                            retorno = InserirAcertoEnderecoEstoqueComRastreabilidade(itemkit.CodigoProduto, itemkit.Rastreabilidades, "+");
+                            retorno = Guardar(InserirAcertoEnderecoEstoqueComRastreabilidade(itemkit.CodigoProduto, itemkit.Rastreabilidades, "+"), ref falha);
                         }
 
                     }
                     else if (Parametros.UtilizaEnderecoEstoque)
                     {
-                        retorno = InserirAcertoEnderecoEstoque(itemkit.Enderecos);
+                        retorno = Guardar(InserirAcertoEnderecoEstoque(itemkit.Enderecos), ref falha);
                     }
                 }
 
                 //Subtrai estoque no produto principal
-                retorno = FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, Produto.QuantidadeLancar, "-", Produto.CodigoProduto, true, "Manutenção Kit Produto", "KIT: " + Produto.CodigoProduto);
-                retorno = FachadaEstoque.InsereConsertaEstoqueKit(Produto.CodigoProduto, Produto.QuantidadeLancar, Produto.QuantidadeEstoque, "-", "KIT: " + Produto.CodigoProduto);
+                retorno = Guardar(FachadaEstoque.AtualizarQuantidadeEstoque(ECampoEstoque.Geral, Produto.QuantidadeLancar, "-", Produto.CodigoProduto, true, "Manutenção Kit Produto", "KIT: " + Produto.CodigoProduto), ref falha);
+                retorno = Guardar(FachadaEstoque.InsereConsertaEstoqueKit(Produto.CodigoProduto, Produto.QuantidadeLancar, Produto.QuantidadeEstoque, "-", "KIT: " + Produto.CodigoProduto), ref falha);
 
                 if (Produto.ControlaRastreabilidade)
                 {
-                    retorno = new FachadaMovimentoRastreabilidade().LancarRastreabilidadesSaidaPorKit(Produto.Rastreabilidades, 0, ETipoMovimento.Kit);
+                    retorno = Guardar(new FachadaMovimentoRastreabilidade().LancarRastreabilidadesSaidaPorKit(Produto.Rastreabilidades, 0, ETipoMovimento.Kit), ref falha);
                     if (Parametros.UtilizaEnderecoEstoque)
                     {
-                        retorno = InserirAcertoEnderecoEstoqueComRastreabilidade(Produto.CodigoProduto, Produto.Rastreabilidades, "-");
+                        retorno = Guardar(InserirAcertoEnderecoEstoqueComRastreabilidade(Produto.CodigoProduto, Produto.Rastreabilidades, "-"), ref falha);
                     }
                 }
                 else if (Parametros.UtilizaEnderecoEstoque)
                 {
-                    retorno = InserirAcertoEnderecoEstoque(Produto.Enderecos);
+                    retorno = Guardar(InserirAcertoEnderecoEstoque(Produto.Enderecos), ref falha);
                 }
             }
 
-            return retorno;
+            return falha ?? retorno;
         }
 
         /// <summary>
@@ -161,6 +163,7 @@ namespace GalraRex.Controle.Controladores.Estoque
         private Retorno InserirAcertoEnderecoEstoqueComRastreabilidade(string CodigoProduto, List<IRastreabilidade> Rastreabilidades, string Expressao)
         {
             Retorno retorno = new Retorno();
+            Retorno falha = null;
             foreach (IRastreabilidade rastreabilidade in Rastreabilidades)
             {
                 IEnderecoEstoqueMovimentacao acerto = new EnderecoEstoqueMovimentacao();
@@ -181,28 +184,41 @@ namespace GalraRex.Controle.Controladores.Estoque
                 acerto.Quantidade = ((Expressao == "+" ? 1 : -1) * double.Parse(System.Math.Abs(rastreabilidade.QuantidadeAtual).ToString()));
                 acerto.QuantidadeAlterada = ((Expressao == "+" ? 1 : -1) * double.Parse(System.Math.Abs(rastreabilidade.QuantidadeAtual).ToString()));
 
-                retorno = FachadaEstoque.InserirAcertoEnderecoEstoque(acerto);
+                retorno = Guardar(FachadaEstoque.InserirAcertoEnderecoEstoque(acerto), ref falha);
 
             }
 
-            return retorno;
+            return falha ?? retorno;
         }
 
         /// <summary>
         /// The given quantities are used as they are, with no sign applied here; an empty list
-        /// returns a successful-by-default Retorno.
+        /// returns a new Retorno, whose Status is false.
         /// </summary>
         private Retorno InserirAcertoEnderecoEstoque(List<IEnderecoEstoqueMovimentacao> Enderecos)
         {
             Retorno retorno = new Retorno();
+            Retorno falha = null;
             foreach (IEnderecoEstoqueMovimentacao enderecoMovimentacao in Enderecos)
             {
                 enderecoMovimentacao.TipoMovimento = "KT";
                 enderecoMovimentacao.QuantidadeAlterada = enderecoMovimentacao.Quantidade;
-                retorno = FachadaEstoque.InserirAcertoEnderecoEstoque(enderecoMovimentacao);
+                retorno = Guardar(FachadaEstoque.InserirAcertoEnderecoEstoque(enderecoMovimentacao), ref falha);
             }
 
-            return retorno;
+            return falha ?? retorno;
+        }
+
+        /// <summary>
+        /// Returns the step's result and keeps the first failed one in falha, so that a later
+        /// step's success does not hide it.
+        /// </summary>
+        private static Retorno Guardar(Retorno resultado, ref Retorno falha)
+        {
+            if (!resultado.Status && falha == null)
+                falha = resultado;
+
+            return resultado;
         }
     }
 }
