@@ -128,6 +128,28 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
         }
 
         /// <summary>
+        /// A grade movement of a size that has no size stock row (99) is written, but no stock can
+        /// move: inserted alone or in a list, the movement reports the failure.
+        /// </summary>
+        [Fact]
+        public void Movimento_grade_de_tamanho_sem_estoque_informa_a_falha()
+        {
+            GalraRexTeste.PrepareContexto();
+            var fachada = new FachadaMovimentoCaracteristica();
+            long vinculo = new Random().Next(3000000, 4000000);
+            var movimento = new MovimentoCaracteristicaProduto { CodigoCaracteristica = 99, Quantidade = 3, Status = EStatusMovimentoCaracteristica.Entrada, CodigoVinculoMovimento = vinculo };
+            try
+            {
+                Assert.False(fachada.Incluir(movimento).Status);
+                Assert.False(fachada.IncluirPorLista(new List<MovimentoCaracteristicaProduto> { movimento }, vinculo).Status);
+            }
+            finally
+            {
+                fachada.ExcluirMovimentoCaracteristicaPorCodigoMovimento(vinculo);
+            }
+        }
+
+        /// <summary>
         /// Lookups searched by a field, as a screen's lookup asks its controller: Utilizações de Bem
         /// by Descrição, and the users (the stock count's responsible) by Código.
         /// </summary>

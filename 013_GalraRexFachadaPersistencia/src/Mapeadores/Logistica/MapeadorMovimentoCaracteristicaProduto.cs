@@ -32,6 +32,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
         public Retorno Criar(MovimentoCaracteristicaProduto objeto)
         {
             int afetados;
+            Retorno estoque;
 
             StringBuilder sql = new StringBuilder();
             StringBuilder campos = new StringBuilder();
@@ -65,15 +66,16 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
             try
             {
                 afetados = this.ObtenhaComando(sql.ToString()).Execute();
-                this.AtualizarEstoqueTamanho(objeto.CodigoCaracteristica, objeto.Quantidade, objeto.Status);
+                estoque = this.AtualizarEstoqueTamanho(objeto.CodigoCaracteristica, objeto.Quantidade, objeto.Status);
             }
             catch (Exception ex)
             {
                 return new Retorno(false, "Não foi possivel inserir o movimento grade: " + ex.Message);
             }
 
-            // A failed insert still returns the code assigned above, alongside a false status.
-            return new Retorno(afetados > 0, objeto.Codigo);
+            // A failed insert or size stock update still returns the code assigned above,
+            // alongside a false status.
+            return new Retorno(afetados > 0 && estoque.Status, objeto.Codigo) { Mensagem = estoque.Mensagem };
         }
 
         /// <summary>
@@ -121,6 +123,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Logistica
 
                     //Atualizar o estoque para o tamanho
                     Retorno retorno = this.AtualizarEstoqueTamanho(mcp.CodigoCaracteristica, mcp.Quantidade , mcp.Status);
+                    if (!retorno.Status)
+                        return retorno;
 
                 }
                 catch (Exception ex)
