@@ -132,7 +132,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 if (retorno > 0)
                 {
                     long ultimoIdInserido = 0;
-                    ICursor cursor = ObtenhaComando("SELECT MAX(pk_movimento_endereco_estoque) AS ultimo FROM tb_movimento_endereco_estoque").ObtenhaCursor();
+                    ICursor cursor = ObtenhaComando("SELECT currval(pg_get_serial_sequence('tb_movimento_endereco_estoque', 'pk_movimento_endereco_estoque')) AS ultimo").ObtenhaCursor();
 
                     if (cursor.ExisteProximo())
                     {
@@ -353,7 +353,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 if (retorno > 0)
                 {
                     long ultimoIdInserido = 0;
-                    ICursor cursor = ObtenhaComando("SELECT MAX(pk_acerto_endereco_estoque) AS ultimo FROM tb_acerto_endereco_estoque").ObtenhaCursor();
+                    ICursor cursor = ObtenhaComando("SELECT currval(pg_get_serial_sequence('tb_acerto_endereco_estoque', 'pk_acerto_endereco_estoque')) AS ultimo").ObtenhaCursor();
 
                     if (cursor.ExisteProximo())
                     {
