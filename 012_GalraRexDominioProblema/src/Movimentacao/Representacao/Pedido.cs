@@ -47,9 +47,9 @@ namespace GalraRex.DominioProblema.Movimentacao.Representacao
             Vendedor = pedido.Vendedor;
             Observacoes = pedido.Observacoes;
             PedidoDeTransferencia = pedido.PedidoDeTransferencia;
-            // The item list is shared with the source order, not copied. Resetting the items below
-            // also changes them as seen from the source.
-            Itens = pedido.Itens;
+            // The items are cloned, as Clone does, so resetting them below leaves the source
+            // order's items as they were.
+            Itens = pedido.Itens.Select(it => (IItemPedido)((ICloneable)it).Clone()).ToList();
             foreach (IItemPedido itemPedido in Itens)
             {
                 // Codigo zero and a null parent make each item behave as new, so it is saved again
