@@ -452,6 +452,27 @@ namespace EnterpriseApplications.Tests.GalraRex
             }
         }
 
+        /// <summary>In the average simulator, clearing a due item opened by double-click lets the user choose payments again.</summary>
+        [Fact]
+        public void Limpar_o_item_em_edicao_libera_de_novo_os_pagamentos()
+        {
+            PrepareContexto();
+            using (TelaSimuladorMediaFinanceira tela = new TelaSimuladorMediaFinanceira())
+            {
+                tela.Show();
+                Assert.Empty(Clique(tela, "Inserir"));
+                Texto(tela, "txtJuros", "1");
+                Texto(tela, "txtItemNum", "1");
+                Texto(tela, "txtItemValor", "1000");
+                Texto(tela, "txtItemPrazo", "30");
+                Assert.Empty(Clique(tela, "btnAdicionarItem"));
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Campo<Control>(tela, "gridVencimentos"), new object[] { EventArgs.Empty });
+                Assert.False(Campo<RadioButton>(tela, "rdBtnPagamentos").Enabled);
+                Assert.Empty(Clique(tela, "sbBtnCancelItem"));
+                Assert.True(Campo<RadioButton>(tela, "rdBtnPagamentos").Enabled);
+            }
+        }
+
         [Fact]
         public void Campo_obrigatorio_vazio_e_avisado_pela_tela_e_nada_e_salvo()
         {

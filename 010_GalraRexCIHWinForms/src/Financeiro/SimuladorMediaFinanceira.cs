@@ -169,11 +169,13 @@ namespace GalraRex.CIH_WinForms.Financeiro {
 
         private void sbBtnCancelItem_Click(object sender, EventArgs e)
         {
-            // Leaves the radio buttons as they are, so the one disabled by a double-click stays
-            // disabled after clearing.
+            // Restores both radio buttons and the buttons that either double-click handler
+            // disabled, as Save does, before the item fields are cleared.
             btnAdicionarItem.Enabled = true;
             btnRemoverItem.Enabled = true;
             btnPesquisarTitulosVencidos.Enabled = true;
+            rdBtnVencimentos.Enabled = true;
+            rdBtnPagamentos.Enabled = true;
             btnSalvar.Enabled = false;
             (Controlador as IControladorSimuladorMediaFinanceira).LimparCamposItens();
             txtItemNum.Focus();
