@@ -43,8 +43,9 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao
         }
 
         /// <summary>
-        /// Equality uses only Movimentacao.Sequencia. Two items of the same movement compare equal
-        /// whatever their product. Both sides need Movimentacao set.
+        /// Equality uses Movimentacao.Sequencia and the product's Codigo, so two items of the same
+        /// movement are equal only for the same product. Both sides need Movimentacao and Produto
+        /// set.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -52,6 +53,7 @@ namespace GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Movimentacao
             if (obj is IItemMovimentacao)
             {
                 r = (obj as IItemMovimentacao).Movimentacao.Sequencia.Equals(Movimentacao.Sequencia);
+                r &= (obj as IItemMovimentacao).Produto.Codigo == Produto.Codigo;
             }
             return r;
         }
