@@ -52,5 +52,16 @@ namespace EnterpriseApplications.Tests.BRIREVAN
             IValorCampo longo = new ValorCampo("abcd", campo, false);
             Assert.Throws<InformacaoInconsistenteException>(() => builder.AjustaInformacao(ref longo));
         }
+
+        [Fact]
+        public void Campo_do_mesmo_registro_e_mnemonico_usa_o_mesmo_cabecalho()
+        {
+            Campo primeiro = CrieCampo("REPETIDO", EnumeradorFormato.AlfaNumerico, "4");
+            // The same mnemonic in another record keeps its own header.
+            var outroRegistro = new Campo("7", "REPETIDO", "Outro", EnumeradorFormato.AlfaNumerico, "4", "1", "4", "0",
+                EnumeradorObrigatoriedade.Obrigatorio, EnumeradorObrigatoriedade.Obrigatorio, null, "TESTE_OUTRO_REGISTRO");
+            Assert.Same(primeiro.Cabecalho, CrieCampo("REPETIDO", EnumeradorFormato.AlfaNumerico, "4").Cabecalho);
+            Assert.Equal(7, outroRegistro.Numero);
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace BRIREVAN.Utilidades
         /// </summary>
         internal static ICabecalhoCampo CrieCabecalhoCampo(string numero, string mnemonico, string descricao, EnumeradorFormato formato,
             string tamanho, string posini, string posfin, string decimais, EnumeradorObrigatoriedade entrada, EnumeradorObrigatoriedade saida, 
-            DelegateFormatador formatador)
+            DelegateFormatador formatador, string registro)
         {
             int num;
             ICabecalhoCampo cabCampoDigital = new CabecalhoCampo();
@@ -38,9 +38,10 @@ namespace BRIREVAN.Utilidades
             cabCampoDigital.Entrada = entrada;
             cabCampoDigital.Saida = saida;
             cabCampoDigital.Formatador = formatador;
-            // The field is registered under its bare mnemonic. AdicionePar replaces any earlier
-            // entry with the same key.
-            TabelaCabecalhoInformacaoDigital.AdicionePar(mnemonico, cabCampoDigital, EnumeradorTipoInformacao.CampoDigital);
+            // The field is registered under its record's mnemonic joined with its own, the key
+            // GerenteCabecalhoInformacao looks up. AdicionePar replaces any earlier entry with the
+            // same key.
+            TabelaCabecalhoInformacaoDigital.AdicionePar(registro + mnemonico, cabCampoDigital, EnumeradorTipoInformacao.CampoDigital);
             return cabCampoDigital;
         }
 

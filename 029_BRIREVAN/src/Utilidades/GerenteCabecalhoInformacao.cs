@@ -35,7 +35,7 @@ namespace BRIREVAN.Utilidades
             // does not add it to the cache.
             if (cabecalho == null)
             {
-                cabecalho = FabricaCabecalhoInformacaoDigital.CrieCabecalhoCampo(numero, mnemonico, descricao, formato, tamanho, posini, posfin, decimais, entrada, saida, formatador);
+                cabecalho = FabricaCabecalhoInformacaoDigital.CrieCabecalhoCampo(numero, mnemonico, descricao, formato, tamanho, posini, posfin, decimais, entrada, saida, formatador, registro);
             }
             return cabecalho;
         }
