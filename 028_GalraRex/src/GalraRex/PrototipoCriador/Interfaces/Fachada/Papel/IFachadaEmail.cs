@@ -20,8 +20,9 @@ namespace GalraRex.PrototipoCriador.Interfaces.Fachada.Papel
         void AtualizeEmail(IEmail email);
         void ElimineEmail(long codigo);
         /// <summary>
-        /// Lists the e-mails of a related record; the type tells which kind of record the code
-        /// refers to.
+        /// Lists the e-mails of a related record; the facade (customer or supplier) tells which kind
+        /// of record the code refers to. A type keeps only the e-mails of that category that receive
+        /// documents; null lists them all.
         /// </summary>
         IList<IEmail> ObtenhaTodosEmails(long codigoRelacionado, ETipoEmail tipoEmail);
 
