@@ -50,5 +50,13 @@ namespace EnterpriseApplications.Tests.JalteTia.Apresentacao
 
             Assert.Equal(new[] { "", "ALFA", "BETA" }, combo.Items.Cast<object>().Select(combo.GetItemText));
         }
+
+        [Fact]
+        public void Filtro_de_lista_criado_so_com_a_largura_oferece_so_a_escolha_vazia()
+        {
+            var combo = (SbComboBox)new TipoControleCombo(80).ObtenhaComponente();
+
+            Assert.Equal(new object[] { "" }, combo.Items.Cast<object>());
+        }
     }
 }

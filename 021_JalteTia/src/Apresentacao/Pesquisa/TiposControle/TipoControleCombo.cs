@@ -16,8 +16,8 @@ namespace JalteTia.Apresentacao.Pesquisa.TiposControle
         private int _tamanhoApresentacao = 50;
 
         /// <summary>
-        /// This overload leaves the data source delegate null, so ObtenhaComponente would fail on
-        /// it.
+        /// This overload sets no data source delegate, so ObtenhaComponente offers only the empty
+        /// choice.
         /// </summary>
         public TipoControleCombo(int tamanhoApresentacao)
         {
@@ -31,7 +31,8 @@ namespace JalteTia.Apresentacao.Pesquisa.TiposControle
             objRtn.ValueMember = this._dataValueField;
             // The delegate is called each time a control is built, so the list is fetched anew
             // each time.
-            objRtn.Items.AddRange(new ArrayList(this._ponteiroMetodo()).ToArray());
+            if (this._ponteiroMetodo != null)
+                objRtn.Items.AddRange(new ArrayList(this._ponteiroMetodo()).ToArray());
             // An empty first item lets the user leave the filter unselected.
             objRtn.Items.Insert(0, "");
             return objRtn;
