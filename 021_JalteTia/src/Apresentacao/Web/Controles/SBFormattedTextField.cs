@@ -34,9 +34,7 @@ namespace JalteTia.Apresentacao.Web.Controles
         {
             get
             {
-                // Reads the cached field, not view state, so it may be stale until Object has been
-                // read or set in the current request.
-                return this.obj.ToString();
+                return this.txt.Text;
             }
         }
 
