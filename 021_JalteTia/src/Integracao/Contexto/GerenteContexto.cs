@@ -178,24 +178,27 @@ namespace JalteTia.Integracao.Contexto
         #region Métodos
 
         /// <summary>
-        /// Not locked here; only the ContextualizeModulo(Type) path enters it under the lock. A new
-        /// module gets the general connection, when one was set, followed by the application's main
-        /// connection, when there is one.
+        /// A new module gets the general connection, when one was set, followed by the
+        /// application's main connection, when there is one.
         /// </summary>
         public ContextoModulo ContextualizeModuloPorNome(string nome)
         {
-            if (!_indexadorContexto.Contains(nome))
+            lock (objLock)
             {
-                var contextoModulo = Instancia.AdicioneAoContexto(nome);
-                _indexadorContexto.Add(contextoModulo.Identificador);
-                _indexadorCnxModulos.Add(contextoModulo, new List<IdentificadorDadosConexao>());
-                if (_identificadorCnxGeral != null)
-                    AdicioneIdentificadorConexaoContexto(contextoModulo, _identificadorCnxGeral);
-                if (ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal != null)
-                    AdicioneIdentificadorConexaoContexto(contextoModulo, ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal);
+                if (!_indexadorContexto.Contains(nome))
+                {
+                    var contextoModulo = Instancia.AdicioneAoContexto(nome);
+                    _indexadorContexto.Add(contextoModulo.Identificador);
+                    _indexadorCnxModulos.Add(contextoModulo, new List<IdentificadorDadosConexao>());
+                    if (_identificadorCnxGeral != null)
+                        AdicioneIdentificadorConexaoContexto(contextoModulo, _identificadorCnxGeral);
+                    if (ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal != null)
+                        AdicioneIdentificadorConexaoContexto(contextoModulo, ContextoAplicacao.Instancia.IdentificadorConexaoPrincipal);
+                }
+                // Runs for new and known names alike, so the module always becomes the session
+                // module.
+                return ObtenhaModuloContextualizado(nome);
             }
-            // Runs for new and known names alike, so the module always becomes the session module.
-            return ObtenhaModuloContextualizado(nome);
         }
 
         public ContextoModulo ContextualizeModulo(Type tipo)
