@@ -1,8 +1,12 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using JalteTia.Enumeradores;
 using JalteTia.Enumeradores.DominioProblema;
 using JalteTia.Enumeradores.Persistencia;
+using JalteTia.Enumeradores.Seguranca;
 using JalteTia.Persistencia.CriterioConsulta;
+using JalteTia.Seguranca.Autenticacao;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.JalteTia
@@ -37,6 +41,18 @@ namespace EnterpriseApplications.Tests.JalteTia
             criterio.MapaPropriedade.TipoInformacao = EnumeradorTipoInformacao.Data;
             criterio.ValordaPesquisa = "2024-02-29";
             Assert.Equal("nome >= '2024-02-29'", criterio.ValidaCriterioPesquisa());
+        }
+
+        [Fact]
+        public void Credencial_serializada_volta_com_o_codigo_da_empresa()
+        {
+            var fluxo = new MemoryStream();
+            new BinaryFormatter().Serialize(fluxo, new Credencial("VENDEDOR", "1") { Codigo = 5, CodigoEmpresa = 7, TipoUsuario = ETipoUsuario.Vendedor });
+            fluxo.Position = 0;
+            var lida = (Credencial)new BinaryFormatter().Deserialize(fluxo);
+
+            Assert.Equal(5L, lida.Codigo);
+            Assert.Equal(7L, lida.CodigoEmpresa);
         }
     }
 }

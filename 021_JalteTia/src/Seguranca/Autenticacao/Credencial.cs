@@ -80,8 +80,9 @@ namespace JalteTia.Seguranca.Autenticacao
         //Serialization implementation
         protected Credencial(SerializationInfo info, StreamingContext context)
         {
-            // Only Codigo, Login and the "@@@" entry are read back. CodigoEmpresa, SessaoID and
+            // Only CodigoEmpresa, Codigo, Login and the "@@@" entry are read back. SessaoID and
             // TipoUsuario keep their defaults after deserialization.
+            CodigoEmpresa = info.GetInt64("CodigoEmpresa");
             _codigo = info.GetInt64("Codigo");
             _login = info.GetString("Login");
             _senha = UtilitarioDeCriptografia.Decifrar(info.GetString("@@@"));
