@@ -54,5 +54,15 @@ namespace EnterpriseApplications.Tests.JalteTia
             Assert.Equal(5L, lida.Codigo);
             Assert.Equal(7L, lida.CodigoEmpresa);
         }
+
+        [Fact]
+        public void Credencial_sem_tipo_de_usuario_e_serializada()
+        {
+            var fluxo = new MemoryStream();
+            new BinaryFormatter().Serialize(fluxo, new Credencial("OPERADOR", "1") { Codigo = 1 });
+            fluxo.Position = 0;
+
+            Assert.Equal("OPERADOR", ((Credencial)new BinaryFormatter().Deserialize(fluxo)).Login);
+        }
     }
 }

@@ -97,7 +97,7 @@ namespace JalteTia.Seguranca.Autenticacao
             info.AddValue("Codigo", _codigo);
             info.AddValue("Login", _login);
             info.AddValue("@@@", UtilitarioCriptografia.encryptText(_senha));
-            info.AddValue("TipoUsuario", TipoUsuario.Identificador);
+            info.AddValue("TipoUsuario", TipoUsuario?.Identificador);
         }
         public string SessaoID { get; set; }
 
