@@ -434,9 +434,10 @@ namespace EnterpriseApplications.Tests.GalraRex
             }
         }
 
-        /// <summary>In a new average simulation, a due item of 1.000,00 at 30 days gives a due average of 30 days.</summary>
+        /// <summary>In a new average simulation, a due item of 1.000,00 at 30 days gives a due average of 30 days;
+        /// clearing that item, opened by double-click, lets the user choose payments again.</summary>
         [Fact]
-        public void Simulacao_nova_calcula_a_media_dos_vencimentos()
+        public void Simulacao_nova_calcula_a_media_dos_vencimentos_e_limpar_o_item_libera_os_pagamentos()
         {
             PrepareContexto();
             using (TelaSimuladorMediaFinanceira tela = new TelaSimuladorMediaFinanceira())
@@ -449,23 +450,6 @@ namespace EnterpriseApplications.Tests.GalraRex
                 Texto(tela, "txtItemPrazo", "30");
                 Assert.Empty(Clique(tela, "btnAdicionarItem"));
                 Assert.Equal("30", Texto(tela, "txtMediaDiasVencimento"));
-            }
-        }
-
-        /// <summary>In the average simulator, clearing a due item opened by double-click lets the user choose payments again.</summary>
-        [Fact]
-        public void Limpar_o_item_em_edicao_libera_de_novo_os_pagamentos()
-        {
-            PrepareContexto();
-            using (TelaSimuladorMediaFinanceira tela = new TelaSimuladorMediaFinanceira())
-            {
-                tela.Show();
-                Assert.Empty(Clique(tela, "Inserir"));
-                Texto(tela, "txtJuros", "1");
-                Texto(tela, "txtItemNum", "1");
-                Texto(tela, "txtItemValor", "1000");
-                Texto(tela, "txtItemPrazo", "30");
-                Assert.Empty(Clique(tela, "btnAdicionarItem"));
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Campo<Control>(tela, "gridVencimentos"), new object[] { EventArgs.Empty });
                 Assert.False(Campo<RadioButton>(tela, "rdBtnPagamentos").Enabled);
                 Assert.Empty(Clique(tela, "sbBtnCancelItem"));
