@@ -457,6 +457,20 @@ namespace EnterpriseApplications.Tests.GalraRex
             }
         }
 
+        /// <summary>In the average simulator, disabling the components while due items are chosen leaves the due grid disabled.</summary>
+        [Fact]
+        public void Simulador_com_componentes_desabilitados_deixa_a_grade_de_vencimentos_desabilitada()
+        {
+            PrepareContexto();
+            using (TelaSimuladorMediaFinanceira tela = new TelaSimuladorMediaFinanceira())
+            {
+                tela.Show();
+                Campo<RadioButton>(tela, "rdBtnVencimentos").Checked = true;
+                tela.AlteraEstadoComponentes(false);
+                Assert.False(Campo<Control>(tela, "gridVencimentos").Enabled);
+            }
+        }
+
         [Fact]
         public void Campo_obrigatorio_vazio_e_avisado_pela_tela_e_nada_e_salvo()
         {

@@ -201,18 +201,17 @@ namespace GalraRex.CIH_WinForms.Financeiro {
         }
 
         /// <summary>
-        /// CheckedChanged fires on both check and uncheck; the other grid is disabled only when
-        /// this button becomes checked, while this grid and the search button are re-enabled either
-        /// way.
+        /// CheckedChanged fires on both check and uncheck; only a check acts: the other grid is
+        /// disabled and this grid and the search button are enabled.
         /// </summary>
         private void rdBtnVencimentos_CheckedChanged(object sender, EventArgs e)
         {
             if (rdBtnVencimentos.Marcado)
             {
                 gridPagamentos.Enabled = false;
+                gridVencimentos.Enabled = true;              
+                btnPesquisarTitulosVencidos.Enabled = true;
             }
-            gridVencimentos.Enabled = true;              
-            btnPesquisarTitulosVencidos.Enabled = true;
         }
 
         private void rdBtnPagamentos_CheckedChanged(object sender, EventArgs e)
@@ -459,9 +458,7 @@ namespace GalraRex.CIH_WinForms.Financeiro {
         
         public void AlteraEstadoComponentes(bool estado)
         {
-            // Disabling clears the due radio button too, and that unchecking raises
-            // rdBtnVencimentos_CheckedChanged, which re-enables the due grid and the search
-            // button.
+            // Disabling clears the due radio button too; that unchecking re-enables nothing.
             this.AlteraEstadoGrid(estado);            
             rdBtnVencimentos.Marcado = estado;
         }
