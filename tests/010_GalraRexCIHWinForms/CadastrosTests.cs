@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using DradaRix.PrototipoCriador.Uteis.Enumeradores;
 using GalraRex.CIH_WinForms;
 using GalraRex.CIH_WinForms.Autenticacao;
@@ -12,16 +13,19 @@ using GalraRex.CIH_WinForms.Cadastros.ContasContabeis;
 using GalraRex.CIH_WinForms.Estoque;
 using GalraRex.CIH_WinForms.Financeiro;
 using GalraRex.CIH_WinForms.Logistica;
+using GalraRex.CIH_WinForms.Utilidades;
 using GalraRex.Controle.Controladores.Cadastros.ContasContabeis;
 using GalraRex.Controle.Controladores.Cadastros.EstruturasResultados;
 using GalraRex.Controle.Controladores.Cadastros.MetasVendas;
 using GalraRex.Controle.Controladores.Estoque;
+using GalraRex.Controle.Controladores.PaineisGerenciais;
 using GalraRex.DominioProblema.Cadastros.EstruturasResultados;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
 using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Estoque;
 using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
+using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Venda;
 using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using SylaLix.GalraRex.PrototipoCriador.Interfaces.DominioProblema.Logistica;
 using Xunit;
@@ -468,6 +472,22 @@ namespace EnterpriseApplications.Tests.GalraRex
                 Campo<RadioButton>(tela, "rdBtnVencimentos").Checked = true;
                 tela.AlteraEstadoComponentes(false);
                 Assert.False(Campo<Control>(tela, "gridVencimentos").Enabled);
+            }
+        }
+
+        /// <summary>A chart prepared with the purchase panel's pie and then again with its bars (both series named
+        /// "MaisVendidos") holds the bars alone, so drawing it adds one series by that name.</summary>
+        [Fact]
+        public void Grafico_preparado_de_novo_com_a_mesma_serie_guarda_so_a_nova()
+        {
+            var controlador = new ControladorPainelAnaliseComprasCliente();
+            var itens = new List<dtoItemVendido> { new dtoItemVendido { NomeProduto = "A", QuantidadeCompras = 3 } };
+            using (Chart grafico = new Chart())
+            {
+                var utilitario = new UtilitarioApresentacaoGrafico(grafico);
+                utilitario.PrepareChart(controlador.ObtenhaDadosGraficoPizza(itens));
+                utilitario.PrepareChart(controlador.ObtenhaDadosGraficoBarras(itens));
+                Assert.Equal(SeriesChartType.Column, utilitario.DadosChart.Series.Single().TipoGrafico);
             }
         }
 

@@ -79,12 +79,17 @@ namespace GalraRex.CIH_WinForms.Utilidades
         }
 
         /// <summary>
-        /// Each call appends a new series; the earlier ones stay in the model.
+        /// Each call appends a new series, or replaces in place the one of the same name; the
+        /// others stay in the model.
         /// </summary>
         public void PrepareChart(dtoDadosGraficos dadosGrafico)
         {
             DefinicaoSerie serie = new DefinicaoSerie();
-            _modeloDadosChart.Series.Add(serie);
+            int anterior = new List<DefinicaoSerie>(_modeloDadosChart.Series).FindIndex(s => s.Nome == dadosGrafico.Nome);
+            if (anterior >= 0)
+                _modeloDadosChart.Series[anterior] = serie;
+            else
+                _modeloDadosChart.Series.Add(serie);
 
             serie.Nome = dadosGrafico.Nome;
 
