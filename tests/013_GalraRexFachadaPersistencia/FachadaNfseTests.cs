@@ -10,6 +10,7 @@ using GalraRex.DominioProblema.Movimentacao;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Movimentacao;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Papel;
+using Npgsql;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
@@ -34,7 +35,8 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
                 Numero = "1", DataEmissao = DateTime.Now, DataCompetencia = DateTime.Today, LocalPrestacao = 2,
                 NaturezaOperacao = "1", OperacaoTributacao = "A", CodigoPrestador = "0", CodigoTomador = "8001",
                 Itens = new List<IMovimentacaoNfseItem> { new MovimentacaoNfseItem { CodigoServico = "8001", DescricaoServico = "SISTEMA D'AGUA",
-                    Unidade = "UN", Quantidade = 1, ValorUnitario = 1000, ValorTotal = 1000, ValorLiquido = 1000, ValorIss = 50, AliquotaIss = 5 } }
+                    Unidade = "UN", Quantidade = 1, ValorUnitario = 1000, ValorTotal = 1000, ValorLiquido = 1000, ValorIss = 50, AliquotaIss = 5,
+                    ValorInss = 110, AliquotaInss = 11 } }
             };
             var fachada = new FachadaNfse();
 
@@ -45,9 +47,22 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
             Assert.Equal("101", rps.Servico.IteListServico);
             Assert.Equal(950, rps.Servico.Valores.ValLiquido); // ISS withheld at place 2
             Assert.Equal(2, rps.TpAmb);
+            Assert.Equal(new[] { 110.0, 11 }, new[] { rps.Servico.Valores.ValInss, rps.Servico.Valores.ValAliqInss });
 
             long codigo = fachada.PersistirMovimentacaoNfse(movimentacao);
             Assert.True(codigo > 0);
+            using (var conexao = new NpgsqlConnection("Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise"))
+            {
+                conexao.Open();
+                var comando = new NpgsqlCommand("SELECT v.valor_inss, v.aliquota_inss FROM tb_nfse_servico_valores v " +
+                    "JOIN tb_nfse_servico s ON s.pk_nfse_servico = v.fk_nfse_servico WHERE s.fk_nfse = @codigo", conexao);
+                comando.Parameters.AddWithValue("codigo", codigo);
+                using (var valores = comando.ExecuteReader())
+                {
+                    Assert.True(valores.Read());
+                    Assert.Equal(new[] { 110m, 11m }, new[] { valores.GetDecimal(0), valores.GetDecimal(1) });
+                }
+            }
             var resposta = new RetornoDocumentoFiscal { DocNumero = "123", DocSerie = "UNICA", DocChaAcesso = "AB12CD", DocProtocolo = "0",
                 SitCodigo = "100", SitDescricao = "Nota autorizada", DocPDFBase64 = "JVBERi0=" };
             var alterada = fachada.AlterarAuditoria(resposta, codigo, "UNICA");

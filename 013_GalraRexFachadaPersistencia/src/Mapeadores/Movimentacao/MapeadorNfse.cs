@@ -619,9 +619,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
             valores.ValAliqCofins = item.AliquotaCofins;
             valores.ValAliqIr = item.AliquotaIr;
             valores.ValAliqCsll = item.AliquotaCsll;
-            // This overwrites ValInss, which was set to the INSS amount earlier, with the INSS
-            // rate. The rate is what reaches the valor_inss column.
-            valores.ValInss = item.AliquotaInss;
+            valores.ValAliqInss = item.AliquotaInss;
             valores.ValDescIncond = item.Desconto;
             valores.ValDescCond = 0;
 
@@ -1194,7 +1192,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                 sql.Append(UtilitarioDouble.ToBd(valores.ValAliqCofins) + ",");
                 sql.Append(UtilitarioDouble.ToBd(valores.ValAliqIr) + ",");
                 sql.Append(UtilitarioDouble.ToBd(valores.ValAliqCsll) + ",");
-                sql.Append(UtilitarioDouble.ToBd(valores.ValInss) + ",");
+                sql.Append(UtilitarioDouble.ToBd(valores.ValAliqInss) + ",");
                 sql.Append(UtilitarioDouble.ToBd(valores.ValLiquido) + ",");
                 sql.Append(UtilitarioDouble.ToBd(valores.ValDescIncond) + ",");
                 sql.Append(UtilitarioDouble.ToBd(valores.ValDescCond) + ",");
