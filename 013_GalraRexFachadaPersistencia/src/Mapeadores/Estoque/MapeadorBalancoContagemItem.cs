@@ -66,7 +66,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
                     if (objeto.ControlaRastreabilidade) { ManterVinculoRastreabilidade(objeto); }
                     // Every product added to a count has its movements blocked, with the value 1,
                     // as soon as the item is stored.
-                    BloquearMovimentacaoProduto(1, objeto.CodigoProduto);
+                    Retorno retBloqueio = BloquearMovimentacaoProduto(1, objeto.CodigoProduto);
+                    if (!retBloqueio.Status) { throw new Exception(retBloqueio.Mensagem); }
                 }
 
                 return ret;
@@ -404,7 +405,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
         /// <summary>
         /// Bloqueia ou libera a movimentacao do produto
         /// </summary>
-        public void BloquearMovimentacaoProduto(long bloqueio, string produto)
+        public Retorno BloquearMovimentacaoProduto(long bloqueio, string produto)
         {
             StringBuilder q = new StringBuilder();
             // A value of 1 blocks the product's movements; the caller chooses the value for
@@ -413,12 +414,13 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             q.Append(" where codigo = '" + EscaparTexto(produto) + "'");
             try
             {
-                // Errors are swallowed, so a failed block or release leaves no trace for the
-                // caller.
+                // A failed block or release is returned to the caller, not thrown.
                 int total = this.ObtenhaComando(q.ToString()).Execute();
+                return new Retorno(true);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                return new Retorno(false, ex.Message);
             }
         }
 
