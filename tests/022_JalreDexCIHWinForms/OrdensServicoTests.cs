@@ -90,6 +90,56 @@ namespace EnterpriseApplications.Tests.JalreDex
             }
         }
 
+        /// <summary>
+        /// Runs the command with this value on a connection of its own, over again while asked to.
+        /// </summary>
+        private static void Execute(string sql, string valor, Func<bool> denovo)
+        {
+            using (var conexao = new Npgsql.NpgsqlConnection("Server=localhost;Database=enterprise;User Id=enterprise;Password=enterprise"))
+            using (var comando = new Npgsql.NpgsqlCommand(sql, conexao))
+            {
+                conexao.Open();
+                comando.Parameters.AddWithValue("valor", valor);
+                do comando.ExecuteNonQuery(); while (denovo());
+            }
+        }
+
+        /// <summary>
+        /// Another user saves orders of their own all the while: each order saved here is read back
+        /// under the number its save gave it.
+        /// </summary>
+        [Fact]
+        public void Ordem_salva_enquanto_outro_usuario_salva_fica_com_o_proprio_numero()
+        {
+            JalreDexTeste.PrepareContexto();
+            IFachadaOrdemServicoPrescricao fachada = CriadorFachadaRastreabilidade.CrieFachadaOrdemServico();
+            string descricao = Descricao();
+            bool salvando = true;
+            var outroUsuario = new System.Threading.Thread(() => Execute("INSERT INTO ordemservico (descricao, data, codigoreceita, codigolaboratorio, empresa, sequencia, status, " +
+                "receitautilizacopia) SELECT @valor, data, codigoreceita, codigolaboratorio, empresa, sequencia, status, receitautilizacopia FROM ordemservico WHERE numero = 1",
+                descricao + " OUTRO", () => salvando));
+            outroUsuario.Start();
+            try
+            {
+                for (int i = 0; i < 20; i++)
+                {
+                    // The seeded order again, on its prescription, without its products and history.
+                    IOrdemServico ordem = fachada.ConsultarOrdemServico(1);
+                    ordem.Descricao = descricao;
+                    ordem.UtilizaCopiaPrescricao = true;
+                    ordem.Rastreabilidades = null;
+                    ordem.Historico = null;
+                    Assert.Equal(descricao, fachada.ConsultarOrdemServico(fachada.SalvarOrdemServico(ordem).Codigo).Descricao);
+                }
+            }
+            finally
+            {
+                salvando = false;
+                outroUsuario.Join();
+                Execute("DELETE FROM ordemservico WHERE descricao LIKE @valor", descricao + "%", () => false);
+            }
+        }
+
         private static string[] Celulas(DataGridView grade, int coluna)
         {
             return grade.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[coluna].Value)).ToArray();

@@ -62,7 +62,7 @@ using JalteTia.Persistencia.Interfaces;
 
             this.ObtenhaComando(strSql.ToString()).Execute();
 
-            // The new number is taken as the highest number in the table right after the insert.
+            // The new number is the one the insert drew from the table's sequence in this connection.
             // Traceability items and history are saved only after this, because both are keyed by
             // the order number.
             ordemServico.Codigo = this.ObtenhaUltimoCodigo();
@@ -673,7 +673,7 @@ using JalteTia.Persistencia.Interfaces;
         /// </summary>
         private long ObtenhaUltimoCodigo()
         {
-            const string strSql = "SELECT MAX(numero) AS maxcod FROM ordemservico";
+            const string strSql = "SELECT currval(pg_get_serial_sequence('ordemservico', 'numero')) AS maxcod";
 
             using (var cursor = this.ObtenhaComando(strSql).ObtenhaCursor())
             {

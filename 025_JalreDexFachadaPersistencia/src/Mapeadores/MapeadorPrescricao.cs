@@ -499,7 +499,7 @@ namespace JalreDex.FachadaPersistencia.Mapeadores
 
         private long ObtenhaUltimoCodigo()
         {
-            string sql = "SELECT MAX(codigo) AS maxcod FROM receita";
+            string sql = "SELECT currval(pg_get_serial_sequence('receita', 'codigo')) AS maxcod";
 
             using (ICursor cursor = this.ObtenhaComando(sql).ObtenhaCursor())
             {
