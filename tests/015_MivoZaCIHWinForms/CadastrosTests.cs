@@ -101,6 +101,46 @@ namespace EnterpriseApplications.Tests.MivoZa
         }
     
 
+        /// <summary>
+        /// A payee that a slip setting uses is not deleted and keeps its address; without the
+        /// setting it is deleted.
+        /// </summary>
+        [Fact]
+        public void Beneficiario_usado_por_configuracao_nao_se_exclui_e_guarda_o_endereco()
+        {
+            using (TelaPrincipal principal = MivoZaTeste.Inicie())
+            {
+                FormCadBeneficiario tela = MivoZaTeste.AbraPeloMenu<FormCadBeneficiario>(principal, "Beneficiários");
+                JalreDexTeste.Clique(tela, "bInserir");
+                string nome = MivoZaTeste.Unico("BENEFICIARIO");
+                Preencha(tela, "txtCodigoContaCorrente", "1", "txtCodigoBeneficiario", "7654321", "txtDvBeneficiario", "2", "txtNome", nome,
+                    "txtCpfCnpj", "11222333000181", "txtLogradouro", "AV GOIAS", "txtCodigoCidade", "1");
+                Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+                long codigo = Consulta.ConsultarBeneficiarios(MivoZaTeste.PorCampo("nome", nome)).Registros.Single().Codigo;
+                using (var conexao = new Npgsql.NpgsqlConnection("Server=localhost;Database=enterprise;User Id=enterprise;Password=enterprise"))
+                using (var comando = new Npgsql.NpgsqlCommand("INSERT INTO tb_configuracao_boleto (fk_beneficiario_boleto) VALUES (@codigo)", conexao))
+                {
+                    conexao.Open();
+                    comando.Parameters.AddWithValue("codigo", codigo);
+                    comando.ExecuteNonQuery();
+                    try
+                    {
+                        JalreDexTeste.Clique(tela, "bPesquisar", noDialogo: consulta => Escolha(consulta, "Nome", nome));
+                        Assert.StartsWith("Registro não excluido!", JalreDexTeste.Clique(tela, "bExcluir", "Yes").Last());
+                        Assert.Equal("AV GOIAS", Consulta.ConsultarBeneficiarios(MivoZaTeste.PorCampo("nome", nome)).Registros.Single().Endereco?.Logradouro);
+                    }
+                    finally
+                    {
+                        comando.CommandText = "DELETE FROM tb_configuracao_boleto WHERE fk_beneficiario_boleto = @codigo";
+                        comando.ExecuteNonQuery();
+                    }
+                }
+                Assert.Equal("Registro excluido com sucesso!", JalreDexTeste.Clique(tela, "bExcluir", "Yes").Last());
+                Assert.Empty(Consulta.ConsultarBeneficiarios(MivoZaTeste.PorCampo("nome", nome)).Registros);
+                tela.Close();
+            }
+        }
+
         [Fact]
         public void Configuracao_de_boleto_salva_com_o_beneficiario_e_lida_de_volta()
         {

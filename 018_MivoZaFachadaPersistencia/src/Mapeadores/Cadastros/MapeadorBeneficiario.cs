@@ -109,7 +109,8 @@ namespace MivoZa.FachadaPersistencia.Mapeadores.Cadastros
 
                     Retorno saida = this.DestruirRegistro(codigo);
 
-                    this.ObtenhaComando("DELETE FROM tb_endereco WHERE pk_endereco = " + codigoEndereco.ToString()).Execute();
+                    if (saida.Status)
+                        this.ObtenhaComando("DELETE FROM tb_endereco WHERE pk_endereco = " + codigoEndereco.ToString()).Execute();
 
                     return saida;
                 }
