@@ -75,7 +75,7 @@ namespace EnterpriseApplications.Tests.ExportadorDeDados
                 var fachada = new FachadaIntegracaoNeoGrid();
                 var parametros = new ParametrosConsulta
                 {
-                    CodigoEmpresa = 94001, DataInicial = emissao, DataFinal = emissao.AddDays(1), Fornecedor = "94001", Bonificacao = "99"
+                    CodigoEmpresa = 94001, DataInicial = emissao, DataFinal = emissao, Fornecedor = "94001", Bonificacao = "99"
                 };
 
                 var cliente = Assert.Single(fachada.ObterClientes(parametros));
@@ -93,7 +93,7 @@ namespace EnterpriseApplications.Tests.ExportadorDeDados
                     new[] { produto.CNPJIndustria, produto.CodigoItem, produto.CodigoProduto, produto.DescricaoItem, produto.Status });
                 Assert.Equal(12.5, produto.PrecoTabela);
 
-                // The stock of the day adds the month's entries (10) and takes out its sales (2).
+                // A one-day period has that day's stock: the month's entries (10) less its sales (2).
                 var estoque = Assert.Single(fachada.ObterEstoque(parametros));
                 Assert.Equal("94001", estoque.CodigoItem);
                 Assert.Equal(8, estoque.QuantidadeEstoque);

@@ -218,7 +218,7 @@ namespace ExportadorDeDados.FachadaPersistencia.Mapeadores
             {             
                 DateTime dataInicialEstoque = parametrosConsulta.DataInicial;
 
-                while (parametrosConsulta.DataFinal.CompareTo(dataInicialEstoque) > 0)
+                while (parametrosConsulta.DataFinal.CompareTo(dataInicialEstoque) >= 0)
                 {
                     DateTime ultimoDiaDoMesAnterior = new DateTime(dataInicialEstoque.Year,dataInicialEstoque.Month, 1);
 
