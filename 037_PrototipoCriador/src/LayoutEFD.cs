@@ -75,8 +75,8 @@ namespace SPED . PrototipoCriador . Uteis
         }
 
         /// <summary>
-        /// Only the year and month of the date are compared. If no key shares the date's year, the
-        /// last key in the table is returned.
+        /// Only the year and month of the date are compared. If no key is on or before the date's
+        /// month, the last key in the table is returned.
         /// </summary>
         private static DateTime BuscarChave ( DateTime dataReferencia )
         {
@@ -84,13 +84,14 @@ namespace SPED . PrototipoCriador . Uteis
             if ( _tabela == null ) IniciaDicionario ( ) ;
             DateTime chave = _tabela [ TipoDocumento ] . Keys . ElementAt ( 0 ) ;
             DateTime ultimaChave = _tabela [ TipoDocumento ] . Keys . ElementAt ( _tabela [ TipoDocumento ] . Keys . Count - 1 ) ;
-            // Picks the latest key in the same year whose month is not after the reference month.
-            // Example with ICMS: 2012-09 gives 2012-07 ("105"), and 2012-03 gives 2012-01.
+            // Picks the latest key whose year and month are not after the reference's.
+            // Example with ICMS: 2012-09 gives 2012-07 ("105"), and 2012-03 gives 2012-01; with
+            // PIS/COFINS 2014-03 gives 2012-07 ("102").
             foreach ( DateTime data in _tabela [ TipoDocumento ] . Keys )
             {
-                if ( dataReferencia . Year == data . Year )
+                if ( dataReferencia . Year >= data . Year )
                 {
-                    if ( dataReferencia . Month >= data . Month )
+                    if ( dataReferencia . Year > data . Year || dataReferencia . Month >= data . Month )
                     {
                         ultimaChave = data ;
                         chave = data ;
