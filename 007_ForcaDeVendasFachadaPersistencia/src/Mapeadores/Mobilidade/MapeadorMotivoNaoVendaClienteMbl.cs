@@ -37,14 +37,14 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
             string campos = "fk_empresa,fk_cliente,fk_motivo_naovenda,fk_vendedor,data_ocorrencia,data_processamento,"
                             + "situacao_integracao";
             StringBuilder Valores = new StringBuilder();
-            // Values must stay in the column order listed above; dates are quoted in the default
-            // ToString format of the current culture.
+            // Values must stay in the column order listed above; dates are quoted as
+            // yyyy-MM-dd HH:mm:ss, which the database reads the same under any date style.
             Valores.Append(objeto.Empresa.Codigo.ToString() + ",");
             Valores.Append(objeto.Cliente.Codigo.ToString() + ",");
             Valores.Append(objeto.MotivoNaoVenda.Codigo.ToString()+ ",");
             Valores.Append(objeto.Vendedor.Codigo.ToString() + ",");
-            Valores.Append("'" + objeto.DataOcorrencia.ToString()+ "',");
-            Valores.Append("'" + objeto.DataProcessamento.ToString() + "',");
+            Valores.Append("'" + objeto.DataOcorrencia.ToString("yyyy-MM-dd HH:mm:ss")+ "',");
+            Valores.Append("'" + objeto.DataProcessamento.ToString("yyyy-MM-dd HH:mm:ss") + "',");
             Valores.Append(objeto.SituacaoIntegracao.Identificador);
             return CriarRegistro(campos, Valores.ToString());
         }
@@ -61,8 +61,8 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
             campos.Append("fk_cliente = " + objeto.Cliente.Codigo.ToString() + ",");
             campos.Append("fk_motivo_naovenda = " + objeto.MotivoNaoVenda.Codigo.ToString() + ",");
             campos.Append("fk_vendedor = " + objeto.Vendedor.Codigo.ToString() + ",");
-            campos.Append("data_ocorrencia = '" + objeto.DataOcorrencia.ToString() + "',");
-            campos.Append("data_processamento = '" + objeto.DataProcessamento.ToString() + "',");
+            campos.Append("data_ocorrencia = '" + objeto.DataOcorrencia.ToString("yyyy-MM-dd HH:mm:ss") + "',");
+            campos.Append("data_processamento = '" + objeto.DataProcessamento.ToString("yyyy-MM-dd HH:mm:ss") + "',");
             campos.Append("situacao_integracao = " + objeto.SituacaoIntegracao.Identificador);
             return EditarRegistro(campos.ToString(), objeto.Codigo);
         }
