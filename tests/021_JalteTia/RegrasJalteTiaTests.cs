@@ -7,6 +7,8 @@ using JalteTia.Enumeradores.Persistencia;
 using JalteTia.Enumeradores.Seguranca;
 using JalteTia.Persistencia.CriterioConsulta;
 using JalteTia.Seguranca.Autenticacao;
+using JalteTia.Utilitarios;
+using JalteTia.Utilitarios.UnitOfWork;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.JalteTia
@@ -63,6 +65,24 @@ namespace EnterpriseApplications.Tests.JalteTia
             fluxo.Position = 0;
 
             Assert.Equal("OPERADOR", ((Credencial)new BinaryFormatter().Deserialize(fluxo)).Login);
+        }
+
+        [Fact]
+        public void Unidades_de_trabalho_de_tipos_diferentes_guardam_cada_uma_o_seu_item()
+        {
+            try
+            {
+                new UnityOfWork<DateTime>().Substituir(new DateTime(2020, 1, 2));
+                new UnityOfWork<DateTime>().Aceitar();
+                new UnityOfWork<Version>().Substituir(new Version(1, 2));
+                new UnityOfWork<Version>().Aceitar();
+                Assert.Equal(new DateTime(2020, 1, 2), SerializadorUnitOfWork<DateTime>.Instancia.DesarquivarObjeto()[typeof(DateTime)]);
+            }
+            finally
+            {
+                foreach (string arquivo in Directory.GetFiles(UtilitarioSistema.PastaConfiguracao, "unitofwork*.osl"))
+                    File.Delete(arquivo);
+            }
         }
     }
 }

@@ -8,14 +8,14 @@ namespace JalteTia.Utilitarios.UnitOfWork
     public class SerializadorUnitOfWork<T>:SerizadorAbstrato<IDictionary<Type, T>>
     {
         /// <summary>
-        /// There is one instance per closed type T. Every T uses the same file name,
-        /// unitofwork.osl.
+        /// There is one instance per closed type T. Each T has its own file, named after
+        /// the full name of T (unitofwork.Namespace.Type.osl).
         /// </summary>
         private static SerializadorUnitOfWork<T> _instancia = new SerializadorUnitOfWork<T>();
 
         private SerializadorUnitOfWork()
         {
-            _arquivo = "unitofwork.osl";
+            _arquivo = "unitofwork." + typeof(T).FullName + ".osl";
         }
 
         public static SerializadorUnitOfWork<T> Instancia
