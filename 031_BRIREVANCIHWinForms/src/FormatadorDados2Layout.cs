@@ -101,9 +101,9 @@ namespace BRIREVAN.CIH_WinForms
             if (infoDado.Tipo.Equals("String"))
             {
                 valorCampo = valorCampo.Replace("CX", "CT");
-                // The space padding does not subtract the prefix, so a prefixed string is longer
-                // than Tamanho by the prefix length.
-                valorCampo = valorCampo.PadRight(infoDado.Tamanho, ' ');
+                // Like the zero padding, the space padding leaves room for the prefix, and a longer
+                // string is cut there, so a prefixed string takes Tamanho characters in all.
+                valorCampo = valorCampo.PadRight(infoDado.Tamanho - prefix.Length, ' ').Substring(0, infoDado.Tamanho - prefix.Length);
             }
 
             if (infoDado.Tipo.Equals("DateTime"))

@@ -32,6 +32,10 @@ namespace EnterpriseApplications.Tests.BRIREVANCIHWinForms
                 // A date column holding something else takes its default.
                 registro[3] = "";
                 Assert.EndsWith(";00000000", formatador.MonteLinha(registro));
+
+                // A prefix in a string's default counts toward the field width.
+                formatador.Layout.Registros[2].Default = "Z?";
+                Assert.Equal("AB000123;00003980;ZCTA;00000000", formatador.MonteLinha(registro));
             }
             finally
             {
@@ -40,18 +44,20 @@ namespace EnterpriseApplications.Tests.BRIREVANCIHWinForms
             }
         }
 
-        /// <summary>The scale file writes a price "12,5" with 2 decimals as 1250, not 125 scaled up.</summary>
+        /// <summary>The scale file writes a price "12,5" with 2 decimals as 1250, not 125 scaled up, and a
+        /// text whose default has a prefix within the field width.</summary>
         [Fact]
         public void Arquivo_da_balanca_escreve_o_preco_com_as_casas_decimais()
         {
             string arquivo = Path.Combine(global::JalteTia.Utilitarios.UtilitarioSistema.PastaConfiguracao, "LayoutBalancaTeste.xml");
             File.WriteAllText(arquivo, "<LayoutArquivo>" +
                 "<Registro col='0' colname='P' type='Decimal' format='' size='6' decimal='2' init='1' final='6' description='' default=''/>" +
+                "<Registro col='1' colname='S' type='String' format='' size='4' decimal='' init='7' final='10' description='' default='Z?'/>" +
                 "</LayoutArquivo>");
             try
             {
                 var formatador = new global::BRIREVAN.CIH_WinForms.FormataDados.FormatadorDadosInteracaobalanca(new LayoutArquivoInteracaoBalanca("LayoutBalancaTeste.xml"));
-                Assert.Equal("001250", formatador.MonteLinha(new Dictionary<int, object> { { 0, "12,5" } }));
+                Assert.Equal("001250ZAB ", formatador.MonteLinha(new Dictionary<int, object> { { 0, "12,5" }, { 1, "AB" } }));
             }
             finally
             {

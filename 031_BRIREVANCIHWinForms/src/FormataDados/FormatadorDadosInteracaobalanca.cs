@@ -86,7 +86,7 @@ namespace BRIREVAN.CIH_WinForms.FormataDados
          
             if (infoDado.Tipo.Equals("String"))
             {
-                valor = valor.PadRight(infoDado.Tamanho, ' ');
+                valor = valor.PadRight(infoDado.Tamanho - prefixo.Length, ' ').Substring(0, infoDado.Tamanho - prefixo.Length);
             }
 
             if (infoDado.Tipo.Equals("DateTime"))
