@@ -81,10 +81,12 @@ namespace JalteTia.Persistencia.ConexaoBancoDados
             }
             else
             {
-                // The web map is keyed by session ID, so this matches only when the identifier
-                // string equals a session ID.
-                if (_dicionarioConexoesWeb.ContainsKey(identificadorConexao.Identificador))
-                    return _dicionarioConexoesWeb[identificadorConexao.Identificador];
+                // The web map is keyed by session ID: the session's connection is returned when it
+                // was opened for this identifier.
+                IConexao conexaoSessao;
+                if (_dicionarioConexoesWeb.TryGetValue(Seguranca.Contexto.ContextoPrincipal.Principal.Credencial.SessaoID, out conexaoSessao)
+                    && conexaoSessao.ObtenhaBancoDados().Identificador == identificadorConexao.Identificador)
+                    return conexaoSessao;
             }
             return null;
         }
