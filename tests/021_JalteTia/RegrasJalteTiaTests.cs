@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using JalteTia.Apresentacao.Web.Controles;
 using JalteTia.Enumeradores;
 using JalteTia.Enumeradores.DominioProblema;
 using JalteTia.Enumeradores.Persistencia;
@@ -65,6 +66,21 @@ namespace EnterpriseApplications.Tests.JalteTia
             fluxo.Position = 0;
 
             Assert.Equal("OPERADOR", ((Credencial)new BinaryFormatter().Deserialize(fluxo)).Login);
+        }
+
+        private class DialogoTeste : SBDialogo
+        {
+            public bool Aberto { get { return EstaVisivel; } }
+        }
+
+        [Fact]
+        public void Confirmacao_de_senha_sem_comando_fecha_ao_cancelar()
+        {
+            var dialogo = new DialogoTeste();
+            dialogo.ConfirmacaoSenha();
+            Assert.True(dialogo.Aberto);
+            dialogo.RaisePostBackEvent("CanceleConfirmacaoSenha");
+            Assert.False(dialogo.Aberto);
         }
 
         [Fact]

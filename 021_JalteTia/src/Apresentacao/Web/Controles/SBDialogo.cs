@@ -392,9 +392,8 @@ namespace JalteTia.Apresentacao.Web.Controles
 
         private void CanceleConfirmacaoSenha()
         {
-            // The dialog closes on cancel only when a command was recorded when it opened.
-            if (!string.IsNullOrEmpty(ObtenhaIdToolBar()))
-                Feche();
+            // Cancel closes the dialog whether or not a command was recorded when it opened.
+            Feche();
         }
 
         private void SenhaConfirmada()
