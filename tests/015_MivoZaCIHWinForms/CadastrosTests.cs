@@ -25,6 +25,18 @@ namespace EnterpriseApplications.Tests.MivoZa
                 MivoZaTeste.Controle<TextBox>(tela, nomesEValores[i]).Text = nomesEValores[i + 1];
         }
 
+        /// <summary>A new payee on account 1, on AV GOIAS in city 1 plus the given fields, saved; returns its name.</summary>
+        private static string SalveBeneficiario(FormCadBeneficiario tela, params string[] outrosCampos)
+        {
+            JalreDexTeste.Clique(tela, "bInserir");
+            string nome = MivoZaTeste.Unico("BENEFICIARIO");
+            Preencha(tela, "txtCodigoContaCorrente", "1", "txtCodigoBeneficiario", "7654321", "txtDvBeneficiario", "2", "txtNome", nome,
+                "txtCpfCnpj", "11222333000181", "txtLogradouro", "AV GOIAS", "txtCodigoCidade", "1");
+            Preencha(tela, outrosCampos);
+            Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+            return nome;
+        }
+
         /// <summary>In the search dialog: the first record whose field equals the text, chosen.</summary>
         private static void Escolha(Form consulta, string campo, string texto)
         {
@@ -79,12 +91,7 @@ namespace EnterpriseApplications.Tests.MivoZa
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
             {
                 FormCadBeneficiario tela = MivoZaTeste.AbraPeloMenu<FormCadBeneficiario>(principal, "Beneficiários");
-                JalreDexTeste.Clique(tela, "bInserir");
-                string nome = MivoZaTeste.Unico("BENEFICIARIO");
-                Preencha(tela, "txtCodigoContaCorrente", "1", "txtCodigoBeneficiario", "7654321", "txtDvBeneficiario", "2", "txtNome", nome,
-                    "txtCpfCnpj", "11222333000181", "txtCep", "74000100", "txtLogradouro", "AV GOIAS", "txtNumero", "10", "txtBairro", "CENTRO",
-                    "txtCodigoCidade", "1");
-                Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+                string nome = SalveBeneficiario(tela, "txtCep", "74000100", "txtNumero", "10", "txtBairro", "CENTRO");
                 Beneficiario salvo = Consulta.ConsultarBeneficiarios(MivoZaTeste.PorCampo("nome", nome)).Registros.Single();
                 Assert.Equal("7654321", salvo.CodigoBeneficiario);
                 Assert.Equal("AV GOIAS", salvo.Endereco.Logradouro);
@@ -111,11 +118,7 @@ namespace EnterpriseApplications.Tests.MivoZa
             using (TelaPrincipal principal = MivoZaTeste.Inicie())
             {
                 FormCadBeneficiario tela = MivoZaTeste.AbraPeloMenu<FormCadBeneficiario>(principal, "Beneficiários");
-                JalreDexTeste.Clique(tela, "bInserir");
-                string nome = MivoZaTeste.Unico("BENEFICIARIO");
-                Preencha(tela, "txtCodigoContaCorrente", "1", "txtCodigoBeneficiario", "7654321", "txtDvBeneficiario", "2", "txtNome", nome,
-                    "txtCpfCnpj", "11222333000181", "txtLogradouro", "AV GOIAS", "txtCodigoCidade", "1");
-                Assert.Equal(new[] { "Registro salvo com sucesso!" }, JalreDexTeste.Clique(tela, "bSalvar"));
+                string nome = SalveBeneficiario(tela);
                 long codigo = Consulta.ConsultarBeneficiarios(MivoZaTeste.PorCampo("nome", nome)).Registros.Single().Codigo;
                 using (var conexao = new Npgsql.NpgsqlConnection("Server=localhost;Database=enterprise;User Id=enterprise;Password=enterprise"))
                 using (var comando = new Npgsql.NpgsqlCommand("INSERT INTO tb_configuracao_boleto (fk_beneficiario_boleto) VALUES (@codigo)", conexao))
