@@ -238,8 +238,8 @@ namespace JalreDex.DominioProblema
 
         /// <summary>
         /// Prescricao, Laboratorio and every traceability and history item are cloned. Each must
-        /// implement ICloneable and be non-null, or this throws. Movimentacao,
-        /// DataAceiteRespTecnico and the stored product list are not copied, so on the clone
+        /// implement ICloneable and be non-null, or this throws. Movimentacao and the stored
+        /// product list are not copied, so on the clone
         /// Produtos is rebuilt only from the cloned traceability records.
         /// </summary>
         public object Clone()
@@ -254,6 +254,7 @@ namespace JalreDex.DominioProblema
                 HoraPrevisao = HoraPrevisao,
                 DataRetorno = DataRetorno,
                 DataEntrega = DataEntrega,
+                DataAceiteRespTecnico = DataAceiteRespTecnico,
                 Status = Status,
                 Observacao = Observacao,
                 Prescricao = (IPrescricao)((ICloneable)this.Prescricao).Clone(),

@@ -223,6 +223,15 @@ namespace EnterpriseApplications.Tests.JalreDex
             }
         }
 
+        [Fact]
+        public void Copia_da_ordem_semeada_guarda_a_data_de_aceite_do_responsavel_tecnico()
+        {
+            JalreDexTeste.PrepareContexto();
+            IOrdemServico ordem = CriadorFachadaRastreabilidade.CrieFachadaOrdemServico().ConsultarOrdemServico(1);
+            ordem.DataAceiteRespTecnico = DateTime.Today;
+            Assert.Equal(DateTime.Today, ((IOrdemServico)ordem.Clone()).DataAceiteRespTecnico);
+        }
+
         private static DataGridView Pesquise(Form tela, string situacao, long numero)
         {
             JalreDexTeste.Controle<RadioButton>(tela, situacao).Checked = true;
