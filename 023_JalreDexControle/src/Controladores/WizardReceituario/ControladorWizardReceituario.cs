@@ -16,6 +16,8 @@ using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Criadores.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.Fachada;
 using GalraRex.PrototipoCriador.Criadores.Fachada;
+using GalraRex.PrototipoCriador.Uteis.Enumeradores;
+using JalteTia.Enumeradores;
 
 using System.Collections;
 
@@ -368,6 +370,8 @@ namespace JalreDex.Controle.Controladores.WizardReceituario
 
             IVenda venda = CriadorConceitosMovimentacao.CrieVenda();
             venda.Sequencia = long.Parse(sequencia);
+            venda.Empresa = empresaAtual;
+            venda.Tipo = EnumeradorAbstrato<ETipoMovimentacao>.ObtenhaItem(codigoTipoMovimentacao);
 
             item = CriadorConceitosMovimentacao.CrieItemMovimentacao();
             item.Movimentacao = venda;
@@ -475,10 +479,11 @@ namespace JalreDex.Controle.Controladores.WizardReceituario
             IEmpresa empresa = CriadorConceitosEmpresa.CrieEmpresa();
             empresa.Codigo = long.Parse(codigoEmpresa);
 
-            // Builds a budget (Orcamento) movement holding only the sequence, while
+            // Builds a budget (Orcamento) movement holding only the company and sequence, while
             // SalvarListaRastreabilidade builds a sale.
             IMovimentacao movimentacao = CriadorConceitosMovimentacao.CrieOrcamento();
             movimentacao.Sequencia = long.Parse(sequencia);
+            movimentacao.Empresa = empresa;
             
             IItemMovimentacao item = CriadorConceitosMovimentacao.CrieItemMovimentacao();
             item.Movimentacao = movimentacao;
