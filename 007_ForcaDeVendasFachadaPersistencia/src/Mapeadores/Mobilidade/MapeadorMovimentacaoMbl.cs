@@ -638,7 +638,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
 
                 if (configuracao.UtilizaEnderecoEstoque)
                 {
-                    if (!PersisteEnderecoEstoque(empresa.Codigo, codigoOrcamento, item.Produto.Codigo,  status, item.CodigoEnderecoEstoque, quantidadePecasOrcada, configuracao.ImportarDiretoParaFaturamento))
+                    if (!PersisteEnderecoEstoque(empresa.Codigo, codigoOrcamento, item.Produto.Codigo,  status, item.CodigoEnderecoEstoque, quantidadePecasOrcada, configuracao.ImportarDiretoParaFaturamento && status == "V"))
                         return false;
                 }
 
@@ -705,7 +705,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
 
         /// <summary>
         /// Links an item to its stock address. The address balance is reduced only when importing
-        /// for direct invoicing.
+        /// a direct sale ("V") for invoicing, as the main stock is.
         /// </summary>
         private bool PersisteEnderecoEstoque(long codigoEmpresa, long pkCodigo, string codigoProduto, string tipoMovimento, long codigoEnderecoEstoque, decimal quantidade, bool importarParaFaturamento)
         {
