@@ -9,8 +9,10 @@ using ForcaDeVendas.DominioProblema.Consultas;
 using ForcaDeVendas.DominioProblema.Entidades;
 using ForcaDeVendas.DominioProblema.Enumeradores;
 using ForcaDeVendas.DominioProblema.Mobilidade;
+using ForcaDeVendas.DominioProblema.Servicos;
 using ForcaDeVendas.FachadaPersistencia.Fachadas;
 using ForcaDeVendas.FachadaPersistencia.Mapeadores.Cadastros;
+using ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Papel;
 using JalteTia.DominioProblema;
 using EnterpriseApplications.Tests.JalteTia;
@@ -174,6 +176,14 @@ namespace EnterpriseApplications.Tests.ForcaDeVendas
             {
                 new FachadaCadastros().DestruirConfiguracao(criada.CodigoRegistro);
             }
+        }
+
+        [Fact]
+        public void Importacao_que_exclui_cliente_inexistente_informa_falha()
+        {
+            var fonte = new FonteDados<ClienteMbl>();
+            fonte.Dados.Add(new ItemFonteDados<ClienteMbl> { Item = new ClienteMbl { Codigo = 0 }, Situacao = ESituacao.Excluido });
+            Assert.False(new MapeadorClienteMbl().Insira(fonte));
         }
 
         /// <summary>A person of type Outro, stored by its identifier as the mapper stores it, reads back as Outro.</summary>

@@ -373,6 +373,7 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
         public bool Insira(IFonteDados<ClienteMbl> fonteDados)
         {
             FonteDados<ClienteMbl> fonteInsert = new FonteDados<ClienteMbl>();
+            bool retorno = true;
             try
             {
                 foreach (var itemFonte in fonteDados.Dados)
@@ -385,24 +386,26 @@ namespace ForcaDeVendas.FachadaPersistencia.Mapeadores.Mobilidade
                             fonteInsert.Dados.Add(itemFonte);
                         else
                             if (ESituacao.Editado == itemFonte.Situacao)
-                            this.Editar(itemFonte.Item);
+                            retorno = this.Editar(itemFonte.Item).Status && retorno;
                         else
                             if (ESituacao.Excluido == itemFonte.Situacao)
-                            this.Elimine(itemFonte.Item.Codigo.ToString());
+                            retorno = this.Elimine(itemFonte.Item.Codigo.ToString()) && retorno;
                     }
                     catch (Exception ex)
                     {
                         // A new item that throws while being sorted is edited instead of queued
-                        // for creation.
+                        // for creation; an edit or delete that throws is reported as a failure.
                         if (itemFonte.Situacao.Equals(ESituacao.Novo))
-                            this.Editar(itemFonte.Item);
+                            retorno = this.Editar(itemFonte.Item).Status && retorno;
+                        else
+                            retorno = false;
                     }
                 }
 
                 if (fonteInsert.Dados.Count > 0)
-                    return fonteInsert.Dados.Select(fonteClientes => fonteClientes.Item).All(cliente => this.Criar(cliente).Status);
+                    return fonteInsert.Dados.Select(fonteClientes => fonteClientes.Item).All(cliente => this.Criar(cliente).Status) && retorno;
 
-                return true;
+                return retorno;
             }
             catch (Exception e)
             {
