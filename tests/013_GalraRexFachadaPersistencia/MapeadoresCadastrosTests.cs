@@ -339,6 +339,52 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
         }
 
         /// <summary>
+        /// Balanço "por endereço" whose two counts each count 1 of a product in an address holding
+        /// 5: the address changes by the counted 2 less its 5, the balance taken once.
+        /// </summary>
+        [Fact]
+        public void Balanco_por_endereco_contado_em_duas_contagens_desconta_o_saldo_uma_vez()
+        {
+            GalraRexTeste.PrepareContexto();
+            ContextoPrincipal.Principal.Sessao.ObtenhaItem<IParametroLegado>("ParametroLegado").UtilizaEnderecoEstoque = true;
+            var controlador = new ControladorBalanco();
+            var balanco = new Balanco { Descricao = GalraRexTeste.Nome("BALANCO"), CodigoResponsavel = 1, DataInicio = DateTime.Today, DataConclusao = DateTime.Today, TipoBalanco = 1 };
+            balanco.Contagens.Add(new BalancoContagem { CodigoResponsavel = 1, Descricao = "CONTAGEM 1" });
+            balanco.Contagens.Add(new BalancoContagem { CodigoResponsavel = 1, Descricao = "CONTAGEM 2" });
+            balanco.Codigo = controlador.Salvar(balanco).CodigoRegistro;
+            using (var conexao = new NpgsqlConnection("Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise"))
+            {
+                conexao.Open();
+                // Its own product and address, so that no other balance reads the 5 saved here.
+                var comando = new NpgsqlCommand("INSERT INTO produto (codigo, descricao) VALUES (@produto, 'TESTE');" +
+                    "INSERT INTO tb_endereco_estoque (descricao) VALUES ('TESTE') RETURNING pk_endereco_estoque", conexao);
+                comando.Parameters.AddWithValue("produto", GalraRexTeste.Nome("T").Replace(" ", ""));
+                long endereco = (long)comando.ExecuteScalar();
+                comando.CommandText = "INSERT INTO tb_endereco_estoque_saldo (fk_empresa, fk_endereco_estoque, fk_produto, quantidade) VALUES (0, @endereco, @produto, 5)";
+                comando.Parameters.AddWithValue("endereco", endereco);
+                comando.ExecuteNonQuery();
+                try
+                {
+                    foreach (var contagem in controlador.ObterBalanco(balanco.Codigo).Contagens)
+                    {
+                        var item = new BalancoContagemItem { Contagem = contagem.Codigo, CodigoProduto = (string)comando.Parameters["produto"].Value, QuantidadeBalanco = 1 };
+                        item.Enderecos.Add(new BalancoContagemItemEndEst { CodigoEndereco = endereco, Quantidade = 1 });
+                        Assert.True(controlador.SalvarItens(item).Status);
+                    }
+                    Assert.Equal(-3, controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 1).Single().Enderecos.Single(e => e.EnderecoEstoque == endereco).QuantidadeAlterada);
+                }
+                finally
+                {
+                    balanco.Status = 3;
+                    balanco.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
+                    controlador.AlterarStatus(balanco);
+                    comando.CommandText = "DELETE FROM tb_endereco_estoque_saldo WHERE fk_endereco_estoque = @endereco; DELETE FROM tb_endereco_estoque WHERE pk_endereco_estoque = @endereco; DELETE FROM produto WHERE codigo = @produto";
+                    comando.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
         /// Balanço "por endereço" of the tracked 7509, found in neither address 1 nor 2: its lots
         /// L7509A, kept in address 1, and L7509B, kept in address 2, are both closed at 0.
         /// </summary>

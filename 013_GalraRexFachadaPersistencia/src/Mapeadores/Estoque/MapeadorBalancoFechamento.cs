@@ -251,8 +251,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             StringBuilder querySql = new StringBuilder();
             querySql.Append("select fk_produto, fk_endereco_estoque, quantidade, quantidade_alterada from ( ");
             // Locations with no saved balance count from 0, so the change equals the counted
-            // amount; for example 4 counted with no balance row gives 4.
-            querySql.Append("select bci.fk_produto, bcie.fk_endereco_estoque, sum(bcie.quantidade) as quantidade, sum(bcie.quantidade - coalesce(ees.quantidade, 0)) as quantidade_alterada  ");
+            // amount; for example 4 counted with no balance row gives 4. The saved balance is
+            // taken once per location, however many count rows counted it.
+            querySql.Append("select bci.fk_produto, bcie.fk_endereco_estoque, sum(bcie.quantidade) as quantidade, sum(bcie.quantidade) - coalesce(max(ees.quantidade), 0) as quantidade_alterada  ");
             querySql.Append("from tb_balanco_contagem bc ");
             querySql.Append("inner join tb_balanco_contagem_item bci on bc.pk_id = bci.fk_contagem ");
             querySql.Append("inner join tb_balanco_contagem_item_end_estoque bcie on bci.pk_id = bcie.fk_item_contagem ");
