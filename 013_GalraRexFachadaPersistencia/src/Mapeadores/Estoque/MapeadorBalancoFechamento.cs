@@ -138,7 +138,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception e)
             {
-                return balancos;
+                throw new InvalidOperationException("Falha ao obter os itens do fechamento do balanço!" + Environment.NewLine + "Erro:" + e.Message, e);
             }
         }
 
@@ -174,7 +174,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception e)
             {
-                return contagens;
+                throw new InvalidOperationException("Falha ao obter as contagens do produto no balanço!" + Environment.NewLine + "Erro:" + e.Message, e);
             }
         }
 
@@ -236,7 +236,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception e)
             {
-                return rastreabilidades;
+                throw new InvalidOperationException("Falha ao obter as rastreabilidades do produto no balanço!" + Environment.NewLine + "Erro:" + e.Message, e);
             }
         }
 
@@ -292,7 +292,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception e)
             {
-                return enderecos;
+                throw new InvalidOperationException("Falha ao obter os endereços de estoque do produto no balanço!" + Environment.NewLine + "Erro:" + e.Message, e);
             }
 
         }
@@ -333,7 +333,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception e)
             {
-                return balancos;
+                throw new InvalidOperationException("Falha ao obter os produtos não contados no balanço!" + Environment.NewLine + "Erro:" + e.Message, e);
             }
         }
 
@@ -390,7 +390,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception e)
             {
-                return rastreabilidades;
+                throw new InvalidOperationException("Falha ao obter as rastreabilidades do endereço de estoque no balanço!" + Environment.NewLine + "Erro:" + e.Message, e);
             }
         }
 
@@ -430,7 +430,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception e)
             {
-                return enderecos;
+                throw new InvalidOperationException("Falha ao obter as contagens por endereço de estoque do balanço!" + Environment.NewLine + "Erro:" + e.Message, e);
             }
 
         }
@@ -471,7 +471,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Estoque
             }
             catch (Exception e)
             {
-                return balancos;
+                throw new InvalidOperationException("Falha ao obter os produtos não contados do endereço de estoque no balanço!" + Environment.NewLine + "Erro:" + e.Message, e);
             }
         }
     }
