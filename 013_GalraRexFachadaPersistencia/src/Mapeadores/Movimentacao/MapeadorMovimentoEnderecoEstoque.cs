@@ -362,8 +362,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
                     }
 
                     endMov.CodigoItem = ultimoIdInserido;
-                    InserirMovimentoEnderecoEstoque(endMov);
-                    AtualizaSaldoEnderecoEstoque(endMov);
+                    Retorno movimento = InserirMovimentoEnderecoEstoque(endMov);
+                    Retorno saldo = AtualizaSaldoEnderecoEstoque(endMov);
+                    if (!movimento.Status || !saldo.Status)
+                        return movimento.Status ? saldo : movimento;
                 }
 
                 return new Retorno(retorno > 0);
