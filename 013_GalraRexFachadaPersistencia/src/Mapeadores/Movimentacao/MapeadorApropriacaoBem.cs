@@ -31,10 +31,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
         public void InsiraApropriacaoBemMovimentacao(IApropriacaoBemImobilizado IApropriacaoBemImobilizado)
         {
             String sql = "insert into tb_movimentacao_apropriacao_bem (fk_apropriacao_bem,fk_movimentacao_bem,parcela) values({0},{1},{2})";
-            // Takes the next sequence value and subtracts one to get the code of the row just
-            // inserted by Insira. This holds only if nothing else advances the sequence in
-            // between, and it assumes the lookup advances it.
-            IApropriacaoBemImobilizado.Codigo = ObtenhaProximoCodigo("tb_apropriacao_bem_pk_apropriacao_seq") - 1;
+            // Takes the code of the row just inserted by Insira as the sequence's current value in
+            // this connection, so an insert by another session in between does not change it.
+            using (var cursor = ObtenhaComando("SELECT currval('tb_apropriacao_bem_pk_apropriacao_seq') AS codigo").ObtenhaCursor())
+                if (cursor.Proximo())
+                    IApropriacaoBemImobilizado.Codigo = cursor.ObtenhaLongo("codigo");
 
             // Writes one link row per movement. An empty Movimentacoes list stores the header
             // without any links.
