@@ -6,8 +6,10 @@ using JalteTia.Enumeradores;
 using JalteTia.Enumeradores.DominioProblema;
 using JalteTia.Enumeradores.Persistencia;
 using JalteTia.Enumeradores.Seguranca;
+using JalteTia.Persistencia.Entidades;
 using JalteTia.Persistencia.CriterioConsulta;
 using JalteTia.Seguranca.Autenticacao;
+using JalteTia.Serializacao;
 using JalteTia.Utilitarios;
 using JalteTia.Utilitarios.UnitOfWork;
 using Xunit;
@@ -66,6 +68,19 @@ namespace EnterpriseApplications.Tests.JalteTia
             fluxo.Position = 0;
 
             Assert.Equal("OPERADOR", ((Credencial)new BinaryFormatter().Deserialize(fluxo)).Login);
+        }
+
+        [Fact]
+        public void Arquivo_de_atualizacao_serializado_volta_com_seus_dados()
+        {
+            var fluxo = new MemoryStream();
+            new SabreSerializacao().Serialize(fluxo, new ArquivoDeAtualizacao { Nome = "JalteTia.dll", EnderecoLocal = "bin", Gac = true });
+            fluxo.Position = 0;
+            var lido = (ArquivoDeAtualizacao)new SabreSerializacao().Deserialize(fluxo);
+
+            Assert.Equal("JalteTia.dll", lido.Nome);
+            Assert.Equal("bin", lido.EnderecoLocal);
+            Assert.True(lido.Gac);
         }
 
         private class DialogoTeste : SBDialogo

@@ -18,6 +18,8 @@ namespace JalteTia.Persistencia.Entidades
         public bool Gac { get; set; }
         public bool RegSvr32 { get; set; }
 
+        public ArquivoDeAtualizacao() { }
+
         public object Clone()
         {
             // Every property is a string or bool, so this member-by-member copy gives a fully
@@ -53,6 +55,16 @@ namespace JalteTia.Persistencia.Entidades
             Dicionario.Add("RegAsm", this.RegAsm);
             Dicionario.Add("Gac", this.Gac);
             Dicionario.Add("RegSvr32", this.RegSvr32);
+        }
+
+        protected ArquivoDeAtualizacao(ObjetoSerializacao Dicionario)
+        {
+            Nome = Dicionario.Get<string>("Nome");
+            EnderecoServidor = Dicionario.Get<string>("EnderecoServidor");
+            EnderecoLocal = Dicionario.Get<string>("EnderecoLocal");
+            RegAsm = Dicionario.Get<bool>("RegAsm");
+            Gac = Dicionario.Get<bool>("Gac");
+            RegSvr32 = Dicionario.Get<bool>("RegSvr32");
         }
 
         #endregion
