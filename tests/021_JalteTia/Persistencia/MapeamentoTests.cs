@@ -1,5 +1,9 @@
 using GalraRex.FachadaPersistencia.Metadados.Logistica;
+using System.Data.Common;
+using System.Linq;
+using JalteTia.Persistencia.Interfaces;
 using JalteTia.Persistencia.Mapeamento;
+using JalteTia.Persistencia.Schema.Npgsql;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.JalteTia.Persistencia
@@ -39,6 +43,21 @@ namespace EnterpriseApplications.Tests.JalteTia.Persistencia
             query.AddJuncao("a.x=b.x");
             Assert.Equal("tipo_pessoa,pessoa", query.ListaDeTabelas);
             Assert.Equal("a.x=b.xy AND a.x=b.x", query.ListaDeJoins);
+        }
+
+        private class MetaNpgsqlTeste : NpgsqlMetaDatabase
+        {
+            public MetaNpgsqlTeste() : base(new ProvedorDeFabricaNpgsql(), new DbConnectionStringBuilder { ConnectionString = "Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise" }) { }
+
+            public void Carregue(IEntidade tabela) { PostLoad(tabela); }
+        }
+
+        [Fact]
+        public void Coluna_bigint_lida_do_banco_e_do_tipo_Int64()
+        {
+            var tabela = new NpgsqlMetaTable { Nome = "aliquota" };
+            new MetaNpgsqlTeste().Carregue(tabela);
+            Assert.Equal(typeof(long), tabela.Colunas.Single(c => c.Nome == "codigo").Tipo);
         }
     }
 }

@@ -163,7 +163,7 @@ namespace JalteTia.Persistencia.Schema
 
         /// <summary>
         /// Maps a catalog type name, compared case-sensitively and exactly, to a .NET type; any
-        /// name not listed falls back to String. For example "int8" gives Int32 and "float8" gives
+        /// name not listed falls back to String. For example "int8" gives Int64 and "float8" gives
         /// String. A null argument throws NullReferenceException from ToString.
         /// </summary>
         public static Type ObtenhaTipo(object dataType)
@@ -187,9 +187,9 @@ namespace JalteTia.Persistencia.Schema
                 case "Decimal":
                 case "numeric":
                     return typeof(Decimal);
-                // int8 is returned as Int32 here even though the DbType table maps Int8 to Int64.
-                case "Integer":
                 case "int8":
+                    return typeof(Int64);
+                case "Integer":
                 case "int2":
                 case "int4":
                     return typeof(Int32);
