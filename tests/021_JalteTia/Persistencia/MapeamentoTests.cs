@@ -3,7 +3,9 @@ using System.Data.Common;
 using System.Linq;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.Persistencia.Mapeamento;
+using JalteTia.Persistencia.Schema;
 using JalteTia.Persistencia.Schema.Npgsql;
+using JalteTia.Persistencia.Schema.Sqlsrv;
 using Xunit;
 
 namespace EnterpriseApplications.Tests.JalteTia.Persistencia
@@ -58,6 +60,23 @@ namespace EnterpriseApplications.Tests.JalteTia.Persistencia
             var tabela = new NpgsqlMetaTable { Nome = "aliquota" };
             new MetaNpgsqlTeste().Carregue(tabela);
             Assert.Equal(typeof(long), tabela.Colunas.Single(c => c.Nome == "codigo").Tipo);
+        }
+
+        private class MetaSqlTeste : SqlMetaDatabase
+        {
+            public MetaSqlTeste() : base(new ProvedorDeFabricaSql(), new DbConnectionStringBuilder()) { }
+
+            public void Carregue(IColuna coluna) { PostLoad(coluna); }
+        }
+
+        [Fact]
+        public void Coluna_de_chave_primaria_do_sql_server_fica_marcada_como_chave()
+        {
+            var coluna = new SqlMetaColumn { Nome = "codigo" };
+            var meta = new MetaSqlTeste();
+            meta.RelationConstraints.Add(new SqlMetaConstraint { Coluna = coluna, TipoConstraint = ConstraintType.PRIMARY_KEY });
+            meta.Carregue(coluna);
+            Assert.True(coluna.IsPrimaryKey);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using JalteTia.Persistencia.Interfaces;
 using JalteTia.Persistencia.Schema.Npgsql;
 
@@ -64,9 +65,10 @@ namespace JalteTia.Persistencia.Schema.Sqlsrv
 
         protected override void PostLoad(IColuna column)
         {
-            // Every column loaded here ends with both key flags cleared, whatever its constraints.
-            column.IsPrimaryKey = false;
-            column.IsForeignKey = false;
+            column.IsPrimaryKey = this.RelationConstraints.Any(c => c.TipoConstraint.Equals(ConstraintType.PRIMARY_KEY)
+                && column.Equals(c.Coluna));
+            column.IsForeignKey = this.RelationConstraints.Any(c => c.TipoConstraint.Equals(ConstraintType.FOREIGN_KEY)
+                && column.Equals(c.Coluna));
         }
 
         public override IColuna ObtenhaColuna(IEntidade table, object p)
