@@ -1724,10 +1724,8 @@ namespace BRIREVAN.Adapter.Servicos
             var retorno = new List<ArrayList>();
 
             // When a branch connection was already recorded for the grandparent's record, it is
-            // reactivated and no C481 lines are returned. The query runs only when there is no
-            // such history.
-            if (SelecionaBaseAtivaParaRegistro(dadoPai.Ancestral.Ancestral.Valor.ObtenhaValor(4), registro.Ancestral.Ancestral.Identificador))
-                return retorno;
+            // reactivated, so the query reads that branch's items.
+            SelecionaBaseAtivaParaRegistro(dadoPai.Ancestral.Ancestral.Valor.ObtenhaValor(4), registro.Ancestral.Ancestral.Identificador);
 
             // The parent's date field is normalised to yyyy-MM-dd before it is placed in the
             // query.
@@ -1768,10 +1766,8 @@ namespace BRIREVAN.Adapter.Servicos
         {
             var retorno = new List<ArrayList>();
 
-            // This uses the same history check as C481. A recorded branch connection means no C485
-            // lines are returned.
-            if (SelecionaBaseAtivaParaRegistro(dadoPai.Ancestral.Ancestral.Valor.ObtenhaValor(4), registro.Ancestral.Ancestral.Identificador))
-                return retorno;
+            // This reactivates the branch connection as C481 does.
+            SelecionaBaseAtivaParaRegistro(dadoPai.Ancestral.Ancestral.Valor.ObtenhaValor(4), registro.Ancestral.Ancestral.Identificador);
 
             strSQL = String.Format(QueriesObtencaoDadosSPEDFiscal.Queries["itensnotafiscalcupomcofins"], _empresa, DateTime.Parse(dadoPai.Valor.ObtenhaValor(2)).ToString("yyyy-MM-dd"), dadoPai.Ancestral.Valor.ObtenhaValor(5));
             var cursor = ObtenhaComando(strSQL).ObtenhaCursor(1500);
