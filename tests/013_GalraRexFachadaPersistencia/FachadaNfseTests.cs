@@ -88,5 +88,44 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
             Assert.Equal(new[] { 1, 2 }, rps.ListaItens.Select(i => i.ItemSeq));
             Assert.Equal(1.65, rps.Servico.Valores.ValPis);
         }
+
+        /// <summary>
+        /// Another user's invoice headers are committed while these are saved: each invoice keeps
+        /// the key its own insert drew.
+        /// </summary>
+        [Fact]
+        public void Nota_gravada_enquanto_outro_usuario_grava_fica_com_a_propria_chave()
+        {
+            IEmpresa empresa = new dtoEmpresa();
+            empresa.CodigoVb6 = "33";
+            ContextoPrincipalTeste.Prepare(empresa.CodigoVb6, empresa);
+            ContextoPrincipalTeste.PrepareConexao(typeof(FachadaNfse));
+            var fachada = new FachadaNfse();
+            const string banco = "Host=localhost;Username=enterprise;Password=enterprise;Database=enterprise";
+            bool gravando = true, comecou = false;
+            var outroUsuario = new System.Threading.Thread(() => { using (var c = new NpgsqlConnection(banco)) { c.Open(); comecou = true;
+                while (gravando) new NpgsqlCommand("DO $$ BEGIN FOR i IN 1..100 LOOP INSERT INTO tb_nfse (rps_serie) VALUES ('OUTRO'); COMMIT; END LOOP; END $$", c).ExecuteNonQuery(); } });
+            outroUsuario.Start();
+            while (!comecou) System.Threading.Thread.Sleep(10);
+            using (var conexao = new NpgsqlConnection(banco))
+                try
+                {
+                    conexao.Open();
+                    for (int i = 0; i < 10; i++)
+                    {
+                        long codigo = fachada.PersistirMovimentacaoNfse(new MovimentacaoNfse { Numero = "3", DataEmissao = DateTime.Now, DataCompetencia = DateTime.Today,
+                            LocalPrestacao = 1, NaturezaOperacao = "1", OperacaoTributacao = "A", CodigoPrestador = "0", CodigoTomador = "8001",
+                            Itens = new List<IMovimentacaoNfseItem> { new MovimentacaoNfseItem { CodigoServico = "8001", DescricaoServico = "SUPORTE",
+                                Unidade = "UN", Quantidade = 1, ValorUnitario = 100, ValorTotal = 100, ValorLiquido = 100 } } });
+                        Assert.NotEqual("OUTRO", new NpgsqlCommand("SELECT rps_serie FROM tb_nfse WHERE pk_nfse = " + codigo, conexao).ExecuteScalar());
+                    }
+                }
+                finally
+                {
+                    gravando = false;
+                    outroUsuario.Join();
+                    new NpgsqlCommand("DELETE FROM tb_nfse n WHERE rps_serie = 'OUTRO' AND NOT EXISTS (SELECT 1 FROM tb_nfse_item WHERE fk_nfse = n.pk_nfse)", conexao).ExecuteNonQuery();
+                }
+        }
     }
 }

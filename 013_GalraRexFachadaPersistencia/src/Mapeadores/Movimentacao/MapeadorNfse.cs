@@ -818,9 +818,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
 
 
         /// <summary>
-        /// Inserts the header row, then takes MAX(pk_nfse) as the new key and stores it in
-        /// CodigoMovimentacao. That key is only correct when no other insert into tb_nfse runs in
-        /// between. If the MAX query returns no row, the previous CodigoMovimentacao is returned.
+        /// Inserts the header row, then takes the key that insert drew from the pk_nfse sequence
+        /// on the same connection and stores it in CodigoMovimentacao.
         /// </summary>
         private Retorno PersistirCabecalho(IRps rps, IMovimentacaoNfse movimentacao)
         {
@@ -870,7 +869,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao
 
                 base.ObtenhaComando(sql.ToString()).Execute();
 
-                ICursor cursor = base.ObtenhaComando("SELECT MAX(pk_nfse) AS ultimocodigo FROM tb_nfse").ObtenhaCursor();
+                ICursor cursor = base.ObtenhaComando("SELECT currval(pg_get_serial_sequence('tb_nfse', 'pk_nfse')) AS ultimocodigo").ObtenhaCursor();
 
                 if (cursor.Proximo())
                 {
