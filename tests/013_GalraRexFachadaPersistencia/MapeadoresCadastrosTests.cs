@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DradaRix.PrototipoCriador.Interfaces.DominioProblema;
 using EnterpriseApplications.Tests.GalraRex;
 using EnterpriseApplications.Tests.JalteTia;
+using EnterpriseApplications.Tests.JalteTia.Apresentacao;
 using System.Linq;
 using System.Windows.Forms;
 using GalraRex.CIH_WinForms.Estoque;
@@ -15,9 +16,11 @@ using GalraRex.DominioProblema.Consultas;
 using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Estoque;
 using GalraRex.DominioProblema.Movimentacao;
+using GalraRex.DominioProblema.Relatorios.DRE;
 using GalraRex.FachadaPersistencia.Fachadas;
 using GalraRex.FachadaPersistencia.Fachadas.Cadastros;
 using GalraRex.FachadaPersistencia.Fachadas.Movimentacao;
+using GalraRex.FachadaPersistencia.Fachadas.Relatorios;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.DTO.Papel;
 using GalraRex.PrototipoCriador.Interfaces.DominioProblema.Estoque;
@@ -423,6 +426,27 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
                     balanco.ItensFechamento = controlador.ObterFechamentoBalanco(balanco.Codigo, 0, 0);
                     controlador.AlterarStatus(balanco);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Groups 9100001 and 91000012 of one structure each have a child (29100002 and 9100002)
+        /// whose parent and own codes run together to the same digits: both show in the DRE.
+        /// </summary>
+        [Fact]
+        public void Dre_com_grupos_de_codigos_que_se_emendam_iguais_mostra_cada_grupo()
+        {
+            GalraRexTeste.PrepareContexto();
+            PesquisaTests.Execute("INSERT INTO tb_grupo_resultados (pk_grupo_resultados, descricao, fk_grupo_pai, fk_estrutura_resultados, nivel) VALUES (9100000, 'RESULTADO', 0, 9100000, 0), " +
+                "(9100001, 'A', 9100000, 9100000, 1), (91000012, 'B', 9100000, 9100000, 1), (29100002, 'A1', 9100001, 9100000, 2), (9100002, 'B1', 91000012, 9100000, 2)");
+            try
+            {
+                ResultadoDRE resultado = new FachadaRelatorioDRE().ObterResultados(new GeracaoDRE { Estrutura = 9100000 });
+                Assert.Equal(new[] { "A1", "B1" }, resultado.Grupos.Values.Where(g => g.Nivel == 2).Select(g => g.Descricao).OrderBy(d => d));
+            }
+            finally
+            {
+                PesquisaTests.Execute("DELETE FROM tb_grupo_resultados WHERE fk_estrutura_resultados = 9100000");
             }
         }
     }

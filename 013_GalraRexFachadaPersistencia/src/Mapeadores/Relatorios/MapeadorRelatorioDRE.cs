@@ -616,7 +616,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
 
         /// <summary>
         /// Adds one leaf node per account under an analytic group when the tree is extended. Leaf
-        /// keys are parent code plus account code plus "A", and the "A" keeps them apart from group
+        /// keys are parent code, a dot, account code and "A", and the "A" keeps them apart from group
         /// keys, which end in a level number. The default account is always skipped here.
         /// </summary>
         private void PreencherGruposAnaliticosArvoreEstendida(GeracaoDRE geracao,GrupoResultados grupoPai,TreeNode arvore, Dictionary<string, GrupoResultados> grupos)
@@ -652,13 +652,13 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                             itemArvore.Nivel = grupoPai.Nivel + 1;
                             // An account already shown under the same parent is not added twice,
                             // neither to the dictionary nor to the tree.
-                            if (!grupos.ContainsKey(grupoPai.Codigo.ToString() + itemArvore.CodigoAnalitico + "A"))
+                            if (!grupos.ContainsKey(grupoPai.Codigo.ToString() + "." + itemArvore.CodigoAnalitico + "A"))
                             {
-                                grupos.Add(grupoPai.Codigo.ToString() + itemArvore.CodigoAnalitico + "A", itemArvore);
+                                grupos.Add(grupoPai.Codigo.ToString() + "." + itemArvore.CodigoAnalitico + "A", itemArvore);
                                 // The node is created and then looked up by the same key, which is
                                 // how its tooltip is set.
-                                arvore.Nodes.Add(grupoPai.Codigo.ToString() + itemArvore.CodigoAnalitico + "A", itemArvore.Descricao + " - VALOR: " + String.Format("{0:0,0.00}",itemArvore.Saldo));
-                                TreeNode nodeFolha = arvore.Nodes[grupoPai.Codigo.ToString() + itemArvore.CodigoAnalitico + "A"];
+                                arvore.Nodes.Add(grupoPai.Codigo.ToString() + "." + itemArvore.CodigoAnalitico + "A", itemArvore.Descricao + " - VALOR: " + String.Format("{0:0,0.00}",itemArvore.Saldo));
+                                TreeNode nodeFolha = arvore.Nodes[grupoPai.Codigo.ToString() + "." + itemArvore.CodigoAnalitico + "A"];
                                 nodeFolha.ToolTipText = itemArvore.DescricaoNivel;
                             }
                         }
@@ -687,11 +687,11 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                             itemArvore.Descricao = cursor.ObtenhaString("nome");
                             itemArvore.DescricaoNivel = this.FormatarConta(cursor.ObtenhaString("conta"));
                             itemArvore.Nivel = grupoPai.Nivel + 1;
-                            if (!grupos.ContainsKey(grupoPai.Codigo.ToString() + itemArvore.CodigoAnalitico + "A"))
+                            if (!grupos.ContainsKey(grupoPai.Codigo.ToString() + "." + itemArvore.CodigoAnalitico + "A"))
                             {
-                                grupos.Add(grupoPai.Codigo.ToString() + itemArvore.CodigoAnalitico + "A", itemArvore);
-                                arvore.Nodes.Add(grupoPai.Codigo.ToString() + itemArvore.CodigoAnalitico + "A", itemArvore.Descricao + " - VALOR: " + String.Format("{0:0,0.00}", itemArvore.Saldo));
-                                TreeNode nodeFolha = arvore.Nodes[grupoPai.Codigo.ToString() + itemArvore.CodigoAnalitico + "A"];
+                                grupos.Add(grupoPai.Codigo.ToString() + "." + itemArvore.CodigoAnalitico + "A", itemArvore);
+                                arvore.Nodes.Add(grupoPai.Codigo.ToString() + "." + itemArvore.CodigoAnalitico + "A", itemArvore.Descricao + " - VALOR: " + String.Format("{0:0,0.00}", itemArvore.Saldo));
+                                TreeNode nodeFolha = arvore.Nodes[grupoPai.Codigo.ToString() + "." + itemArvore.CodigoAnalitico + "A"];
                                 nodeFolha.ToolTipText = itemArvore.DescricaoNivel;
                             }
                         }
@@ -702,8 +702,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
 
         /// <summary>
         /// Reads one tb_grupo_resultados row into a group, loads its accounts and, for analytic
-        /// groups, its totals. It registers the group in grupos under parent code plus group code
-        /// plus level. ObterGruposNivel relies on that key matching the tree node name.
+        /// groups, its totals. It registers the group in grupos under parent code, group code and
+        /// level, joined by dots. ObterGruposNivel relies on that key matching the tree node name.
         /// </summary>
         private GrupoResultados PreencherGrupo(GeracaoDRE geracao,GrupoResultados grupoPai, TreeNode arvore, Dictionary<string, GrupoResultados> grupos,ICursor cursor)
         {
@@ -734,7 +734,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                 if(contaPadrao != null)
                     grupo.DescricaoNivel = this.FormatarConta(contaPadrao.Conta);
             }
-            grupos.Add(grupoPai.Codigo.ToString() + grupo.Codigo.ToString() + grupo.Nivel.ToString(), grupo);
+            grupos.Add(grupoPai.Codigo.ToString() + "." + grupo.Codigo.ToString() + "." + grupo.Nivel.ToString(), grupo);
             return grupo;
         }
 
@@ -761,7 +761,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
             {
                 // Looks up the parent's node by the same key PreencherGrupo used: parent code,
                 // code and level.
-                arvoreRaiz = arvore.Nodes[grupoPai.CodigoPai.ToString() + grupoPai.Codigo.ToString() + grupoPai.Nivel.ToString()];
+                arvoreRaiz = arvore.Nodes[grupoPai.CodigoPai.ToString() + "." + grupoPai.Codigo.ToString() + "." + grupoPai.Nivel.ToString()];
             }
 
             
@@ -787,9 +787,9 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                 if (cursor.Proximo())
                 {
                     GrupoResultados grupo = this.PreencherGrupo(geracao, grupoPai, arvoreRaiz, grupos,cursor);
-                    // The "0" prefix is the root's parent code, which keeps the name in the same
+                    // The "0." prefix is the root's parent code, which keeps the name in the same
                     // format as other group keys.
-                    arvoreRaiz.Name = "0" + grupo.Codigo.ToString() + grupo.Nivel;
+                    arvoreRaiz.Name = "0." + grupo.Codigo.ToString() + "." + grupo.Nivel;
                     arvoreRaiz.Text = grupo.Descricao;
                     arvoreRaiz.ToolTipText = grupo.DescricaoNivel;
                     // Children are built before the balance is shown. The recursion adds the
@@ -810,7 +810,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                 while (cursor.Proximo())
                 {
                     GrupoResultados grupo = this.PreencherGrupo(geracao, grupoPai, arvoreRaiz, grupos,cursor);
-                    arvoreRaiz.Nodes.Add(grupoPai.Codigo.ToString() + grupo.Codigo.ToString() + grupo.Nivel, grupo.Descricao);
+                    arvoreRaiz.Nodes.Add(grupoPai.Codigo.ToString() + "." + grupo.Codigo.ToString() + "." + grupo.Nivel, grupo.Descricao);
                     arvoreRaiz.ToolTipText = grupo.DescricaoNivel;
                     // The recursion must run before grupo's totals are read below. Until it
                     // returns, grupo holds only its own accounts' values and not those of its
@@ -818,7 +818,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Relatorios
                     this.ObterGruposNivel(geracao, grupo, arvoreRaiz,grupos);
                     // The node is looked up again after recursion so the balance can be appended
                     // to the node created above.
-                    TreeNode backupNode = arvoreRaiz.Nodes[grupoPai.Codigo.ToString() + grupo.Codigo.ToString() + grupo.Nivel];
+                    TreeNode backupNode = arvoreRaiz.Nodes[grupoPai.Codigo.ToString() + "." + grupo.Codigo.ToString() + "." + grupo.Nivel];
                     if (geracao.ArvoreEstendida)
                     {
                         backupNode.Text = backupNode.Text + " - VALOR: " + String.Format("{0:0,0.00}", grupo.Saldo);
