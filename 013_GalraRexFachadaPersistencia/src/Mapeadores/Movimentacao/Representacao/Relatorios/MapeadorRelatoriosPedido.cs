@@ -1237,8 +1237,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
             return produtos;
         }
         /// <summary>
-        /// Reads brand rows for the vendor report. Each brand gets references loaded with the
-        /// vendor and supplier filters, not with the brand code.
+        /// Reads brand rows for the vendor report. Each brand gets its own references, loaded with
+        /// the brand code and the vendor and supplier filters.
         /// </summary>
         private IList<IMarcaRelatorio> MontaListaMarcasResumoPorMarca(ICursor cursor, IList<IPedido> pedidos, IFuncionario vendedor, IFornecedor fornecedor)
         {
@@ -1253,7 +1253,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
                     marca.NomeMarca = cursor.ObtenhaString("descricao");
                     marca.NomeVendedor = cursor.ObtenhaString("nome_vendedor");
                     marca.Fone = cursor.ObtenhaString("fone");
-                    marca.Referencias = ObtenhaItensPedidoResumoPorMarca(vendedor, pedidos, fornecedor);
+                    marca.Referencias = ObtenhaItensPedidoResumoPorMarca(marca.Codigo, vendedor, pedidos, fornecedor);
                     marcas.Add(marca);
                 }
             }
@@ -1266,10 +1266,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
         }
 
         /// <summary>
-        /// References for the vendor report, restricted to the logged-in company and to the given
-        /// salesperson. A null salesperson means no restriction on that field.
+        /// References for the vendor report, restricted to the given brand, to the logged-in company
+        /// and to the given salesperson. A null salesperson means no restriction on that field.
         /// </summary>
-        private List<IReferenciaRelatorio> ObtenhaItensPedidoResumoPorMarca(IFuncionario vendedor, IList<IPedido> pedidos, IFornecedor fornecedor)
+        private List<IReferenciaRelatorio> ObtenhaItensPedidoResumoPorMarca(long codigoMarca, IFuncionario vendedor, IList<IPedido> pedidos, IFornecedor fornecedor)
         {
             if (pedidos.Count == 0) return new List<IReferenciaRelatorio>();
             IList<long> pedidosSelecionados = ObtenhaListaIdentificadoresPedidos(pedidos);
@@ -1299,10 +1299,13 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Movimentacao.Representacao.Rel
             sqlConsulta.Append(" INNER JOIN cadastro_caixas CX ");
             sqlConsulta.Append(" 	ON  CX.codigo = ITP.codigo_caixa ");
             sqlConsulta.Append(string.Format(" WHERE PED.empresa = {0} ", ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada").Codigo));
+            sqlConsulta.Append(" AND FAB.codigo = :marca ");
             if (vendedor != null) sqlConsulta.Append(string.Format(" AND PED.codigo_vendedor =({0})", vendedor.Codigo));
 
 
-            ICursor cursor = ObtenhaComando(sqlConsulta.ToString()).ObtenhaCursor(1200);
+            IComando comando = ObtenhaComando(sqlConsulta.ToString());
+            comando.Parametros.Adicione("marca", codigoMarca);
+            ICursor cursor = comando.ObtenhaCursor(1200);
 
             return MontaListaItensResumoPorMarca(cursor, pedidos, fornecedor);
         }
