@@ -878,7 +878,10 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Financeiro
             sql.Append("FROM  duplicata_receber car ");
             sql.Append("INNER JOIN duprecebercliente dc ON dc.fk_duplicatareceber = car.numero_do_documento ");
             sql.Append("INNER JOIN cliente cli ON cli.codigo = dc.fk_cliente ");
-            sql.Append("INNER JOIN pedidos ped ON ped.codigo_cliente = cli.codigo ");
+            sql.Append("LEFT JOIN grupo_itens_faturamento_contas_a_receber gifcar ON gifcar.codigo_conta_a_receber = car.numero_do_documento ");
+            sql.Append("LEFT JOIN grupo_itens_faturamento gif ON gif.codigo = gifcar.codigo_grupo_itens_faturamento ");
+            sql.Append("LEFT JOIN faturamentos fat ON fat.codigo = gif.codigo_faturamento ");
+            sql.Append("LEFT JOIN pedidos ped ON ped.id = fat.id_pedido ");
             sql.Append(string.Format("WHERE car.empresa = {0}", ContextoPrincipal.Principal.Sessao.ObtenhaItem<IEmpresa>("EmpresaLogada").Codigo));
 
             return sql.ToString();
