@@ -12,6 +12,8 @@ using GalraRex.Controle.Controladores.Consultas;
 using GalraRex.Controle.Controladores.Estoque;
 using GalraRex.Controle.Controladores.Logistica;
 using GalraRex.DominioProblema.Cadastros.MetasVendas;
+using GalraRex.Controle.Controladores.Cadastros.EstruturasResultados;
+using GalraRex.DominioProblema.Cadastros.EstruturasResultados;
 using GalraRex.DominioProblema.Consultas;
 using GalraRex.DominioProblema.Enumeradores;
 using GalraRex.DominioProblema.Estoque;
@@ -431,22 +433,24 @@ namespace EnterpriseApplications.Tests.GalraRexFachadaPersistencia
 
         /// <summary>
         /// Groups 9100001 and 91000012 of one structure each have a child (29100002 and 9100002)
-        /// whose parent and own codes run together to the same digits: both show in the DRE.
+        /// whose parent and own codes run together to the same digits: both show in the DRE, and
+        /// the structure opens for editing with its five groups.
         /// </summary>
         [Fact]
         public void Dre_com_grupos_de_codigos_que_se_emendam_iguais_mostra_cada_grupo()
         {
             GalraRexTeste.PrepareContexto();
-            PesquisaTests.Execute("INSERT INTO tb_grupo_resultados (pk_grupo_resultados, descricao, fk_grupo_pai, fk_estrutura_resultados, nivel) VALUES (9100000, 'RESULTADO', 0, 9100000, 0), " +
+            PesquisaTests.Execute("INSERT INTO tb_estrutura_resultados VALUES (9100000, 'E'); INSERT INTO tb_grupo_resultados (pk_grupo_resultados, descricao, fk_grupo_pai, fk_estrutura_resultados, nivel) VALUES (9100000, 'RESULTADO', 0, 9100000, 0), " +
                 "(9100001, 'A', 9100000, 9100000, 1), (91000012, 'B', 9100000, 9100000, 1), (29100002, 'A1', 9100001, 9100000, 2), (9100002, 'B1', 91000012, 9100000, 2)");
             try
             {
                 ResultadoDRE resultado = new FachadaRelatorioDRE().ObterResultados(new GeracaoDRE { Estrutura = 9100000 });
                 Assert.Equal(new[] { "A1", "B1" }, resultado.Grupos.Values.Where(g => g.Nivel == 2).Select(g => g.Descricao).OrderBy(d => d));
+                Assert.Equal(5, ((EstruturaResultados)new ControladorCadEstruturasResultados().Obter(9100000)).Grupos.Count);
             }
             finally
             {
-                PesquisaTests.Execute("DELETE FROM tb_grupo_resultados WHERE fk_estrutura_resultados = 9100000");
+                PesquisaTests.Execute("DELETE FROM tb_grupo_resultados WHERE fk_estrutura_resultados = 9100000; DELETE FROM tb_estrutura_resultados WHERE pk_estrutura_resultados = 9100000");
             }
         }
     }

@@ -323,7 +323,7 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.EstruturasResultados
       }
       else if (nivel > 1)
       {
-        nodeUp = arvore.Nodes[codigoAvo.ToString() + codigoPai.ToString() + (nivel - 1).ToString()];
+        nodeUp = arvore.Nodes[codigoAvo.ToString() + "." + codigoPai.ToString() + "." + (nivel - 1).ToString()];
       }
 
       if (nodeUp == null)
@@ -354,8 +354,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.EstruturasResultados
           grupoResultados.DescricaoTotalizador = cursor.ObtenhaString("descricao_totalizador");
           grupoResultados.Contas = ObterContas(grupoResultados.Codigo);
           grupoResultados.Analitico = cursor.ObtenhaBoleano("analitico");
-          grupos.Add(codigoPai.ToString() + grupoResultados.Codigo.ToString() + nivel.ToString(), grupoResultados);
-          nodeUp.Name = codigoPai.ToString() + grupoResultados.Codigo.ToString() + nivel.ToString();
+          grupos.Add(codigoPai.ToString() + "." + grupoResultados.Codigo.ToString() + "." + nivel.ToString(), grupoResultados);
+          nodeUp.Name = codigoPai.ToString() + "." + grupoResultados.Codigo.ToString() + "." + nivel.ToString();
           nodeUp.Text = grupoResultados.Descricao;
           ObterGruposNivel(codigoEstrutura, codigoPai, grupoResultados.Codigo, nivel + 1, nodeUp, grupos);
         }
@@ -373,8 +373,8 @@ namespace GalraRex.FachadaPersistencia.Mapeadores.Cadastros.EstruturasResultados
           grupoResultados.DescricaoTotalizador = cursor.ObtenhaString("descricao_totalizador");
           grupoResultados.Contas = ObterContas(grupoResultados.Codigo);
           grupoResultados.Analitico = cursor.ObtenhaBoleano("analitico");
-          grupos.Add(codigoPai.ToString() + grupoResultados.Codigo.ToString() + nivel.ToString(), grupoResultados);
-          nodeUp.Nodes.Add(codigoPai.ToString() + grupoResultados.Codigo.ToString() + nivel.ToString(), grupoResultados.Descricao);
+          grupos.Add(codigoPai.ToString() + "." + grupoResultados.Codigo.ToString() + "." + nivel.ToString(), grupoResultados);
+          nodeUp.Nodes.Add(codigoPai.ToString() + "." + grupoResultados.Codigo.ToString() + "." + nivel.ToString(), grupoResultados.Descricao);
           ObterGruposNivel(codigoEstrutura, codigoPai, grupoResultados.Codigo, nivel + 1, nodeUp, grupos);
         }
       }
